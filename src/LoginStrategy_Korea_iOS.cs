@@ -1,0 +1,28 @@
+using UnityEngine;
+
+
+class LoginStrategy_Korea_iOS : LoginStrategy
+{
+    public LoginStrategy_Korea_iOS(string serverAddr, ushort serverPort, string account, string pwd)
+        :
+            base(serverAddr, serverPort, account, pwd)
+    {
+        // Every login on this channel uses the fixed account name "KoreaiOS". The identity is
+        // carried only by the token.
+        Account = "KoreaiOS";
+        Password = string.Empty;
+    }
+    protected override string BuildAccount(string account)
+    {
+        return account;
+    }
+    protected override string BuildPassword(string password, string randomKey)
+    {
+        return string.Empty;
+    }
+	protected override void BuildToken (MsgPacket.LoginToServer packet)
+	{
+        // The token holds a single field, the token launch parameter.
+        packet.SetToken(new string[] { GamePL.GetParamString("token"), });
+	}
+}

@@ -1,0 +1,36 @@
+using UnityEngine;
+
+/// <summary>
+/// 应用汇登录
+/// </summary>
+class LoginStrategy_YYH : LoginStrategy
+{
+
+    public LoginStrategy_YYH(string serverAddr, ushort serverPort, string account, string pwd)
+        :
+            base(serverAddr, serverPort, account, pwd)
+    {
+
+        // The account argument is ignored; the account name comes from the launch parameter uid,
+        // and no password is sent.
+        Account = GamePL.GetParamString("uid");
+        Password = string.Empty;
+    }
+
+    protected override string BuildAccount(string account)
+    {
+        return account;
+    }
+    protected override string BuildPassword(string password, string randomKey)
+    {
+
+        return string.Empty;
+    }
+    protected override void BuildToken(MsgPacket.LoginToServer pck)
+    {
+
+        // The token holds a single field, the ticket launch parameter.
+        pck.SetToken(new string[] { GamePL.GetParamString("ticket"), });
+
+    }
+}
