@@ -1,7 +1,6 @@
 #if UNITY_IPHONE && !UNITY_EDITOR
 using UnCommonPlugin;
 #endif
-using MiniJSON;
 using UnityEngine;
 
 public static class UCConfig

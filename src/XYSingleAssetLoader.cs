@@ -1,0 +1,17 @@
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+/// <summary>
+/// 单个资源加载
+/// </summary>
+public class XYSingleAssetLoader
+{
+	/// <summary>
+	/// Re-finds the shaders of a loaded asset's materials by name (assets built for another
+	/// platform keep broken shader references). Nothing is rendered here, so no asset carries
+	/// materials and there is nothing to replace.
+	/// </summary>
+	public static void ReplaceShader(Object asset, string shaderName)
+	{
+	}
+}
