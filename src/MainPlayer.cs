@@ -1,0 +1,41 @@
+using System;
+using System.Collections.Generic;
+
+/// <summary>
+/// 主角: the logged-in player's state, filled by the handlers of the server's records, and the
+/// requests that the screens send through it.
+/// </summary>
+public class MainPlayer
+{
+	public static MainPlayer Instance = new MainPlayer();
+
+	#region 网络 (network)
+	#endregion
+
+	#region 启动与平台 (start and platform)
+	#endregion
+
+	#region 支付与统计 (pay and statistics)
+	#endregion
+
+	#region 宠物 (toys)
+	#endregion
+
+	#region 战魂 (souls)
+	#endregion
+
+	#region 装备 (equipment)
+	#endregion
+
+	#region 经脉 (spiritual pulse)
+	#endregion
+
+	#region 好友与商店 (friends and shops)
+	#endregion
+
+	#region 活动 (activities)
+	#endregion
+
+	#region 资源与星宿 (assets and stars)
+	#endregion
+}
