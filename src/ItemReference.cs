@@ -1,0 +1,73 @@
+using System.Reflection;
+using UnityEngine;
+
+/// <summary>
+/// 物品表的一行. Qualities run ItemQuality.WHITE (0) .. PERFECT_YELLOW (5); the colour helpers
+/// index their tables with it.
+/// </summary>
+public class ItemReference
+{
+	// 品质的颜色, white .. gold
+	static readonly string[] qualityColors = { "ffffff", "00ff00", "0096ff", "c800ff", "ff8000", "ffd700" };
+
+	public int ID;
+	public string Name;
+	public string IconFile;
+	// 模型资源
+	public string Resource;
+	public int Quality;
+	// 大类, 小类, 细类 (ItemKind1, ItemKind2, ItemKind3)
+	public int IK1;
+	public int IK2;
+	public int IK3;
+	// 装备的品阶
+	public int ItemLevel;
+	public int SellPrice;
+	public string Comment;
+	public bool CanUse;
+
+	// 宠物技能书 (ItemKind3.ITEM_CANUSE_TOY_SKILL_BOOK)
+	public bool isToySkillBook
+	{
+		get { return IK3 == 35; }
+	}
+
+	// 丹药 (ItemKind3.ITEM_MISC_PRECIOUSMEDICINES)
+	public bool isSpiritualMedecine
+	{
+		get { return IK3 == 75; }
+	}
+
+	/// <summary>
+	/// 品质颜色的 NGUI 标记, e.g. "[00ff00]" for green.
+	/// </summary>
+	public static string GetColorStrByQulity(int quality)
+	{
+		return "[" + qualityColors[quality] + "]";
+	}
+
+	public static Color GetColorByQuality(int quality)
+	{
+		int rgb = System.Convert.ToInt32(qualityColors[quality], 16);
+		return new Color((rgb >> 16) / 255f, (rgb >> 8 & 0xff) / 255f, (rgb & 0xff) / 255f);
+	}
+
+	/// <summary>
+	/// 文字加上品质颜色: "[00ff00]name[-]".
+	/// </summary>
+	public static string GetColorByQulityEn(int quality, string text)
+	{
+		return GetColorStrByQulity(quality) + text + "[-]";
+	}
+
+	/// <summary>
+	/// 品质的名称 ("白色", "绿色", ...): the EditorEnum name of the ItemQuality constant.
+	/// </summary>
+	public static string GetColorDisplayByQuality(int quality)
+	{
+		foreach (FieldInfo f in typeof(ItemQuality).GetFields())
+			if (f.IsLiteral && (int)f.GetValue(null) == quality && f.IsDefined(typeof(EditorEnumAttribute), false))
+				return ((EditorEnumAttribute)f.GetCustomAttributes(typeof(EditorEnumAttribute), false)[0]).Name;
+		return string.Empty;
+	}
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// 杂项表的一行
+/// </summary>
+public class MiscReference
+{
+	public int ID;
+}
