@@ -1,0 +1,12 @@
+/// <summary>
+/// 查看玩家: the player whose details the client asked the server for.
+/// </summary>
+public class QueryPlayer
+{
+	static QueryPlayer instance_ = new QueryPlayer();
+
+	public static QueryPlayer GetInstance()
+	{
+		return instance_;
+	}
+}
