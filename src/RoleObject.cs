@@ -1,0 +1,68 @@
+using UnityEngine;
+
+/// <summary>
+/// 角色模型: the 3D model of a role, made from its look (cr.Apprid). Models are blank placeholders
+/// here, so a model is loaded as soon as it is made.
+/// </summary>
+public class RoleObject : Object
+{
+	// 同屏完整显示的角色数 and 被遮挡的角色半透明: the quality settings
+	public static int optimizedRoleCount;
+	public static bool occludedTranslucent;
+
+	public ClientRole cr;
+	// 默认动作
+	public string defAcName;
+	public bool IsLoadOver;
+	GameObject model_;
+
+	public static RoleObject CreateGameObject(ClientRole cr, bool async)
+	{
+		RoleObject ro = new RoleObject();
+		ro.cr = cr;
+		ro.name = "Role_" + cr.Apprid;
+		ro.model_ = new GameObject(ro.name);
+		ro.IsLoadOver = true;
+		return ro;
+	}
+
+	public static void UpdateOptimizedRole(int count)
+	{
+		optimizedRoleCount = count;
+	}
+
+	public static void SetOccludedTranslucent(bool translucent)
+	{
+		occludedTranslucent = translucent;
+	}
+
+	public Transform Transform
+	{
+		get { return model_.transform; }
+	}
+
+	public Animation Animation
+	{
+		get { return model_.GetComponent<Animation>(); }
+	}
+
+	public void Setlayer(int layer)
+	{
+		XYClientCommon.ChangeLayer(model_, layer, true);
+	}
+
+	/// <summary>
+	/// 播放动作
+	/// </summary>
+	public void PlayAni(string name)
+	{
+		if (Animation != null)
+			Animation.CrossFade(name);
+	}
+
+	public void Dispose()
+	{
+		Object.Destroy(model_);
+		IsLoadOver = false;
+	}
+}
