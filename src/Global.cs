@@ -10,6 +10,10 @@ public class Global
 	#endregion
 
 	#region 网络 (network)
+	/// <summary>The server the player picked (from ServerItem.LoadList()); the game connection opens to it.</summary>
+	public static ServerItem server_item;
+	public static int server_id { get { return server_item.ServerID; } }
+	public static string server_name { get { return server_item.Name; } }
 	#endregion
 
 	#region 启动与平台 (start and platform)

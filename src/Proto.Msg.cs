@@ -1,0 +1,35 @@
+using System;
+using System.Runtime.InteropServices;
+
+public partial class Proto {
+/// <summary>
+/// Any record, reached by the message id of the frames that carry it (native/libproto/shim_net.cc):
+/// the game connection makes, reads and writes records with these. A handle from Create is also a
+/// handle of its record type, for that record's own setters and getters, and needs Free exactly once.
+/// </summary>
+public partial class Msg {
+    /// <summary>
+    /// The message ids of proto/MsgId.proto, with the same values: each is named after the record
+    /// its frames hold.
+    /// </summary>
+    public enum Id {
+        RandomKey = 1,
+        LoginToServer = 2,
+        C2SActivity = 3,
+    }
+
+    /// <summary>
+    /// A new record of the type id carries; IntPtr.Zero when the schema has no record for id.
+    /// </summary>
+    [DllImport("libproto", EntryPoint="create_Proto_Msg", CallingConvention=CallingConvention.Cdecl)]public static extern IntPtr Create(Id id);
+    [DllImport("libproto", EntryPoint="free_Proto_Msg", CallingConvention=CallingConvention.Cdecl)]public static extern void Free(IntPtr obj);
+    /// <summary>
+    /// The records made by Create and not yet freed.
+    /// </summary>
+    [DllImport("libproto", EntryPoint="Proto_Msg_live", CallingConvention=CallingConvention.Cdecl)]public static extern int Live();
+    [DllImport("libproto", EntryPoint="Proto_Msg_parse_from_buf", CallingConvention=CallingConvention.Cdecl)]public static extern int Parse(IntPtr obj, byte[] buf, int size);
+    [DllImport("libproto", EntryPoint="Proto_Msg_byte_size", CallingConvention=CallingConvention.Cdecl)]public static extern int ByteSize(IntPtr obj);
+    [DllImport("libproto", EntryPoint="Proto_Msg_serialize_to_buf", CallingConvention=CallingConvention.Cdecl)]public static extern int Serialize(IntPtr obj, [Out] byte[] buf, int size);
+}
+
+}
