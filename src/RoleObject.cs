@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class RoleObject : Object
 {
-	// 同屏完整显示的角色数 and 被遮挡的角色半透明: the quality settings
+	// 画质设置: UpdateOptimizedRole's count (1 low, 15 middle, 30 high) and whether occluded roles show see-through
 	public static int optimizedRoleCount;
 	public static bool occludedTranslucent;
 
