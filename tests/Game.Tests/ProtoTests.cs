@@ -6,7 +6,7 @@ using Xunit;
 public class ProtoTests
 {
 	// Serializes from into an unmanaged buffer and parses those bytes into a new record.
-	static IntPtr RoundTrip(IntPtr from, Func<IntPtr> create, Func<IntPtr, IntPtr, int, int> serialize, Func<IntPtr, IntPtr, int, int> parse)
+	internal static IntPtr RoundTrip(IntPtr from, Func<IntPtr> create, Func<IntPtr, IntPtr, int, int> serialize, Func<IntPtr, IntPtr, int, int> parse)
 	{
 		IntPtr buf = Marshal.AllocHGlobal(1024), to = create();
 		int n = serialize(from, buf, 1024);
