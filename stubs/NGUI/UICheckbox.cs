@@ -1,0 +1,48 @@
+// Stands in for NGUI's UICheckbox: the checked state, the starting state applied at Start, a click
+// toggling it, and the message functionName(isChecked) sent to eventReceiver (this object when none)
+// on each change after Start. Nothing is drawn.
+using UnityEngine;
+
+public class UICheckbox : MonoBehaviour
+{
+	public bool startsChecked;
+	public string functionName = "OnActivate";
+	// Object, not GameObject: the engine stand-in fills null GameObject fields with blank children,
+	// and a checkbox without a receiver speaks to its own object.
+	[SerializeField] Object mReceiver;
+	[SerializeField] bool mChecked;
+	bool mStarted;
+
+	public GameObject eventReceiver { get { return (mReceiver as GameObject) ?? gameObject; } set { mReceiver = value; } }
+
+	/// <summary>Set before Start, it is the starting state and sends nothing.</summary>
+	public bool isChecked
+	{
+		get { return mChecked; }
+		set
+		{
+			if (!mStarted)
+			{
+				startsChecked = mChecked = value;
+				return;
+			}
+			if (mChecked == value)
+				return;
+			mChecked = value;
+			if (!string.IsNullOrEmpty(functionName))
+				eventReceiver.SendMessage(functionName, mChecked, SendMessageOptions.DontRequireReceiver);
+		}
+	}
+
+	void Start()
+	{
+		mStarted = true;
+		mChecked = startsChecked;
+	}
+
+	void OnClick()
+	{
+		if (enabled)
+			isChecked = !isChecked;
+	}
+}
