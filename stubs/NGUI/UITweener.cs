@@ -52,7 +52,8 @@ public class TweenColor : UITweener
 
 	protected override void OnUpdate(float f)
 	{
-		color = new Color(from.r + (to.r - from.r) * f, from.g + (to.g - from.g) * f, from.b + (to.b - from.b) * f, from.a + (to.a - from.a) * f);
+		float g = 1f - f;
+		color = new Color(from.r * g + to.r * f, from.g * g + to.g * f, from.b * g + to.b * f, from.a * g + to.a * f);
 	}
 
 	public static TweenColor Begin(GameObject go, float duration, Color color)
@@ -68,7 +69,7 @@ public class TweenPosition : UITweener
 {
 	public Vector3 from, to;
 
-	protected override void OnUpdate(float f) { transform.localPosition = from + (to - from) * f; }
+	protected override void OnUpdate(float f) { transform.localPosition = from * (1f - f) + to * f; }
 
 	public static TweenPosition Begin(GameObject go, float duration, Vector3 pos)
 	{
@@ -83,7 +84,7 @@ public class TweenScale : UITweener
 {
 	public Vector3 from = Vector3.one, to = Vector3.one;
 
-	protected override void OnUpdate(float f) { transform.localScale = from + (to - from) * f; }
+	protected override void OnUpdate(float f) { transform.localScale = from * (1f - f) + to * f; }
 
 	public static TweenScale Begin(GameObject go, float duration, Vector3 scale)
 	{
