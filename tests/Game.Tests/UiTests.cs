@@ -165,3 +165,53 @@ public class CommonRankItemTests : SceneTest
 		Assert.Equal(CommonRankItem.white, row.lbl05.color);
 	}
 }
+
+public class WindowTests : SceneTest
+{
+	[Fact]
+	public void WindowOpensOnceByIdAndShowsAgainAfterClosing()
+	{
+		GameObject wnd = WindowControl.ShowWindowWithCheckCoExist(36, true, true, true);
+		Assert.Equal("SettingUI", wnd.name);
+		wnd.SetActive(false);
+		Assert.Same(wnd, WindowControl.ShowWindowWithCheckCoExist(36, true, true, true));
+		Assert.True(wnd.activeSelf);
+		Assert.Null(WindowControl.ShowWindowWithCheckCoExist(-1, true, true, true));
+
+		WindowControl.ShowWindowWithCheckCoExistDelay(118, true, true, true);
+		Assert.Null(GameObject.Find("MysteryShopUI"));
+		Engine.Tick();
+		Assert.NotNull(GameObject.Find("MysteryShopUI"));
+	}
+
+	[Fact]
+	public void MessageBoxShowsItsTextsAndAnswersTheClick()
+	{
+		var clicks = new List<CommonMsgBoxUI.ClickType>();
+		CommonMsgBoxUI box = CommonMsgBoxUI.CreateCommonMsgBox(om => clicks.Add(om.ct_), "title", "sure?", "OK", "Cancel");
+		Assert.Equal(new[] { "title", "sure?", "OK", "Cancel" }, new[] { box.titleLabel.text, box.contentLabel.text, box.firstLabel.text, box.secondLabel.text });
+		GameObject.Find("CommonMsgBoxUI").SendMessage("OnSecondClick");
+		Engine.Tick();
+		Assert.Equal(new[] { CommonMsgBoxUI.ClickType.Second }, clicks);
+		Assert.True(box == null);
+
+		box = CommonMsgBoxUI.CreateCommonMsgBox(null, " ", "only one", "OK", null);
+		Assert.False(box.secondButton.activeSelf);
+		box.SendMessage("OnFirstClick");
+	}
+
+	[Fact]
+	public void PromptShowsForItsTimeAndQueuedPromptsWait()
+	{
+		GameMessgeUI.ShowPrompt("first");
+		GameMessgeUI.ShowPrompt("second", true, 1, 40, 1f);
+		UILabel label = GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel;
+		Assert.Equal("first", label.text);
+		Assert.Equal(Color.white, label.color);
+		Engine.Run(1.6f);
+		Assert.Equal("second", label.text);
+		Assert.Equal(Color.red, label.color);
+		Engine.Run(1.1f);
+		Assert.False(label.gameObject.activeSelf);
+	}
+}

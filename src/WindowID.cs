@@ -1,0 +1,20 @@
+// The callers' other names for the window ids are this one class.
+global using UIWindow = WindowID;
+global using Window_ID = WindowID;
+global using CoType = WindowID;
+global using WINDOW_UI_ID = WindowID;
+
+/// <summary>
+/// 窗口ID: the ids of the windows that WindowControl opens (the callers write the others as
+/// numbers: 17, 36, 118, 154, 171, 184, 185).
+/// </summary>
+public static class WindowID
+{
+	public const int WND_EQUIPENCHANCEMAIN = 40;
+	public const int TOY_WINDOW = 60;
+	public const int BOSSSELECTWND = 140;
+	public const int CONTESTRANKWND = 150;
+	public const int INTER_TRUMPET = 160;
+	public const int LEVEL_FUND = 170;
+	public const int COTYPE_SELECTCAMP = 180;
+}
