@@ -212,6 +212,8 @@ public partial class Proto
 	{
 		[DllImport("libproto", EntryPoint = "Proto_GroupFeteData_set_gfd_fete_count", CallingConvention = CallingConvention.Cdecl)] public static extern void set_gfd_fete_count(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_GroupFeteData_get_gfd_fete_count", CallingConvention = CallingConvention.Cdecl)] public static extern int get_gfd_fete_count(IntPtr obj);
+		[DllImport("libproto", EntryPoint = "Proto_GroupFeteData_set_gfd_next_fete_count", CallingConvention = CallingConvention.Cdecl)] public static extern void set_gfd_next_fete_count(IntPtr obj, int val);
+		[DllImport("libproto", EntryPoint = "Proto_GroupFeteData_get_gfd_next_fete_count", CallingConvention = CallingConvention.Cdecl)] public static extern int get_gfd_next_fete_count(IntPtr obj);
 	}
 	public class ActGroupFeteData
 	{

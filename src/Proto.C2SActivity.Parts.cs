@@ -308,10 +308,29 @@ public partial class C2SActivity
 		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_GroupFete_get_reset_count", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_reset_count(IntPtr obj);
 	}
 	/// <summary>
-	/// Escort records; ActivityData.OnEscortForage, which would read them, is empty.
+	/// Escort records; ActivityData.OnEscortForage, which would read them, is empty. The requests
+	/// (EscortForageCarMsg) set subid N and the part of field N.
 	/// </summary>
 	public class Provender
 	{
+		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_set_subid", CallingConvention = CallingConvention.Cdecl)] public static extern void set_subid(IntPtr obj, int val);
+		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_get_choose_req", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_choose_req(IntPtr obj);
+		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_get_escort_req", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_escort_req(IntPtr obj);
+		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_get_refresh_req", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_refresh_req(IntPtr obj);
+		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_get_append_req", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_append_req(IntPtr obj);
+		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_get_immediately_req", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_immediately_req(IntPtr obj);
+		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_get_intercept_req", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_intercept_req(IntPtr obj);
+		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_get_query_player", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_query_player(IntPtr obj);
+		public class AppendReq
+		{
+			[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_AppendReq_set_sn", CallingConvention = CallingConvention.Cdecl)] public static extern void set_sn(IntPtr obj, int val);
+			[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_AppendReq_set_count", CallingConvention = CallingConvention.Cdecl)] public static extern void set_count(IntPtr obj, int val);
+		}
+		public class InterceptReq
+		{
+			[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_InterceptReq_set_sn", CallingConvention = CallingConvention.Cdecl)] public static extern void set_sn(IntPtr obj, int val);
+			[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_InterceptReq_set_begin_time", CallingConvention = CallingConvention.Cdecl)] public static extern void set_begin_time(IntPtr obj, int val);
+		}
 		public class Info
 		{
 			[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_Info_set_player_sn", CallingConvention = CallingConvention.Cdecl)] public static extern void set_player_sn(IntPtr obj, int val);
@@ -538,14 +557,19 @@ public partial class C2SActivity
 	public class TLPayAmount
 	{
 		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_TLPayAmount_get_flag_info", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_flag_info(IntPtr obj);
+		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_TLPayAmount_set_index", CallingConvention = CallingConvention.Cdecl)] public static extern void set_index(IntPtr obj, int val);
 	}
 	public class TLPayAmountN1
 	{
 		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_TLPayAmountN1_get_flag_info", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_flag_info(IntPtr obj);
+		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_TLPayAmountN1_set_index", CallingConvention = CallingConvention.Cdecl)] public static extern void set_index(IntPtr obj, int val);
+		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_TLPayAmountN1_set_choice", CallingConvention = CallingConvention.Cdecl)] public static extern void set_choice(IntPtr obj, int val);
 	}
 	public class LevelFund
 	{
 		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_LevelFund_get_result", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_result(IntPtr obj);
+		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_LevelFund_set_buy", CallingConvention = CallingConvention.Cdecl)] public static extern void set_buy(IntPtr obj, int val);
+		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_LevelFund_get_award", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_award(IntPtr obj);
 	}
 	public class MonthCard
 	{
@@ -560,6 +584,7 @@ public partial class C2SActivity
 		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_MonthCardPresented_set_player_name", CallingConvention = CallingConvention.Cdecl)] public static extern void set_player_name(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string str);
 		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_MonthCardPresented_get_player_name", CallingConvention = CallingConvention.Cdecl)] private static extern IntPtr _get_player_name(IntPtr obj, ref int len);
 		public static string get_player_name(IntPtr obj) { int len = 0; IntPtr ptr = _get_player_name(obj, ref len); return utf8(ptr, len); }
+		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_MonthCardPresented_set_target_sn", CallingConvention = CallingConvention.Cdecl)] public static extern void set_target_sn(IntPtr obj, int val);
 	}
 	public class ImperialContest
 	{
