@@ -4087,10 +4087,10 @@ public class ActivityData
 		WarlordPlayerCount = null;
 		// The array is rebuilt at the size of the incoming list, so the number of camps follows
 		// the server.
-		WarlordPlayerCount = new int[IntArray.value_size(playerCountPtr)];
+		WarlordPlayerCount = new int[Proto.IntArray.value_size(playerCountPtr)];
 		for (int i = 0; i < WarlordPlayerCount.Length; i ++)
 		{
-			WarlordPlayerCount[i] = IntArray.get_value(playerCountPtr, i);
+			WarlordPlayerCount[i] = Proto.IntArray.get_value(playerCountPtr, i);
 		}
 
         if (OnWarlordOpenResponed != null)

@@ -7,6 +7,47 @@ using System.Collections.Generic;
 public class Global
 {
 	#region 配置与表 (config and tables)
+	/// <summary>
+	/// 游戏配置: StreamingAssets/res/config/GameConfig.xml, read by LoadConfig at the start.
+	/// </summary>
+	public static GameConfig config;
+
+	// 参考表: each loads StreamingAssets/res/table/<row class>.xml on first use
+	public static MiscManager misc_mgr = new MiscManager();
+	public static ReferenceManager<MapReference> mapr_mgr = new ReferenceManager<MapReference>(r => r.ID);
+	public static ReferenceManager<RoleReference> role_mgr = new ReferenceManager<RoleReference>(r => r.ID);
+	public static ReferenceManager<QuestReference> quest_mgr = new ReferenceManager<QuestReference>(r => r.ID);
+	public static ReferenceManager<SkyBookReference> skybook_mgr = new ReferenceManager<SkyBookReference>(r => r.ID);
+
+	/// <summary>
+	/// 当前时间(秒): the clock that time limits (titles, shop refreshes) count in.
+	/// </summary>
+	public static uint TimeTick
+	{
+		get { return (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }
+	}
+
+	/// <summary>
+	/// 启动时调用一次: reads the language files (ErrorCodes, StrDef and UI texts), then the config.
+	/// </summary>
+	public static void LoadConfig()
+	{
+		LanguageManager.ImportErrorCodesTxt();
+		LanguageManager.ImportStrDefTxt();
+		LanguageManager.ImportUITxt();
+		config = LoadXml<GameConfig>("res/config/GameConfig.xml");
+	}
+
+	/// <summary>
+	/// Reads a StreamingAssets file (path relative to it) written by XmlSerializer.
+	/// </summary>
+	public static T LoadXml<T>(string path)
+	{
+		using (System.IO.Stream stream = System.IO.File.OpenRead(UnityEngine.Application.streamingAssetsPath + "/" + path))
+		{
+			return (T)new System.Xml.Serialization.XmlSerializer(typeof(T)).Deserialize(stream);
+		}
+	}
 	#endregion
 
 	#region 网络 (network)

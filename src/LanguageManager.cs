@@ -378,7 +378,7 @@ public class LanguageManager
 				{
 					continue;
 				}
-				if(codesTxtDic.ContainsKey(fieldInfo.Name))
+				if(codesTxtDic.ContainsKey(type.Name + "_" + fieldInfo.Name))
 				{
 					continue;
 				}
@@ -510,9 +510,9 @@ public class LanguageManager
                         if (!codesTxtDic.ContainsKey(key))
                         {
                             codesTxtDic.Add(key, value);
+                            sw.WriteLine("{0}\t{1}", key, value);
+                            ++cnt;
                         }
-                        sw.WriteLine("{0}\t{1}", key, value);
-                        ++cnt;
                     }
                 }
             }

@@ -122,7 +122,7 @@ public class ActivityRecordTests
 		IntPtr msg = A.Create();
 		IntPtr open = A.Warlords.get_open_act_resp(A.get_warlords(msg));
 		A.Warlords.CampTotalScore.set_zhuhoujun(A.Warlords.BattleInfo.get_score(open), 300);
-		IntArray.add_value(A.Warlords.BattleInfo.get_player_count(open), 12);
+		Proto.IntArray.add_value(A.Warlords.BattleInfo.get_player_count(open), 12);
 		A.WorldBoss.PlayerAward.set_type(A.WorldBoss.get_player_award(A.get_world_boss(msg)), A.WorldBoss.PlayerAward.AwardType.KillLeader);
 		A.KingDefence.Info.set_king_hp(A.KingDefence.get_info(A.get_king_defence(msg)), 0);
 		IntPtr match = A.get_online_arena_match_result(msg);
@@ -133,7 +133,7 @@ public class ActivityRecordTests
 		IntPtr back = RoundTrip(msg);
 		open = A.Warlords.get_open_act_resp(A.get_warlords(back));
 		Assert.Equal(300, A.Warlords.CampTotalScore.get_zhuhoujun(A.Warlords.BattleInfo.get_score(open)));
-		Assert.Equal(12, IntArray.get_value(A.Warlords.BattleInfo.get_player_count(open), 0));
+		Assert.Equal(12, Proto.IntArray.get_value(A.Warlords.BattleInfo.get_player_count(open), 0));
 		Assert.Equal(A.WorldBoss.PlayerAward.AwardType.KillLeader, A.WorldBoss.PlayerAward.get_type(A.WorldBoss.get_player_award(A.get_world_boss(back))));
 		IntPtr king = A.KingDefence.get_info(A.get_king_defence(back));
 		Assert.True(A.KingDefence.Info.has_king_hp(king));
@@ -158,7 +158,7 @@ public class ActivityRecordTests
 		LuckyWheelRankInfo.set_score(LuckyWheelRankList.add_rank_info(A.LuckyWheel.RankData.get_rank_list(A.LuckyWheel.get_rank_data(wheel))), 880);
 		A.FreeTreasure.UpdateData.set_glod_box_count(A.FreeTreasure.get_update(A.get_free_treasure(msg)), 5);
 		Purchase.set_count(A.TLPurchase.get_data(A.get_tl_purchase(msg)), 1);
-		IntArray.add_value(A.LimitTimeCommon.get_result(A.get_login_gift(msg)), 6);
+		Proto.IntArray.add_value(A.LimitTimeCommon.get_result(A.get_login_gift(msg)), 6);
 
 		IntPtr back = RoundTrip(msg);
 		Assert.Equal(3, A.Question.Answer.get_answer_index(A.Question.get_begin_question_resp(A.get_question(back))));
@@ -167,7 +167,7 @@ public class ActivityRecordTests
 		Assert.Equal(880, LuckyWheelRankInfo.get_score(LuckyWheelRankList.get_rank_info(A.LuckyWheel.RankData.get_rank_list(A.LuckyWheel.get_rank_data(wheel)), 0)));
 		Assert.Equal(5, A.FreeTreasure.UpdateData.get_glod_box_count(A.FreeTreasure.get_update(A.get_free_treasure(back))));
 		Assert.Equal(1, Purchase.get_count(A.TLPurchase.get_data(A.get_tl_purchase(back))));
-		Assert.Equal(6, IntArray.get_value(A.LimitTimeCommon.get_result(A.get_login_gift(back)), 0));
+		Assert.Equal(6, Proto.IntArray.get_value(A.LimitTimeCommon.get_result(A.get_login_gift(back)), 0));
 		A.Free(msg);
 		A.Free(back);
 	}
@@ -176,14 +176,14 @@ public class ActivityRecordTests
 	public void LoginActivityDataReadsBack()
 	{
 		IntPtr ext = ExtData.Create();
-		IntArray.add_value(ExtData.get_month_card(ext), 5);
-		IntArray.add_value(TLPayAmountData.get_tl_pay_amount_data(ExtData.get_tl_pay_amount_n1_data(ext)), -1);
+		Proto.IntArray.add_value(ExtData.get_month_card(ext), 5);
+		Proto.IntArray.add_value(TLPayAmountData.get_tl_pay_amount_data(ExtData.get_tl_pay_amount_n1_data(ext)), -1);
 		RidingAloneData.SchemaData.set_schema_type(RidingAloneData.add_datas(ExtData.get_riding_alone_data(ext)), 3);
 
 		IntPtr back = ProtoTests.RoundTrip(ext, ExtData.Create, ExtData.Serialize, ExtData.Parse);
 		Assert.False(ExtData.has_group_territory(back));
-		Assert.Equal(5, IntArray.get_value(ExtData.get_month_card(back), 0));
-		Assert.Equal(-1, IntArray.get_value(TLPayAmountData.get_tl_pay_amount_data(ExtData.get_tl_pay_amount_n1_data(back)), 0));
+		Assert.Equal(5, Proto.IntArray.get_value(ExtData.get_month_card(back), 0));
+		Assert.Equal(-1, Proto.IntArray.get_value(TLPayAmountData.get_tl_pay_amount_data(ExtData.get_tl_pay_amount_n1_data(back)), 0));
 		Assert.Equal(3, RidingAloneData.SchemaData.get_schema_type(RidingAloneData.get_datas(ExtData.get_riding_alone_data(back), 0)));
 		GroupTerritoryData.set_got_award_flag(ExtData.get_group_territory(back), true);
 		Assert.True(ExtData.has_group_territory(back));

@@ -1,0 +1,6 @@
+/// <summary>
+/// 接受任务的结果码 (LanguageManager.ExportOther exports their names; none is defined yet)
+/// </summary>
+public class AcceptQuestResult
+{
+}

@@ -1,0 +1,9 @@
+using System.ComponentModel;
+
+/// <summary>
+/// 农场 (GameConfig.farm_config)
+/// </summary>
+[TypeConverter(typeof(ExpandableObjectConverter))]
+public class FarmConfig
+{
+}

@@ -1,0 +1,89 @@
+using XMLDATA;
+using Xunit;
+
+public class ConfigTests : SceneTest
+{
+	[Fact]
+	public void TheStartLoadsTheConfigAndItsSectionsAreRead()
+	{
+		Global.LoadConfig();
+		Assert.Equal(3001, Global.config.horn_config.cost_item_id);
+		Assert.True(Global.config.special_system_open.Horn);
+		Assert.False(Global.config.special_system_open.GiftCard);
+		Assert.Equal("挖宝得到了任务：寻宝之路", string.Format(Global.config.client_strings.TreasuryAccepQuest, Global.quest_mgr.GetReference(2).Name));
+		// a section the file leaves out keeps the constructor's default, with null arrays
+		Assert.Null(Global.config.payawards_config.award);
+	}
+
+	[Fact]
+	public void TableRowsAreFoundByIdAndAMissingIdGivesNull()
+	{
+		Assert.Equal("洛阳", Global.mapr_mgr.GetReference(101).Name);
+		Assert.Null(Global.mapr_mgr.GetReference(999));
+		int rows = 0;
+		Global.role_mgr.ForEach(r => rows++);
+		Assert.Equal(2, rows);
+		Assert.Equal(1200, Global.misc_mgr.GetMiscReference(MiscConfig.PROVENDER).misc_conf[1].p2);
+		Assert.Null(Global.misc_mgr.GetMiscReference(MiscConfig.BOAT_ARROW));
+	}
+
+	[Fact]
+	public void ProxiesFindTheirEntriesAndAnswerTheirDefaultsOtherwise()
+	{
+		Global.LoadConfig();
+		Assert.Equal(1, SoulEquipProxy.GetEquipToSoul(6001));
+		Assert.Equal(-1, SoulEquipProxy.GetEquipToSoul(6002));
+		Assert.Equal(5101, ToyProxy.GetSkillConfig(101).skillBookItemId);
+		Assert.Null(ToyProxy.GetSkillConfig(102));
+		Assert.Equal(101, ToyProxy.GetSkillId(5101));
+		Assert.Equal(2, MiscTLPurchaseProxy.GetCount());
+		Assert.True(MiscBeheadedCamptureProxy.IsInMapFirst(301) && !MiscBeheadedCamptureProxy.IsInMapFirst(302));
+		Assert.True(MiscBeheadedCamptureProxy.IsInMapSecond(302) && !MiscBeheadedCamptureProxy.IsInMapSecond(301));
+		Assert.Equal(10000, MiscFightValueParamConfigProxy.GetToySkillParam(101));
+		Assert.Equal(0, MiscFightValueParamConfigProxy.GetToySkillParam(102));
+
+		// a config without these entries (arrays left out of the file stay null)
+		Global.config = new GameConfig();
+		Assert.Equal(-1, SoulEquipProxy.GetEquipToSoul(6001));
+		Assert.Null(ToyProxy.GetSkillConfig(101));
+		Assert.Equal(0, ToyProxy.GetSkillId(5101));
+		Assert.Equal(0, MiscTLPurchaseProxy.GetCount());
+		Assert.False(MiscBeheadedCamptureProxy.IsInMapFirst(301) || MiscBeheadedCamptureProxy.IsInMapSecond(302));
+		Assert.Equal(0, MiscFightValueParamConfigProxy.GetToySkillParam(101));
+	}
+
+	[Fact]
+	public void TitlesExpireAtTheirTickUnlessPermanent()
+	{
+		Title title = Title.Create(7, 100);
+		Assert.False(title.IsExpired());
+		Assert.InRange(title.TimeRemain, 99, 100);
+		Assert.True(Title.Create(7, 0).IsExpired());
+		Assert.True(Title.Create(7, -5).TimeRemain <= -5);
+		var permanent = new Title { ID = 7, expire_time = -1 };
+		Assert.False(permanent.IsExpired());
+		Assert.Equal(-1, permanent.TimeRemain);
+	}
+
+	[Fact]
+	public void KindsOccupationsAndRanksGiveTheirNames()
+	{
+		Assert.Equal("头盔", ItemKind3.GetEquipPartName(ItemKind3.EQUIP_PROTECTION_HEAD));
+		Assert.Equal("武器", ItemKind3.GetEquipPartName(ItemKind3.EQUIP_ARMS_WEAPON));
+		Assert.Equal("", ItemKind3.GetEquipPartName(ItemKind3.MAX_EQUIP));
+		Assert.Equal("我要铜钱", EditorEnumDescribe<AssistCategory>.GetName(AssistCategory.MONEY));
+		Assert.Equal("", EditorEnumDescribe<AssistCategory>.GetName(99));
+
+		Assert.Equal("霓裳", RoleOccupation.ToString(RoleOccupation.DANCER));
+		Assert.Equal("无职业", RoleOccupation.ToString(RoleOccupation.NONE));
+		Assert.Equal("无职业", RoleOccupation.ToString(7));
+
+		Assert.Equal("帮主", GroupMemberType.ToString(GroupMemberType.LEADER));
+		Assert.Equal("帮众", GroupMemberType.ToString(99));
+		Assert.Equal(GroupMemberType.VICE_LEADER, GroupMemberType.ToInt("副帮主"));
+		Assert.Equal(GroupMemberType.MEMBER, GroupMemberType.ToInt(null));
+		Assert.True(GroupMemberType.IsHaveApproval(GroupMemberType.RECRUITED));
+		Assert.False(GroupMemberType.IsHaveCompetence(GroupMemberType.RECRUITED));
+		Assert.False(GroupMemberType.IsHaveApproval(GroupMemberType.ELITE));
+	}
+}
