@@ -133,4 +133,21 @@ public class LanguageTests : SceneTest
 			Assert.Equal(new[] { "ID\t简体中文" }, lang.Lines("StrDef.txt"));
 		}
 	}
+
+	[Fact]
+	public void LanguageSelectionListsTheLanguagesAndSwitchesTheChosenOne()
+	{
+		var loc = new GameObject("Localization").AddComponent<Localization>();
+		loc.languages = new[] { new TextAsset { name = "简体中文" }, null, new TextAsset { name = "English" } };
+		loc.currentLanguage = "English";
+		var go = new GameObject("Language");
+		go.AddComponent<LanguageSelection>();
+		Engine.Tick();
+
+		UIPopupList list = go.GetComponent<UIPopupList>();
+		Assert.Equal(new[] { "简体中文", "English" }, list.items);
+		Assert.Equal("English", list.selection);
+		list.selection = "简体中文";
+		Assert.Equal("简体中文", Localization.instance.currentLanguage);
+	}
 }
