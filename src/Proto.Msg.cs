@@ -16,6 +16,28 @@ public partial class Msg {
         RandomKey = 1,
         LoginToServer = 2,
         C2SActivity = 3,
+
+        // start and login: 10-49
+
+        // pay and statistics: 50-89
+
+        // settings and gamepad: 70-109
+
+        // toys: 100-149
+
+        // souls: 150-199
+
+        // equipment: 200-249
+
+        // spiritual pulse: 250-299
+
+        // friends and shops: 300-349
+
+        // activities: 350-399
+
+        // activity screens: 400-449
+
+        // assets and stars: 450-499
     }
 
     /// <summary>
