@@ -19,9 +19,9 @@ public partial class Msg {
 
         // start and login: 10-49
 
-        // pay and statistics: 50-89
+        // pay and statistics: 50-69
 
-        // settings and gamepad: 70-109
+        // settings and gamepad: 70-99
 
         // toys: 100-149
 
