@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Proto;
-using Proto.C2SActivity;
+using static Proto;
+using static Proto.C2SActivity;
 
 public class SItemAward
 {

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
-using Proto;
+using static Proto;
 using MsgPacket;
 using UnityEngine;
 
@@ -506,7 +506,7 @@ public class ActivityData
 		case (int)SubBeheadedCamuflag.QUALIFYING_REMAIN_TIME:
 			{
 				IntPtr tempPtr = C2SActivity.BeheadedCaptureFlag.get_qualifying_remain_time(ptr);
-				beheadedCamptureData.qualifyingRemainTime = Index.get_index(tempPtr);
+				beheadedCamptureData.qualifyingRemainTime = Proto.Index.get_index(tempPtr);
 				
 				//更新CD时间
 				beheadedCamptureData.mapFirstTime = new CDObject(beheadedCamptureData.qualifyingRemainTime);
@@ -521,7 +521,7 @@ public class ActivityData
 		case (int)SubBeheadedCamuflag.READY_REMAIN_TIME:
 			{
 				IntPtr tempPtr = C2SActivity.BeheadedCaptureFlag.get_ready_remain_time(ptr);
-				beheadedCamptureData.readyRemainTime = Index.get_index(tempPtr);
+				beheadedCamptureData.readyRemainTime = Proto.Index.get_index(tempPtr);
 
 				//更新CD时间
 				beheadedCamptureData.mapSecondTime = new CDObject(beheadedCamptureData.readyRemainTime);
@@ -1478,7 +1478,7 @@ public class ActivityData
 	{
 		// This returns nothing unless an escort is running.
 		if (!IsEscorting) return null;
-		return GetProvInfoByID(MainPlayer.Instance.Sn);
+		return GetProvInfoBySn(MainPlayer.Instance.Sn);
 	}
 
 	public ProvInfo GetSelectProvInfo()
@@ -2073,6 +2073,7 @@ public class ActivityData
 			if (level_interval <= pc.Intercept_Rate[i].LevelInterval)
 			{
 				level_interval_rate = pc.Intercept_Rate[i].Rate;
+				break;
 			}
 		}
 
@@ -2385,7 +2386,7 @@ public class ActivityData
 		else if(subId == (uint)SubGroupDungeon.S2C_KILL_COUNT)
 		{
 			IntPtr iptr = C2SActivity.GroupDungeon.get_kill_count(ptr);
-			mGroupDungeonMonsterCount = Index.get_index(iptr);
+			mGroupDungeonMonsterCount = Proto.Index.get_index(iptr);
 		}
 		if(OnGroupDungeonDataChanged != null)
 		{
@@ -2443,7 +2444,7 @@ public class ActivityData
 
 	void OnResetFeteCount(IntPtr groupFeteDataPtr)
 	{
-		int nextFeteCount = Proto.GroupFeteData.get_gfd_fete_count(groupFeteDataPtr);
+		int nextFeteCount = Proto.GroupFeteData.get_gfd_next_fete_count(groupFeteDataPtr);
 		int currentFeteCount = Proto.GroupFeteData.get_gfd_fete_count(groupFeteDataPtr);
 		if (OnReceivedResetData != null)
 		{
@@ -2832,7 +2833,7 @@ public class ActivityData
 	}
 	public void SetSkyBookValAward(int index)
 	{
-		skyBookVal_award.Set(index, true);
+		skyBookVal_award.Set(index * 2 + 1, true);
 	}
 
 	public void ReadSkyBookVal(IntPtr extDataPtr)
@@ -2901,7 +2902,7 @@ public class ActivityData
 	}
 	public void SetWingValAward(int index)
 	{
-		wingVal_award.Set(index, true);
+		wingVal_award.Set(index * 2 + 1, true);
 	}
 
 	public void ReadWingVal(IntPtr extDataPtr)
@@ -3865,7 +3866,7 @@ public class ActivityData
 
 	void OnSlideBottleProcess(IntPtr ptr)
 	{
-		int subid = C2SActivity.PalaceTreasure.get_subid(ptr);
+		int subid = C2SActivity.PalaceTreasure.get_subid(C2SActivity.get_palace_treasure(ptr));
 		switch (subid)
 		{
 		case (int)SubTreasure.S2C_DRAW_AWARD:

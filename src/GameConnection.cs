@@ -19,6 +19,12 @@ public class GameConnection : MonoBehaviour
 	static readonly Dictionary<Proto.Msg.Id, Action<IntPtr>> handlers = new Dictionary<Proto.Msg.Id, Action<IntPtr>>();
 	static GameConnection instance_;
 
+	// The game's handlers, before any other registers or connects.
+	static GameConnection()
+	{
+		MainPlayer.RegisterActivity();
+	}
+
 	TcpClient client;
 	NetworkStream stream;
 	volatile bool closed;

@@ -95,6 +95,12 @@ public class GameMessgeUI : MonoBehaviour
 		});
 	}
 
+	/// <summary>The prompt of an error code: its text (ErrorCodes).</summary>
+	public static void ShowPrompt(int errorCode, bool queued = false)
+	{
+		ShowPrompt(ErrorCodes.GetText(errorCode), queued);
+	}
+
 	public static void ShowPromptRoll(string text, bool queued)
 	{
 		UILabel label = Instance.roll.label;

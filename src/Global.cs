@@ -79,6 +79,7 @@ public class Global
 	#endregion
 
 	#region 活动 (activities)
+	public static ActivityManager activity_mgr = new ActivityManager();
 	#endregion
 
 	#region 资源与星宿 (assets and stars)

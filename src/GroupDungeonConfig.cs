@@ -6,4 +6,6 @@ using System.ComponentModel;
 [TypeConverter(typeof(ExpandableObjectConverter))]
 public class GroupDungeonConfig
 {
+    [Description("采集物品ID")]
+    public int[] GatherItems { get; set; }
 }

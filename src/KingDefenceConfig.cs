@@ -6,4 +6,6 @@ using System.ComponentModel;
 [TypeConverter(typeof(ExpandableObjectConverter))]
 public class KingDefenceConfig
 {
+    [Description("商店道具")]
+    public KingDefenceStoreItem[] store { get; set; }
 }

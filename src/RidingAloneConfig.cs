@@ -6,4 +6,6 @@ using System.ComponentModel;
 [TypeConverter(typeof(ExpandableObjectConverter))]
 public class RidingAloneConfig
 {
+    [Description("各难度的最高关卡")]
+    public int[] MaxLevel { get; set; }
 }

@@ -6,4 +6,6 @@ using System.ComponentModel;
 [TypeConverter(typeof(ExpandableObjectConverter))]
 public class WarlordsConfig
 {
+    [Description("战场地图ID(低,中,高)")]
+    public int[] MapIDs { get; set; }
 }
