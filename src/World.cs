@@ -1,13 +1,20 @@
 /// <summary>
-/// 世界: the map the player is on.
+/// 游戏世界: the map the player is in (null before the first map is entered).
 /// </summary>
 public class World
 {
-	/// <summary>Whether the player's map is a city; entering a map sets it.</summary>
-	public static bool inCity;
+	public static MapReference currentMap;
 
+	public static int currentMapRefid
+	{
+		get { return currentMap != null ? currentMap.ID : 0; }
+	}
+
+	/// <summary>
+	/// 是否在主城
+	/// </summary>
 	public static bool IsCity()
 	{
-		return inCity;
+		return currentMap != null && currentMap.MapType == MapReference.CITY;
 	}
 }

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-public class GamePadTests : SceneTest
+public class GamePadTests : SceneTest, System.IDisposable
 {
 	class Shortcut : IKeyAFunc
 	{
@@ -25,7 +25,13 @@ public class GamePadTests : SceneTest
 		skills = hud.AddComponent<MainFaceSkillCtrlIcon>();
 		funcBt = Watch(hud.AddComponent<MainFaceFuncBt>().target);
 		hud.AddComponent<MainPlayControl>();
-		World.inCity = false;
+		World.currentMap = null;
+	}
+
+	public void Dispose()
+	{
+		World.currentMap = null;
+		NewGamePadKeyAHandle.GetInstance().KeyAFuncList.Clear();
 	}
 
 	[Fact]
@@ -48,7 +54,7 @@ public class GamePadTests : SceneTest
 		Assert.Equal(new[] { "click" }, skillR2);
 		Assert.Equal(new[] { "click" }, funcBt);
 
-		World.inCity = true;
+		World.currentMap = new MapReference { MapType = MapReference.CITY };
 		NewGamePadHandle.OnKeyUp((int)com.dorsaro.mivoro.PadKeyEvent.KEYCODE_BUTTON_L1);
 		Assert.Equal(new[] { "click" }, quest);
 
@@ -67,23 +73,16 @@ public class GamePadTests : SceneTest
 		NewGamePadKeyAHandle pad = NewGamePadKeyAHandle.GetInstance();
 		pad.AddKeyAFuncHandle(first);
 		pad.AddKeyAFuncHandle(second);
-		try
-		{
-			List<string> skillX = Watch(skills.skillIcons[0]);
-			NewGamePadHandle.OnKeyUp((int)com.dorsaro.mivoro.PadKeyEvent.KEYCODE_BUTTON_X);
-			Assert.Empty(skillX);
+		List<string> skillX = Watch(skills.skillIcons[0]);
+		NewGamePadHandle.OnKeyUp((int)com.dorsaro.mivoro.PadKeyEvent.KEYCODE_BUTTON_X);
+		Assert.Empty(skillX);
 
-			NewGamePadHandle.OnKeyUp((int)com.dorsaro.mivoro.PadKeyEvent.KEYCODE_BUTTON_A); // outside a city
-			Assert.Equal(new[] { "click" }, funcBt);
-			World.inCity = true;
-			NewGamePadHandle.OnKeyUp((int)com.dorsaro.mivoro.PadKeyEvent.KEYCODE_BUTTON_A);
-			pad.RemoveKeyAFuncHandle(second);
-			NewGamePadHandle.OnKeyUp((int)com.dorsaro.mivoro.PadKeyEvent.KEYCODE_BUTTON_A);
-			Assert.Equal(new[] { "second", "first" }, log);
-		}
-		finally
-		{
-			pad.KeyAFuncList.Clear();
-		}
+		NewGamePadHandle.OnKeyUp((int)com.dorsaro.mivoro.PadKeyEvent.KEYCODE_BUTTON_A); // outside a city
+		Assert.Equal(new[] { "click" }, funcBt);
+		World.currentMap = new MapReference { MapType = MapReference.CITY };
+		NewGamePadHandle.OnKeyUp((int)com.dorsaro.mivoro.PadKeyEvent.KEYCODE_BUTTON_A);
+		pad.RemoveKeyAFuncHandle(second);
+		NewGamePadHandle.OnKeyUp((int)com.dorsaro.mivoro.PadKeyEvent.KEYCODE_BUTTON_A);
+		Assert.Equal(new[] { "second", "first" }, log);
 	}
 }
