@@ -16,6 +16,7 @@ public partial class Msg {
         RandomKey = 1,
         LoginToServer = 2,
         C2SActivity = 3,
+        BreakTrap = 600,
     }
 
     /// <summary>
