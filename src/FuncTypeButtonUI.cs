@@ -1,5 +1,4 @@
 using UnityEngine;
-using Client;
 
 /// <summary>
 /// Maps helper category ids to their display names.

@@ -16,6 +16,16 @@ public class MainPlayer
 	#endregion
 
 	#region 支付与统计 (pay and statistics)
+	/// <summary>
+	/// 小助手运营日志: the assistant category the player opened (index: its entry, -1 for the tab).
+	/// </summary>
+	public void OperateAssistant2Log(int category, int index)
+	{
+		using (MsgPacket.OperateAssistant2Log log = new MsgPacket.OperateAssistant2Log(category, index))
+		{
+			log.Send();
+		}
+	}
 	#endregion
 
 	#region 宠物 (toys)

@@ -23,6 +23,7 @@ public partial class Msg {
 
         // settings and gamepad: 70-99
         BreakTrap = 70,
+        OperateAssistant2Log = 71,
 
         // toys: 100-149
 

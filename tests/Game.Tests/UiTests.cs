@@ -101,6 +101,32 @@ public class ButtonTests : SceneTest
 	}
 }
 
+public class FuncTypeButtonTests : SceneTest
+{
+	[Fact]
+	public void CategoryTabShowsItsNameAndSwapsLabelsWhenItsCheckboxChanges()
+	{
+		var go = new GameObject("tab");
+		UICheckbox box = go.AddComponent<UICheckbox>();
+		var tab = go.AddComponent<FuncTypeButtonUI>();
+		var chosen = new List<int>();
+
+		tab.setItem(AssistCategory.MONEY, chosen.Add, true);
+		Assert.Equal("我要铜钱", tab.lblUP.text);
+		Assert.Equal("我要铜钱", tab.lblDOWN.text);
+		Assert.Equal(new[] { AssistCategory.MONEY }, chosen);
+		Engine.Tick();
+		Assert.True(box.isChecked);
+
+		go.SendMessage("OnClick"); // unchecks: labels swap back, no action
+		Assert.True(tab.lblUP.gameObject.activeSelf);
+		Assert.False(tab.lblDOWN.gameObject.activeSelf);
+		tab.SetIsSelect(true);
+		Assert.False(tab.lblUP.gameObject.activeSelf);
+		Assert.Equal(new[] { AssistCategory.MONEY, AssistCategory.MONEY }, chosen);
+	}
+}
+
 public class PageUIGridTests : SceneTest
 {
 	[Fact]
