@@ -95,10 +95,17 @@ public class GameMessgeUI : MonoBehaviour
 		});
 	}
 
-	/// <summary>The prompt of an error code: its text (ErrorCodes).</summary>
-	public static void ShowPrompt(int errorCode, bool queued = false)
+	/// <summary>The text of an error code as a prompt.</summary>
+	public static void ShowPrompt(int code, bool queued = false, int colorId = 0, int fontSize = 40, float time = 1.5f)
 	{
-		ShowPrompt(ErrorCodes.GetText(errorCode), queued);
+		ShowPrompt(ErrorCodes.GetText(code), queued, colorId, fontSize, time);
+	}
+
+	/// <summary>Why using the item failed (its name fills the text's {0}); nothing when it worked.</summary>
+	public static void ShowItemUseFailPrompt(int errorCode, ClientItem item)
+	{
+		if (ErrorCodes.IsError(errorCode))
+			ShowPrompt(ErrorCodes.GetTextFormat(errorCode, item.reference.Name));
 	}
 
 	public static void ShowPromptRoll(string text, bool queued)

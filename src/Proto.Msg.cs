@@ -22,6 +22,8 @@ public partial class Msg {
         // pay and statistics: 50-69
 
         // settings and gamepad: 70-99
+        BreakTrap = 70,
+        OperateAssistant2Log = 71,
 
         // toys: 100-149
 
