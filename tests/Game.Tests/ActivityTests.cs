@@ -56,6 +56,12 @@ public class ActivityTests : SceneTest, IDisposable
 		Deliver(Proto.Msg.Id.C2SActivity, r => { A.set_subid(r, (int)subid); fill(part(r)); });
 	}
 
+	// The deliverer of a part's messages, each with the part's own subid (an enum or int).
+	static Action<object, Action<IntPtr>> Part(SubActivity subid, Func<IntPtr, IntPtr> part, Action<IntPtr, int> setSubid)
+	{
+		return (sub, fill) => Act(subid, part, p => { setSubid(p, Convert.ToInt32(sub)); fill(p); });
+	}
+
 	// An award-flag mask with these bits set.
 	static void Mask(IntPtr intArray, params int[] bits)
 	{
@@ -112,11 +118,7 @@ public class ActivityTests : SceneTest, IDisposable
 	{
 		var fired = Fired("OnBeheadedCamptureMyScore", "OnBeheadedCamptureQualifyingRemainTime", "OnBeheadedCamptureQualifying",
 			"OnBeheadedCamptureSelfOccupRank", "OnBeheadedCamptureTotalRank", "OnBeheadedCamptureEndData", "OnBeheadedCamptureWeekRank");
-		Action<SubBeheadedCamuflag, Action<IntPtr>> flag = (sub, fill) => Act(SubActivity.SLAY_OCCUPY, A.get_beheaded_captureflag, p =>
-		{
-			A.BeheadedCaptureFlag.set_subid(p, (int)sub);
-			fill(p);
-		});
+		var flag = Part(SubActivity.SLAY_OCCUPY, A.get_beheaded_captureflag, A.BeheadedCaptureFlag.set_subid);
 		BeheadedCamptureData data = ad.beheadedCamptureData;
 		flag(SubBeheadedCamuflag.KILL_INFO, p => A.BeheadedCaptureFlag.MyScore.set_score(A.BeheadedCaptureFlag.get_my_qualifying_score(p), 88));
 		flag(SubBeheadedCamuflag.QUALIFYING_REMAIN_TIME, p => Proto.Index.set_index(A.BeheadedCaptureFlag.get_qualifying_remain_time(p), 120));
@@ -188,11 +190,7 @@ public class ActivityTests : SceneTest, IDisposable
 	public void ImperialContestListsSortByRankAndFixturesRefreshInPlace()
 	{
 		var fired = Fired("OnContestSummaryResult", "OnContestDailyResult", "OnContestFixturesResult", "OnContestMyScoreChanged", "OnContestTryoutRemainTime");
-		Action<SubContest, Action<IntPtr>> contest = (sub, fill) => Act(SubActivity.IMPERIAL_CONTEST, A.get_imperial_contest, p =>
-		{
-			A.ImperialContest.set_subid(p, (int)sub);
-			fill(p);
-		});
+		var contest = Part(SubActivity.IMPERIAL_CONTEST, A.get_imperial_contest, A.ImperialContest.set_subid);
 		ad.mContestSummaryDailyKemp = new ContestPlayerData();
 		contest(SubContest.S2C_SUMARRY_RESP, p => ImperialContestInfo.set_player_name(A.ImperialContest.Summary.get_week_champion(A.ImperialContest.get_summary_resp(p)), "吕布"));
 		Assert.Null(ad.mContestSummaryDailyKemp);
@@ -255,16 +253,12 @@ public class ActivityTests : SceneTest, IDisposable
 		});
 		Assert.Equal(("貂蝉", 9), (ad.mBattleFieldMatchData.Name, ad.mBattleFieldMatchData.WinCount));
 
-		Action<int, Action<IntPtr>> king = (sub, fill) => Act(SubActivity.KING_DEFENCE, A.get_king_defence, p =>
-		{
-			A.KingDefence.set_subid(p, sub);
-			fill(p);
-		});
-		king((int)SubKingDefence.INFO, p => { A.KingDefence.Info.set_wave_count(A.KingDefence.get_info(p), 1); A.KingDefence.Info.set_king_hp(A.KingDefence.get_info(p), 80); });
-		king((int)SubKingDefence.INFO, p => { A.KingDefence.Info.set_wave_count(A.KingDefence.get_info(p), 1); A.KingDefence.Info.set_enemy_count(A.KingDefence.get_info(p), 4); });
+		var king = Part(SubActivity.KING_DEFENCE, A.get_king_defence, A.KingDefence.set_subid);
+		king(SubKingDefence.INFO, p => { A.KingDefence.Info.set_wave_count(A.KingDefence.get_info(p), 1); A.KingDefence.Info.set_king_hp(A.KingDefence.get_info(p), 80); });
+		king(SubKingDefence.INFO, p => { A.KingDefence.Info.set_wave_count(A.KingDefence.get_info(p), 1); A.KingDefence.Info.set_enemy_count(A.KingDefence.get_info(p), 4); });
 		Assert.Equal((1, 4, 80), (ad.mKingDefeceData.mWaveCount, ad.mKingDefeceData.mEnemyCount, ad.mKingDefeceData.mKingHp));
 		// an item's cooldown (store 1: 60 s) runs from its start
-		king((int)SubKingDefence.SET_ITEM_CD, p => A.KingDefence.SetUseItemCD.set_index(A.KingDefence.get_set_item_cd(p), 1));
+		king(SubKingDefence.SET_ITEM_CD, p => A.KingDefence.SetUseItemCD.set_index(A.KingDefence.get_set_item_cd(p), 1));
 		Engine.Tick(59f);
 		ad.RefreshShopItemCDData();
 		Assert.True(ad.mShopItemCdData.ContainsKey(1));
@@ -340,11 +334,7 @@ public class ActivityTests : SceneTest, IDisposable
 		var seen = new List<(int, int, int)>();
 		ActivityData.OnWorldBossDelegate onBoss = d => seen.Add((d.mWorldBossHp, d.mWorldBossMaxHp, d.mMyScore));
 		ActivityData.OnWorldBoss += onBoss;
-		Action<SubWorldBoss, Action<IntPtr>> boss = (sub, fill) => Act(SubActivity.WORLD_BOSS, A.get_world_boss, p =>
-		{
-			A.WorldBoss.set_subid(p, (int)sub);
-			fill(p);
-		});
+		var boss = Part(SubActivity.WORLD_BOSS, A.get_world_boss, A.WorldBoss.set_subid);
 		boss(SubWorldBoss.S2C_BOSS_HP, p => A.WorldBoss.get_influence(p));
 		boss(SubWorldBoss.S2C_BOSS_HP, p => A.WorldBoss.Influence.set_current(A.WorldBoss.get_influence(p), 300000));
 		boss(SubWorldBoss.S2C_BOSS_HP, p => A.WorldBoss.Influence.set_current(A.WorldBoss.get_influence(p), 1200000));
@@ -377,11 +367,7 @@ public class ActivityTests : SceneTest, IDisposable
 	public void GuildTerritoryOwnersFlagAndTopGroups()
 	{
 		var fired = Fired("OnGroupTerritoryInfo", "OnGroupTerritoryFlagInfo", "OnGroupTerritoryOccupy", "OnGroupTerritoryThreeRank");
-		Action<SubGroupTerritory, Action<IntPtr>> terr = (sub, fill) => Act(SubActivity.GROUP_TERRITORY, A.get_group_territory, p =>
-		{
-			A.GroupTerritory.set_subid(p, (int)sub);
-			fill(p);
-		});
+		var terr = Part(SubActivity.GROUP_TERRITORY, A.get_group_territory, A.GroupTerritory.set_subid);
 		terr(SubGroupTerritory.S2C_TERR_INFO_RESP, p =>
 		{
 			IntPtr t = A.GroupTerritory.TerritoryInfoList.add_info(A.GroupTerritory.get_terrs_info_resp(p));
@@ -428,11 +414,7 @@ public class ActivityTests : SceneTest, IDisposable
 	public void WarlordsCampsScoresAndTheirChatLines()
 	{
 		var fired = Fired("OnWarlordOpenResponed", "OnWarlordRankResponed", "OnWarlordScoreChanged", "OnWarlordComboCountChanged");
-		Action<SubWarlords, Action<IntPtr>> war = (sub, fill) => Act(SubActivity.WARLORDS, A.get_warlords, p =>
-		{
-			A.Warlords.set_subid(p, (int)sub);
-			fill(p);
-		});
+		var war = Part(SubActivity.WARLORDS, A.get_warlords, A.Warlords.set_subid);
 		war(SubWarlords.S2C_OPEN_ACT_RESP, p =>
 		{
 			IntPtr info = A.Warlords.get_open_act_resp(p);
@@ -464,11 +446,7 @@ public class ActivityTests : SceneTest, IDisposable
 	public void RidingAloneAresTowerAndRoomEscapeProgress()
 	{
 		var fired = Fired("OnRidingAloneRank", "OnAresTowerRank", "OnAresTowerUpdate", "OnRoomEscapeRankEvent", "OnRoomEscapeLevelEvent");
-		Action<SubRidingAlone, Action<IntPtr>> riding = (sub, fill) => Act(SubActivity.RIDING_ALONE, A.get_riding_alone, p =>
-		{
-			A.RidingAlone.set_subid(p, (int)sub);
-			fill(p);
-		});
+		var riding = Part(SubActivity.RIDING_ALONE, A.get_riding_alone, A.RidingAlone.set_subid);
 		riding(SubRidingAlone.QUERY_RESULT, p => RidingRankInfo.set_name(A.RidingAlone.QueryRankInfoResult.add_rank_info(A.RidingAlone.get_query_result(p)), "赵云"));
 		Assert.Equal("赵云", ad.GetRidingAloneRankList().Single().name);
 		foreach (int type in new[] { 1, 4 })
@@ -485,11 +463,7 @@ public class ActivityTests : SceneTest, IDisposable
 		Assert.True(ad.CanEnterDungeon(0) && ad.CanEnterDungeon(1));
 		Assert.False(ad.CanEnterDungeon(2));
 
-		Action<SubRidingAlone, Action<IntPtr>> tower = (sub, fill) => Act(SubActivity.MARS_TOWER, A.get_mars_tower, p =>
-		{
-			A.MarsTower.set_subid(p, (int)sub);
-			fill(p);
-		});
+		var tower = Part(SubActivity.MARS_TOWER, A.get_mars_tower, A.MarsTower.set_subid);
 		tower(SubRidingAlone.QUERY_RESP, p => MarsTowerInfo.set_finish_level(MarsTowerRank.add_rank_info(A.MarsTower.get_query_resp(p)), 30));
 		tower(SubRidingAlone.QUERY_SELF_RESP, p => Proto.Index.set_index(A.MarsTower.get_query_self_resp(p), 4));
 		tower(SubRidingAlone.UPDATE, p => MarsTowerData.set_use_time(A.MarsTower.get_update(p), 95));
@@ -695,7 +669,7 @@ public class ActivityTests : SceneTest, IDisposable
 		Assert.Equal((3, 2), (me.MazePosIndex, me.MazePayRewardCount));
 
 		// question: a skipped question counts as right, no answer as wrong; without a listener the answer is reset
-		Action<SubActivity, Action<IntPtr>> question = (sub, fill) => Act(SubActivity.QUESTION, A.get_question, p => { A.Question.set_subid(p, (int)sub); fill(p); });
+		var question = Part(SubActivity.QUESTION, A.get_question, A.Question.set_subid);
 		question(SubActivity.QUESTION_REQ_RESP, p => A.Question.get_question_resp(p));
 		question(SubActivity.QUESTION_REQ_RESP, p => Proto.Index.set_index(A.Question.get_question_resp(p), 7));
 		Action<int> answer = right => question(SubActivity.QUESTION_ANSWER_RESP, p =>
