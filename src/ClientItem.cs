@@ -24,4 +24,12 @@ public class ClientItem
 	{
 		return (flag & ItemDynamicFlagType.ITEM_BIND) != 0;
 	}
+
+	/// <summary>
+	/// 物品 of a reference id and count (an award shown, not held).
+	/// </summary>
+	public static ClientItem Create(int refid, int count)
+	{
+		return new ClientItem { refid = refid, reference = Global.item_mgr.GetReference(refid), count = count };
+	}
 }

@@ -521,4 +521,10 @@ internal static partial class ErrorCodes
 	public static int PROVENDER_INTERCEPT_FAILURE_NOTE = 231;
 	[EditorEnum("{0}押运完成，获得经验{1}，铜钱{2}")]
 	public static int PROVENDER_ESCORT_COMPLETE_NOTE = 232;
+	[EditorEnum("蜀国")]
+	public static int CAMP_SHU = 233;
+	[EditorEnum("魏国")]
+	public static int CAMP_WEI = 234;
+	[EditorEnum("吴国")]
+	public static int CAMP_WU = 235;
 }

@@ -80,6 +80,7 @@ public class Global
 
 	#region 活动 (activities)
 	public static ActivityManager activity_mgr = new ActivityManager();
+	public static ReferenceManager<ItemReference> item_mgr = new ReferenceManager<ItemReference>(r => r.ID);
 	#endregion
 
 	#region 资源与星宿 (assets and stars)

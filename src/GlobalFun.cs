@@ -31,4 +31,16 @@ public static class GlobalFun
 			list[j] = t;
 		}
 	}
+
+	/// <summary>阵营名 of camp 0..2 (HeroFaction: 蜀, 魏, 吴); empty for another.</summary>
+	public static string GetSpecielCampName(int camp)
+	{
+		return camp >= 0 && camp <= 2 ? ErrorCodes.GetText(ErrorCodes.CAMP_SHU + camp) : string.Empty;
+	}
+
+	/// <summary>An item count as shown on its icon.</summary>
+	public static string CountFormat(int count)
+	{
+		return count.ToString();
+	}
 }

@@ -81,6 +81,8 @@ public class MainPlayer
 	{
 		GameConnection.Register(Proto.Msg.Id.C2SActivity, ptr => ActivityData.Instance.OnActivity(ptr));
 		GameConnection.Register(Proto.Msg.Id.ExtData, ptr => Instance.ReadActivityExtData(ptr));
+		GameConnection.Register(Proto.Msg.Id.HolidayActivityContent, ptr => Instance.OnHolidayActivityContent(ptr));
+		ActivityUIOpener.Initialize();
 	}
 
 	/// <summary>
@@ -150,6 +152,60 @@ public class MainPlayer
 	public void ReadCurrentCrossBattleData(IntPtr ptr, int activityId) { LOG.Trace("[MainPlayer] 跨服活动 {0}", activityId); }
 	public void ReadLuckRedEnvelope(IntPtr ptr) { LOG.Trace("[MainPlayer] 红包"); }
 	public void OnHandleBlessTemple(IntPtr ptr) { LOG.Trace("[MainPlayer] 祈福活动"); }
+
+	public string Name;
+	public int FightValue;
+	// 职业 (RoleOccupation: 0 豪杰 .. 3 霓裳)
+	public int Occupation;
+	// 节日活动面板的各页: null until the server's HolidayActivityContent
+	public HolidayActivityPanelData[] holidayActivityPanelData;
+
+	public void StartBattleFieldMatch()
+	{
+		using (var msg = new MsgPacket.BattleFieldMatchMsg(true))
+			msg.Send();
+	}
+
+	public void CancelBattleFieldMatch()
+	{
+		using (var msg = new MsgPacket.BattleFieldMatchMsg(false))
+			msg.Send();
+	}
+
+	public void RequestHlidayActivityContent()
+	{
+		using (var msg = new MsgPacket.HolidayActivityRequest())
+			msg.Send();
+	}
+
+	/// <summary>
+	/// 节日活动的内容: kept as the panel's pages (item/count n: award n, 0 when absent), then the
+	/// panel opens with them.
+	/// </summary>
+	public void OnHolidayActivityContent(IntPtr ptr)
+	{
+		var pages = new HolidayActivityPanelData[Proto.HolidayActivityContent.page_size(ptr)];
+		for (int i = 0; i < pages.Length; i++)
+		{
+			IntPtr p = Proto.HolidayActivityContent.get_page(ptr, i);
+			int[] item = new int[4], count = new int[4];
+			for (int j = 0; j < 4 && j < Proto.HolidayActivityContent.Page.item_size(p); j++)
+				item[j] = Proto.HolidayActivityContent.Page.get_item(p, j);
+			for (int j = 0; j < 4 && j < Proto.HolidayActivityContent.Page.count_size(p); j++)
+				count[j] = Proto.HolidayActivityContent.Page.get_count(p, j);
+			pages[i] = new HolidayActivityPanelData
+			{
+				name = Proto.HolidayActivityContent.Page.get_name(p),
+				content = Proto.HolidayActivityContent.Page.get_content(p),
+				time = Proto.HolidayActivityContent.Page.get_time(p),
+				item1 = item[0], item2 = item[1], item3 = item[2], item4 = item[3],
+				count1 = count[0], count2 = count[1], count3 = count[2], count4 = count[3],
+				ActivityType = Proto.HolidayActivityContent.Page.get_activity_type(p),
+			};
+		}
+		holidayActivityPanelData = pages;
+		HolidayActivityPanelUI.OpenHolidayActivityPanelUI();
+	}
 	#endregion
 
 	#region 资源与星宿 (assets and stars)

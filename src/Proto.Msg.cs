@@ -39,6 +39,9 @@ public partial class Msg {
         ExtData = 350,
 
         // activity screens: 400-449
+        SwitchCampCheck = 400,
+        HolidayActivityRequest = 401,
+        HolidayActivityContent = 402,
 
         // assets and stars: 450-499
     }

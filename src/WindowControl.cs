@@ -27,6 +27,7 @@ public class WindowControl : MonoBehaviour
 		{ WindowID.INTER_TRUMPET, "InterTrumpetUI" },
 		{ WindowID.LEVEL_FUND, "LevelFundUI" },
 		{ WindowID.COTYPE_SELECTCAMP, "SwitchCampUI" },
+		{ WindowID.LIMIT_TIME_EXCHANGE, "LimitTimeExchangeItem" },
 	};
 
 	static WindowControl instance_;

@@ -17,4 +17,5 @@ public static class WindowID
 	public const int INTER_TRUMPET = 160;
 	public const int LEVEL_FUND = 170;
 	public const int COTYPE_SELECTCAMP = 180;
+	public const int LIMIT_TIME_EXCHANGE = 190;
 }
