@@ -171,11 +171,12 @@ public class Battlefield : MonoBehaviour,IUIEntry
         targetHeadOne.gameObject.SetActive(false);
         targetHeadTwo.gameObject.SetActive(false);
         targetHeadThree.gameObject.SetActive(false);
+        targetHeadFour.gameObject.SetActive(false);
         XYSingleAssetLoader.AsyncLoad("res/gui/shachangdianjiang_jianying.tex", OnLoadHeadJianying);
         XYSingleAssetLoader.AsyncLoad("res/gui/shachangdianjiang_haojie.tex", OnLoadHeadHaojie);
         XYSingleAssetLoader.AsyncLoad("res/gui/shachangdianjiang_yueling.tex", OnLoadHeadYueling);
         XYSingleAssetLoader.AsyncLoad("res/gui/shachangdianjiang_tianji.tex", OnLoadHeadTianji);
-        XYSingleAssetLoader.AsyncLoad("res/gui/shachangdianjiang_yueling.tex", OnLoadHeadWuji);
+        XYSingleAssetLoader.AsyncLoad("res/gui/shachangdianjiang_wuji.tex", OnLoadHeadWuji);
 
         selfName.text = MainPlayer.Instance.Name;
         selfLevel.text = string.Format("lv{0}",MainPlayer.Instance.Level);

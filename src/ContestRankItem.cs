@@ -10,7 +10,7 @@ public class ContestRankItem : MonoBehaviour
     //设置赛制赛程列表项的值;
     public void setItemValue(string rank, string name, string record, bool isHighlight)
     {
-        if (rank == null || Name_ == null || record == null)
+        if (rank == null || name == null || record == null)
         {
             return;
         }
