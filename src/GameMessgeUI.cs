@@ -95,6 +95,19 @@ public class GameMessgeUI : MonoBehaviour
 		});
 	}
 
+	/// <summary>The text of an error code as a prompt.</summary>
+	public static void ShowPrompt(int code, bool queued = false, int colorId = 0, int fontSize = 40, float time = 1.5f)
+	{
+		ShowPrompt(ErrorCodes.GetText(code), queued, colorId, fontSize, time);
+	}
+
+	/// <summary>Why using the item failed (its name fills the text's {0}); nothing when it worked.</summary>
+	public static void ShowItemUseFailPrompt(int errorCode, ClientItem item)
+	{
+		if (ErrorCodes.IsError(errorCode))
+			ShowPrompt(ErrorCodes.GetTextFormat(errorCode, item.reference.Name));
+	}
+
 	public static void ShowPromptRoll(string text, bool queued)
 	{
 		UILabel label = Instance.roll.label;
@@ -105,6 +118,12 @@ public class GameMessgeUI : MonoBehaviour
 	{
 		UILabel label = Instance.info.label;
 		Show(Instance.info, false, InfoTime, () => label.text = text);
+	}
+
+	/// <summary>Not enough 元宝: asks the player to recharge.</summary>
+	public static void ShowAskRecharge()
+	{
+		ShowPrompt(ErrorCodes.COMMON_ASK_RECHARGE);
 	}
 
 	/// <summary>Shows or hides the loading mask; with autoHide it goes by itself after seconds.</summary>

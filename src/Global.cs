@@ -70,6 +70,8 @@ public class Global
 	#endregion
 
 	#region 装备 (equipment)
+	// 物品表 (res/table/ItemReference.xml)
+	public static ReferenceManager<ItemReference> item_mgr = new ReferenceManager<ItemReference>(r => r.ID);
 	#endregion
 
 	#region 经脉 (spiritual pulse)

@@ -33,7 +33,7 @@ public class ItemKind1
 /// <summary>
 /// 物品中类
 /// </summary>
-public class ItemKind2
+public partial class ItemKind2
 {
     /// <summary>
     /// The first attribute argument is the ItemKind1 parent, so the editor lists this kind only
@@ -83,7 +83,7 @@ public class ItemKind2
 /// <summary>
 /// 物品小类型
 /// </summary>
-public class ItemKind3
+public partial class ItemKind3
 {
     /// <summary>
     /// In ItemKind3 the attribute's first argument is the parent kind; here the parent is

@@ -25,6 +25,22 @@ public class ItemReference
 	public int SellPrice;
 	public string Comment;
 	public bool CanUse;
+	// 持有效果 (the first is the one the quality screen shows)
+	public HoldEffect[] HoldEffect;
+	// 每个品质的效果, quality 0 first: the highest quality is the last
+	public QualityEffectConfig[] QualityEffect;
+	// 转换到下一品阶的消耗 (null: the item does not convert)
+	public ItemsConfig[] EquipConvertCost;
+	// 合成: CompoundCount of this material make one CompoundID (0: none); 分解 into DeCompoundID
+	public int CompoundID;
+	public int CompoundCount;
+	public int DeCompoundID;
+
+	// 物品大类 (ItemKind1)
+	public enum BigType
+	{
+		EQUIPMENT = ItemKind1.EQUIP,
+	}
 
 	// 宠物技能书 (ItemKind3.ITEM_CANUSE_TOY_SKILL_BOOK)
 	public bool isToySkillBook

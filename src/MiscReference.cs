@@ -6,4 +6,16 @@ public class MiscReference
 {
 	public int ID;
 	public MiscConfig[] misc_conf;
+
+	/// <summary>
+	/// 品质提升消耗 of an equipment of kind ik3 at quality (GameConfig.equip_quality); null when
+	/// there is none.
+	/// </summary>
+	public static EquipQualityLevelUpCost GetMiscReferenceForQualityLeveUpCost(int ik3, int quality)
+	{
+		foreach (EquipQualityLevelUpCost cost in Global.config.equip_quality.Costs)
+			if (cost.IK3 == ik3 && cost.Quality == quality)
+				return cost;
+		return null;
+	}
 }

@@ -13,6 +13,12 @@ public class NoviceGuideUI : MonoBehaviour
 		RIGHT,
 	}
 
+	// 引导步骤 (in the same numbering as the ints below)
+	public enum NoviceAction
+	{
+		NA_UseBagItem = 5,	// 使用背包物品
+	}
+
 	public const int Novice_Action_None = -1;
 	public const int Novice_Action_OpenBagAfterWearEquip = 1;
 	public const int Novice_Action_OpenEnchUI = 2;

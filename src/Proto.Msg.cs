@@ -28,6 +28,17 @@ public partial class Msg {
         // souls: 150-199
 
         // equipment: 200-249
+        EquipEnchance = 200,
+        EquipRandomProperty = 201,
+        ConfirmEquipRandomProperty = 202,
+        EquipQualityLevelUp = 203,
+        BagUseItem = 204,
+        BuyStoreItem = 205,
+        BagInfo = 210,
+        ItemSlot = 211,
+        BaseProperty = 212,
+        ItemEffect = 213,
+        EquipRandomResult = 214,
 
         // spiritual pulse: 250-299
 

@@ -21,12 +21,16 @@ public class WindowControl : MonoBehaviour
 		{ 184, "BeheadedCamptureUI" },
 		{ 185, "BeheadedCamptureEndUI" },
 		{ WindowID.WND_EQUIPENCHANCEMAIN, "EquipEnchanceMainUI" },
+		{ WindowID.SOUL_WINDOW, "SoulUI" },
 		{ WindowID.TOY_WINDOW, "ToyUI" },
 		{ WindowID.BOSSSELECTWND, "BossSelectUI" },
 		{ WindowID.CONTESTRANKWND, "ContestRank" },
 		{ WindowID.INTER_TRUMPET, "InterTrumpetUI" },
 		{ WindowID.LEVEL_FUND, "LevelFundUI" },
 		{ WindowID.COTYPE_SELECTCAMP, "SwitchCampUI" },
+		{ WindowID.COMPOUND_WINDOW, "CompoundUI" },
+		{ WindowID.PLAYER_RENAME_CARD, "PlayerRenameCardView" },
+		{ WindowID.GROUP_RENAME_CARD, "GroupRenameCardView" },
 	};
 
 	static WindowControl instance_;

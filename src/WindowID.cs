@@ -11,10 +11,14 @@ global using WINDOW_UI_ID = WindowID;
 public static class WindowID
 {
 	public const int WND_EQUIPENCHANCEMAIN = 40;
+	public const int SOUL_WINDOW = 50;
 	public const int TOY_WINDOW = 60;
 	public const int BOSSSELECTWND = 140;
 	public const int CONTESTRANKWND = 150;
 	public const int INTER_TRUMPET = 160;
 	public const int LEVEL_FUND = 170;
 	public const int COTYPE_SELECTCAMP = 180;
+	public const int COMPOUND_WINDOW = 41;
+	public const int PLAYER_RENAME_CARD = 42;
+	public const int GROUP_RENAME_CARD = 43;
 }

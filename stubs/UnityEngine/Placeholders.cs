@@ -1,5 +1,6 @@
 // Stand-in for what a scene or prefab would hold: no scenes are written, so a new MonoBehaviour gets
-// a blank child object for each serialized Component or GameObject field that is still null.
+// a blank child object for each serialized Component or GameObject field that is still null, and
+// for each empty slot of such an array or List (ArraySize slots when the code does not size it).
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -32,6 +33,20 @@ namespace UnityEngine
 							if (!(a.GetValue(i) is Object o) || !o)
 								a.SetValue(Make(mb, f.Name + i, ft.GetElementType()), i);
 						f.SetValue(mb, a);
+					}
+					else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && Fillable(ft.GetGenericArguments()[0]))
+					{
+						var l = (System.Collections.IList)f.GetValue(mb);
+						if (l == null)
+						{
+							l = (System.Collections.IList)Activator.CreateInstance(ft);
+							for (int i = 0; i < ArraySize; i++)
+								l.Add(null);
+						}
+						for (int i = 0; i < l.Count; i++)
+							if (!(l[i] is Object o) || !o)
+								l[i] = Make(mb, f.Name + i, ft.GetGenericArguments()[0]);
+						f.SetValue(mb, l);
 					}
 					else if (Fillable(ft) && !(f.GetValue(mb) is Object v && v))
 						f.SetValue(mb, Make(mb, f.Name, ft));

@@ -1,0 +1,35 @@
+/// <summary>
+/// 全局函数: helpers every part calls.
+/// </summary>
+public static class GlobalFun
+{
+	static readonly string[] zhDigits = { "零", "一", "二", "三", "四", "五", "六", "七", "八", "九" };
+
+	/// <summary>
+	/// 品阶名: 3 gives "三阶" (Chinese numerals, 0..99), or "3阶" when zh is false.
+	/// </summary>
+	public static string getQualityLevelZh(int level, bool zh = true)
+	{
+		if (!zh)
+			return level + "阶";
+		string tens = level >= 20 ? zhDigits[level / 10] + "十" : level >= 10 ? "十" : string.Empty;
+		string units = level % 10 != 0 || level == 0 ? zhDigits[level % 10] : string.Empty;
+		return tens + units + "阶";
+	}
+
+	/// <summary>
+	/// 文字的换行数
+	/// </summary>
+	public static int stringLineBreakCount(string text)
+	{
+		return text.Split('\n').Length - 1;
+	}
+
+	/// <summary>
+	/// 数量的显示: up to 9999 as it is, then in 万 (12345 gives "1万").
+	/// </summary>
+	public static string CountFormat(int count)
+	{
+		return count < 10000 ? count.ToString() : count / 10000 + "万";
+	}
+}
