@@ -486,7 +486,7 @@ public class RandomPropertyUI : MonoBehaviour
 
     public void OnEquipRandomResult(int equipPos, int bagType, int[] randomValue)
     {
-        if ((equipPos != CurIndex_) && (CurType_ != bagType))
+        if ((equipPos != CurIndex_) || (CurType_ != bagType))
         {
             return;
         }
@@ -510,6 +510,7 @@ public class RandomPropertyUI : MonoBehaviour
         // Sorts the received values by their stat type, the top byte, so rolls of the same type
         // sit side by side.
         randomValueList.Sort(new RandomPropertyTypeCompare());
+        randomValue = randomValueList.ToArray();
         Debug.Log("----randomValue.Length=" + randomValue.Length);
         new_propertyType = new List<int>();
         new_propertyDic = new List<EquipProperty>();
@@ -802,7 +803,7 @@ public class RandomPropertyUI : MonoBehaviour
     }
     void MergeSameCurProperty()
     {
-        if (new_propertyType.Count < 2)
+        if (cur_propertyType.Count < 2)
             return;
         Merge(cur_propertyDic);
     }

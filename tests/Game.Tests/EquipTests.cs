@@ -20,6 +20,8 @@ public class EquipTests : SceneTest, IDisposable
 	public EquipTests()
 	{
 		Global.LoadConfig();
+		// the operation cooldowns count in the engine's clock, which starts again with each test
+		((Dictionary<string, float>)typeof(OperateCD).GetField("lastTimes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Clear();
 		MainPlayer.Instance = new MainPlayer { Level = 30, Money = 5000 };
 		listener.Start();
 		Global.server_item = new ServerItem { Address = "127.0.0.1", Port = (ushort)((IPEndPoint)listener.LocalEndpoint).Port };
@@ -223,5 +225,225 @@ public class EquipTests : SceneTest, IDisposable
 		Assert.Contains(ui.promptLabel.transform.parent.GetComponentsInChildren<UILabel>(true), l => l.text == "强化成功" && l.gameObject.activeSelf);
 		Assert.Equal("玄铁战甲+1", panel.EquipName.text);
 		Assert.Equal("强化石x2(2)", panel.NeedItem.text);
+	}
+
+	string RerollRequest()
+	{
+		return Received(Proto.Msg.Id.EquipRandomProperty, r => Op(Proto.EquipRandomProperty.get_index(r), Proto.EquipRandomProperty.get_bag_type(r),
+			r, Proto.EquipRandomProperty.cost_index_size, Proto.EquipRandomProperty.get_cost_index));
+	}
+
+	void Rolled(int index, params int[] values)
+	{
+		Send(Proto.Msg.Id.EquipRandomResult, r =>
+		{
+			Proto.EquipRandomResult.set_index(r, index);
+			Proto.EquipRandomResult.set_bag_type(r, 1);
+			foreach (int v in values)
+				Proto.EquipRandomResult.add_value(r, v);
+		});
+	}
+
+	[Fact]
+	public void RerollShowsTheNewRollOnItsOwnItemAndKeepsIt()
+	{
+		EquipEnchanceMainUI ui = OpenForge();
+		ClickTab(ui, EquipEnchanceMainUI.TAB_RANDOM_EQUIP);
+		RandomPropertyUI panel = ui.randomPropertyUI;
+		Assert.Equal(new[] { "体质：5", "火焰：8" }, new[] { 0, 1 }.Select(i => panel.PropertyTip[i].text + panel.PropertyValue[i].text));
+		// hold 40 at 110%, quality effects 10 + 20, rolled 5 + 8
+		Assert.Equal("战斗力：87", panel.FightValue.text);
+		Assert.Equal("洗练石x1(3)", panel.NeedItem.text);
+		Assert.Equal("1000(5000)", panel.NeedYin.text);
+
+		panel.OnSureRandomEquip();
+		Assert.Equal("3 1 [2]", RerollRequest());
+		// a roll of the worn gear's other slot is not this item's
+		Rolled(4, 0x01000009);
+		Thread.Sleep(50);
+		Engine.Tick();
+		Assert.False(panel.NewProperty.activeSelf);
+		Rolled(Body, 0x05000009, 0x02000004, 0x07000002);
+		TickUntil(() => panel.NewProperty.activeSelf);
+		// sorted by stat: 力量 2, 火焰 5, 冰霜 7
+		Assert.Equal(new[] { "力量：4", "火焰：9", "冰霜：2" }, new[] { 0, 1, 2 }.Select(i => panel.NewPropertyTip[i].text + panel.NewPropertyValue[i].text));
+		Assert.Equal("战斗力：89", panel.NewFightValue.text);
+		Assert.Equal("[00FF00]↑2", panel.NewFightValueOver.text);
+
+		// leaving the better roll unkept asks first
+		ui.itemList[1].SendMessage("OnClick");
+		Assert.Equal("洗练出的新属性还未替换，确定放弃吗？", GameObject.Find("CommonMsgBoxUI").GetComponent<CommonMsgBoxUI>().contentLabel.text);
+		Answer(CommonMsgBoxUI.ClickType.Second);
+		Assert.True(ui.itemList[0].Selected);
+
+		panel.SendMessage("OnConfirmRanomAttr");
+		Assert.Equal("3 1", Received(Proto.Msg.Id.ConfirmEquipRandomProperty, r => Proto.ConfirmEquipRandomProperty.get_index(r) + " " + Proto.ConfirmEquipRandomProperty.get_bag_type(r)));
+	}
+
+	[Fact]
+	public void OneKeyRerollRollsUntilTheNewRollHasEveryPickedStat()
+	{
+		EquipEnchanceMainUI ui = OpenForge();
+		ClickTab(ui, EquipEnchanceMainUI.TAB_RANDOM_EQUIP);
+		ui.randomPropertyUI.OnOneKeyClick();
+		RandomPropertySelectUI picker = ui.randomPropertySelectUI;
+		Assert.True(picker.gameObject.activeSelf);
+		Assert.Equal(11, picker.PropertyButtons.Count);
+		Assert.Equal("物抗", picker.PropertyButtons[10].label.text);
+		// at most three: the fourth is refused; one given back makes room
+		foreach (int i in new[] { 0, 1, 2, 3, 2, 4 })
+			picker.PropertyButtons[i].SendMessage("OnClick");
+		Assert.Equal(new[] { 1, 2, 5 }, picker.SelectedButtons.Select(b => b.id));
+		Assert.False(picker.PropertyButtons[3].toggled);
+
+		picker.SendMessage("OnOk");
+		Assert.False(picker.gameObject.activeSelf);
+		Assert.Equal("停止洗练", ui.randomPropertyUI.autoBtnLabel.text);
+		Assert.Equal("3 1 [2]", RerollRequest());
+		// no 火焰 in it: the next roll 0.8 s later
+		Rolled(Body, 0x01000003, 0x02000002, 0x07000001);
+		TickUntil(() => ui.randomPropertyUI.IsAutoRandoming);
+		Assert.True(NothingSent());
+		Engine.Run(0.8f);
+		Assert.Equal("3 1 [2]", RerollRequest());
+		Rolled(Body, 0x01000006, 0x02000002, 0x05000009);
+		TickUntil(() => ui.propertyTipLabel.gameObject.activeSelf);
+		Assert.False(ui.auto);
+		Assert.Equal("一键洗练", ui.randomPropertyUI.autoBtnLabel.text);
+		Assert.Equal("9", ui.randomPropertyUI.NewPropertyValue[2].text);
+		Engine.Run(1f);
+		Assert.True(NothingSent());
+	}
+
+	[Fact]
+	public void OneKeyRerollSumsACurrentStatRolledTwiceBeforeComparing()
+	{
+		MainPlayer.Instance.Equip[Body].randomAttribute = new[] { 0x01000005, 0x01000004, 0 };
+		EquipEnchanceMainUI ui = OpenForge();
+		ClickTab(ui, EquipEnchanceMainUI.TAB_RANDOM_EQUIP);
+		ui.randomPropertyUI.OnOneKeyClick();
+		ui.randomPropertySelectUI.PropertyButtons[0].SendMessage("OnClick");
+		ui.randomPropertySelectUI.SendMessage("OnOk");
+		RerollRequest();
+		// 体质 8 is less than the 9 it has: roll on
+		Rolled(Body, 0x01000008);
+		TickUntil(() => ui.randomPropertyUI.IsAutoRandoming);
+		Assert.False(ui.propertyTipLabel.gameObject.activeSelf);
+	}
+
+	string QualityRequest()
+	{
+		return Received(Proto.Msg.Id.EquipQualityLevelUp, r => Op(Proto.EquipQualityLevelUp.get_index(r), Proto.EquipQualityLevelUp.get_bag_type(r),
+			r, Proto.EquipQualityLevelUp.item_index_size, Proto.EquipQualityLevelUp.get_item_index));
+	}
+
+	[Fact]
+	public void QualityLevelUpShowsTheNextQualityAndItsCostAndRunsAutomatically()
+	{
+		MainPlayer.Instance.questCompleteCounts[1] = 1;
+		EquipEnchanceMainUI ui = OpenForge();
+		ClickTab(ui, EquipEnchanceMainUI.TAB_QUALITY_LEVELUP);
+		QualityLevelUpUI panel = ui.qualityLevelUpUI;
+		Assert.Equal("可提升至[00ff00]绿色[-]品质 [00FF00]↑[-][0096ff]蓝色[-]", panel.QualityLevelUpTip.text);
+		// 40 at 110%, 125% next
+		Assert.Equal("体质: 44 [00FF00]↑6", panel.holdProperty.text);
+		Assert.Equal("力量+20(绿色)", panel.QuiltyProperty[1].text);
+		Assert.Equal(Color.gray, panel.QuiltyProperty[2].color);
+		Assert.Equal("锻造石x2(3)", panel.NeedItem.text);
+		Assert.Equal("1000(5000)", panel.NeedYin.text);
+
+		panel.SendMessage("OnQualityLevelUp");
+		Assert.Equal("3 1 [5]", QualityRequest());
+
+		// auto: a request, then one 0.8 s after each answer, until the stones run short
+		panel.SendMessage("OnClickAutoEquipQuality");
+		Assert.Equal("停止", panel.autoBtnLabel.text);
+		Assert.Equal("3 1 [5]", QualityRequest());
+		Send(Proto.Msg.Id.ItemSlot, r => Slot(r, 1, Body, 7, 1001, 2, 0, 0x01000005, 0x05000008));
+		TickUntil(() => panel.NeedItem.text == "锻造石x3(3)");
+		Assert.True(NothingSent());
+		Engine.Run(0.8f);
+		Assert.Equal("3 1 [5]", QualityRequest());
+		Send(Proto.Msg.Id.ItemSlot, r => Slot(r, 0, 5, 12, 2002, 1, 0));
+		Send(Proto.Msg.Id.ItemSlot, r => Slot(r, 1, Body, 7, 1001, 3, 0, 0x01000005, 0x05000008));
+		TickUntil(() => panel.NeedItem.text == "锻造石x4(1)");
+		Engine.Run(1f);
+		Assert.True(NothingSent());
+		Assert.Equal("自动提升", panel.autoBtnLabel.text);
+		Assert.False(ui.auto);
+	}
+
+	[Fact]
+	public void QualityAtItsCapNamesTheNextItemLevelWhenTheItemConverts()
+	{
+		MainPlayer.Instance.questCompleteCounts[1] = 1;
+		MainPlayer.Instance.Equip[Body].quality = 5;
+		MainPlayer.Instance.Bag[0].quality = 3;
+		EquipEnchanceMainUI ui = OpenForge();
+		ClickTab(ui, EquipEnchanceMainUI.TAB_QUALITY_LEVELUP);
+		Assert.Equal("已达到最高品质", ui.qualityLevelUpUI.limitLabel.text);
+		// the necklace's last quality is 3, and it converts to the fourth item level
+		ui.itemList[2].SendMessage("OnClick");
+		Assert.Equal("装备达到4阶后才能继续提升品质", ui.qualityLevelUpUI.limitLabel.text);
+		ui.qualityLevelUpUI.SendMessage("OnQualityLevelUp");
+		Assert.Equal("装备达到4阶后才能继续提升品质", Prompt());
+		Assert.True(NothingSent());
+	}
+
+	[Fact]
+	public void BuyDialogTotalsTheCountAndBuysWithinTheStoresLimit()
+	{
+		MainPlayer.Instance.storeData[5] = new StoreReference { ID = 5, CostType = 1, limited_count = 10, current_count = 3 };
+		MainPlayer.Instance.vipDiscountOpen = true;
+		MainPlayer.Instance.ibAmountVipSale = 8500;
+		var tip = new GameObject("BuyPropTip").AddComponent<BuyPropTip>();
+		tip.SetUI(99, 5, 2001, 50, false, null);
+		Engine.Tick();
+		Assert.Equal("洗练石", tip.nameLabel.text);
+		tip.input1();
+		tip.input2();
+		Engine.Tick();
+		Assert.Equal("1188", tip.useGoldLabel.text);
+		tip.buy();
+		Assert.Equal("该物品只剩3个", Prompt());
+
+		tip.MaxClick();
+		Engine.Tick();
+		Assert.Equal("4950", tip.useGoldLabel.text);
+		tip.input3();
+		Engine.Tick();
+		// 85% of 297, rounded up
+		Assert.Equal("253", tip.VipSaclePriceLabel.text);
+		Engine.Tick();
+		tip.buy();
+		Assert.Equal("5 3", Received(Proto.Msg.Id.BuyStoreItem, r => Proto.BuyStoreItem.get_store_id(r) + " " + Proto.BuyStoreItem.get_count(r)));
+		Assert.False(tip.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void BuyingANormalItemNeedsTheIngotsAndHandsTheCountOn()
+	{
+		var tip = new GameObject("BuyPropTip").AddComponent<BuyPropTip>();
+		int bought = 0;
+		tip.SetUI(30, 5, 2001, 9, true, n => bought = n);
+		tip.input4();
+		Engine.Tick();
+		MainPlayer.Instance.amount = 119;
+		tip.buy();
+		Assert.Equal("元宝不足，请先充值", Prompt());
+		MainPlayer.Instance.amount = 120;
+		tip.buy();
+		Assert.Equal(4, bought);
+		// a count over the limit reads as the limit; a single-item limit opens no keypad
+		tip.gameObject.SetActive(true);
+		tip.input1();
+		tip.input2();
+		Engine.Tick();
+		Assert.Equal("9", tip.input.text);
+		tip.MaxInput = 1;
+		tip.closeKeyBoard();
+		tip.ShowKeyboard();
+		Assert.Equal("该物品每次只能购买1个", Prompt());
+		Assert.False(tip.keyBoard.activeSelf);
 	}
 }
