@@ -22,6 +22,8 @@ public partial class Msg {
         // pay and statistics: 50-69
 
         // settings and gamepad: 70-99
+        BreakTrap = 70,
+        OperateAssistant2Log = 71,
 
         // toys: 100-149
 
@@ -45,6 +47,7 @@ public partial class Msg {
         // friends and shops: 300-349
 
         // activities: 350-399
+        ExtData = 350,
 
         // activity screens: 400-449
 
