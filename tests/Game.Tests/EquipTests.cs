@@ -316,6 +316,32 @@ public class EquipTests : SceneTest, IDisposable
 	}
 
 	[Fact]
+	public void DuringAOneKeyRerollAnotherItemOrClosingAsksFirstAndCanResume()
+	{
+		EquipEnchanceMainUI ui = OpenForge();
+		ClickTab(ui, EquipEnchanceMainUI.TAB_RANDOM_EQUIP);
+		ui.randomPropertyUI.OnOneKeyClick();
+		ui.randomPropertySelectUI.PropertyButtons[6].SendMessage("OnClick");
+		ui.randomPropertySelectUI.SendMessage("OnOk");
+		RerollRequest();
+		Rolled(Body, 0x01000003);
+		TickUntil(() => ui.randomPropertyUI.IsAutoRandoming);
+
+		ui.itemList[1].SendMessage("OnClick");
+		Assert.False(ui.auto);
+		Assert.Equal("正在一键洗练，确定停止吗？", GameObject.Find("CommonMsgBoxUI").GetComponent<CommonMsgBoxUI>().contentLabel.text);
+		Engine.Run(0.5f);
+		Answer(CommonMsgBoxUI.ClickType.Second);
+		Assert.True(ui.itemList[0].Selected && ui.auto);
+		Assert.Equal("3 1 [2]", RerollRequest());
+
+		ui.SendMessage("OnCloseBtnClick");
+		Assert.Equal("正在一键洗练，确定退出吗？", GameObject.Find("CommonMsgBoxUI").GetComponent<CommonMsgBoxUI>().contentLabel.text);
+		Answer(CommonMsgBoxUI.ClickType.First);
+		Assert.False(ui.gameObject.activeSelf);
+	}
+
+	[Fact]
 	public void OneKeyRerollSumsACurrentStatRolledTwiceBeforeComparing()
 	{
 		MainPlayer.Instance.Equip[Body].randomAttribute = new[] { 0x01000005, 0x01000004, 0 };
