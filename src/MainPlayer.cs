@@ -172,6 +172,11 @@ public class MainPlayer
 		return count;
 	}
 
+	public bool CheckItemEnough(int refId, int count)
+	{
+		return BagGetItemCountsByRef(refId) >= count;
+	}
+
 	/// <summary>
 	/// 凑够count个refId: the bag slots to spend, first slots first; false when the bag holds fewer.
 	/// </summary>
