@@ -47,6 +47,9 @@ public class EquipTests : SceneTest, IDisposable
 
 	public void Dispose()
 	{
+		FuncOpenDefine.openFuncs.Remove(100);
+		FuncOpenDefine.openQuests.Remove(100);
+		FuncOpenDefine.openQuests.Remove(101);
 		server.Close();
 		listener.Stop();
 	}
