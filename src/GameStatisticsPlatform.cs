@@ -231,7 +231,7 @@ class GameStatistics_ReYun : GameStatisticsPlatform
                 client.UploadStringCompleted += new UploadStringCompletedEventHandler(UploadCompleted);
                 try
                 {
-                    string body = JsonMapper.ToJson(this, false);
+                    string body = JsonMapper.ToJson(this);
                     client.UploadStringAsync(new Uri(url_root), "POST", body);
                 }
                 catch (WebException ex)

@@ -17,6 +17,26 @@ public class Global
 	#endregion
 
 	#region 启动与平台 (start and platform)
+	/// <summary>The client's edition (EditionType), from res/TXT/EditionType.txt; the default edition without it.</summary>
+	public static int edition_type = EditionType.DEFAULT;
+	/// <summary>The Southeast Asian edition: the platform's login goes straight to the server, and no opening movie plays.</summary>
+	public static bool IsSoutheastAsia;
+	public static GameVersion client_version = new GameVersion("1.0.0");
+	/// <summary>The player's address as the server sees it (its login answer).</summary>
+	public static string user_ip;
+
+	/// <summary>The cross server the home server sends the player to: the account there, the player and the key.</summary>
+	public class CrossInfo
+	{
+		public string account;
+		public int player_sn;
+		public string key;
+	}
+	public static CrossInfo cross = new CrossInfo();
+	/// <summary>The login now going on is to the cross server (cross).</summary>
+	public static bool IsCrossing;
+	/// <summary>The player is on the cross server.</summary>
+	public static bool InCrossServer;
 	#endregion
 
 	#region 支付与统计 (pay and statistics)

@@ -81,6 +81,7 @@ internal class HeyShellUnity : GamePlatform
         string[] res = result.Split(':');
         if (res[0] != "fail")
         {
+            base.LogOut();
             AddParamString("token", res[0]);
             AddParamString("ip", res[2]);
             GamePL.OnLoginSuccess();

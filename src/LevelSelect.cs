@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Model;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;

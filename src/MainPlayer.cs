@@ -13,6 +13,30 @@ public class MainPlayer
 	#endregion
 
 	#region 启动与平台 (start and platform)
+	/// <summary>The account, name and level the server's login answer gives.</summary>
+	public string Account;
+	public string Name;
+	public int Level;
+	DateTime openGameTime;
+
+	/// <summary>The account as the platform knows it (the platform's logout and pay name the player by it).</summary>
+	public string GetOriginalAccount()
+	{
+		return Account;
+	}
+
+	/// <summary>开始游戏: the player is in the world from now on.</summary>
+	public void OperateOpenGame()
+	{
+		openGameTime = DateTime.Now;
+		LOG.Trace("open game: {0}", Name);
+	}
+
+	/// <summary>结束游戏: the player leaves the world; the time played is logged.</summary>
+	public void OperateCloseGame()
+	{
+		LOG.Trace("close game: {0} after {1} s", Name, (int)(DateTime.Now - openGameTime).TotalSeconds);
+	}
 	#endregion
 
 	#region 支付与统计 (pay and statistics)

@@ -18,8 +18,12 @@ public partial class Msg {
         C2SActivity = 3,
 
         // start and login: 10-49
+        LoginToCrossServer = 10,
+        LoginResult = 11,
 
         // pay and statistics: 50-69
+        RequestOrder = 50,
+        RequestOrderVerify = 51,
 
         // settings and gamepad: 70-99
 

@@ -7,6 +7,14 @@ using Object = UnityEngine.Object;
 public class XYSingleAssetLoader
 {
 	/// <summary>
+	/// Called once at the start, after XYCoroutineEngine.Load: loads run as that engine's coroutines, so
+	/// there is nothing more to prepare.
+	/// </summary>
+	public static void Init()
+	{
+	}
+
+	/// <summary>
 	/// Re-finds the shaders of a loaded asset's materials by name (assets built for another
 	/// platform keep broken shader references). Nothing is rendered here, so no asset carries
 	/// materials and there is nothing to replace.

@@ -42,5 +42,10 @@ namespace UnityEngine
 		}
 
 		public static void Quit() { Debug.Log("Application.Quit"); quitRequested = true; }
+
+		/// <summary>What builds each scene of the build (no scenes are written): the host sets them.</summary>
+		public static Action[] levels = new Action[0];
+		/// <summary>Every object goes, as at a restart (this stand-in keeps none across it), then the scene is built.</summary>
+		public static void LoadLevel(int index) { Engine.Reset(); levels[index](); }
 	}
 }

@@ -1,0 +1,12 @@
+// libproto, the pay part (proto/Pay.proto).
+#include "Pay.pb.h"
+#include "shim.h"
+
+REC(RequestOrder)
+I32(RequestOrder, amount)
+EXPORT int Proto_RequestOrder_size_tokens(void *o) { return PTR(RequestOrder)->tokens_size(); }
+EXPORT void Proto_RequestOrder_add_tokens(void *o, const char16_t *s) { PTR(RequestOrder)->add_tokens(utf8(s)); }
+
+REC(RequestOrderVerify)
+EXPORT int Proto_RequestOrderVerify_size_receipt(void *o) { return PTR(RequestOrderVerify)->receipt_size(); }
+EXPORT void Proto_RequestOrderVerify_add_receipt(void *o, const char16_t *s) { PTR(RequestOrderVerify)->add_receipt(utf8(s)); }

@@ -1,0 +1,64 @@
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// The login records (native/libproto/proto/Login.proto): the setters the login packets call and the
+/// getters of the server's answer. Nested get_ handles belong to their parent record.
+/// </summary>
+public partial class Proto {
+public partial class Device {
+    [DllImport("libproto", EntryPoint="Proto_Device_set_app_key", CallingConvention=CallingConvention.Cdecl)]public static extern void set_app_key(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)]string val);
+    [DllImport("libproto", EntryPoint="Proto_Device_set_imei", CallingConvention=CallingConvention.Cdecl)]public static extern void set_imei(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)]string val);
+    [DllImport("libproto", EntryPoint="Proto_Device_set_os", CallingConvention=CallingConvention.Cdecl)]public static extern void set_os(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)]string val);
+    [DllImport("libproto", EntryPoint="Proto_Device_set_brand", CallingConvention=CallingConvention.Cdecl)]public static extern void set_brand(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)]string val);
+    [DllImport("libproto", EntryPoint="Proto_Device_set_product", CallingConvention=CallingConvention.Cdecl)]public static extern void set_product(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)]string val);
+    [DllImport("libproto", EntryPoint="Proto_Device_set_cpu", CallingConvention=CallingConvention.Cdecl)]public static extern void set_cpu(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)]string val);
+    [DllImport("libproto", EntryPoint="Proto_Device_set_resolution", CallingConvention=CallingConvention.Cdecl)]public static extern void set_resolution(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)]string val);
+    [DllImport("libproto", EntryPoint="Proto_Device_set_memory", CallingConvention=CallingConvention.Cdecl)]public static extern void set_memory(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)]string val);
+    [DllImport("libproto", EntryPoint="Proto_Device_set_imsi", CallingConvention=CallingConvention.Cdecl)]public static extern void set_imsi(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)]string val);
+    [DllImport("libproto", EntryPoint="Proto_Device_set_carrier", CallingConvention=CallingConvention.Cdecl)]public static extern void set_carrier(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)]string val);
+    [DllImport("libproto", EntryPoint="Proto_Device_set_network", CallingConvention=CallingConvention.Cdecl)]public static extern void set_network(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)]string val);
+    [DllImport("libproto", EntryPoint="Proto_Device_set_ad_id", CallingConvention=CallingConvention.Cdecl)]public static extern void set_ad_id(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)]string val);
+    [DllImport("libproto", EntryPoint="Proto_Device_set_pay_channel", CallingConvention=CallingConvention.Cdecl)]public static extern void set_pay_channel(IntPtr obj, int val);
+}
+
+public partial class ClientVersion {
+    [DllImport("libproto", EntryPoint="Proto_ClientVersion_set_major", CallingConvention=CallingConvention.Cdecl)]public static extern void set_major(IntPtr obj, int val);
+    [DllImport("libproto", EntryPoint="Proto_ClientVersion_set_minor", CallingConvention=CallingConvention.Cdecl)]public static extern void set_minor(IntPtr obj, int val);
+    [DllImport("libproto", EntryPoint="Proto_ClientVersion_set_build", CallingConvention=CallingConvention.Cdecl)]public static extern void set_build(IntPtr obj, int val);
+    [DllImport("libproto", EntryPoint="Proto_ClientVersion_set_revision", CallingConvention=CallingConvention.Cdecl)]public static extern void set_revision(IntPtr obj, int val);
+}
+
+public partial class LoginToServer {
+    [DllImport("libproto", EntryPoint="Proto_LoginToServer_set_account", CallingConvention=CallingConvention.Cdecl)]public static extern void set_account(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)]string val);
+    [DllImport("libproto", EntryPoint="Proto_LoginToServer_set_password", CallingConvention=CallingConvention.Cdecl)]public static extern void set_password(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)]string val);
+    [DllImport("libproto", EntryPoint="Proto_LoginToServer_set_ext_params", CallingConvention=CallingConvention.Cdecl)]public static extern void set_ext_params(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)]string val);
+    [DllImport("libproto", EntryPoint="Proto_LoginToServer_set_nick_name", CallingConvention=CallingConvention.Cdecl)]public static extern void set_nick_name(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)]string val);
+    [DllImport("libproto", EntryPoint="Proto_LoginToServer_add_token", CallingConvention=CallingConvention.Cdecl)]public static extern void add_token(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)]string val);
+    [DllImport("libproto", EntryPoint="Proto_LoginToServer_get_client_version", CallingConvention=CallingConvention.Cdecl)]public static extern IntPtr get_client_version(IntPtr obj);
+    [DllImport("libproto", EntryPoint="Proto_LoginToServer_get_device", CallingConvention=CallingConvention.Cdecl)]public static extern IntPtr get_device(IntPtr obj);
+}
+
+public partial class LoginToCrossServer {
+    [DllImport("libproto", EntryPoint="Proto_LoginToCrossServer_set_account", CallingConvention=CallingConvention.Cdecl)]public static extern void set_account(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)]string val);
+    [DllImport("libproto", EntryPoint="Proto_LoginToCrossServer_set_player_sn", CallingConvention=CallingConvention.Cdecl)]public static extern void set_player_sn(IntPtr obj, int val);
+    [DllImport("libproto", EntryPoint="Proto_LoginToCrossServer_set_validate_key", CallingConvention=CallingConvention.Cdecl)]public static extern void set_validate_key(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)]string val);
+    [DllImport("libproto", EntryPoint="Proto_LoginToCrossServer_get_device", CallingConvention=CallingConvention.Cdecl)]public static extern IntPtr get_device(IntPtr obj);
+}
+
+public partial class LoginResult {
+    [DllImport("libproto", EntryPoint="Proto_LoginResult_get_account", CallingConvention=CallingConvention.Cdecl)]private static extern IntPtr _get_account(IntPtr obj, ref int len);
+    [DllImport("libproto", EntryPoint="Proto_LoginResult_get_name", CallingConvention=CallingConvention.Cdecl)]private static extern IntPtr _get_name(IntPtr obj, ref int len);
+    [DllImport("libproto", EntryPoint="Proto_LoginResult_get_ip", CallingConvention=CallingConvention.Cdecl)]private static extern IntPtr _get_ip(IntPtr obj, ref int len);
+    [DllImport("libproto", EntryPoint="Proto_LoginResult_get_level", CallingConvention=CallingConvention.Cdecl)]public static extern int get_level(IntPtr obj);
+    public static String get_account(IntPtr obj) { int len = 0; return Str(_get_account(obj, ref len), len); }
+    public static String get_name(IntPtr obj) { int len = 0; return Str(_get_name(obj, ref len), len); }
+    public static String get_ip(IntPtr obj) { int len = 0; return Str(_get_ip(obj, ref len), len); }
+
+    static String Str(IntPtr p, int len) {
+        byte[] bytes = new byte[len];
+        Marshal.Copy(p, bytes, 0, len);
+        return System.Text.Encoding.UTF8.GetString(bytes);
+    }
+}
+}
