@@ -26,6 +26,8 @@ public partial class Msg {
         RequestOrderVerify = 51,
 
         // settings and gamepad: 70-99
+        BreakTrap = 70,
+        OperateAssistant2Log = 71,
 
         // toys: 100-149
 
