@@ -1,6 +1,6 @@
-// The start: Unity's part and nothing more. Creates the first scene's object, runs frames (30 a
-// second) until Application.Quit or "quit", and delivers each stdin line "ObjectName Method [argument]"
-// as SendMessage, the way the phone and the UI deliver messages.
+// The start: Unity's part and nothing more. Creates the first scene's object (the launcher
+// LevelSelect), runs frames (30 a second) until Application.Quit or "quit", and delivers each stdin
+// line "ObjectName Method [argument]" as SendMessage, the way the phone and the UI deliver messages.
 using System;
 using System.Collections.Concurrent;
 using System.Threading;
@@ -20,6 +20,8 @@ public static class Program
 		}) { IsBackground = true };
 		reader.Start();
 
+		Application.levels = new Action[] { FirstScene };
+		FirstScene();
 		while (!Application.quitRequested)
 		{
 			Engine.Tick();
@@ -31,6 +33,19 @@ public static class Program
 			Thread.Sleep(33);
 		}
 		return 0;
+	}
+
+	/// <summary>
+	/// The first scene: the launcher's object, its panels hidden until the launcher shows them, and its
+	/// label obbUrl holding the asset server's URL: $GAME_ASSET_URL, else http://127.0.0.1:9702.
+	/// </summary>
+	public static void FirstScene()
+	{
+		LevelSelect launcher = new GameObject("LevelSelect").AddComponent<LevelSelect>();
+		launcher.obbUrl.text = Environment.GetEnvironmentVariable("GAME_ASSET_URL") ?? "http://127.0.0.1:9702";
+		launcher.obbProgress.gameObject.SetActive(false);
+		launcher.panelObbPrompt.SetActive(false);
+		launcher.loadParent_.SetActive(false);
 	}
 
 	/// <summary>Delivers one line; false when it asks the host to stop.</summary>

@@ -5,6 +5,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Security.Cryptography;
+using System.Text;
 using UnityEngine;
 
 namespace com.unity3d.player
@@ -21,11 +23,15 @@ namespace com.unity3d.player
 		{
 			Debug.Log("UnitySendMessage " + obj + " " + method + " " + arg);
 			lock (messages)
-				messages.Enqueue(new[] { obj, method, arg });
-			if (pump == null)
 			{
-				pump = new GameObject("UnityPlayer");
-				pump.AddComponent<MessagePump>();
+				if (pump == null)
+				{
+					// the player started again: what was sent to the old one is lost with it
+					messages.Clear();
+					pump = new GameObject("UnityPlayer");
+					pump.AddComponent<MessagePump>();
+				}
+				messages.Enqueue(new[] { obj, method, arg });
 			}
 		}
 
@@ -81,11 +87,14 @@ namespace com.unity3d.player
 			UnityPlayer.UnitySendMessage(sdkObject, "InitSuccessed", "");
 		}
 
-		/// <summary>Logs this device's user in at once: "token:uid:ip", ip the address of that server in the server list.</summary>
+		/// <summary>
+		/// Logs this device's user in at once: "token:uid:ip", a new token each login, the user id this
+		/// device's, the ip the address of that server in the server list.
+		/// </summary>
 		public void HeyShellLoginAndroid(string serverID, int loginFlag, string extraData)
 		{
 			string token = Guid.NewGuid().ToString("N");
-			string uid = ((uint)com.gartara.util.Content._getDeviceUUID().GetHashCode()).ToString();
+			string uid = BitConverter.ToUInt32(MD5.HashData(Encoding.UTF8.GetBytes(com.gartara.util.Content._getDeviceUUID())), 0).ToString();
 			UnityPlayer.UnitySendMessage(sdkObject, "LoginSuccessed", token + ":" + uid + ":" + ServerAddress(serverID));
 		}
 

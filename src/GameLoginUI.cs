@@ -1,0 +1,55 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// 登录界面: the login screen, on the first server of the server list. After the platform's login it
+/// connects to that server; when the server's random key arrives it sends the login request the
+/// platform's login strategy builds; the server's answer (LoginResult) enters the world.
+/// </summary>
+public class GameLoginUI : MonoBehaviour
+{
+	public static GameLoginUI instance_;
+	/// <summary>The account and password typed in, for a login without a platform.</summary>
+	public string account = string.Empty;
+	public string password = string.Empty;
+
+	void Awake()
+	{
+		instance_ = this;
+		if (Global.server_item == null)
+			Global.server_item = ServerItem.LoadList()[0];
+	}
+
+	/// <summary>选服: the player goes into the chosen server.</summary>
+	public void SeverPress()
+	{
+		GamePL.StatisticsSelectServer(Global.server_name);
+		LoginToServer();
+	}
+
+	/// <summary>Connects to the chosen server; the login request follows its random key.</summary>
+	public void LoginToServer()
+	{
+		GameConnection.Register(Proto.Msg.Id.RandomKey, OnRandomKey);
+		GameConnection.Register(Proto.Msg.Id.LoginResult, OnLoginResult);
+		if (!GameConnection.Connect())
+			LOG.TraceRed("server {0} can't be reached", Global.server_name);
+	}
+
+	void OnRandomKey(IntPtr record)
+	{
+		ServerItem server = Global.server_item;
+		LoginStrategy.Create(server.Address, server.Port, account, password).SendLoginRequestToGameServer(Proto.RandomKey.get_key(record));
+	}
+
+	void OnLoginResult(IntPtr record)
+	{
+		MainPlayer.Instance.Account = Proto.LoginResult.get_account(record);
+		MainPlayer.Instance.Name = Proto.LoginResult.get_name(record);
+		MainPlayer.Instance.Level = Proto.LoginResult.get_level(record);
+		Global.user_ip = Proto.LoginResult.get_ip(record);
+		GameManager.isInGame = true;
+		gameObject.SetActive(false);
+		GamePL.OnPlayerLogin();
+	}
+}

@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+/// <summary>A test on its own data folder, with the stand-in servers it starts (stopped after it).</summary>
+public abstract class ServerTest : SceneTest, IDisposable
+{
+	protected static readonly string Root = Path.GetFullPath(Path.Combine(Application.streamingAssetsPath, ".."));
+	protected readonly string data = Directory.CreateTempSubdirectory().FullName;
+	readonly List<Process> servers = new List<Process>();
+	readonly StringBuilder output = new StringBuilder();
+
+	protected ServerTest()
+	{
+		Environment.SetEnvironmentVariable("GAME_DATA_PATH", data);
+		GameManager.isInGame = false;
+		Global.IsCrossing = false;
+	}
+
+	public void Dispose()
+	{
+		foreach (Process p in servers)
+			p.Kill();
+		Engine.Reset();
+		Environment.SetEnvironmentVariable("GAME_DATA_PATH", null);
+	}
+
+	/// <summary>What the servers printed.</summary>
+	protected string Printed { get { lock (output) return output.ToString(); } }
+
+	protected static int FreePort()
+	{
+		var l = new TcpListener(IPAddress.Loopback, 0);
+		l.Start();
+		int port = ((IPEndPoint)l.LocalEndpoint).Port;
+		l.Stop();
+		return port;
+	}
+
+	/// <summary>Starts a stand-in and waits for its first line matching ready; gives ready's group 1.</summary>
+	protected string Serve(string program, string args, string ready)
+	{
+		var p = Process.Start(new ProcessStartInfo(Path.Combine(Root, program), args) { RedirectStandardOutput = true, RedirectStandardError = true, RedirectStandardInput = true });
+		servers.Add(p);
+		string found = null;
+		DataReceivedEventHandler read = (s, e) =>
+		{
+			if (e.Data == null)
+				return;
+			lock (output)
+				output.AppendLine(e.Data);
+			Match m = Regex.Match(e.Data, ready);
+			if (m.Success && found == null)
+				found = m.Groups[1].Value;
+		};
+		p.OutputDataReceived += read;
+		p.ErrorDataReceived += read;
+		p.BeginOutputReadLine();
+		p.BeginErrorReadLine();
+		for (int i = 0; i < 500 && found == null; i++)
+			Thread.Sleep(10);
+		return found;
+	}
+
+	/// <summary>The game-server stand-in on a free port, which Global.server_item (the list's first server) names.</summary>
+	protected void GameServer(string args)
+	{
+		int port = FreePort();
+		Serve("stubs/GameServer/gameserver", "-port " + port + " " + args, "(listening)");
+		Global.server_item = ServerItem.LoadList()[0];
+		Global.server_item.Port = (ushort)port;
+	}
+
+	protected static void TickUntil(Func<bool> done)
+	{
+		for (int i = 0; i < 1000 && !done(); i++)
+		{
+			Engine.Tick();
+			Thread.Sleep(10);
+		}
+	}
+
+	protected static LevelSelect StartScene()
+	{
+		Application.levels = new Action[] { Program.FirstScene };
+		Program.FirstScene();
+		return GameObject.Find("LevelSelect").GetComponent<LevelSelect>();
+	}
+}
+
+// The start: launcher, expansion file, platform set-up and login, the login request to the game server.
+public class StartTests : ServerTest
+{
+	const string ClientVersion = "  client_version {\n    major: 1\n    minor: 0\n    build: 0\n    revision: 0\n  }\n";
+
+	/// <summary>The logins the game server answered.</summary>
+	int Logins { get { return Regex.Matches(Printed, "sent LoginResult").Count; } }
+
+	/// <summary>A second start: the expansion file is there and checked.</summary>
+	void ObbInPlace()
+	{
+		string dir = GooglePlayDownloader.GetExpansionFilePath();
+		Directory.CreateDirectory(dir);
+		File.WriteAllText(Path.Combine(dir, GooglePlayDownloader.GetMainOBBName()), "");
+		File.WriteAllText(Path.Combine(data, "obb_check.txt"), "{\"obbCheck\": true}");
+	}
+
+	[Fact]
+	public void FreshStartDownloadsTheObbThenTheRestartLogsInWithoutDownloadingAgain()
+	{
+		string asset = Serve("stubs/AssetServer/assetserver.sh", "0", @"port (\d+)");
+		Environment.SetEnvironmentVariable("GAME_ASSET_URL", "http://127.0.0.1:" + asset);
+		GameServer("-scenario " + Path.Combine(Root, "stubs/GameServer/scenarios/start.txt"));
+		LevelSelect launcher = StartScene();
+		TickUntil(() => launcher.panelObbPrompt.activeSelf);
+		Assert.True(launcher.panelObbPromptMsg.gameObject.activeSelf);
+		Assert.True(File.Exists(Path.Combine(data, "obb_check.txt")));
+		Assert.NotNull(GooglePlayDownloader.GetMainOBBPath(GooglePlayDownloader.GetExpansionFilePath()));
+
+		Program.Deliver("LevelSelect RestartApp");
+		TickUntil(() => GameManager.isInGame && Logins == 1);
+		Assert.True(File.Exists(Path.Combine(data, "install.txt")));
+		Assert.Single(Regex.Matches(Printed, "GET /main"));
+		Assert.Matches("recv LoginToServer {\n  account: \"feidou\"\n  password: \"\"\n  ext_params: \"type=fd\"\n" + Regex.Escape(ClientVersion)
+			+ "  token: \"[0-9a-f]{32}\"\n  token: \"127.0.0.1\"\n  device {\n    app_key: \"YOUR_APP_KEY\"\n    imei: \".+\"\n", Printed);
+		Assert.Equal("玩家一", MainPlayer.Instance.Name);
+		Assert.False(GameLoginUI.instance_.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void WithTheAssetServerDownTheFailurePanelShowsAndRestartQuits()
+	{
+		Environment.SetEnvironmentVariable("GAME_ASSET_URL", "http://127.0.0.1:" + FreePort());
+		LevelSelect launcher = StartScene();
+		TickUntil(() => launcher.panelObbPrompt.activeSelf);
+		Assert.True(launcher.panelObbPromptFMsg.gameObject.activeSelf);
+		Assert.False(launcher.panelObbPromptMsg.gameObject.activeSelf);
+		Assert.False(File.Exists(Path.Combine(data, "obb_check.txt")));
+		Application.quitRequested = false;
+		Program.Deliver("LevelSelect RestartApp");
+		Assert.True(Application.quitRequested);
+		Application.quitRequested = false;
+	}
+
+	[Fact]
+	public void PlatformCallbacksFromStdinLogInOutAndBack()
+	{
+		GameServer("-scenario " + Path.Combine(Root, "stubs/GameServer/scenarios/start.txt"));
+		ObbInPlace();
+		StartScene();
+		TickUntil(() => GameManager.isInGame && Logins == 1);
+		Assert.True(GameManager.isInGame);
+
+		Program.Deliver("MessageHeyShellObject LoginSuccessed fail");
+		DateTime until = DateTime.Now.AddSeconds(1);
+		TickUntil(() => DateTime.Now > until);
+		Assert.Equal(1, Logins);
+
+		Program.Deliver("MessageHeyShellObject LogoutSuccessed");
+		Assert.False(GameManager.isInGame);
+		Assert.True(GameLoginUI.instance_.gameObject.activeSelf);
+		TickUntil(() => GameManager.isInGame && Logins == 2);
+		string second = Printed.Substring(Printed.LastIndexOf("recv LoginToServer"));
+		Assert.Matches("\n  token: \"[0-9a-f]{32}\"\n  token: \"127\\.0\\.0\\.1\"\n  device", second);
+
+		GamePlatform ghost = GhostUnity.CreateGameKRObject();
+		Program.Deliver("MsgGhostObj OnLoginSuccess u7");
+		Assert.Equal("u7", ghost.GetParamString("uid"));
+		TickUntil(() => Logins == 3);
+		Program.Deliver("MsgGhostObj OnCancelLogin");
+		Assert.False(GameManager.isInGame);
+		Assert.True(GameLoginUI.instance_.gameObject.activeSelf);
+	}
+}
