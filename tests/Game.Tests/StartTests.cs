@@ -31,6 +31,8 @@ public abstract class ServerTest : SceneTest, IDisposable
 			p.Kill();
 		Engine.Reset();
 		Environment.SetEnvironmentVariable("GAME_DATA_PATH", null);
+		Environment.SetEnvironmentVariable("GAME_ASSET_URL", null);
+		Directory.Delete(data, true);
 	}
 
 	/// <summary>What the servers printed.</summary>
