@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -25,5 +26,31 @@ public static class GlobalFun
 	public static void RestartApp()
 	{
 		Application.LoadLevel(0);
+	}
+
+	static readonly Random random_ = new Random();
+
+	/// <summary>This machine's clock in seconds (since 1970).</summary>
+	public static long GetSecondTimestamp()
+	{
+		return DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+	}
+
+	/// <summary>The server's clock in seconds (XYTime.ServerTick).</summary>
+	public static long GetServerNowSecond()
+	{
+		return XYTime.ServerTick;
+	}
+
+	/// <summary>Shuffles the list in place.</summary>
+	public static void RandSortArray(List<int> list)
+	{
+		for (int i = list.Count - 1; i > 0; i--)
+		{
+			int j = random_.Next(i + 1);
+			int t = list[i];
+			list[i] = list[j];
+			list[j] = t;
+		}
 	}
 }
