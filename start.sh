@@ -10,7 +10,7 @@ export GAME_DATA_PATH="$(realpath -m "${1:-data}")"
 [ -n "$fresh" ] && rm -rf "$GAME_DATA_PATH"
 mkdir -p "$GAME_DATA_PATH"
 export GAME_ASSET_URL="${GAME_ASSET_URL:-http://127.0.0.1:9702}"
-dotnet build Game.slnx -v q -nologo >&2
+dotnet build Game.slnx -v q -nologo -clp:ErrorsOnly >&2
 stubs/GameServer/gameserver -scenario stubs/GameServer/scenarios/start.txt < /dev/null > >(sed -u 's/^/[gameserver] /') 2>&1 &
 servers=$!
 stubs/AssetServer/assetserver.sh "${GAME_ASSET_URL##*:}" < /dev/null > >(sed -u 's/^/[assetserver] /') 2>&1 &
