@@ -15,6 +15,6 @@ stubs/GameServer/gameserver -scenario stubs/GameServer/scenarios/start.txt < /de
 servers=$!
 stubs/AssetServer/assetserver.sh "${GAME_ASSET_URL##*:}" < /dev/null > >(sed -u 's/^/[assetserver] /') 2>&1 &
 servers="$servers $!"
-trap 'kill $servers 2>/dev/null' EXIT
+trap 'kill $servers 2>/dev/null; wait' EXIT
 sleep 1
 dotnet run --project host --no-build
