@@ -521,10 +521,14 @@ internal static partial class ErrorCodes
 	public static int PROVENDER_INTERCEPT_FAILURE_NOTE = 231;
 	[EditorEnum("{0}押运完成，获得经验{1}，铜钱{2}")]
 	public static int PROVENDER_ESCORT_COMPLETE_NOTE = 232;
+
+	// 元宝
+	[EditorEnum("元宝不足，请先充值")]
+	public static int COMMON_ASK_RECHARGE = 233;
 	[EditorEnum("蜀国")]
-	public static int CAMP_SHU = 233;
+	public static int CAMP_SHU = 234;
 	[EditorEnum("魏国")]
-	public static int CAMP_WEI = 234;
+	public static int CAMP_WEI = 235;
 	[EditorEnum("吴国")]
-	public static int CAMP_WU = 235;
+	public static int CAMP_WU = 236;
 }

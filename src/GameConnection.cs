@@ -23,6 +23,7 @@ public class GameConnection : MonoBehaviour
 	static GameConnection()
 	{
 		MainPlayer.RegisterActivity();
+		MainPlayer.RegisterEquip();
 	}
 
 	TcpClient client;

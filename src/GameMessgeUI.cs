@@ -120,6 +120,12 @@ public class GameMessgeUI : MonoBehaviour
 		Show(Instance.info, false, InfoTime, () => label.text = text);
 	}
 
+	/// <summary>Not enough 元宝: asks the player to recharge.</summary>
+	public static void ShowAskRecharge()
+	{
+		ShowPrompt(ErrorCodes.COMMON_ASK_RECHARGE);
+	}
+
 	/// <summary>Shows or hides the loading mask; with autoHide it goes by itself after seconds.</summary>
 	public static void DoLoading(bool show, bool autoHide, int seconds)
 	{

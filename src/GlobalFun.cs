@@ -1,12 +1,35 @@
 using System;
 using System.Collections.Generic;
+using UnityEngine;
 
 /// <summary>
 /// 全局函数: helpers every part calls.
 /// </summary>
 public static class GlobalFun
 {
+	/// <summary>
+	/// Decodes a resource the client ships encrypted (res/TXT/EditionType.txt). The decoding is not part
+	/// of this build: nothing is decoded, and the caller's error handling goes on without the resource.
+	/// </summary>
+	public static string Decrypto(string text)
+	{
+		throw new NotSupportedException("GlobalFun.Decrypto: encrypted resources are not decoded in this build");
+	}
+
+	/// <summary>The text without the byte order mark(s) a file may start with.</summary>
+	public static string TrimBOM(string text)
+	{
+		return text.TrimStart('\uFEFF');
+	}
+
+	/// <summary>重启游戏: the game starts again from its first scene (after the expansion file arrived).</summary>
+	public static void RestartApp()
+	{
+		Application.LoadLevel(0);
+	}
+
 	static readonly Random random_ = new Random();
+	static readonly string[] zhDigits = { "零", "一", "二", "三", "四", "五", "六", "七", "八", "九" };
 
 	/// <summary>This machine's clock in seconds (since 1970).</summary>
 	public static long GetSecondTimestamp()
@@ -32,15 +55,37 @@ public static class GlobalFun
 		}
 	}
 
+	/// <summary>
+	/// 品阶名: 3 gives "三阶" (Chinese numerals, 0..99), or "3阶" when zh is false.
+	/// </summary>
+	public static string getQualityLevelZh(int level, bool zh = true)
+	{
+		if (!zh)
+			return level + "阶";
+		string tens = level >= 20 ? zhDigits[level / 10] + "十" : level >= 10 ? "十" : string.Empty;
+		string units = level % 10 != 0 || level == 0 ? zhDigits[level % 10] : string.Empty;
+		return tens + units + "阶";
+	}
+
+	/// <summary>
+	/// 文字的换行数
+	/// </summary>
+	public static int stringLineBreakCount(string text)
+	{
+		return text.Split('\n').Length - 1;
+	}
+
+	/// <summary>
+	/// 数量的显示: up to 9999 as it is, then in 万 (12345 gives "1万").
+	/// </summary>
+	public static string CountFormat(int count)
+	{
+		return count < 10000 ? count.ToString() : count / 10000 + "万";
+	}
+
 	/// <summary>阵营名 of camp 0..2 (HeroFaction: 蜀, 魏, 吴); empty for another.</summary>
 	public static string GetSpecielCampName(int camp)
 	{
 		return camp >= 0 && camp <= 2 ? ErrorCodes.GetText(ErrorCodes.CAMP_SHU + camp) : string.Empty;
-	}
-
-	/// <summary>An item count as shown on its icon.</summary>
-	public static string CountFormat(int count)
-	{
-		return count.ToString();
 	}
 }
