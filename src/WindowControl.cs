@@ -25,6 +25,7 @@ public class WindowControl : MonoBehaviour
 		{ WindowID.TOY_WINDOW, "ToyUI" },
 		{ WindowID.BOSSSELECTWND, "BossSelectUI" },
 		{ WindowID.CONTESTRANKWND, "ContestRank" },
+		{ WindowID.CONTESTWND, "ContestUI" },
 		{ WindowID.INTER_TRUMPET, "InterTrumpetUI" },
 		{ WindowID.LEVEL_FUND, "LevelFundUI" },
 		{ WindowID.COTYPE_SELECTCAMP, "SwitchCampUI" },

@@ -228,7 +228,7 @@ public class ActivityScreenTests : SceneTest, IDisposable
 	}
 
 	[Fact]
-	public void ContestRankOpensWithItsRowsAndTheDayAndFixtureRowsFill()
+	public void ContestRankOpensWithItsRowsAndTheTabsFillTheirs()
 	{
 		((GameObject)Resources.Load("UI/Window/ContestRank")).GetComponent<ContestRank>().RankItemTemplate.AddComponent<ContestRankItem>();
 		me.Sn = 8;
@@ -251,15 +251,17 @@ public class ActivityScreenTests : SceneTest, IDisposable
 		Assert.Equal(0, rows.childCount);
 		Assert.Empty(ad.mContestRankData);
 
+		var tabs = ContestUI.OpenUI().GetComponent<ContestUI>();
 		contest(SubContest.S2C_DAILY_MEDAL_RESP, A.ImperialContest.get_daily_medal_resp);
-		var day = new GameObject("day").AddComponent<ContestDayRankItem>();
-		day.SetInfo(ad.mContestDailyData[0]);
-		Assert.Equal(("1", "吕布", "吴国"), (day.Rank.text, day.PlayerName.text, day.Camp.text));
+		ContestDayRankItem day = tabs.dayRows[0];
+		Assert.Equal(("1", "吕布", "吴国", false), (day.Rank.text, day.PlayerName.text, day.Camp.text, tabs.dayRows[2].gameObject.activeSelf));
+		contest(SubContest.S2C_WEEK_MEDAL_RESP, A.ImperialContest.get_week_medal_resp);
+		tabs.SendMessage("OnWeekTab");
+		Assert.Equal((false, true, "张辽"), (tabs.dayTab.activeSelf, tabs.weekTab.activeSelf, tabs.weekRows[1].PlayerName.text));
 		contest(SubContest.S2C_KNOCKOUT_RANK_RESP, A.ImperialContest.get_knockout_rank_resp);
-		var fixture = new GameObject("fixture").AddComponent<ContestFixtureItem>();
-		fixture.SetFail();
-		fixture.SetLabelInfo(ad.mContestFixturesData[1].player_name);
-		Assert.Equal(("张辽", false), (fixture.PlayerLabel.text, fixture.FailFlagObject1.activeSelf));
+		tabs.SendMessage("OnFixtureTab");
+		Assert.Equal((false, true), (tabs.weekTab.activeSelf, tabs.fixtureTab.activeSelf));
+		Assert.Equal(("吕布", "张辽", ""), (tabs.fixtures[0].PlayerLabel.text, tabs.fixtures[1].PlayerLabel.text, tabs.fixtures[2].PlayerLabel.text));
 	}
 
 	[Fact]
