@@ -6,6 +6,12 @@ using System.Collections.Generic;
 /// </summary>
 public class FuncOpenDefine
 {
+	// 功能的编号
+	public static class Func
+	{
+		public const int SOUL = 10;	// 战魂
+	}
+
 	public static readonly HashSet<int> openFuncs = new HashSet<int>();
 	public static readonly Dictionary<int, QuestReference> openQuests = new Dictionary<int, QuestReference>();
 

@@ -23,6 +23,8 @@ public class GameMessgeUI : MonoBehaviour
 	public UILabel rollLabel;	// 滚动公告
 	public UILabel infoLabel;	// 游戏信息
 	public GameObject loading;	// 加载遮罩
+	public UILabel treasuryLabel;	// 藏宝图指引
+	public UISprite treasuryArrow;	// 藏宝方向 (sprite named after the DirectOfRoleType)
 
 	class Line
 	{
@@ -33,7 +35,7 @@ public class GameMessgeUI : MonoBehaviour
 
 	static GameMessgeUI instance_;
 	readonly List<Line> lines = new List<Line>();
-	Line prompt, roll, info;
+	Line prompt, roll, info, treasury;
 
 	static GameMessgeUI Instance
 	{
@@ -52,6 +54,7 @@ public class GameMessgeUI : MonoBehaviour
 		lines.Add(prompt = new Line { label = promptLabel });
 		lines.Add(roll = new Line { label = rollLabel });
 		lines.Add(info = new Line { label = infoLabel });
+		lines.Add(treasury = new Line { label = treasuryLabel });
 		foreach (Line line in lines)
 			line.label.gameObject.SetActive(false);
 		loading.SetActive(false);
@@ -95,6 +98,12 @@ public class GameMessgeUI : MonoBehaviour
 		});
 	}
 
+	/// <summary>The prompt of an error code: its ErrorCodes text.</summary>
+	public static void ShowPrompt(int code, bool queued = false, int colorId = 0, int fontSize = 40, float time = 1.5f)
+	{
+		ShowPrompt(ErrorCodes.GetText(code), queued, colorId, fontSize, time);
+	}
+
 	public static void ShowPromptRoll(string text, bool queued)
 	{
 		UILabel label = Instance.roll.label;
@@ -105,6 +114,17 @@ public class GameMessgeUI : MonoBehaviour
 	{
 		UILabel label = Instance.info.label;
 		Show(Instance.info, false, InfoTime, () => label.text = text);
+	}
+
+	/// <summary>藏宝图指引: the map's text, and the arrow towards the spot.</summary>
+	public static void showTreasuryDirect(DirectOfRoleType direct, string text)
+	{
+		GameMessgeUI ui = Instance;
+		Show(ui.treasury, false, RollTime, () =>
+		{
+			ui.treasuryLabel.text = text;
+			ui.treasuryArrow.spriteName = direct.ToString();
+		});
 	}
 
 	/// <summary>Shows or hides the loading mask; with autoHide it goes by itself after seconds.</summary>

@@ -37,5 +37,54 @@ public class MainPlayer
 	#endregion
 
 	#region 资源与星宿 (assets and stars)
+	// 位置 (on the map's ground plane)
+	public float X;
+	public float Z;
+	// 星宿, by type (StarReference id)
+	public readonly Dictionary<int, ClientStars> stars = new Dictionary<int, ClientStars>();
+	// 队伍成员, by sn
+	public readonly Dictionary<int, TeamMember> teamMembers = new Dictionary<int, TeamMember>();
+
+	/// <summary>
+	/// The handlers of the treasure-map, star and team records (Global registers them before the
+	/// game connection opens).
+	/// </summary>
+	public static bool RegisterAssetsHandlers()
+	{
+		GameConnection.Register(Proto.Msg.Id.TreasuryMessage, Treasury.OnTreasury);
+		GameConnection.Register(Proto.Msg.Id.Stars, obj => Instance.OnStars(obj));
+		GameConnection.Register(Proto.Msg.Id.Team_MemberInfo, obj => Instance.OnTeamMember(obj));
+		GameConnection.Register(Proto.Msg.Id.Team_MemberCurrentInfo, obj => Instance.OnTeamMemberCurrent(obj));
+		return true;
+	}
+
+	/// <summary>
+	/// 星宿: a star of a type without a StarReference is not kept.
+	/// </summary>
+	void OnStars(IntPtr obj)
+	{
+		int type = Proto.Stars.get_type_id(obj);
+		ClientStars star;
+		if (!stars.TryGetValue(type, out star) && (star = ClientStars.Create(type)) == null)
+			return;
+		star.ReadFromProto(obj);
+		stars[type] = star;
+	}
+
+	void OnTeamMember(IntPtr obj)
+	{
+		TeamMember member = TeamMember.Create(obj);
+		teamMembers[member.Sn] = member;
+	}
+
+	/// <summary>
+	/// 队伍成员的当前状态: for a member not in the team nothing changes.
+	/// </summary>
+	void OnTeamMemberCurrent(IntPtr obj)
+	{
+		TeamMember member;
+		if (teamMembers.TryGetValue(Proto.Team.MemberCurrentInfo.get_sn(obj), out member))
+			member.UpdateMemberData(obj);
+	}
 	#endregion
 }

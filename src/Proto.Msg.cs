@@ -38,6 +38,10 @@ public partial class Msg {
         // activity screens: 400-449
 
         // assets and stars: 450-499
+        TreasuryMessage = 450,
+        Stars = 451,
+        Team_MemberInfo = 452,
+        Team_MemberCurrentInfo = 453,
     }
 
     /// <summary>

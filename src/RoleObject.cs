@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -22,8 +23,24 @@ public class RoleObject : Object
 		ro.cr = cr;
 		ro.name = "Role_" + cr.Apprid;
 		ro.model_ = new GameObject(ro.name);
+		ResourceManager.roleObjects[cr.Apprid] = ro.model_;
 		ro.IsLoadOver = true;
 		return ro;
+	}
+
+	/// <summary>
+	/// 外观要加载的装备资源: the king's avatar (a king's) and the magic weapon, as AssetLoader loads them.
+	/// </summary>
+	public static List<string> GetAssetEquip(ClientRole cr)
+	{
+		List<string> paths = new List<string>();
+		ItemReference avatar = cr.IsKing ? Global.item_mgr.GetReference(MiscCountryConfig.GetKingAvatar(cr.Camp, cr.Occupation)) : null;
+		if (avatar != null && !string.IsNullOrEmpty(avatar.Resource))
+			paths.Add(avatar.Resource);
+		GodWeaponReference weapon = Global.godweapon_mgr.GetReference(cr.MagicWeaponAppridID);
+		if (weapon != null && !string.IsNullOrEmpty(weapon.Resource))
+			paths.Add(weapon.Resource);
+		return paths;
 	}
 
 	public static void UpdateOptimizedRole(int count)

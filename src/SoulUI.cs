@@ -9,6 +9,14 @@ public class SoulUI : MonoBehaviour
 
 	public int CurrentSoulindex;
 
+	/// <summary>
+	/// 打开战魂界面
+	/// </summary>
+	public static void OpenSoulUI()
+	{
+		WindowControl.ShowWindowWithCheckCoExist(WindowID.SOUL_WINDOW);
+	}
+
 	void Awake()
 	{
 		instance_ = this;

@@ -21,6 +21,7 @@ public class WindowControl : MonoBehaviour
 		{ 184, "BeheadedCamptureUI" },
 		{ 185, "BeheadedCamptureEndUI" },
 		{ WindowID.WND_EQUIPENCHANCEMAIN, "EquipEnchanceMainUI" },
+		{ WindowID.SOUL_WINDOW, "SoulUI" },
 		{ WindowID.TOY_WINDOW, "ToyUI" },
 		{ WindowID.BOSSSELECTWND, "BossSelectUI" },
 		{ WindowID.CONTESTRANKWND, "ContestRank" },

@@ -11,6 +11,7 @@ global using WINDOW_UI_ID = WindowID;
 public static class WindowID
 {
 	public const int WND_EQUIPENCHANCEMAIN = 40;
+	public const int SOUL_WINDOW = 50;
 	public const int TOY_WINDOW = 60;
 	public const int BOSSSELECTWND = 140;
 	public const int CONTESTRANKWND = 150;
