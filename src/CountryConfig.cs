@@ -6,4 +6,6 @@ using System.ComponentModel;
 [TypeConverter(typeof(ExpandableObjectConverter))]
 public class CountryConfig
 {
+    [Description("国王外观")]
+    public KingAvatarConfig[] king_avatar { get; set; }
 }

@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// 游戏提示: the prompts over every screen. A prompt shows on its line for its time and goes; a
 /// queued one waits until the line is free, any other takes the line at once. Prompts take the
-/// centre line, roll notices and game info lines their own; the loading mask covers the screen
+/// centre line, roll notices, game info and the treasure map's hint lines their own; the loading mask covers the screen
 /// while the game waits.
 /// </summary>
 public class GameMessgeUI : MonoBehaviour

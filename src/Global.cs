@@ -82,5 +82,11 @@ public class Global
 	#endregion
 
 	#region 资源与星宿 (assets and stars)
+	public static ReferenceManager<ItemReference> item_mgr = new ReferenceManager<ItemReference>(r => r.ID);
+	public static ReferenceManager<StarReference> stars_mgr = new ReferenceManager<StarReference>(r => r.ID);
+	public static ReferenceManager<GodWeaponReference> godweapon_mgr = new ReferenceManager<GodWeaponReference>(r => r.ID);
+	// The treasure-map, star and team handlers, registered as Global is first used: the login sets
+	// server_item before the game connection opens.
+	static readonly bool assetsHandlers_ = MainPlayer.RegisterAssetsHandlers();
 	#endregion
 }

@@ -25,6 +25,8 @@ public class ItemReference
 	public int SellPrice;
 	public string Comment;
 	public bool CanUse;
+	// 使用条件 (any one of them; a treasure map's: ItemUseConditionConfig.AREA, the spot p1..p4)
+	public ItemUseConditionConfig[] UseConditionOr;
 
 	// 宠物技能书 (ItemKind3.ITEM_CANUSE_TOY_SKILL_BOOK)
 	public bool isToySkillBook
