@@ -4,8 +4,8 @@ using UnityEngine;
 /// <summary>
 /// 游戏提示: the prompts over every screen. A prompt shows on its line for its time and goes; a
 /// queued one waits until the line is free, any other takes the line at once. Prompts take the
-/// centre line, roll notices, game info and the treasure map's hint lines their own; the loading mask covers the screen
-/// while the game waits.
+/// centre line, roll notices, game info and the treasure map's hint lines their own; the loading
+/// mask covers the screen while the game waits.
 /// </summary>
 public class GameMessgeUI : MonoBehaviour
 {
@@ -98,10 +98,17 @@ public class GameMessgeUI : MonoBehaviour
 		});
 	}
 
-	/// <summary>The prompt of an error code: its ErrorCodes text.</summary>
+	/// <summary>The text of an error code as a prompt.</summary>
 	public static void ShowPrompt(int code, bool queued = false, int colorId = 0, int fontSize = 40, float time = 1.5f)
 	{
 		ShowPrompt(ErrorCodes.GetText(code), queued, colorId, fontSize, time);
+	}
+
+	/// <summary>Why using the item failed (its name fills the text's {0}); nothing when it worked.</summary>
+	public static void ShowItemUseFailPrompt(int errorCode, ClientItem item)
+	{
+		if (ErrorCodes.IsError(errorCode))
+			ShowPrompt(ErrorCodes.GetTextFormat(errorCode, item.reference.Name));
 	}
 
 	public static void ShowPromptRoll(string text, bool queued)
