@@ -36,6 +36,7 @@ public partial class Msg {
         // friends and shops: 300-349
 
         // activities: 350-399
+        ExtData = 350,
 
         // activity screens: 400-449
 
