@@ -24,6 +24,7 @@ public class GameConnection : MonoBehaviour
 	{
 		MainPlayer.RegisterActivity();
 		MainPlayer.RegisterAssetsHandlers();
+		MainPlayer.RegisterEquip();
 	}
 
 	TcpClient client;

@@ -70,6 +70,8 @@ public class Global
 	#endregion
 
 	#region 装备 (equipment)
+	// 物品表 (res/table/ItemReference.xml)
+	public static ReferenceManager<ItemReference> item_mgr = new ReferenceManager<ItemReference>(r => r.ID);
 	#endregion
 
 	#region 经脉 (spiritual pulse)
@@ -83,7 +85,6 @@ public class Global
 	#endregion
 
 	#region 资源与星宿 (assets and stars)
-	public static ReferenceManager<ItemReference> item_mgr = new ReferenceManager<ItemReference>(r => r.ID);
 	public static ReferenceManager<StarReference> stars_mgr = new ReferenceManager<StarReference>(r => r.ID);
 	public static ReferenceManager<GodWeaponReference> godweapon_mgr = new ReferenceManager<GodWeaponReference>(r => r.ID);
 	#endregion

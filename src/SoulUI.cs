@@ -5,6 +5,13 @@ using UnityEngine;
 /// </summary>
 public class SoulUI : MonoBehaviour
 {
+	public enum SoulMenu
+	{
+		SoulPreview,	// 战魂预览
+	}
+
+	// 打开时显示的页
+	public static SoulMenu sm;
 	public static SoulUI instance_;
 
 	public int CurrentSoulindex;

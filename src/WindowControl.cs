@@ -28,6 +28,9 @@ public class WindowControl : MonoBehaviour
 		{ WindowID.INTER_TRUMPET, "InterTrumpetUI" },
 		{ WindowID.LEVEL_FUND, "LevelFundUI" },
 		{ WindowID.COTYPE_SELECTCAMP, "SwitchCampUI" },
+		{ WindowID.COMPOUND_WINDOW, "CompoundUI" },
+		{ WindowID.PLAYER_RENAME_CARD, "PlayerRenameCardView" },
+		{ WindowID.GROUP_RENAME_CARD, "GroupRenameCardView" },
 	};
 
 	static WindowControl instance_;

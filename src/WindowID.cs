@@ -18,4 +18,7 @@ public static class WindowID
 	public const int INTER_TRUMPET = 160;
 	public const int LEVEL_FUND = 170;
 	public const int COTYPE_SELECTCAMP = 180;
+	public const int COMPOUND_WINDOW = 41;
+	public const int PLAYER_RENAME_CARD = 42;
+	public const int GROUP_RENAME_CARD = 43;
 }
