@@ -9,8 +9,9 @@ using Object = UnityEngine.Object;
 /// 单个资源加载: one asset by its path under StreamingAssets (res/...), loaded on XYCoroutineEngine
 /// and finished in a later frame. The art is not here: a texture (.tex) loads as a blank Texture2D,
 /// other art (.go, bones, meshes) as a blank prefab (Resources.Load). Model data (.equip, .model:
-/// the G9ZModel object as XmlSerializer writes it) is read from its file with WWW; a file that
-/// can't be read gives no asset. Assets stay loaded by path unless the caller passes cache false.
+/// the G9ZModel object as XmlSerializer writes it) is read with WWW from ResourceManager's URL of
+/// its file; a file that can't be read gives no asset. Assets stay loaded by path unless the
+/// caller passes cache false.
 /// </summary>
 public class XYSingleAssetLoader
 {
@@ -37,7 +38,7 @@ public class XYSingleAssetLoader
 			System.Type type;
 			if (dataTypes.TryGetValue(Path.GetExtension(path), out type))
 			{
-				WWW www = new WWW("file://" + Application.streamingAssetsPath + "/" + path);
+				WWW www = new WWW(ResourceManager.GetResFullName(path));
 				yield return www;
 				asset = www.error == null ? (Object)new XmlSerializer(type).Deserialize(new MemoryStream(www.bytes)) : null;
 			}
@@ -50,6 +51,14 @@ public class XYSingleAssetLoader
 				loaded_[path] = asset;
 		}
 		request.OnLoadFinish(asset);
+	}
+
+	/// <summary>
+	/// Called once at the start, after XYCoroutineEngine.Load: loads run as that engine's coroutines, so
+	/// there is nothing more to prepare.
+	/// </summary>
+	public static void Init()
+	{
 	}
 
 	/// <summary>
