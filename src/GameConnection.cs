@@ -23,6 +23,7 @@ public class GameConnection : MonoBehaviour
 	static GameConnection()
 	{
 		MainPlayer.RegisterActivity();
+		MainPlayer.RegisterAssetsHandlers();
 		MainPlayer.RegisterEquip();
 	}
 

@@ -4,8 +4,8 @@ using UnityEngine;
 /// <summary>
 /// 游戏提示: the prompts over every screen. A prompt shows on its line for its time and goes; a
 /// queued one waits until the line is free, any other takes the line at once. Prompts take the
-/// centre line, roll notices and game info lines their own; the loading mask covers the screen
-/// while the game waits.
+/// centre line, roll notices, game info and the treasure map's hint lines their own; the loading
+/// mask covers the screen while the game waits.
 /// </summary>
 public class GameMessgeUI : MonoBehaviour
 {
@@ -23,6 +23,8 @@ public class GameMessgeUI : MonoBehaviour
 	public UILabel rollLabel;	// 滚动公告
 	public UILabel infoLabel;	// 游戏信息
 	public GameObject loading;	// 加载遮罩
+	public UILabel treasuryLabel;	// 藏宝图指引
+	public UISprite treasuryArrow;	// 藏宝方向 (sprite named after the DirectOfRoleType)
 
 	class Line
 	{
@@ -33,7 +35,7 @@ public class GameMessgeUI : MonoBehaviour
 
 	static GameMessgeUI instance_;
 	readonly List<Line> lines = new List<Line>();
-	Line prompt, roll, info;
+	Line prompt, roll, info, treasury;
 
 	static GameMessgeUI Instance
 	{
@@ -52,6 +54,7 @@ public class GameMessgeUI : MonoBehaviour
 		lines.Add(prompt = new Line { label = promptLabel });
 		lines.Add(roll = new Line { label = rollLabel });
 		lines.Add(info = new Line { label = infoLabel });
+		lines.Add(treasury = new Line { label = treasuryLabel });
 		foreach (Line line in lines)
 			line.label.gameObject.SetActive(false);
 		loading.SetActive(false);
@@ -118,6 +121,17 @@ public class GameMessgeUI : MonoBehaviour
 	{
 		UILabel label = Instance.info.label;
 		Show(Instance.info, false, InfoTime, () => label.text = text);
+	}
+
+	/// <summary>藏宝图指引: the map's text, and the arrow towards the spot.</summary>
+	public static void showTreasuryDirect(DirectOfRoleType direct, string text)
+	{
+		GameMessgeUI ui = Instance;
+		Show(ui.treasury, false, RollTime, () =>
+		{
+			ui.treasuryLabel.text = text;
+			ui.treasuryArrow.spriteName = direct.ToString();
+		});
 	}
 
 	/// <summary>Not enough 元宝: asks the player to recharge.</summary>

@@ -105,5 +105,7 @@ public class Global
 	#endregion
 
 	#region 资源与星宿 (assets and stars)
+	public static ReferenceManager<StarReference> stars_mgr = new ReferenceManager<StarReference>(r => r.ID);
+	public static ReferenceManager<GodWeaponReference> godweapon_mgr = new ReferenceManager<GodWeaponReference>(r => r.ID);
 	#endregion
 }
