@@ -59,6 +59,10 @@ public partial class Msg {
         HolidayActivityContent = 402,
 
         // assets and stars: 450-499
+        TreasuryMessage = 450,
+        Stars = 451,
+        Team_MemberInfo = 452,
+        Team_MemberCurrentInfo = 453,
     }
 
     /// <summary>
