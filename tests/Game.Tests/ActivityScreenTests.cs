@@ -132,13 +132,26 @@ public class ActivityScreenTests : SceneTest, IDisposable
 	}
 
 	[Fact]
-	public void BattlefieldWithoutFreeEntriesOnlyPrompts()
+	public void BattlefieldPromptsWithoutFreeEntriesAndSearchesAgainAfterAFailedMatch()
 	{
 		me.actEnterCounts[5] = 5;
 		var bf = ((GameObject)Object.Instantiate(Resources.Load("UI/Window/Battlefield"))).GetComponent<Battlefield>();
+		UIImageButton button = bf.ButtonSearch.AddComponent<UIImageButton>();
+		Func<string> prompt = () => GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text;
 		bf.SendMessage("startAnimation");
-		Assert.Equal(Text(ErrorCodes.OFFLINE_ARENA_NO_COUNT), GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text);
+		Assert.Equal(Text(ErrorCodes.OFFLINE_ARENA_NO_COUNT), prompt());
 		Assert.False(bf.slotObject.activeSelf);
+		Assert.Empty(SentSubids());
+
+		me.actEnterCounts[5] = 1;
+		bf.gameObject.SetActive(false);
+		bf.gameObject.SetActive(true);
+		bf.SendMessage("startAnimation");
+		Assert.Equal(new[] { 3 }, SentSubids());
+		Act(SubActivity.ONLINE_ARENA_MATCH_RESULT, A.get_online_arena_match_result, p => A.MatchResult.set_name(p, "x"));
+		Assert.Equal(Text(ErrorCodes.BATTLEFIELD_MATCH_FAILED), prompt());
+		Assert.Equal((false, true, true, "???"), (bf.slotObject.activeSelf, bf.emptyHead.gameObject.activeSelf, button.isEnabled, bf.targetName.text));
+		bf.OnClose();
 		Assert.Empty(SentSubids());
 	}
 
