@@ -9,6 +9,8 @@ public class RoleObject : Object
 	// 画质设置: UpdateOptimizedRole's count (1 low, 15 middle, 30 high) and whether occluded roles show see-through
 	public static int optimizedRoleCount;
 	public static bool occludedTranslucent;
+	// 隐藏其他玩家: the settings' HideAllPlayer, as ChangAllPlayerActives last applied it
+	public static bool allPlayersHidden;
 
 	public ClientRole cr;
 	// 默认动作
@@ -29,6 +31,11 @@ public class RoleObject : Object
 	public static void UpdateOptimizedRole(int count)
 	{
 		optimizedRoleCount = count;
+	}
+
+	public static void ChangAllPlayerActives()
+	{
+		allPlayersHidden = Setting.HideAllPlayer;
 	}
 
 	public static void SetOccludedTranslucent(bool translucent)
