@@ -1,0 +1,478 @@
+using System;
+using System.Buffers.Binary;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+// The equipment forge (enhance, reroll, quality), and the buy dialog, from their entries, with the
+// bag as the server's records put it. The test is the server: it reads what the client sends.
+public class EquipTests : SceneTest, IDisposable
+{
+	const int Body = 3, Stone = 2;	// the worn armour's slot; the bag slot of the reroll stones
+	readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+	readonly TcpClient server;
+	readonly NetworkStream stream;
+
+	public EquipTests()
+	{
+		Global.LoadConfig();
+		// the operation cooldowns count in the engine's clock, which starts again with each test
+		((Dictionary<string, float>)typeof(OperateCD).GetField("lastTimes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Clear();
+		MainPlayer.Instance = new MainPlayer { Level = 30, Money = 5000 };
+		listener.Start();
+		Global.server_item = new ServerItem { Address = "127.0.0.1", Port = (ushort)((IPEndPoint)listener.LocalEndpoint).Port };
+		Assert.True(GameConnection.Connect());
+		server = listener.AcceptTcpClient();
+		stream = server.GetStream();
+		FuncOpenDefine.openFuncs.Add(100);
+		FuncOpenDefine.openQuests[101] = Global.quest_mgr.GetReference(1);
+		// 身上: the armour (sn 7); 背包: a necklace, fashion, reroll and forge stones, a sword, enhance stones
+		Send(Proto.Msg.Id.BagInfo, r =>
+		{
+			Proto.BagInfo.set_size(r, 10);
+			Slot(Proto.BagInfo.add_slot(r), 1, Body, 7, 1001, 1, 0, 0x01000005, 0x05000008);
+			Slot(Proto.BagInfo.add_slot(r), 0, 0, 8, 1003, 1, 0);
+			Slot(Proto.BagInfo.add_slot(r), 0, 1, 9, 1004, 1, 0);
+			Slot(Proto.BagInfo.add_slot(r), 0, Stone, 10, 2001, 3, 0);
+			Slot(Proto.BagInfo.add_slot(r), 0, 4, 11, 1002, 1, 0);
+			Slot(Proto.BagInfo.add_slot(r), 0, 5, 12, 2002, 3, 0);
+			Slot(Proto.BagInfo.add_slot(r), 0, 6, 13, 2003, 2, 0);
+		});
+		TickUntil(() => MainPlayer.Instance.Bag.Length == 10);
+	}
+
+	public void Dispose()
+	{
+		FuncOpenDefine.openFuncs.Remove(100);
+		FuncOpenDefine.openQuests.Remove(100);
+		FuncOpenDefine.openQuests.Remove(101);
+		server.Close();
+		listener.Stop();
+	}
+
+	static void Slot(IntPtr slot, int bag, int index, long sn, int refid, int countOrQuality, int stars, params int[] random)
+	{
+		Proto.ItemSlot.set_bag_type(slot, bag);
+		Proto.ItemSlot.set_index(slot, index);
+		IntPtr item = Proto.ItemSlot.get_item(slot);
+		Proto.ItemInfo.set_sn(item, sn);
+		Proto.ItemInfo.set_refid(item, refid);
+		if (refid < 2000)
+			Proto.ItemInfo.set_quality(item, countOrQuality);
+		Proto.ItemInfo.set_count(item, refid < 2000 ? 1 : countOrQuality);
+		Proto.ItemInfo.set_stars(item, stars);
+		foreach (int v in random)
+			Proto.ItemInfo.add_random_attribute(item, v);
+	}
+
+	void Send(Proto.Msg.Id id, Action<IntPtr> fill)
+	{
+		IntPtr r = Proto.Msg.Create(id);
+		fill(r);
+		byte[] payload = new byte[Proto.Msg.ByteSize(r)];
+		Proto.Msg.Serialize(r, payload, payload.Length);
+		Proto.Msg.Free(r);
+		byte[] head = new byte[6];
+		BinaryPrimitives.WriteUInt32BigEndian(head, (uint)payload.Length);
+		BinaryPrimitives.WriteUInt16BigEndian(head.AsSpan(4), (ushort)id);
+		stream.Write(head.Concat(payload).ToArray());
+	}
+
+	/// <summary>The next request the client sent: its id and what read says of its record.</summary>
+	T Received<T>(Proto.Msg.Id id, Func<IntPtr, T> read)
+	{
+		byte[] head = new byte[6];
+		stream.ReadTimeout = 3000;
+		stream.ReadExactly(head);
+		byte[] payload = new byte[BinaryPrimitives.ReadUInt32BigEndian(head)];
+		stream.ReadExactly(payload);
+		Assert.Equal(id, (Proto.Msg.Id)BinaryPrimitives.ReadUInt16BigEndian(head.AsSpan(4)));
+		IntPtr r = Proto.Msg.Create(id);
+		Proto.Msg.Parse(r, payload, payload.Length);
+		T seen = read(r);
+		Proto.Msg.Free(r);
+		return seen;
+	}
+
+	bool NothingSent()
+	{
+		Thread.Sleep(50);
+		return server.Available == 0;
+	}
+
+	/// <summary>"index bag [items]" of a request on an equipment.</summary>
+	static string Op(int index, int bag, IntPtr r, Func<IntPtr, int> size, Func<IntPtr, int, int> get)
+	{
+		return index + " " + bag + " [" + string.Join(",", Enumerable.Range(0, size(r)).Select(i => get(r, i))) + "]";
+	}
+
+	static void TickUntil(Func<bool> done)
+	{
+		for (int i = 0; i < 300 && !done(); i++)
+		{
+			Engine.Tick();
+			Thread.Sleep(5);
+		}
+		Assert.True(done());
+	}
+
+	static string Prompt()
+	{
+		return GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text;
+	}
+
+	static void Answer(CommonMsgBoxUI.ClickType click)
+	{
+		GameObject.Find("CommonMsgBoxUI").SendMessage(click == CommonMsgBoxUI.ClickType.First ? "OnFirstClick" : "OnSecondClick");
+		Engine.Tick();
+	}
+
+	static readonly string[] tabNames = { EquipEnchanceMainUI.TAB_EQUIP_LEVELUP, EquipEnchanceMainUI.TAB_COMPOSE_EQUIP, EquipEnchanceMainUI.TAB_QUALITY_LEVELUP, EquipEnchanceMainUI.TAB_RANDOM_EQUIP };
+
+	/// <summary>
+	/// Opens the forge from its entry, its prefab wired as the scene would have it: four tabs, each
+	/// showing its panel, the panels knowing the window.
+	/// </summary>
+	static EquipEnchanceMainUI OpenForge()
+	{
+		var prefab = (GameObject)Resources.Load("UI/Window/EquipEnchanceMainUI");
+		var ui = prefab.GetComponent<EquipEnchanceMainUI>();
+		TabButtonGroup group = ui.tabButtonGroup;
+		group.tabs.RemoveAt(4);
+		group.panels = new List<GameObject> { ui.enchanceLevelUpUI.gameObject, ui.composeEquipUI.gameObject, ui.qualityLevelUpUI.gameObject, ui.randomPropertyUI.gameObject };
+		for (int i = 0; i < 4; i++)
+		{
+			group.tabs[i].tabName = tabNames[i];
+			group.tabs[i].eventReceiver = prefab;
+		}
+		ui.randomPropertyUI.mainUI = ui.randomPropertySelectUI.mainUI = ui;
+		ui.randomPropertyUI.MainWnd = ui.qualityLevelUpUI.MainWnd = prefab;
+		ui.randomPropertySelectUI.propertyButtonTl.eventReceiver = ui.randomPropertySelectUI.gameObject;
+		ui.randomPropertySelectUI.gameObject.SetActive(false);
+		GameObject wnd = EquipEnchanceMainUI.OpenEquipEnchance();
+		Engine.Tick();
+		return wnd.GetComponent<EquipEnchanceMainUI>();
+	}
+
+	static void ClickTab(EquipEnchanceMainUI ui, string tab)
+	{
+		ui.tabButtonGroup.tabs[Array.IndexOf(tabNames, tab)].SendMessage("OnClick");
+		Engine.Tick();
+	}
+
+	[Fact]
+	public void ForgeOpensOnlyWhenItsFunctionIsOpenAndThePlayerHasGear()
+	{
+		FuncOpenDefine.openFuncs.Clear();
+		Assert.Null(EquipEnchanceMainUI.OpenEquipEnchance());
+		Assert.Equal("该功能尚未开启", Prompt());
+		FuncOpenDefine.openQuests[100] = Global.quest_mgr.GetReference(2);
+		Assert.Null(EquipEnchanceMainUI.OpenEquipEnchance());
+		Assert.Equal("完成任务【寻宝之路】后开启装备", Prompt());
+
+		FuncOpenDefine.openFuncs.Add(100);
+		MainPlayer.Instance.Equip[Body] = null;
+		MainPlayer.Instance.Bag = MainPlayer.Instance.Bag.Where(item => item == null || item.reference.IK1 != ItemKind1.EQUIP).ToArray();
+		Assert.Null(EquipEnchanceMainUI.OpenEquipEnchance());
+		Assert.Equal("没有可以操作的装备", Prompt());
+	}
+
+	[Fact]
+	public void ForgeListsWornGearFirstThenTheBagBySlotRankAndGatesItsTabs()
+	{
+		EquipEnchanceMainUI ui = OpenForge();
+		// worn armour; then the bag's sword (rank 2) before the necklace (rank 3); no fashion
+		Assert.Equal(new[] { "玄铁战甲", "青锋剑", "碧玉项链" }, ui.itemList.Where(c => c.gameObject.activeSelf).Select(c => c.nameLabel.text));
+		Assert.True(ui.itemList[0].Selected);
+		Assert.Equal("玄铁战甲", ui.enchanceLevelUpUI.EquipName.text);
+
+		// the quality tab waits for its quest; the reroll tab for level 30
+		ClickTab(ui, EquipEnchanceMainUI.TAB_QUALITY_LEVELUP);
+		Assert.Equal("完成任务【初入江湖】后开启品质提升", Prompt());
+		Assert.Equal(EquipEnchanceMainUI.TAB_EQUIP_LEVELUP, ui.currentTab);
+		MainPlayer.Instance.Level = 29;
+		ClickTab(ui, EquipEnchanceMainUI.TAB_RANDOM_EQUIP);
+		Assert.Equal("30级开启装备洗练", Prompt());
+		MainPlayer.Instance.Level = 30;
+		MainPlayer.Instance.questCompleteCounts[1] = 1;
+		ClickTab(ui, EquipEnchanceMainUI.TAB_QUALITY_LEVELUP);
+		Assert.Equal(EquipEnchanceMainUI.TAB_QUALITY_LEVELUP, ui.currentTab);
+		Assert.True(ui.qualityLevelUpUI.gameObject.activeSelf && !ui.enchanceLevelUpUI.gameObject.activeSelf);
+		// the armour can go up a quality: its cell shows the arrow
+		Assert.True(ui.itemList[0].ArrowMark);
+
+		ui.itemList[1].SendMessage("OnClick");
+		Assert.Equal("青锋剑", ui.qualityLevelUpUI.EquipName.text);
+	}
+
+	[Fact]
+	public void EnhancementShowsItsCostSendsTheRequestAndShowsTheResult()
+	{
+		EquipEnchanceMainUI ui = OpenForge();
+		EnchanceLeveUpUI panel = ui.enchanceLevelUpUI;
+		Assert.Equal("强化石x1(2)", panel.NeedItem.text);
+		Assert.Equal(Color.green, panel.NeedItem.color);
+		Assert.Equal("800(5000)", panel.NeedYin.text);
+		Assert.Equal("90%", panel.SuccessRate.text);
+
+		panel.SendMessage("OnLevelUp");
+		Assert.Equal("3 1 [6]", Received(Proto.Msg.Id.EquipEnchance, r => Op(Proto.EquipEnchance.get_index(r), Proto.EquipEnchance.get_bag_type(r),
+			r, Proto.EquipEnchance.item_index_size, Proto.EquipEnchance.get_item_index)));
+		Send(Proto.Msg.Id.ItemEffect, r => Proto.ItemEffect.set_code(r, ErrorCodes.ENCH_ENCH_EQUIP_SUCCESS1));
+		Send(Proto.Msg.Id.ItemSlot, r => Slot(r, 1, Body, 7, 1001, 1, 1, 0x01000005, 0x05000008));
+		TickUntil(() => ui.itemList[0].nameLabel.text == "玄铁战甲+1");
+		Assert.Contains(ui.promptLabel.transform.parent.GetComponentsInChildren<UILabel>(true), l => l.text == "强化成功" && l.gameObject.activeSelf);
+		Assert.Equal("玄铁战甲+1", panel.EquipName.text);
+		Assert.Equal("强化石x2(2)", panel.NeedItem.text);
+	}
+
+	string RerollRequest()
+	{
+		return Received(Proto.Msg.Id.EquipRandomProperty, r => Op(Proto.EquipRandomProperty.get_index(r), Proto.EquipRandomProperty.get_bag_type(r),
+			r, Proto.EquipRandomProperty.cost_index_size, Proto.EquipRandomProperty.get_cost_index));
+	}
+
+	void Rolled(int index, params int[] values)
+	{
+		Send(Proto.Msg.Id.EquipRandomResult, r =>
+		{
+			Proto.EquipRandomResult.set_index(r, index);
+			Proto.EquipRandomResult.set_bag_type(r, 1);
+			foreach (int v in values)
+				Proto.EquipRandomResult.add_value(r, v);
+		});
+	}
+
+	[Fact]
+	public void RerollShowsTheNewRollOnItsOwnItemAndKeepsIt()
+	{
+		EquipEnchanceMainUI ui = OpenForge();
+		ClickTab(ui, EquipEnchanceMainUI.TAB_RANDOM_EQUIP);
+		RandomPropertyUI panel = ui.randomPropertyUI;
+		Assert.Equal(new[] { "体质：5", "火焰：8" }, new[] { 0, 1 }.Select(i => panel.PropertyTip[i].text + panel.PropertyValue[i].text));
+		// hold 40 at 110%, quality effects 10 + 20, rolled 5 + 8
+		Assert.Equal("战斗力：87", panel.FightValue.text);
+		Assert.Equal("洗练石x1(3)", panel.NeedItem.text);
+		Assert.Equal("1000(5000)", panel.NeedYin.text);
+
+		panel.OnSureRandomEquip();
+		Assert.Equal("3 1 [2]", RerollRequest());
+		// a roll of the worn gear's other slot is not this item's
+		Rolled(4, 0x01000009);
+		Thread.Sleep(50);
+		Engine.Tick();
+		Assert.False(panel.NewProperty.activeSelf);
+		Rolled(Body, 0x05000009, 0x02000004, 0x07000002);
+		TickUntil(() => panel.NewProperty.activeSelf);
+		// sorted by stat: 力量 2, 火焰 5, 冰霜 7
+		Assert.Equal(new[] { "力量：4", "火焰：9", "冰霜：2" }, new[] { 0, 1, 2 }.Select(i => panel.NewPropertyTip[i].text + panel.NewPropertyValue[i].text));
+		Assert.Equal("战斗力：89", panel.NewFightValue.text);
+		Assert.Equal("[00FF00]↑2", panel.NewFightValueOver.text);
+
+		// leaving the better roll unkept asks first
+		ui.itemList[1].SendMessage("OnClick");
+		Assert.Equal("洗练出的新属性还未替换，确定放弃吗？", GameObject.Find("CommonMsgBoxUI").GetComponent<CommonMsgBoxUI>().contentLabel.text);
+		Answer(CommonMsgBoxUI.ClickType.Second);
+		Assert.True(ui.itemList[0].Selected);
+
+		panel.SendMessage("OnConfirmRanomAttr");
+		Assert.Equal("3 1", Received(Proto.Msg.Id.ConfirmEquipRandomProperty, r => Proto.ConfirmEquipRandomProperty.get_index(r) + " " + Proto.ConfirmEquipRandomProperty.get_bag_type(r)));
+	}
+
+	[Fact]
+	public void OneKeyRerollRollsUntilTheNewRollHasEveryPickedStat()
+	{
+		EquipEnchanceMainUI ui = OpenForge();
+		ClickTab(ui, EquipEnchanceMainUI.TAB_RANDOM_EQUIP);
+		ui.randomPropertyUI.OnOneKeyClick();
+		RandomPropertySelectUI picker = ui.randomPropertySelectUI;
+		Assert.True(picker.gameObject.activeSelf);
+		Assert.Equal(11, picker.PropertyButtons.Count);
+		Assert.Equal("物抗", picker.PropertyButtons[10].label.text);
+		// at most three: the fourth is refused; one given back makes room
+		foreach (int i in new[] { 0, 1, 2, 3, 2, 4 })
+			picker.PropertyButtons[i].SendMessage("OnClick");
+		Assert.Equal(new[] { 1, 2, 5 }, picker.SelectedButtons.Select(b => b.id));
+		Assert.False(picker.PropertyButtons[3].toggled);
+
+		picker.SendMessage("OnOk");
+		Assert.False(picker.gameObject.activeSelf);
+		Assert.Equal("停止洗练", ui.randomPropertyUI.autoBtnLabel.text);
+		Assert.Equal("3 1 [2]", RerollRequest());
+		// no 火焰 in it: the next roll 0.8 s later
+		Rolled(Body, 0x01000003, 0x02000002, 0x07000001);
+		TickUntil(() => ui.randomPropertyUI.IsAutoRandoming);
+		Assert.True(NothingSent());
+		Engine.Run(0.8f);
+		Assert.Equal("3 1 [2]", RerollRequest());
+		Rolled(Body, 0x01000006, 0x02000002, 0x05000009);
+		TickUntil(() => ui.propertyTipLabel.gameObject.activeSelf);
+		Assert.False(ui.auto);
+		Assert.Equal("一键洗练", ui.randomPropertyUI.autoBtnLabel.text);
+		Assert.Equal("9", ui.randomPropertyUI.NewPropertyValue[2].text);
+		Engine.Run(1f);
+		Assert.True(NothingSent());
+	}
+
+	[Fact]
+	public void DuringAOneKeyRerollAnotherItemOrClosingAsksFirstAndCanResume()
+	{
+		EquipEnchanceMainUI ui = OpenForge();
+		ClickTab(ui, EquipEnchanceMainUI.TAB_RANDOM_EQUIP);
+		ui.randomPropertyUI.OnOneKeyClick();
+		ui.randomPropertySelectUI.PropertyButtons[6].SendMessage("OnClick");
+		ui.randomPropertySelectUI.SendMessage("OnOk");
+		RerollRequest();
+		Rolled(Body, 0x01000003);
+		TickUntil(() => ui.randomPropertyUI.IsAutoRandoming);
+
+		ui.itemList[1].SendMessage("OnClick");
+		Assert.False(ui.auto);
+		Assert.Equal("正在一键洗练，确定停止吗？", GameObject.Find("CommonMsgBoxUI").GetComponent<CommonMsgBoxUI>().contentLabel.text);
+		Engine.Run(0.5f);
+		Answer(CommonMsgBoxUI.ClickType.Second);
+		Assert.True(ui.itemList[0].Selected && ui.auto);
+		Assert.Equal("3 1 [2]", RerollRequest());
+
+		ui.SendMessage("OnCloseBtnClick");
+		Assert.Equal("正在一键洗练，确定退出吗？", GameObject.Find("CommonMsgBoxUI").GetComponent<CommonMsgBoxUI>().contentLabel.text);
+		Answer(CommonMsgBoxUI.ClickType.First);
+		Assert.False(ui.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void OneKeyRerollSumsACurrentStatRolledTwiceBeforeComparing()
+	{
+		MainPlayer.Instance.Equip[Body].randomAttribute = new[] { 0x01000005, 0x01000004, 0 };
+		EquipEnchanceMainUI ui = OpenForge();
+		ClickTab(ui, EquipEnchanceMainUI.TAB_RANDOM_EQUIP);
+		ui.randomPropertyUI.OnOneKeyClick();
+		ui.randomPropertySelectUI.PropertyButtons[0].SendMessage("OnClick");
+		ui.randomPropertySelectUI.SendMessage("OnOk");
+		RerollRequest();
+		// 体质 8 is less than the 9 it has: roll on
+		Rolled(Body, 0x01000008);
+		TickUntil(() => ui.randomPropertyUI.IsAutoRandoming);
+		Assert.False(ui.propertyTipLabel.gameObject.activeSelf);
+	}
+
+	string QualityRequest()
+	{
+		return Received(Proto.Msg.Id.EquipQualityLevelUp, r => Op(Proto.EquipQualityLevelUp.get_index(r), Proto.EquipQualityLevelUp.get_bag_type(r),
+			r, Proto.EquipQualityLevelUp.item_index_size, Proto.EquipQualityLevelUp.get_item_index));
+	}
+
+	[Fact]
+	public void QualityLevelUpShowsTheNextQualityAndItsCostAndRunsAutomatically()
+	{
+		MainPlayer.Instance.questCompleteCounts[1] = 1;
+		EquipEnchanceMainUI ui = OpenForge();
+		ClickTab(ui, EquipEnchanceMainUI.TAB_QUALITY_LEVELUP);
+		QualityLevelUpUI panel = ui.qualityLevelUpUI;
+		Assert.Equal("可提升至[00ff00]绿色[-]品质 [00FF00]↑[-][0096ff]蓝色[-]", panel.QualityLevelUpTip.text);
+		// 40 at 110%, 125% next
+		Assert.Equal("体质: 44 [00FF00]↑6", panel.holdProperty.text);
+		Assert.Equal("力量+20(绿色)", panel.QuiltyProperty[1].text);
+		Assert.Equal(Color.gray, panel.QuiltyProperty[2].color);
+		Assert.Equal("锻造石x2(3)", panel.NeedItem.text);
+		Assert.Equal("1000(5000)", panel.NeedYin.text);
+
+		panel.SendMessage("OnQualityLevelUp");
+		Assert.Equal("3 1 [5]", QualityRequest());
+
+		// auto: a request, then one 0.8 s after each answer, until the stones run short
+		panel.SendMessage("OnClickAutoEquipQuality");
+		Assert.Equal("停止", panel.autoBtnLabel.text);
+		Assert.Equal("3 1 [5]", QualityRequest());
+		Send(Proto.Msg.Id.ItemSlot, r => Slot(r, 1, Body, 7, 1001, 2, 0, 0x01000005, 0x05000008));
+		TickUntil(() => panel.NeedItem.text == "锻造石x3(3)");
+		Assert.True(NothingSent());
+		Engine.Run(0.8f);
+		Assert.Equal("3 1 [5]", QualityRequest());
+		Send(Proto.Msg.Id.ItemSlot, r => Slot(r, 0, 5, 12, 2002, 1, 0));
+		Send(Proto.Msg.Id.ItemSlot, r => Slot(r, 1, Body, 7, 1001, 3, 0, 0x01000005, 0x05000008));
+		TickUntil(() => panel.NeedItem.text == "锻造石x4(1)");
+		Engine.Run(1f);
+		Assert.True(NothingSent());
+		Assert.Equal("自动提升", panel.autoBtnLabel.text);
+		Assert.False(ui.auto);
+	}
+
+	[Fact]
+	public void QualityAtItsCapNamesTheNextItemLevelWhenTheItemConverts()
+	{
+		MainPlayer.Instance.questCompleteCounts[1] = 1;
+		MainPlayer.Instance.Equip[Body].quality = 5;
+		MainPlayer.Instance.Bag[0].quality = 3;
+		EquipEnchanceMainUI ui = OpenForge();
+		ClickTab(ui, EquipEnchanceMainUI.TAB_QUALITY_LEVELUP);
+		Assert.Equal("已达到最高品质", ui.qualityLevelUpUI.limitLabel.text);
+		// the necklace's last quality is 3, and it converts to the fourth item level
+		ui.itemList[2].SendMessage("OnClick");
+		Assert.Equal("装备达到4阶后才能继续提升品质", ui.qualityLevelUpUI.limitLabel.text);
+		ui.qualityLevelUpUI.SendMessage("OnQualityLevelUp");
+		Assert.Equal("装备达到4阶后才能继续提升品质", Prompt());
+		Assert.True(NothingSent());
+	}
+
+	[Fact]
+	public void BuyDialogTotalsTheCountAndBuysWithinTheStoresLimit()
+	{
+		MainPlayer.Instance.storeData[5] = new StoreReference { ID = 5, CostType = 1, limited_count = 10, current_count = 3 };
+		MainPlayer.Instance.vipDiscountOpen = true;
+		MainPlayer.Instance.ibAmountVipSale = 8500;
+		var tip = new GameObject("BuyPropTip").AddComponent<BuyPropTip>();
+		tip.SetUI(99, 5, 2001, 50, false, null);
+		Engine.Tick();
+		Assert.Equal("洗练石", tip.nameLabel.text);
+		tip.input1();
+		tip.input2();
+		Engine.Tick();
+		Assert.Equal("1188", tip.useGoldLabel.text);
+		tip.buy();
+		Assert.Equal("该物品只剩3个", Prompt());
+
+		tip.MaxClick();
+		Engine.Tick();
+		Assert.Equal("4950", tip.useGoldLabel.text);
+		tip.input3();
+		Engine.Tick();
+		// 85% of 297, rounded up
+		Assert.Equal("253", tip.VipSaclePriceLabel.text);
+		Engine.Tick();
+		tip.buy();
+		Assert.Equal("5 3", Received(Proto.Msg.Id.BuyStoreItem, r => Proto.BuyStoreItem.get_store_id(r) + " " + Proto.BuyStoreItem.get_count(r)));
+		Assert.False(tip.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void BuyingANormalItemNeedsTheIngotsAndHandsTheCountOn()
+	{
+		var tip = new GameObject("BuyPropTip").AddComponent<BuyPropTip>();
+		int bought = 0;
+		tip.SetUI(30, 5, 2001, 9, true, n => bought = n);
+		tip.input4();
+		Engine.Tick();
+		MainPlayer.Instance.amount = 119;
+		tip.buy();
+		Assert.Equal("元宝不足，请先充值", Prompt());
+		MainPlayer.Instance.amount = 120;
+		tip.buy();
+		Assert.Equal(4, bought);
+		// a count over the limit reads as the limit; a single-item limit opens no keypad
+		tip.gameObject.SetActive(true);
+		tip.input1();
+		tip.input2();
+		Engine.Tick();
+		Assert.Equal("9", tip.input.text);
+		tip.MaxInput = 1;
+		tip.closeKeyBoard();
+		tip.ShowKeyboard();
+		Assert.Equal("该物品每次只能购买1个", Prompt());
+		Assert.False(tip.keyBoard.activeSelf);
+	}
+}
