@@ -16,6 +16,25 @@ public class GameManager : MonoBehaviour
 		DontDestroyOnLoad(gameObject);
 	}
 
+	/// <summary>
+	/// 背景音乐: makes the music source (tag "music") the first time; it plays at Setting.Volume
+	/// unless the music is switched off (Setting.Pause).
+	/// </summary>
+	public static void CreateAudio()
+	{
+		GameObject music = GameObject.FindGameObjectWithTag("music");
+		if (music == null)
+		{
+			music = new GameObject("Music");
+			music.tag = "music";
+			music.AddComponent<AudioSource>();
+			DontDestroyOnLoad(music);
+		}
+		music.audio.volume = Setting.Volume;
+		if (!Setting.Pause && !music.audio.isPlaying)
+			music.audio.Play();
+	}
+
 	/// <summary>返回登录: leaves the world and the server, shows the login screen and the platform's login again.</summary>
 	public void ReturnToLogin()
 	{

@@ -78,6 +78,8 @@ public class Global
 	public static bool IsCrossing;
 	/// <summary>The player is on the cross server.</summary>
 	public static bool InCrossServer;
+	/// <summary>公告: the server's announcement, which the settings' announcement tab shows.</summary>
+	public static Announce announce = new Announce();
 	#endregion
 
 	#region 支付与统计 (pay and statistics)

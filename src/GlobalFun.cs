@@ -82,4 +82,11 @@ public static class GlobalFun
 	{
 		return count < 10000 ? count.ToString() : count / 10000 + "万";
 	}
+
+	/// <summary>Sizes a background collider to size, from the top-left corner: it grows right and down.</summary>
+	public static void AdjustBgColliderSize(BoxCollider collider, Vector3 size)
+	{
+		collider.size = new Vector3(size.x, size.y, collider.size.z);
+		collider.center = new Vector3(size.x / 2, -size.y / 2, collider.center.z);
+	}
 }

@@ -28,6 +28,7 @@ public partial class Msg {
         // settings and gamepad: 70-99
         BreakTrap = 70,
         OperateAssistant2Log = 71,
+        Notice = 72,
 
         // toys: 100-149
 

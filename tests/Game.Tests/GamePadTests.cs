@@ -35,18 +35,20 @@ public class GamePadTests : SceneTest, System.IDisposable
 	}
 
 	[Fact]
-	public void KeysSticksAndStatesReachTheHudActionsTheyName()
+	public void PadEventsSentToThePlatformObjectReachTheHudActionsTheyName()
 	{
+		var platform = new GameObject("MessageHeyShellObject");
+		platform.AddComponent<HeyShellUnity>();
 		List<string> skillB = Watch(skills.skillIcons[2]), skillR2 = Watch(skills.skillIcons[3]);
 		List<string> quest = Watch(face.questTrack), hp = Watch(face.hpItem);
 
-		NewGamePadHandle.OnKeyUp((int)com.dorsaro.mivoro.PadKeyEvent.KEYCODE_BUTTON_B);
-		NewGamePadHandle.OnKeyUp((int)com.dorsaro.mivoro.PadKeyEvent.KEYCODE_BUTTON_START);
-		NewGamePadHandle.OnKeyUp((int)com.dorsaro.mivoro.PadKeyEvent.KEYCODE_BUTTON_L1); // only in a city
-		NewGamePadHandle.OnKeyPressure((int)com.dorsaro.mivoro.PadKeyEvent.KEYCODE_BUTTON_L2, 0);
-		NewGamePadHandle.OnKeyPressure((int)com.dorsaro.mivoro.PadKeyEvent.KEYCODE_BUTTON_L2, 0.01);
-		NewGamePadHandle.OnKeyPressure((int)com.dorsaro.mivoro.PadKeyEvent.KEYCODE_BUTTON_R2, 1);
-		NewGamePadHandle.OnKeyUp((int)com.dorsaro.mivoro.PadKeyEvent.KEYCODE_BUTTON_A);
+		platform.SendMessage("OnKeyUp", "{\"keyCode\":97,\"id\":1}"); // B
+		platform.SendMessage("OnKeyUp", "{\"keyCode\":108,\"id\":1}"); // START
+		platform.SendMessage("OnKeyUp", "{\"keyCode\":102,\"id\":1}"); // L1: only in a city
+		platform.SendMessage("OnKeyPressure", "{\"keyCode\":104,\"id\":1,\"keyPressure\":0}"); // L2
+		platform.SendMessage("OnKeyPressure", "{\"keyCode\":104,\"id\":1,\"keyPressure\":0.01}");
+		platform.SendMessage("OnKeyPressure", "{\"keyCode\":105,\"id\":1,\"keyPressure\":1}"); // R2
+		platform.SendMessage("OnKeyUp", "{\"keyCode\":96,\"id\":1}"); // A
 		Assert.Equal(new[] { "click" }, skillB);
 		Assert.False(face.funcObj.activeSelf);
 		Assert.Empty(quest);
@@ -55,12 +57,12 @@ public class GamePadTests : SceneTest, System.IDisposable
 		Assert.Equal(new[] { "click" }, funcBt);
 
 		World.currentMap = new MapReference { MapType = MapReference.CITY };
-		NewGamePadHandle.OnKeyUp((int)com.dorsaro.mivoro.PadKeyEvent.KEYCODE_BUTTON_L1);
+		platform.SendMessage("OnKeyUp", "{\"keyCode\":102,\"id\":1}");
 		Assert.Equal(new[] { "click" }, quest);
 
-		NewGamePadHandle.OnRightStick(0.5f, -1f);
+		platform.SendMessage("OnLeftStick", "{\"id\":1,\"x\":0.5,\"y\":-1}");
 		Assert.Equal(new Vector2(0.5f, -1f), MainPlayControl.Instance.joyStick);
-		NewGamePadHandle.OnStateEvent((int)com.dorsaro.mivoro.PadStateEvent.ACTION_DISCONNECT);
+		platform.SendMessage("OnStateEvent", "{\"id\":1,\"state\":0}"); // disconnected
 		Assert.Equal(Vector2.zero, MainPlayControl.Instance.joyStick);
 	}
 

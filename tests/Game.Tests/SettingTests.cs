@@ -1,0 +1,102 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using UnityEngine;
+using Xunit;
+
+public class SettingTests : SceneTest, IDisposable
+{
+	readonly string dataPath = Path.Combine(Path.GetTempPath(), "setting-test-" + Guid.NewGuid().ToString("N"));
+	readonly string oldDataPath = Environment.GetEnvironmentVariable("GAME_DATA_PATH");
+
+	public SettingTests()
+	{
+		Environment.SetEnvironmentVariable("GAME_DATA_PATH", dataPath);
+		Setting.Pause = Setting.SoundPause = Setting.HideAllPlayer = false;
+		Setting.Volume = 0.8f;
+		Setting.SoundVolume = 0.6f;
+		Setting.QualityLevel = 1;
+	}
+
+	public void Dispose()
+	{
+		Environment.SetEnvironmentVariable("GAME_DATA_PATH", oldDataPath);
+		Global.InCrossServer = false;
+		Directory.Delete(dataPath, true);
+	}
+
+	[Fact]
+	public void SettingsWindowShowsTheSettingsAndSavesWhatThePlayerSwitches()
+	{
+		GameManager.CreateAudio();
+		GameObject music = GameObject.FindGameObjectWithTag("music");
+		new GameObject("camera") { tag = "MainCamera" }.AddComponent<Camera>();
+
+		GameObject wnd = SettingUI.OpenSettingUI();
+		Assert.Same(wnd, WindowControl.ShowWindowWithCheckCoExist(36, true, true, true));
+		SettingUI ui = wnd.GetComponent<SettingUI>();
+		Assert.True(ui.musiccheck.isChecked);
+		Assert.Equal(0.6f, ui.sound.sliderValue);
+		Assert.True(ui.QualityLevelCkeck[1].isChecked);
+		ui.musiccheck.eventReceiver = wnd; // as the prefab wires the switches
+		ui.sound.eventReceiver = wnd;
+		ui.sound.functionName = "OnSoundSliderChange";
+		Engine.Tick();
+
+		ui.musiccheck.SendMessage("OnClick");
+		Assert.True(Setting.Pause);
+		Assert.False(music.audio.isPlaying);
+		Assert.False(ui.musicbtn.GetComponent<UIButton>().isEnabled);
+		ui.sound.sliderValue = 0.25f;
+		wnd.SendMessage("HideAllPlayers", true);
+		Assert.True(RoleObject.allPlayersHidden);
+		wnd.SendMessage("SetQualityLevelLow", true);
+		Assert.Equal(-34817, Camera.mainCamera.cullingMask);
+		Assert.Equal(1, RoleObject.optimizedRoleCount);
+		wnd.SendMessage("Close");
+		Assert.False(wnd.activeSelf);
+
+		// the next start reads them back
+		Setting.Pause = Setting.HideAllPlayer = false;
+		Setting.SoundVolume = 1f;
+		Setting.QualityLevel = 2;
+		Setting.LoadSetting();
+		Assert.True(Setting.Pause && Setting.HideAllPlayer);
+		Assert.Equal(0.25f, Setting.SoundVolume);
+		Assert.Equal(0, Setting.QualityLevel);
+		Assert.Equal(0.8f, Setting.Volume);
+	}
+
+	[Fact]
+	public void ReturningAsksFirstResetPosSendsBreakTrapAndCrossServerRefusesRoleSelect()
+	{
+		GameObject wnd = SettingUI.OpenSettingUI();
+		wnd.SendMessage("GotoLogin");
+		CommonMsgBoxUI box = GameObject.Find("CommonMsgBoxUI").GetComponent<CommonMsgBoxUI>();
+		Assert.Equal(ErrorCodes.GetText(ErrorCodes.GAME_SETTING), box.titleLabel.text);
+		Assert.Equal(ErrorCodes.GetText(ErrorCodes.SIGN_IS_RETURN_LOGIN), box.contentLabel.text);
+		box.SendMessage("OnSecondClick");
+		Engine.Tick();
+		Assert.Null(GameObject.Find("CommonMsgBoxUI"));
+
+		Global.InCrossServer = true;
+		wnd.SendMessage("GotoRoleSence");
+		Assert.Null(GameObject.Find("CommonMsgBoxUI"));
+		Assert.Equal(ErrorCodes.GetText(ErrorCodes.COMMON_CROSS_OPERATE_DENY), GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text);
+
+		var listener = new TcpListener(IPAddress.Loopback, 0);
+		listener.Start();
+		Global.server_item = new ServerItem { Address = "127.0.0.1", Port = (ushort)((IPEndPoint)listener.LocalEndpoint).Port };
+		Assert.True(GameConnection.Connect());
+		using (TcpClient server = listener.AcceptTcpClient())
+		{
+			wnd.SendMessage("ResetPos");
+			var frame = new byte[6];
+			server.GetStream().ReadExactly(frame, 0, 6);
+			Assert.Equal(new byte[] { 0, 0, 0, 0, 0, (byte)Proto.Msg.Id.BreakTrap }, frame);
+		}
+		listener.Stop();
+		Assert.False(wnd.activeSelf);
+	}
+}
