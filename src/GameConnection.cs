@@ -24,6 +24,7 @@ public class GameConnection : MonoBehaviour
 	{
 		MainPlayer.RegisterActivity();
 		MainPlayer.RegisterEquip();
+		MainPlayer.RegisterPay();
 	}
 
 	TcpClient client;

@@ -53,6 +53,14 @@ abstract class GameStatisticsPlatform
     public virtual void OnHeartBeat()
     {
     }
+
+    /// <summary>
+    /// The url on the statistics host that GAME_STATS_URL names (default this machine's receiver), in place of the host the url names.
+    /// </summary>
+    internal static Uri StatsUri(string url)
+    {
+        return new Uri(new Uri(Environment.GetEnvironmentVariable("GAME_STATS_URL") ?? "http://127.0.0.1:9703"), new Uri(url).PathAndQuery);
+    }
 }
 
 class GameStatistics_ReYun : GameStatisticsPlatform
@@ -232,7 +240,7 @@ class GameStatistics_ReYun : GameStatisticsPlatform
                 try
                 {
                     string body = JsonMapper.ToJson(this);
-                    client.UploadStringAsync(new Uri(url_root), "POST", body);
+                    client.UploadStringAsync(StatsUri(url_root), "POST", body);
                 }
                 catch (WebException ex)
                 {
@@ -317,7 +325,7 @@ class GameStatistics_Ghost : GameStatisticsPlatform
                 client.OpenReadCompleted += new OpenReadCompletedEventHandler(UploadCompleted);
                 try
                 {
-                    client.OpenReadAsync(new Uri(url_root + "?" + url_param.ToString()));
+                    client.OpenReadAsync(StatsUri(url_root + "?" + url_param.ToString()));
                 }
                 catch (WebException ex)
                 {

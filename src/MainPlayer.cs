@@ -39,6 +39,18 @@ public class MainPlayer
 	#endregion
 
 	#region 支付与统计 (pay and statistics)
+	/// <summary>The server's order (the answer to GamePL's order request) is paid on the platform.</summary>
+	public static void RegisterPay()
+	{
+		GameConnection.Register(Proto.Msg.Id.StartOrder, r =>
+		{
+			string[] tokens = new string[Proto.StartOrder.size_tokens(r)];
+			for (int i = 0; i < tokens.Length; i++)
+				tokens[i] = Proto.StartOrder.get_tokens(r, i);
+			GamePL.OnStartOrder(Proto.StartOrder.get_order_id(r), Proto.StartOrder.get_amount(r), tokens.Length > 0 ? tokens : null);
+		});
+	}
+
 	/// <summary>
 	/// 小助手运营日志: the assistant category the player opened (index: its entry, -1 for the tab).
 	/// </summary>

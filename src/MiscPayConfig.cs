@@ -1,15 +1,20 @@
 /// <summary>
-/// 充值配置: how many ingots (元宝) a yuan buys, and the store product an amount (in fen) buys.
+/// 充值配置查询 (GameConfig.pay): how many ingots (元宝) a yuan buys, and the store product an amount (in fen) buys.
 /// </summary>
-public class MiscPayConfig
+public static class MiscPayConfig
 {
-	public static MiscPayConfig config = new MiscPayConfig();
-	/// <summary>元宝 a yuan.</summary>
-	public int RMB_amount = 10;
+	public static PayConfig config
+	{
+		get { return Global.config.pay; }
+	}
 
-	/// <summary>The store's product of this price: one product a price in yuan.</summary>
+	/// <summary>The store's product of this price (the config's product list); null when none costs it.</summary>
 	public static string Amount2ProductId(int amount)
 	{
-		return "yuanbao_" + amount / 100;
+		if (config.Products != null)
+			foreach (PayProduct p in config.Products)
+				if (p.Amount == amount)
+					return p.ProductId;
+		return null;
 	}
 }

@@ -24,6 +24,7 @@ public partial class Msg {
         // pay and statistics: 50-69
         RequestOrder = 50,
         RequestOrderVerify = 51,
+        StartOrder = 52,
 
         // settings and gamepad: 70-99
         BreakTrap = 70,
