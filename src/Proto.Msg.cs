@@ -29,6 +29,7 @@ public partial class Msg {
         // settings and gamepad: 70-99
         BreakTrap = 70,
         OperateAssistant2Log = 71,
+        Notice = 72,
 
         // toys: 100-149
 
@@ -57,6 +58,10 @@ public partial class Msg {
         // activity screens: 400-449
 
         // assets and stars: 450-499
+        TreasuryMessage = 450,
+        Stars = 451,
+        Team_MemberInfo = 452,
+        Team_MemberCurrentInfo = 453,
     }
 
     /// <summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -9,6 +10,8 @@ public class RoleObject : Object
 	// 画质设置: UpdateOptimizedRole's count (1 low, 15 middle, 30 high) and whether occluded roles show see-through
 	public static int optimizedRoleCount;
 	public static bool occludedTranslucent;
+	// 隐藏其他玩家: the settings' HideAllPlayer, as ChangAllPlayerActives last applied it
+	public static bool allPlayersHidden;
 
 	public ClientRole cr;
 	// 默认动作
@@ -22,13 +25,34 @@ public class RoleObject : Object
 		ro.cr = cr;
 		ro.name = "Role_" + cr.Apprid;
 		ro.model_ = new GameObject(ro.name);
+		ResourceManager.roleObjects[cr.Apprid] = ro.model_;
 		ro.IsLoadOver = true;
 		return ro;
+	}
+
+	/// <summary>
+	/// 外观要加载的装备资源: the king's avatar (a king's) and the magic weapon, as AssetLoader loads them.
+	/// </summary>
+	public static List<string> GetAssetEquip(ClientRole cr)
+	{
+		List<string> paths = new List<string>();
+		ItemReference avatar = cr.IsKing ? Global.item_mgr.GetReference(MiscCountryConfig.GetKingAvatar(cr.Camp, cr.Occupation)) : null;
+		if (avatar != null && !string.IsNullOrEmpty(avatar.Resource))
+			paths.Add(avatar.Resource);
+		GodWeaponReference weapon = Global.godweapon_mgr.GetReference(cr.MagicWeaponAppridID);
+		if (weapon != null && !string.IsNullOrEmpty(weapon.Resource))
+			paths.Add(weapon.Resource);
+		return paths;
 	}
 
 	public static void UpdateOptimizedRole(int count)
 	{
 		optimizedRoleCount = count;
+	}
+
+	public static void ChangAllPlayerActives()
+	{
+		allPlayersHidden = Setting.HideAllPlayer;
 	}
 
 	public static void SetOccludedTranslucent(bool translucent)
