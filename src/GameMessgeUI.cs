@@ -134,4 +134,10 @@ public class GameMessgeUI : MonoBehaviour
 	{
 		loading.SetActive(false);
 	}
+
+	/// <summary>元宝不足: tells the player to recharge (the recharge screen is not among the client's files).</summary>
+	public static void ShowAskRecharge()
+	{
+		CommonMsgBoxUI.CreateCommonMsgBox(null, ErrorCodes.GetText(ErrorCodes.COMMON_PROMPT), ErrorCodes.GetText(ErrorCodes.AMOUNT_NOT_ENOUGH), ErrorCodes.GetText(ErrorCodes.COMMON_OK), null);
+	}
 }

@@ -58,6 +58,7 @@ public class Global
 	#endregion
 
 	#region 启动与平台 (start and platform)
+	public static int edition_type = 0;
 	#endregion
 
 	#region 支付与统计 (pay and statistics)
@@ -73,6 +74,8 @@ public class Global
 	#endregion
 
 	#region 经脉 (spiritual pulse)
+	// 物品表
+	public static ReferenceManager<ItemReference> item_mgr = new ReferenceManager<ItemReference>(r => r.ID);
 	#endregion
 
 	#region 好友与商店 (friends and shops)

@@ -32,6 +32,9 @@ public partial class Msg {
         // equipment: 200-249
 
         // spiritual pulse: 250-299
+        SpiritualPulse = 250,
+        C2SSpiritualPulse = 251,
+        C2SExtData = 252,
 
         // friends and shops: 300-349
 

@@ -680,7 +680,7 @@ class SpiritualPulseView : MonoBehaviour, IUIEntry
 		{
 			TakeCurrentItemName.text = itemCfg.Name;
 			RolePropertyConfig role = SpiritualPulseProxy.GetMedicineProperty(itemCfg.ID);
-			// With no property config for the elixir, the function returns before
+			// With no property config for the elixir, the function returns after
 			// TakeCurrentItemName is updated and before the buttons are updated below.
 			if(role == null)
 				return;

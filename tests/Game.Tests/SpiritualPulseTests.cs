@@ -1,0 +1,348 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+// The spiritual pulse screen (window 171) from its entry: the server stand-in answers the screen's
+// extension data request with the player's pulse, prints what the screen asks and sends the answers
+// a test types to it.
+public class SpiritualPulseTests : SceneTest, IDisposable
+{
+	const string Pulse = "SpiritualPulse { layer: 1 level: 1 washing_id: 0 add_property { max_hp: 40 atk: 5 }"
+		+ " normal_count: 1 normal_count: 0 normal_count: 0 normal_count: 0 special { need_info: 4201 count: 2 } }";
+	readonly StringBuilder output = new StringBuilder();
+	Process server;
+	SpiritualPulseView view;
+
+	public SpiritualPulseTests()
+	{
+		if (Global.config == null || Global.config.spiritual_pulse.Infos == null)
+			Global.LoadConfig();
+		MainPlayer.Instance = new MainPlayer();
+		FuncOpenDefine.openFuncs.Add(146);
+	}
+
+	public void Dispose()
+	{
+		server.Kill();
+		server.WaitForExit();
+	}
+
+	string Printed
+	{
+		get { lock (output) return output.ToString(); }
+	}
+
+	int Requests
+	{
+		get { return Regex.Matches(Printed, "recv C2SSpiritualPulse").Count; }
+	}
+
+	static void TickUntil(Func<bool> done)
+	{
+		for (int i = 0; i < 300 && !done(); i++)
+		{
+			Engine.Tick();
+			Thread.Sleep(10);
+		}
+	}
+
+	// The player as the server's pulse sets it, the bag holding items (bag index, refid, count).
+	void Open(string pulse, params int[] bag)
+	{
+		var listener = new TcpListener(IPAddress.Loopback, 0);
+		listener.Start();
+		int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+		listener.Stop();
+		string scenario = Path.GetTempFileName();
+		File.WriteAllText(scenario, pulse);
+		server = Process.Start(new ProcessStartInfo(Path.Combine(Application.streamingAssetsPath, "../stubs/GameServer/gameserver"),
+			"-port " + port + " -scenario " + scenario + " -login C2SExtData") { RedirectStandardOutput = true, RedirectStandardInput = true });
+		server.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
+		server.BeginOutputReadLine();
+		TickUntil(() => Printed.Contains("listening"));
+		Global.server_item = new ServerItem { Address = "127.0.0.1", Port = (ushort)port };
+		Assert.True(GameConnection.Connect());
+		MainPlayer player = MainPlayer.Instance;
+		player.Bag = new ClientItem[6];
+		player.bagSize = 6;
+		for (int i = 0; i < bag.Length; i += 3)
+			player.Bag[bag[i]] = new ClientItem { refid = bag[i + 1], count = bag[i + 2], reference = Global.item_mgr.GetReference(bag[i + 1]) };
+
+		SpiritualPulseView.OpenView();
+		TickUntil(() => SpiritualPulseView.Instance != null);
+		view = SpiritualPulseView.Instance;
+		Assert.Contains("recv C2SExtData {\n  type: 2\n}", Printed);
+	}
+
+	void Answer(string block, Func<bool> arrived)
+	{
+		server.StandardInput.WriteLine(block);
+		TickUntil(arrived);
+	}
+
+	void Click(string handler)
+	{
+		view.gameObject.SendMessage(handler);
+	}
+
+	void AssertSent(string request)
+	{
+		TickUntil(() => Printed.Contains(request));
+		Assert.Contains(request, Printed);
+	}
+
+	// Nothing more reaches the server than the requests counted before.
+	void AssertNoneSent(int before)
+	{
+		Thread.Sleep(100);
+		Assert.Equal(before, Requests);
+	}
+
+	static string Prompt
+	{
+		get { return GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text; }
+	}
+
+	[Fact]
+	public void InfoShowsTheLayerTheFiresAndTheStatsOfTheStepScaledByTheWashPlusTheMedicines()
+	{
+		Open(Pulse);
+
+		Assert.True(view.InfoView.activeSelf);
+		Assert.True(view.CheckBoxs[0].isChecked);
+		Assert.Equal("天璇 1级", view.InfoLevelLabel.text);
+		// layer 1 is reached past layer 0, and at its last level both its fires are lit
+		Assert.Equal(Enumerable.Range(0, 10).Select(i => i >= 1), view.InfoLevelObjects.Select(o => o.activeSelf));
+		Assert.Equal(Enumerable.Range(0, 10).Select(i => i < 2), view.InfoFireObjects.Select(o => o.activeSelf));
+		Assert.Equal("[ffffff]白色[-] 加成25", view.InfoQualityLabel.text);
+		Assert.Equal("已服用：3/20", view.InfoCountLabel.text);
+		// 2500 × 25% + 40; 250 × 25% + 5 truncated; 120 × 25%
+		Assert.Equal("[B9774B]生命[-]:665", view.InfoProperty[0].text);
+		Assert.Equal("[B9774B]攻击[-]:67", view.InfoProperty[1].text);
+		Assert.Equal("[B9774B]防御[-]:30", view.InfoProperty[2].text);
+		Assert.Equal("[B9774B]雷防[-]:0", view.InfoProperty[12].text);
+		Assert.Equal("762", view.InfoFightValue.text);
+
+		Click("OnHandleHelp");
+		Assert.True(view.InfoRuleWindow.activeSelf);
+	}
+
+	[Fact]
+	public void TierUpShowsTheCostAndTheChangeSendsTheRequestAndTheAnswerRedrawsTheTab()
+	{
+		Open(Pulse.Replace("layer: 1 level: 1", "layer: 0 level: 0"), 0, 4001, 2);
+		SpiritualPulseView.OpenLevelUpView();
+
+		Assert.True(view.LevelupView.activeSelf);
+		Assert.Equal("灵脉石 1 ([00ff00]2[-])", view.LevelUpConsumptionLabel.text);
+		Assert.Equal("[B9774B]生命[-]:1000[00ff00]↑200", view.LevelUpProperty[0].text);
+		Assert.Equal("[B9774B]闪避[-]:10[ff0000]↓2", view.LevelUpProperty[4].text);
+		Assert.Equal("[B9774B]防御[-]:50", view.LevelUpProperty[2].text);
+		Click("OnHandleLevelUp");
+		AssertSent("recv C2SSpiritualPulse {\n  op: LEVEL_UP\n}");
+		Click("OnHandleQuickLevelUp");
+		AssertSent("recv C2SSpiritualPulse {\n  op: QUICK_LEVEL_UP\n}");
+
+		Answer("SpiritualPulse { layer: 0 level: 1 }", () => view.LevelupLevelLable.text == "天枢 1级");
+		Assert.Equal("天枢 1级", view.LevelupLevelLable.text);
+		Assert.Equal("灵脉石 3 ([ff0000]2[-])", view.LevelUpConsumptionLabel.text);
+		// the stones fall short: nothing is asked and nothing is shown
+		int before = Requests;
+		Click("OnHandleLevelUp");
+		AssertNoneSent(before);
+
+		// the last step has no cost: the top is reached
+		Answer("SpiritualPulse { layer: 1 level: 1 }", () => view.LevelupLevelLable.text == "天璇 1级");
+		Assert.Equal("", view.LevelUpConsumptionLabel.text);
+		Assert.Equal("[B9774B]生命[-]:2500", view.LevelUpProperty[0].text);
+		Click("OnHandleLevelUp");
+		Assert.Equal("已达到最高等级", Prompt);
+		AssertNoneSent(before);
+	}
+
+	[Fact]
+	public void WashShowsTheCostSendsTheRequestWhenTheIngotsCoverItAndTheAnswerShowsTheNewQuality()
+	{
+		Open(Pulse);
+		MainPlayer.Instance.amount = 5;
+		SpiritualPulseView.OpenLevelUpView();
+
+		Assert.Equal("10", view.LevelUpMoneyLabel.text);
+		Click("OnHandleWash");
+		Assert.Equal("元宝不足，请充值", GameObject.Find("CommonMsgBoxUI").GetComponent<CommonMsgBoxUI>().contentLabel.text);
+		AssertNoneSent(0);
+
+		MainPlayer.Instance.amount = 10;
+		Click("OnHandleWash");
+		AssertSent("recv C2SSpiritualPulse {\n  op: WASHING\n}");
+		// 5050 in ten-thousandths shows as a whole 50 percent
+		Answer("SpiritualPulse { washing_id: 1 }", () => view.LevelUpMoneyLabel.text == "20");
+		Assert.Equal("[00ff00]绿色[-] 加成50", view.LevelUpQualityLabel.text);
+		Assert.True(view.LevelUpMoneyLabel.transform.parent.gameObject.activeSelf);
+		// at the best quality the wash cost row goes
+		Answer("SpiritualPulse { washing_id: 2 }", () => view.LevelUpMoneyLabel.text == "50");
+		Assert.Equal("[c800ff]紫色[-] 加成100", view.LevelUpQualityLabel.text);
+		Assert.False(view.LevelUpMoneyLabel.transform.parent.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void EditionTwoSendsTheWashOnlyOnceThePlayerConfirmsTheCost()
+	{
+		Global.edition_type = 2;
+		try
+		{
+			Open(Pulse);
+			MainPlayer.Instance.amount = 10;
+			SpiritualPulseView.OpenLevelUpView();
+			Click("OnHandleWash");
+			AssertNoneSent(0);
+			GameObject box = GameObject.Find("CommonMsgBoxUI");
+			Assert.Equal("10元宝", box.GetComponent<CommonMsgBoxUI>().contentLabel.text);
+			box.SendMessage("OnFirstClick");
+			AssertSent("recv C2SSpiritualPulse {\n  op: WASHING\n}");
+		}
+		finally
+		{
+			Global.edition_type = 0;
+		}
+	}
+
+	[Fact]
+	public void CraftingListsTheRecipesShowsTheCostAndSendsTheChosenOneWhenTheBagAndMoneyAllowIt()
+	{
+		Open(Pulse, 0, 4002, 3);
+		MainPlayer.Instance.Money = 600;
+		view.RefinedItemTemplate.AddComponent<SpiritualPulseRefinedItem>();
+		SpiritualPulseView.OpenRefinedView();
+
+		SpiritualPulseRefinedItem[] recipes = view.RefinedContainer.GetComponentsInChildren<SpiritualPulseRefinedItem>();
+		Assert.Equal(2, recipes.Length);
+		Assert.Equal(new[] { true, false }, recipes.Select(r => r.SelectFrame.activeSelf));
+		Assert.Equal("炼制培元丹\n生命+40 攻击+5", view.RefinedPropertyDesc.text);
+		Assert.Equal("灵草 X2[00ff00] (3)[-]\n铜钱 X[00ff00]500", view.RefinedConsumptionLabel.text);
+		Click("OnHandleRefined");
+		AssertSent("recv C2SSpiritualPulse {\n  op: PRECIOUS\n  index: 0\n}");
+
+		recipes[1].SendMessage("OnClick");
+		Assert.Equal(new[] { false, true }, recipes.Select(r => r.SelectFrame.activeSelf));
+		Assert.Equal("灵草 X5[ff0000] (3)[-]\n铜钱 X[ff0000]2000", view.RefinedConsumptionLabel.text);
+		int before = Requests;
+		Click("OnHandleQuickRefined");
+		AssertNoneSent(before);
+		// the money's change redraws the cost
+		MainPlayer.Instance.Money = 2000;
+		Assert.Equal("灵草 X5[ff0000] (3)[-]\n铜钱 X[00ff00]2000", view.RefinedConsumptionLabel.text);
+
+		// enough herbs, short of money; then a full bag
+		MainPlayer.Instance.Bag[1] = new ClientItem { refid = 4002, count = 2 };
+		MainPlayer.Instance.Money = 1999;
+		Click("OnHandleQuickRefined");
+		Assert.Equal("铜钱不足", Prompt);
+		for (int i = 2; i < 6; i++)
+			MainPlayer.Instance.Bag[i] = new ClientItem { refid = 4001, count = 1 };
+		Click("OnHandleRefined");
+		Assert.Equal("背包空间不足", Prompt);
+		AssertNoneSent(before);
+	}
+
+	[Fact]
+	public void TakingListsTheBagsMedicinesSendsTheChosenBagIndexAndTheAnswerShowsTheNewSums()
+	{
+		Open(Pulse.Replace("layer: 1 level: 1", "layer: 0 level: 0"), 0, 4002, 3, 2, 4101, 2, 4, 4201, 1);
+		SpiritualPulseView.OpenTakeView();
+
+		Assert.Equal("已服用：3/10", view.TakeCountLabel.text);
+		Assert.Equal(new[] { 2, 4, -1 }, view.TakeItem.Take(3).Select(s => s.BagIndex_));
+		Assert.False(view.TakeButton.isEnabled);
+		view.TakeItem[0].SendMessage("OnClick");
+		Assert.Equal("培元丹", view.TakeCurrentItemName.text);
+		Assert.Equal("[B9774B]生命[-]:40[00ff00]↑40", view.TakeProperty[0].text);
+		Assert.Equal("[B9774B]攻击[-]:5[00ff00]↑5", view.TakeProperty[1].text);
+		Assert.True(view.TakeButton.isEnabled && view.TakeQuickButton.isEnabled && view.TakeChangeBackButton.isEnabled);
+		Assert.True(view.TakeItem[0].SelectFrame.activeSelf);
+		Click("OnHandleTake");
+		AssertSent("recv C2SSpiritualPulse {\n  op: EAT\n  index: 2\n}");
+
+		Answer("SpiritualPulse { add_property { max_hp: 80 atk: 10 } normal_count: 2 special { need_info: 4201 count: 2 } }",
+			() => view.TakeCountLabel.text == "已服用：4/10");
+		Assert.Equal("[B9774B]生命[-]:80", view.TakeProperty[0].text);
+		Assert.Equal("", view.TakeCurrentItemName.text);
+		Assert.False(view.TakeButton.isEnabled);
+		// a special medicine (quality 4) can't be melted down
+		view.TakeItem[1].SendMessage("OnClick");
+		Assert.Equal("[B9774B]火攻[-]:0[00ff00]↑20", view.TakeProperty[9].text);
+		Assert.False(view.TakeChangeBackButton.isEnabled);
+		Click("OnHandleQuickTake");
+		AssertSent("recv C2SSpiritualPulse {\n  op: QUICK_EAT\n  index: 4\n}");
+
+		// the info tab sums the step's base at the wash's rate and the new medicines
+		SpiritualPulseView.OpenInfoView();
+		Assert.Equal("[B9774B]生命[-]:330", view.InfoProperty[0].text);
+		Assert.Equal("[B9774B]攻击[-]:35", view.InfoProperty[1].text);
+		Assert.Equal("390", view.InfoFightValue.text);
+	}
+
+	[Fact]
+	public void AMedicineWithoutAnEffectRowShowsItsNameButLeavesTheButtonsAsTheyWere()
+	{
+		Open(Pulse, 0, 4103, 1);
+		SpiritualPulseView.OpenTakeView();
+		view.TakeItem[0].SendMessage("OnClick");
+		Assert.Equal("定神丹", view.TakeCurrentItemName.text);
+		Assert.Equal("[B9774B]生命[-]:40", view.TakeProperty[0].text);
+		Assert.False(view.TakeButton.isEnabled);
+	}
+
+	[Fact]
+	public void PuttingBackAndMeltingDownAskFirstWithWhatComesBack()
+	{
+		Open(Pulse, 1, 4102, 2);
+		SpiritualPulseView.OpenTakeView();
+
+		Click("OnHandlePutBack");
+		GameObject box = GameObject.Find("CommonMsgBoxUI");
+		// the normal medicine by its quality's row, each special one by its own
+		Assert.Equal("归元将返还灵草x1、灵脉石x4，确定吗？", box.GetComponent<CommonMsgBoxUI>().contentLabel.text);
+		box.SendMessage("OnFirstClick");
+		AssertSent("recv C2SSpiritualPulse {\n  op: GUIYUAN\n}");
+
+		view.TakeItem[0].SendMessage("OnClick");
+		Click("OnHandleChangeBack");
+		box = GameObject.Find("CommonMsgBoxUI");
+		Assert.Equal("回炉后丹药将变为材料，确定吗？灵草x4", box.GetComponent<CommonMsgBoxUI>().contentLabel.text);
+		box.SendMessage("OnFirstClick");
+		AssertSent("recv C2SSpiritualPulse {\n  op: HUILU\n  index: 1\n}");
+		Assert.Equal("", view.TakeCurrentItemName.text);
+
+		// nothing taken: nothing to give back
+		Answer("SpiritualPulse { add_property { } }", () => MainPlayer.Instance.SpiritualCount() == 0);
+		Click("OnHandlePutBack");
+		Assert.Equal("还没有服用任何丹药", Prompt);
+	}
+
+	[Fact]
+	public void TheRecordPanelCountsTheNormalMedicinesByQualityAndListsTheSpecialOnesOnce()
+	{
+		Open(Pulse);
+		view.TakeRecordSpecialTemplate.AddComponent<UILabel>();
+		SpiritualPulseView.OpenTakeView();
+		Assert.False(view.TakeRecordObject.activeSelf);
+
+		Click("OnHandleRecord");
+		Click("OnHandleRecord");
+		Click("OnHandleRecord");
+		Engine.Tick();
+		Assert.True(view.TakeRecordObject.activeSelf);
+		Assert.Equal("普通丹药         x1", view.TakeRecordNormal[0].text);
+		Assert.Equal("极品丹药         x0", view.TakeRecordNormal[3].text);
+		Assert.Equal(new[] { "九转金丹      x2" }, view.TakeRecordContainer.GetComponentsInChildren<UILabel>().Select(l => l.text));
+	}
+}
