@@ -521,6 +521,8 @@ internal static partial class ErrorCodes
 	public static int PROVENDER_INTERCEPT_FAILURE_NOTE = 231;
 	[EditorEnum("{0}押运完成，获得经验{1}，铜钱{2}")]
 	public static int PROVENDER_ESCORT_COMPLETE_NOTE = 232;
-	[EditorEnum("元宝不足，请充值")]
-	public static int AMOUNT_NOT_ENOUGH = 233;
+
+	// 元宝
+	[EditorEnum("元宝不足，请先充值")]
+	public static int COMMON_ASK_RECHARGE = 233;
 }

@@ -120,6 +120,12 @@ public class GameMessgeUI : MonoBehaviour
 		Show(Instance.info, false, InfoTime, () => label.text = text);
 	}
 
+	/// <summary>Not enough 元宝: asks the player to recharge.</summary>
+	public static void ShowAskRecharge()
+	{
+		ShowPrompt(ErrorCodes.COMMON_ASK_RECHARGE);
+	}
+
 	/// <summary>Shows or hides the loading mask; with autoHide it goes by itself after seconds.</summary>
 	public static void DoLoading(bool show, bool autoHide, int seconds)
 	{
@@ -133,11 +139,5 @@ public class GameMessgeUI : MonoBehaviour
 	void HideLoading()
 	{
 		loading.SetActive(false);
-	}
-
-	/// <summary>元宝不足: tells the player to recharge (the recharge screen is not among the client's files).</summary>
-	public static void ShowAskRecharge()
-	{
-		CommonMsgBoxUI.CreateCommonMsgBox(null, ErrorCodes.GetText(ErrorCodes.COMMON_PROMPT), ErrorCodes.GetText(ErrorCodes.AMOUNT_NOT_ENOUGH), ErrorCodes.GetText(ErrorCodes.COMMON_OK), null);
 	}
 }

@@ -31,6 +31,8 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 
 	public void Dispose()
 	{
+		if (server == null)
+			return;
 		server.Kill();
 		server.WaitForExit();
 	}
@@ -106,9 +108,30 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 		Assert.Equal(before, Requests);
 	}
 
+	static CommonMsgBoxUI Box
+	{
+		get { return GameObject.Find("CommonMsgBoxUI").GetComponent<CommonMsgBoxUI>(); }
+	}
+
+	// The box's first button; the box is gone at the end of the frame.
+	static void Confirm()
+	{
+		Box.SendMessage("OnFirstClick");
+		Engine.Tick();
+	}
+
 	static string Prompt
 	{
 		get { return GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text; }
+	}
+
+	[Fact]
+	public void TheScreenStaysShutUntilItsFunctionOpens()
+	{
+		FuncOpenDefine.openFuncs.Remove(146);
+		SpiritualPulseView.OpenLevelUpView();
+		Assert.Equal("灵脉将在60级开启", Prompt);
+		Assert.Null(SpiritualPulseView.Instance);
 	}
 
 	[Fact]
@@ -177,7 +200,7 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 
 		Assert.Equal("10", view.LevelUpMoneyLabel.text);
 		Click("OnHandleWash");
-		Assert.Equal("元宝不足，请充值", GameObject.Find("CommonMsgBoxUI").GetComponent<CommonMsgBoxUI>().contentLabel.text);
+		Assert.Equal("元宝不足，请先充值", Prompt);
 		AssertNoneSent(0);
 
 		MainPlayer.Instance.amount = 10;
@@ -204,9 +227,8 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 			SpiritualPulseView.OpenLevelUpView();
 			Click("OnHandleWash");
 			AssertNoneSent(0);
-			GameObject box = GameObject.Find("CommonMsgBoxUI");
-			Assert.Equal("10元宝", box.GetComponent<CommonMsgBoxUI>().contentLabel.text);
-			box.SendMessage("OnFirstClick");
+			Assert.Equal("10元宝", Box.contentLabel.text);
+			Confirm();
 			AssertSent("recv C2SSpiritualPulse {\n  op: WASHING\n}");
 		}
 		finally
@@ -308,17 +330,15 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 		SpiritualPulseView.OpenTakeView();
 
 		Click("OnHandlePutBack");
-		GameObject box = GameObject.Find("CommonMsgBoxUI");
 		// the normal medicine by its quality's row, each special one by its own
-		Assert.Equal("归元将返还灵草x1、灵脉石x4，确定吗？", box.GetComponent<CommonMsgBoxUI>().contentLabel.text);
-		box.SendMessage("OnFirstClick");
+		Assert.Equal("归元将返还灵草x1、灵脉石x4，确定吗？", Box.contentLabel.text);
+		Confirm();
 		AssertSent("recv C2SSpiritualPulse {\n  op: GUIYUAN\n}");
 
 		view.TakeItem[0].SendMessage("OnClick");
 		Click("OnHandleChangeBack");
-		box = GameObject.Find("CommonMsgBoxUI");
-		Assert.Equal("回炉后丹药将变为材料，确定吗？灵草x4", box.GetComponent<CommonMsgBoxUI>().contentLabel.text);
-		box.SendMessage("OnFirstClick");
+		Assert.Equal("回炉后丹药将变为材料，确定吗？灵草x4", Box.contentLabel.text);
+		Confirm();
 		AssertSent("recv C2SSpiritualPulse {\n  op: HUILU\n  index: 1\n}");
 		Assert.Equal("", view.TakeCurrentItemName.text);
 
