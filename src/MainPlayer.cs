@@ -13,6 +13,29 @@ public class MainPlayer
 	#endregion
 
 	#region 启动与平台 (start and platform)
+	/// <summary>The account and name the server's login answer gives (and Level, in the activities' part).</summary>
+	public string Account;
+	public string Name;
+	DateTime openGameTime;
+
+	/// <summary>The account as the platform knows it (the platform's logout and pay name the player by it).</summary>
+	public string GetOriginalAccount()
+	{
+		return Account;
+	}
+
+	/// <summary>开始游戏: the player is in the world from now on.</summary>
+	public void OperateOpenGame()
+	{
+		openGameTime = DateTime.Now;
+		LOG.Trace("open game: {0}", Name);
+	}
+
+	/// <summary>结束游戏: the player leaves the world; the time played is logged.</summary>
+	public void OperateCloseGame()
+	{
+		LOG.Trace("close game: {0} after {1} s", Name, (int)(DateTime.Now - openGameTime).TotalSeconds);
+	}
 	#endregion
 
 	#region 支付与统计 (pay and statistics)
@@ -35,6 +58,211 @@ public class MainPlayer
 	#endregion
 
 	#region 装备 (equipment)
+	// 背包格子的物品变了 (slot, item; null: the slot was emptied)
+	public static event Action<int, ClientItem> BagItemChanged;
+	// 身上的装备变了 (slot, item)
+	public static event Action<int, ClientItem> EquipPropertyChanged;
+	// 物品操作的结果 (an ErrorCodes code: enhance success, failure ...)
+	public static event Action<int> ItemEffectEvent;
+	// 装备转换了 (item, bag type, slot)
+	public static event Action<ClientItem, int, int> OnEquipConvertEvent;
+
+	public ClientItem[] Bag = new ClientItem[0];
+	// 身上的装备: one slot per equipment kind (ItemKind3 0 .. MAX_EQUIP)
+	public ClientItem[] Equip = new ClientItem[ItemKind3.MAX_EQUIP + 1];
+	public int Money;	// 铜钱
+	public int amount;	// 元宝
+	// 完成过的任务: quest id -> times completed
+	public readonly Dictionary<int, int> questCompleteCounts = new Dictionary<int, int>();
+	readonly Dictionary<int, Action<ClientRole, int, object>> propertyHandlers = new Dictionary<int, Action<ClientRole, int, object>>();
+
+	/// <summary>
+	/// 装备消息: the bag, its slots' changes, the player's property changes, the results of item
+	/// operations and the forge's rerolls.
+	/// </summary>
+	public static void RegisterEquip()
+	{
+		GameConnection.Register(Proto.Msg.Id.BagInfo, r => Instance.ReadBag(r));
+		GameConnection.Register(Proto.Msg.Id.ItemSlot, r => Instance.ReadItemSlot(r));
+		GameConnection.Register(Proto.Msg.Id.BaseProperty, r => Instance.SetBaseProperty(Proto.BaseProperty.get_type(r), Proto.BaseProperty.get_value(r)));
+		GameConnection.Register(Proto.Msg.Id.ItemEffect, r =>
+		{
+			if (ItemEffectEvent != null)
+				ItemEffectEvent(Proto.ItemEffect.get_code(r));
+		});
+		GameConnection.Register(Proto.Msg.Id.EquipRandomResult, r =>
+		{
+			int[] values = new int[Proto.EquipRandomResult.value_size(r)];
+			for (int i = 0; i < values.Length; i++)
+				values[i] = Proto.EquipRandomResult.get_value(r, i);
+			if (EquipEnchanceMainUI.instance_ != null)
+				EquipEnchanceMainUI.instance_.OnEquipRandomResult(Proto.EquipRandomResult.get_index(r), Proto.EquipRandomResult.get_bag_type(r), values);
+		});
+	}
+
+	/// <summary>
+	/// 背包和身上的装备 (at login): the bag gets its size, then each slot listed its item.
+	/// </summary>
+	void ReadBag(IntPtr bag)
+	{
+		Bag = new ClientItem[Proto.BagInfo.get_size(bag)];
+		Equip = new ClientItem[Equip.Length];
+		for (int i = 0; i < Proto.BagInfo.slot_size(bag); i++)
+			ReadItemSlot(Proto.BagInfo.get_slot(bag, i));
+	}
+
+	/// <summary>
+	/// 一个格子的物品: the same item (sn) is updated in place, so a screen holding it sees the change.
+	/// </summary>
+	void ReadItemSlot(IntPtr slot)
+	{
+		int index = Proto.ItemSlot.get_index(slot);
+		bool worn = Proto.ItemSlot.get_bag_type(slot) == (int)JaldeLio.BagType.BODY_PACKAGE;
+		ClientItem[] items = worn ? Equip : Bag;
+		ClientItem item = Proto.ItemSlot.has_item(slot) ? ClientItem.Read(Proto.ItemSlot.get_item(slot), items[index]) : null;
+		items[index] = item;
+		Action<int, ClientItem> changed = worn ? EquipPropertyChanged : BagItemChanged;
+		if (changed != null)
+			changed(index, item);
+	}
+
+	/// <summary>
+	/// 属性变化: money is kept here; the handlers registered for the type hear of every change.
+	/// </summary>
+	void SetBaseProperty(int type, long value)
+	{
+		if (type == (int)enumProperty.money)
+			Money = (int)value;
+		Action<ClientRole, int, object> handler;
+		if (propertyHandlers.TryGetValue(type, out handler) && handler != null)
+			handler(null, type, value);
+	}
+
+	public void RegBasePropertyHandler(Action<ClientRole, int, object> handler, int type)
+	{
+		Action<ClientRole, int, object> old;
+		propertyHandlers.TryGetValue(type, out old);
+		propertyHandlers[type] = old + handler;
+	}
+
+	public void UnregBasePropertyHandler(Action<ClientRole, int, object> handler, int type)
+	{
+		Action<ClientRole, int, object> old;
+		if (propertyHandlers.TryGetValue(type, out old))
+			propertyHandlers[type] = old - handler;
+	}
+
+	/// <summary>
+	/// 身上或背包里有装备
+	/// </summary>
+	public bool HasEquipBodyOrBag()
+	{
+		foreach (ClientItem item in Equip)
+			if (item != null)
+				return true;
+		foreach (ClientItem item in Bag)
+			if (item != null && item.reference.IK1 == ItemKind1.EQUIP)
+				return true;
+		return false;
+	}
+
+	public int GetQuestCompleteCount(QuestReference quest)
+	{
+		int count;
+		questCompleteCounts.TryGetValue(quest.ID, out count);
+		return count;
+	}
+
+	public bool AmountIsEnough(int cost)
+	{
+		return amount >= cost;
+	}
+
+	public void PromptMoneyNotEnough()
+	{
+		GameMessgeUI.ShowPrompt(ErrorCodes.GetText(ErrorCodes.COMMON_NOT_ENOUGH_MONEY));
+	}
+
+	/// <summary>
+	/// 背包里这种物品的总数
+	/// </summary>
+	public int BagGetItemCountsByRef(int refId)
+	{
+		int count = 0;
+		foreach (ClientItem item in Bag)
+			if (item != null && item.refid == refId)
+				count += item.count;
+		return count;
+	}
+
+	public bool CheckItemEnough(int refId, int count)
+	{
+		return BagGetItemCountsByRef(refId) >= count;
+	}
+
+	/// <summary>
+	/// 凑够count个refId: the bag slots to spend, first slots first; false when the bag holds fewer.
+	/// </summary>
+	public bool BagGetIndexsByRefid(int refId, int count, out int[] indexs)
+	{
+		List<int> found = new List<int>();
+		for (int i = 0; i < Bag.Length && count > 0; i++)
+			if (Bag[i] != null && Bag[i].refid == refId)
+			{
+				found.Add(i);
+				count -= Bag[i].count;
+			}
+		indexs = found.ToArray();
+		return count <= 0;
+	}
+
+	/// <summary>
+	/// 使用物品: the server checks the use and answers with the item's change.
+	/// </summary>
+	public int BagUseItem(int index)
+	{
+		using (var packet = new MsgPacket.BagUseItem(index))
+			packet.Send();
+		return ErrorCodes.NONE;
+	}
+
+	/// <summary>
+	/// 可合成: the material makes another item and the bag holds enough for one.
+	/// </summary>
+	public bool CanCompound(ClientItem item)
+	{
+		return item.reference.CompoundID != 0 && BagGetItemCountsByRef(item.refid) >= item.reference.CompoundCount;
+	}
+
+	// 可分解
+	public bool CanDeCompound(ClientItem item)
+	{
+		return item.reference.DeCompoundID != 0;
+	}
+
+	public void SendEquipEnchance(int index, int bagType, int[] itemIndexs)
+	{
+		using (var packet = new MsgPacket.EquipEnchance(index, bagType, itemIndexs))
+			packet.Send();
+	}
+
+	public void SendEquipRandomProperty(int index, int bagType, int[] costIndexs)
+	{
+		using (var packet = new MsgPacket.EquipRandomProperty(index, bagType, costIndexs))
+			packet.Send();
+	}
+
+	public void SendConfirmEquipRandomProperty(int index, int bagType)
+	{
+		using (var packet = new MsgPacket.ConfirmEquipRandomProperty(index, bagType))
+			packet.Send();
+	}
+
+	public void SendQualityLevelUp(int index, int bagType, int[] itemIndexs)
+	{
+		using (var packet = new MsgPacket.EquipQualityLevelUp(index, bagType, itemIndexs))
+			packet.Send();
+	}
 	#endregion
 
 	#region 经脉 (spiritual pulse)
@@ -50,37 +278,21 @@ public class MainPlayer
 	public event Action SpiritualLayerChanged;
 	public event Action SpiritualWashChanged;
 	public event Action SpiritualEatedInfoChanged;
-	static readonly bool spiritualHandlers = RegisterSpiritualHandlers();
-
-	// 背包: Bag[i] is the item at bag index i (null: empty), the first bagSize slots are open
-	public ClientItem[] Bag = new ClientItem[0];
-	public int bagSize;
-	public static event Action<int, ClientItem> BagItemChanged;
-	// 元宝
-	public int amount;
-	// 铜钱: base property 4, whose handlers hear each change
-	int money_;
-	public int Money
+	// 背包的格子数 (the bag's slots, as its record gives them)
+	public int bagSize
 	{
-		get { return money_; }
-		set
-		{
-			int old = money_;
-			money_ = value;
-			Action<ClientRole, int, object> handlers;
-			if (basePropertyHandlers.TryGetValue(4, out handlers) && handlers != null)
-				handlers(null, 4, old);
-		}
+		get { return Bag.Length; }
 	}
-	readonly Dictionary<int, Action<ClientRole, int, object>> basePropertyHandlers = new Dictionary<int, Action<ClientRole, int, object>>();
 	// 扩展数据: the types that came, and the callbacks waiting for the others
 	readonly HashSet<int> extData = new HashSet<int>();
 	readonly Dictionary<int, Action> extDataWaiting = new Dictionary<int, Action>();
 
-	static bool RegisterSpiritualHandlers()
+	/// <summary>
+	/// 灵脉消息: the player's pulse.
+	/// </summary>
+	public static void RegisterSpiritual()
 	{
 		GameConnection.Register(Proto.Msg.Id.SpiritualPulse, obj => Instance.OnSpiritualPulse(obj));
-		return true;
 	}
 
 	/// <summary>
@@ -258,57 +470,22 @@ public class MainPlayer
 		}
 	}
 
-	/// <summary>
-	/// The handler hears each change of base property type (the sender: null, the player has no
-	/// ClientRole here), with the old value.
-	/// </summary>
-	public void RegBasePropertyHandler(Action<ClientRole, int, object> handler, int type)
-	{
-		Action<ClientRole, int, object> handlers;
-		basePropertyHandlers.TryGetValue(type, out handlers);
-		basePropertyHandlers[type] = handlers + handler;
-	}
-
-	public void UnregBasePropertyHandler(Action<ClientRole, int, object> handler, int type)
-	{
-		Action<ClientRole, int, object> handlers;
-		if (basePropertyHandlers.TryGetValue(type, out handlers))
-			basePropertyHandlers[type] = handlers - handler;
-	}
-
 	public int BagGetAvailableCount(int refid)
 	{
-		int count = 0;
-		foreach (ClientItem item in Bag)
-			if (item != null && item.refid == refid)
-				count += item.count;
-		return count;
-	}
-
-	public bool CheckItemEnough(int refid, int count)
-	{
-		return BagGetAvailableCount(refid) >= count;
+		return BagGetItemCountsByRef(refid);
 	}
 
 	/// <summary>
-	/// 背包已满: no open slot is empty.
+	/// 背包已满: no slot is empty.
 	/// </summary>
 	public bool CheckBagFull()
 	{
-		for (int i = 0; i < bagSize; i++)
-			if (Bag[i] == null)
-				return false;
-		return true;
+		return Array.IndexOf(Bag, null) < 0;
 	}
 
 	public bool MoneyIsEnough(int money)
 	{
 		return Money >= money;
-	}
-
-	public bool AmountIsEnough(int cost)
-	{
-		return amount >= cost;
 	}
 
 	/// <summary>
@@ -322,9 +499,143 @@ public class MainPlayer
 	#endregion
 
 	#region 好友与商店 (friends and shops)
+	// 商店的货品: goods id -> its row, with what the player may still buy
+	public Dictionary<int, StoreReference> storeData = new Dictionary<int, StoreReference>();
+	// VIP折扣: open, and its rate in ten-thousandths (10000: none)
+	public bool vipDiscountOpen;
+	public int ibAmountVipSale = 10000;
+
+	public StoreReference GetStoreRef(int storeId)
+	{
+		StoreReference row;
+		storeData.TryGetValue(storeId, out row);
+		return row;
+	}
+
+	public bool CheckVipDiscountOpen()
+	{
+		return vipDiscountOpen;
+	}
+
+	public int GetIBAmountVipSale()
+	{
+		return ibAmountVipSale;
+	}
+
+	public void BuyStoreItem(int storeId, int count)
+	{
+		using (var packet = new MsgPacket.BuyStoreItem(storeId, count))
+			packet.Send();
+	}
 	#endregion
 
 	#region 活动 (activities)
+	public int Sn;
+	public int Level;
+
+	// 限时累计充值 (充值返利, 1元档)
+	public int TLAccumulatePay;
+	public int TLAccumulatePayN1;
+	// 购买的等级基金类型 (levelFundType.NO_BUY: none), 月卡购买时刻 (as XYTime.ServerTick)
+	public int levelFundType;
+	public long monthCardBuyDay;
+	// 迷宫寻宝: 位置 (0-13), 付费奖励次数
+	public int MazePosIndex;
+	public int MazePayRewardCount;
+	// 帮会祈福
+	public int Pray_Count;
+	public int Pray_Index;
+	// 答题: 当前题目, 累计金钱/经验, 已答题数, 所选答案, 连对数, 答对数
+	public int QuestionCurRefid;
+	public int QuestionCumMoney;
+	public int QuestionCumExp;
+	public int QuestionCurCount;
+	public int QuestionAnswerId = (int)QuestionMsgConst.INIT_ANSWER_IDX;
+	public int QuestionContiuneCount;
+	public int QuestionRightCount;
+	// 精英副本的完成情况 (EliteDungeon.finished)
+	public int[] EliteFinished = new int[0];
+	// 今天进入各活动的次数 (by activity id), 粮车的各种次数 (by ProvenderCountID)
+	public readonly Dictionary<int, int> actEnterCounts = new Dictionary<int, int>();
+	public readonly Dictionary<int, int> provenderEnterCounts = new Dictionary<int, int>();
+
+	/// <summary>
+	/// 活动消息: each C2SActivity record that arrives goes to ActivityData, the activity data sent
+	/// after login (ExtData) to its readers.
+	/// </summary>
+	public static void RegisterActivity()
+	{
+		GameConnection.Register(Proto.Msg.Id.C2SActivity, ptr => ActivityData.Instance.OnActivity(ptr));
+		GameConnection.Register(Proto.Msg.Id.ExtData, ptr => Instance.ReadActivityExtData(ptr));
+	}
+
+	/// <summary>
+	/// 登录后的活动数据: every part of the record goes to ActivityData.
+	/// </summary>
+	public void ReadActivityExtData(IntPtr ext)
+	{
+		ActivityData data = ActivityData.Instance;
+		data.ReadLevelUpGift(ext);
+		data.ReadAresTower(ext);
+		data.ReadBattleField(ext);
+		data.ReadConsumeIngot(ext);
+		data.ReadRechargeAwardN1(ext);
+		data.ReadFreeTreasureExt(ext);
+		data.ReadGroupTerritoryExtData(ext);
+		data.ReadSoulLevelUp(ext);
+		data.ReadFightVal(ext);
+		data.ReadLvUp(ext);
+		data.ReadHorseTrain(ext);
+		data.ReadEquipVal(ext);
+		data.ReadSkyBookVal(ext);
+		data.ReadStarPostVal(ext);
+		data.ReadWingVal(ext);
+		data.ReadLevelFundAward(ext);
+		data.ReadMonthCard(ext);
+		data.ReadOnlineGift(ext);
+		data.ReadRidingAlone(ext);
+		data.ReadRoomEscape(ext);
+		data.ReadTLLoginGift(ext);
+	}
+
+	public int GetActEnterCount(int activityId)
+	{
+		int count;
+		return actEnterCounts.TryGetValue(activityId, out count) ? count : 0;
+	}
+
+	public int GetProvenderEnterCount(int kind)
+	{
+		int count;
+		return provenderEnterCounts.TryGetValue(kind, out count) ? count : 0;
+	}
+
+	/// <summary>
+	/// 答题跨天: the day's quiz starts again.
+	/// </summary>
+	public void QuestionClear()
+	{
+		QuestionCurRefid = QuestionCumMoney = QuestionCumExp = QuestionCurCount = 0;
+		QuestionContiuneCount = QuestionRightCount = 0;
+		QuestionAnswerId = (int)QuestionMsgConst.INIT_ANSWER_IDX;
+	}
+
+	public void SyncEliteChallege(IntPtr finished)
+	{
+		EliteFinished = new int[Proto.IntArray.value_size(finished)];
+		for (int i = 0; i < EliteFinished.Length; i++)
+			EliteFinished[i] = Proto.IntArray.get_value(finished, i);
+	}
+
+	// The records of these parts carry nothing that a given screen reads (they are empty in the schema).
+	public void OnHandleConstAmount(IntPtr ptr) { LOG.Trace("[MainPlayer] 消费VIP"); }
+	public void OnHandleSoulTemple(IntPtr ptr) { LOG.Trace("[MainPlayer] 王宫祈福"); }
+	public void OnRcvVipTLAwardFlag(IntPtr ptr) { LOG.Trace("[MainPlayer] VIP返利"); }
+	public void ReadSinglePayActivtyData(IntPtr ptr) { LOG.Trace("[MainPlayer] 单笔充值"); }
+	public void ReadTLPayBackAmountActivtyData(IntPtr ptr) { LOG.Trace("[MainPlayer] 充值返利"); }
+	public void ReadCurrentCrossBattleData(IntPtr ptr, int activityId) { LOG.Trace("[MainPlayer] 跨服活动 {0}", activityId); }
+	public void ReadLuckRedEnvelope(IntPtr ptr) { LOG.Trace("[MainPlayer] 红包"); }
+	public void OnHandleBlessTemple(IntPtr ptr) { LOG.Trace("[MainPlayer] 祈福活动"); }
 	#endregion
 
 	#region 资源与星宿 (assets and stars)

@@ -18,8 +18,12 @@ public partial class Msg {
         C2SActivity = 3,
 
         // start and login: 10-49
+        LoginToCrossServer = 10,
+        LoginResult = 11,
 
         // pay and statistics: 50-69
+        RequestOrder = 50,
+        RequestOrderVerify = 51,
 
         // settings and gamepad: 70-99
         BreakTrap = 70,
@@ -30,6 +34,17 @@ public partial class Msg {
         // souls: 150-199
 
         // equipment: 200-249
+        EquipEnchance = 200,
+        EquipRandomProperty = 201,
+        ConfirmEquipRandomProperty = 202,
+        EquipQualityLevelUp = 203,
+        BagUseItem = 204,
+        BuyStoreItem = 205,
+        BagInfo = 210,
+        ItemSlot = 211,
+        BaseProperty = 212,
+        ItemEffect = 213,
+        EquipRandomResult = 214,
 
         // spiritual pulse: 250-299
         SpiritualPulse = 250,
@@ -39,6 +54,7 @@ public partial class Msg {
         // friends and shops: 300-349
 
         // activities: 350-399
+        ExtData = 350,
 
         // activity screens: 400-449
 

@@ -19,6 +19,7 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 		+ " normal_count: 1 normal_count: 0 normal_count: 0 normal_count: 0 special { need_info: 4201 count: 2 } }";
 	readonly StringBuilder output = new StringBuilder();
 	Process server;
+	string scenario;
 	SpiritualPulseView view;
 
 	public SpiritualPulseTests()
@@ -31,10 +32,12 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 
 	public void Dispose()
 	{
+		FuncOpenDefine.openFuncs.Remove(146);
 		if (server == null)
 			return;
 		server.Kill();
 		server.WaitForExit();
+		File.Delete(scenario);
 	}
 
 	string Printed
@@ -56,15 +59,17 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 		}
 	}
 
-	// The player as the server's pulse sets it, the bag holding items (bag index, refid, count).
-	void Open(string pulse, params int[] bag)
+	// The player as the server's records set it: the bag's slots (bag index, refid, count), then the
+	// blocks (the pulse last, since it opens the screen).
+	void Open(string blocks, params int[] bag)
 	{
 		var listener = new TcpListener(IPAddress.Loopback, 0);
 		listener.Start();
 		int port = ((IPEndPoint)listener.LocalEndpoint).Port;
 		listener.Stop();
-		string scenario = Path.GetTempFileName();
-		File.WriteAllText(scenario, pulse);
+		scenario = Path.GetTempFileName();
+		string slots = string.Concat(Enumerable.Range(0, bag.Length / 3).Select(i => "slot { " + Slot(bag[3 * i], bag[3 * i + 1], bag[3 * i + 2]) + "} "));
+		File.WriteAllText(scenario, "BagInfo { size: 6 " + slots + "}\n" + blocks);
 		server = Process.Start(new ProcessStartInfo(Path.Combine(Application.streamingAssetsPath, "../stubs/GameServer/gameserver"),
 			"-port " + port + " -scenario " + scenario + " -login C2SExtData") { RedirectStandardOutput = true, RedirectStandardInput = true });
 		server.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
@@ -72,16 +77,17 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 		TickUntil(() => Printed.Contains("listening"));
 		Global.server_item = new ServerItem { Address = "127.0.0.1", Port = (ushort)port };
 		Assert.True(GameConnection.Connect());
-		MainPlayer player = MainPlayer.Instance;
-		player.Bag = new ClientItem[6];
-		player.bagSize = 6;
-		for (int i = 0; i < bag.Length; i += 3)
-			player.Bag[bag[i]] = new ClientItem { refid = bag[i + 1], count = bag[i + 2], reference = Global.item_mgr.GetReference(bag[i + 1]) };
 
 		SpiritualPulseView.OpenView();
 		TickUntil(() => SpiritualPulseView.Instance != null);
 		view = SpiritualPulseView.Instance;
 		Assert.Contains("recv C2SExtData {\n  type: 2\n}", Printed);
+	}
+
+	// Bag slot index holding count of refid (sn: index + 1), as a record's fields.
+	static string Slot(int index, int refid, int count)
+	{
+		return "index: " + index + " item { sn: " + (index + 1) + " refid: " + refid + " count: " + count + " } ";
 	}
 
 	void Answer(string block, Func<bool> arrived)
@@ -174,9 +180,10 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 		Click("OnHandleQuickLevelUp");
 		AssertSent("recv C2SSpiritualPulse {\n  op: QUICK_LEVEL_UP\n}");
 
-		Answer("SpiritualPulse { layer: 0 level: 1 }", () => view.LevelupLevelLable.text == "天枢 1级");
+		// the step and its cost: one stone spent
+		Answer("ItemSlot { " + Slot(0, 4001, 1) + "} SpiritualPulse { layer: 0 level: 1 }", () => view.LevelupLevelLable.text == "天枢 1级");
 		Assert.Equal("天枢 1级", view.LevelupLevelLable.text);
-		Assert.Equal("灵脉石 3 ([ff0000]2[-])", view.LevelUpConsumptionLabel.text);
+		Assert.Equal("灵脉石 3 ([ff0000]1[-])", view.LevelUpConsumptionLabel.text);
 		// the stones fall short: nothing is asked and nothing is shown
 		int before = Requests;
 		Click("OnHandleLevelUp");
@@ -240,8 +247,7 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 	[Fact]
 	public void CraftingListsTheRecipesShowsTheCostAndSendsTheChosenOneWhenTheBagAndMoneyAllowIt()
 	{
-		Open(Pulse, 0, 4002, 3);
-		MainPlayer.Instance.Money = 600;
+		Open("BaseProperty { type: 4 value: 600 }\n" + Pulse, 0, 4002, 3);
 		view.RefinedItemTemplate.AddComponent<SpiritualPulseRefinedItem>();
 		SpiritualPulseView.OpenRefinedView();
 
@@ -252,24 +258,27 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 		Assert.Equal("灵草 X2[00ff00] (3)[-]\n铜钱 X[00ff00]500", view.RefinedConsumptionLabel.text);
 		Click("OnHandleRefined");
 		AssertSent("recv C2SSpiritualPulse {\n  op: PRECIOUS\n  index: 0\n}");
+		// the result: the herbs and the money spent, the medicine in the bag
+		Answer("ItemSlot { " + Slot(0, 4002, 1) + "} ItemSlot { " + Slot(1, 4101, 1) + "} BaseProperty { type: 4 value: 100 }",
+			() => view.RefinedConsumptionLabel.text.EndsWith("[ff0000]500"));
+		Assert.Equal("灵草 X2[ff0000] (1)[-]\n铜钱 X[ff0000]500", view.RefinedConsumptionLabel.text);
+		Assert.Equal(4101, MainPlayer.Instance.Bag[1].refid);
 
 		recipes[1].SendMessage("OnClick");
 		Assert.Equal(new[] { false, true }, recipes.Select(r => r.SelectFrame.activeSelf));
-		Assert.Equal("灵草 X5[ff0000] (3)[-]\n铜钱 X[ff0000]2000", view.RefinedConsumptionLabel.text);
+		Assert.Equal("炼制固本丹\n生命+80 攻击+10 防御+5", view.RefinedPropertyDesc.text);
 		int before = Requests;
 		Click("OnHandleQuickRefined");
 		AssertNoneSent(before);
-		// the money's change redraws the cost
-		MainPlayer.Instance.Money = 2000;
-		Assert.Equal("灵草 X5[ff0000] (3)[-]\n铜钱 X[00ff00]2000", view.RefinedConsumptionLabel.text);
-
 		// enough herbs, short of money; then a full bag
-		MainPlayer.Instance.Bag[1] = new ClientItem { refid = 4002, count = 2 };
-		MainPlayer.Instance.Money = 1999;
+		Answer("ItemSlot { " + Slot(0, 4002, 5) + "}", () => view.RefinedConsumptionLabel.text.StartsWith("灵草 X5[00ff00]"));
 		Click("OnHandleQuickRefined");
 		Assert.Equal("铜钱不足", Prompt);
-		for (int i = 2; i < 6; i++)
-			MainPlayer.Instance.Bag[i] = new ClientItem { refid = 4001, count = 1 };
+		Answer("BaseProperty { type: 4 value: 2000 }", () => view.RefinedConsumptionLabel.text.EndsWith("[00ff00]2000"));
+		Click("OnHandleQuickRefined");
+		AssertSent("recv C2SSpiritualPulse {\n  op: QUICK_PRECIOUS\n  index: 1\n}");
+		Answer(string.Concat(Enumerable.Range(2, 4).Select(i => "ItemSlot { " + Slot(i, 4001, 1) + "}")), () => MainPlayer.Instance.CheckBagFull());
+		before = Requests;
 		Click("OnHandleRefined");
 		Assert.Equal("背包空间不足", Prompt);
 		AssertNoneSent(before);
