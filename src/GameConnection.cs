@@ -23,8 +23,10 @@ public class GameConnection : MonoBehaviour
 	static GameConnection()
 	{
 		MainPlayer.RegisterActivity();
+		MainPlayer.RegisterAssetsHandlers();
 		MainPlayer.RegisterEquip();
 		MainPlayer.RegisterSpiritual();
+		Announce.Register();
 	}
 
 	TcpClient client;

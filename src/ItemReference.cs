@@ -25,6 +25,8 @@ public class ItemReference
 	public int SellPrice;
 	public string Comment;
 	public bool CanUse;
+	// 使用条件 (any one of them; a treasure map's: ItemUseConditionConfig.AREA, the spot p1..p4)
+	public ItemUseConditionConfig[] UseConditionOr;
 	// 持有效果 (the first is the one the quality screen shows)
 	public HoldEffect[] HoldEffect;
 	// 每个品质的效果, quality 0 first: the highest quality is the last

@@ -567,6 +567,8 @@ public class MainPlayer
 	{
 		GameConnection.Register(Proto.Msg.Id.C2SActivity, ptr => ActivityData.Instance.OnActivity(ptr));
 		GameConnection.Register(Proto.Msg.Id.ExtData, ptr => Instance.ReadActivityExtData(ptr));
+		GameConnection.Register(Proto.Msg.Id.HolidayActivityContent, ptr => Instance.OnHolidayActivityContent(ptr));
+		ActivityUIOpener.Initialize();
 	}
 
 	/// <summary>
@@ -636,8 +638,108 @@ public class MainPlayer
 	public void ReadCurrentCrossBattleData(IntPtr ptr, int activityId) { LOG.Trace("[MainPlayer] 跨服活动 {0}", activityId); }
 	public void ReadLuckRedEnvelope(IntPtr ptr) { LOG.Trace("[MainPlayer] 红包"); }
 	public void OnHandleBlessTemple(IntPtr ptr) { LOG.Trace("[MainPlayer] 祈福活动"); }
+
+	public int FightValue;
+	// 职业 (RoleOccupation: 0 豪杰 .. 3 霓裳)
+	public int Occupation;
+	// 节日活动面板的各页: null until the server's HolidayActivityContent
+	public HolidayActivityPanelData[] holidayActivityPanelData;
+
+	public void StartBattleFieldMatch()
+	{
+		using (var msg = new MsgPacket.BattleFieldMatchMsg(true))
+			msg.Send();
+	}
+
+	public void CancelBattleFieldMatch()
+	{
+		using (var msg = new MsgPacket.BattleFieldMatchMsg(false))
+			msg.Send();
+	}
+
+	public void RequestHlidayActivityContent()
+	{
+		using (var msg = new MsgPacket.HolidayActivityRequest())
+			msg.Send();
+	}
+
+	/// <summary>
+	/// 节日活动的内容: kept as the panel's pages (item/count n: award n, 0 when absent), then the
+	/// panel opens with them.
+	/// </summary>
+	public void OnHolidayActivityContent(IntPtr ptr)
+	{
+		var pages = new HolidayActivityPanelData[Proto.HolidayActivityContent.page_size(ptr)];
+		for (int i = 0; i < pages.Length; i++)
+		{
+			IntPtr p = Proto.HolidayActivityContent.get_page(ptr, i);
+			int[] item = new int[4], count = new int[4];
+			for (int j = 0; j < 4 && j < Proto.HolidayActivityContent.Page.item_size(p); j++)
+				item[j] = Proto.HolidayActivityContent.Page.get_item(p, j);
+			for (int j = 0; j < 4 && j < Proto.HolidayActivityContent.Page.count_size(p); j++)
+				count[j] = Proto.HolidayActivityContent.Page.get_count(p, j);
+			pages[i] = new HolidayActivityPanelData
+			{
+				name = Proto.HolidayActivityContent.Page.get_name(p),
+				content = Proto.HolidayActivityContent.Page.get_content(p),
+				time = Proto.HolidayActivityContent.Page.get_time(p),
+				item1 = item[0], item2 = item[1], item3 = item[2], item4 = item[3],
+				count1 = count[0], count2 = count[1], count3 = count[2], count4 = count[3],
+				ActivityType = Proto.HolidayActivityContent.Page.get_activity_type(p),
+			};
+		}
+		holidayActivityPanelData = pages;
+		HolidayActivityPanelUI.OpenHolidayActivityPanelUI();
+	}
 	#endregion
 
 	#region 资源与星宿 (assets and stars)
+	// 位置 (on the map's ground plane)
+	public float X;
+	public float Z;
+	// 星宿, by type (StarReference id)
+	public readonly Dictionary<int, ClientStars> stars = new Dictionary<int, ClientStars>();
+	// 队伍成员, by sn
+	public readonly Dictionary<int, TeamMember> teamMembers = new Dictionary<int, TeamMember>();
+
+	/// <summary>
+	/// 藏宝图, 星宿与队伍的消息 (registered by GameConnection)
+	/// </summary>
+	public static void RegisterAssetsHandlers()
+	{
+		GameConnection.Register(Proto.Msg.Id.TreasuryMessage, Treasury.OnTreasury);
+		GameConnection.Register(Proto.Msg.Id.Stars, obj => Instance.OnStars(obj));
+		GameConnection.Register(Proto.Msg.Id.Team_MemberInfo, obj => Instance.OnTeamMember(obj));
+		GameConnection.Register(Proto.Msg.Id.Team_MemberCurrentInfo, obj => Instance.OnTeamMemberCurrent(obj));
+	}
+
+	/// <summary>
+	/// 星宿: a star of a type without a StarReference is not kept.
+	/// </summary>
+	void OnStars(IntPtr obj)
+	{
+		int type = Proto.Stars.get_type_id(obj);
+		ClientStars star;
+		if (!stars.TryGetValue(type, out star) && (star = ClientStars.Create(type)) == null)
+			return;
+		star.ReadFromProto(obj);
+		stars[type] = star;
+	}
+
+	void OnTeamMember(IntPtr obj)
+	{
+		TeamMember member = TeamMember.Create(obj);
+		teamMembers[member.Sn] = member;
+	}
+
+	/// <summary>
+	/// 队伍成员的当前状态: for a member not in the team nothing changes.
+	/// </summary>
+	void OnTeamMemberCurrent(IntPtr obj)
+	{
+		TeamMember member;
+		if (teamMembers.TryGetValue(Proto.Team.MemberCurrentInfo.get_sn(obj), out member))
+			member.UpdateMemberData(obj);
+	}
 	#endregion
 }

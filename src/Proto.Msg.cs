@@ -28,6 +28,7 @@ public partial class Msg {
         // settings and gamepad: 70-99
         BreakTrap = 70,
         OperateAssistant2Log = 71,
+        Notice = 72,
 
         // toys: 100-149
 
@@ -57,8 +58,15 @@ public partial class Msg {
         ExtData = 350,
 
         // activity screens: 400-449
+        SwitchCampCheck = 400,
+        HolidayActivityRequest = 401,
+        HolidayActivityContent = 402,
 
         // assets and stars: 450-499
+        TreasuryMessage = 450,
+        Stars = 451,
+        Team_MemberInfo = 452,
+        Team_MemberCurrentInfo = 453,
     }
 
     /// <summary>

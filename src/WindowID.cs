@@ -15,10 +15,12 @@ public static class WindowID
 	public const int TOY_WINDOW = 60;
 	public const int BOSSSELECTWND = 140;
 	public const int CONTESTRANKWND = 150;
+	public const int CONTESTWND = 151;
 	public const int INTER_TRUMPET = 160;
 	public const int LEVEL_FUND = 170;
 	public const int COTYPE_SELECTCAMP = 180;
 	public const int COMPOUND_WINDOW = 41;
 	public const int PLAYER_RENAME_CARD = 42;
 	public const int GROUP_RENAME_CARD = 43;
+	public const int LIMIT_TIME_EXCHANGE = 190;
 }
