@@ -226,6 +226,7 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 	[Fact]
 	public void EditionTwoSendsTheWashOnlyOnceThePlayerConfirmsTheCost()
 	{
+		int edition = Global.edition_type;
 		Global.edition_type = 2;
 		try
 		{
@@ -240,7 +241,7 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 		}
 		finally
 		{
-			Global.edition_type = 0;
+			Global.edition_type = edition;
 		}
 	}
 
