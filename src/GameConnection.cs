@@ -26,6 +26,7 @@ public class GameConnection : MonoBehaviour
 		MainPlayer.RegisterAssetsHandlers();
 		MainPlayer.RegisterEquip();
 		MainPlayer.RegisterPay();
+		MainPlayer.RegisterSpiritual();
 		Announce.Register();
 	}
 

@@ -49,6 +49,9 @@ public partial class Msg {
         EquipRandomResult = 214,
 
         // spiritual pulse: 250-299
+        SpiritualPulse = 250,
+        C2SSpiritualPulse = 251,
+        C2SExtData = 252,
 
         // friends and shops: 300-349
 

@@ -3,5 +3,5 @@
 /// </summary>
 public enum enumProperty
 {
-	money = 1,	// 铜钱
+	money = 4,	// 铜钱 (the pulse screen's crafting tab redraws its money cost on property 4)
 }
