@@ -18,4 +18,13 @@ public class Chat
 		Instance.systemMsgs.Add(msg);
 		LOG.Trace("[系统] " + msg);
 	}
+
+	/// <summary>
+	/// 小喇叭: the text goes to every player (the server spends the horn).
+	/// </summary>
+	public void SendTrumpetChat(string text)
+	{
+		using (var packet = new MsgPacket.TrumpetChat(text))
+			packet.Send();
+	}
 }

@@ -525,4 +525,10 @@ internal static partial class ErrorCodes
 	// 元宝
 	[EditorEnum("元宝不足，请先充值")]
 	public static int COMMON_ASK_RECHARGE = 233;
+	[EditorEnum("蜀国")]
+	public static int CAMP_SHU = 234;
+	[EditorEnum("魏国")]
+	public static int CAMP_WEI = 235;
+	[EditorEnum("吴国")]
+	public static int CAMP_WU = 236;
 }

@@ -25,6 +25,7 @@ public class GameConnection : MonoBehaviour
 		MainPlayer.RegisterActivity();
 		MainPlayer.RegisterAssetsHandlers();
 		MainPlayer.RegisterEquip();
+		MainPlayer.RegisterFriends();
 	}
 
 	TcpClient client;

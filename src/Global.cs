@@ -98,6 +98,9 @@ public class Global
 	#endregion
 
 	#region 好友与商店 (friends and shops)
+	// 商店表 (res/table/StoreReference.xml)
+	public static ReferenceManager<StoreReference> store_mgr = new ReferenceManager<StoreReference>(r => r.ID);
+	public static ChatBadWord chatBadWord_ = new ChatBadWord();
 	#endregion
 
 	#region 活动 (activities)

@@ -67,6 +67,20 @@ public static class GlobalFun
 		return tens + units + "阶";
 	}
 
+	/// <summary>美术字: the number as the art font's label shows it (its glyphs are the digits).</summary>
+	public static string ToArtWorld(int number)
+	{
+		return number.ToString();
+	}
+
+	/// <summary>The camp's name (GetSpecielCampName) in its colour, as chat writes it.</summary>
+	public static string GetCampColorName(int camp)
+	{
+		return "[" + campColors[camp] + "]" + GetSpecielCampName(camp) + "[-]";
+	}
+
+	static readonly string[] campColors = { "00ff00", "0096ff", "ff0000" };
+
 	/// <summary>
 	/// 文字的换行数
 	/// </summary>
@@ -81,5 +95,11 @@ public static class GlobalFun
 	public static string CountFormat(int count)
 	{
 		return count < 10000 ? count.ToString() : count / 10000 + "万";
+	}
+
+	/// <summary>阵营名 of camp 0..2 (HeroFaction: 蜀, 魏, 吴); empty for another.</summary>
+	public static string GetSpecielCampName(int camp)
+	{
+		return camp >= 0 && camp <= 2 ? ErrorCodes.GetText(ErrorCodes.CAMP_SHU + camp) : string.Empty;
 	}
 }

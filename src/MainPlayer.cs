@@ -133,6 +133,7 @@ public class MainPlayer
 	{
 		if (type == (int)enumProperty.money)
 			Money = (int)value;
+		SetShopProperty(type, value);
 		Action<ClientRole, int, object> handler;
 		if (propertyHandlers.TryGetValue(type, out handler) && handler != null)
 			handler(null, type, value);
@@ -296,6 +297,162 @@ public class MainPlayer
 	{
 		using (var packet = new MsgPacket.BuyStoreItem(storeId, count))
 			packet.Send();
+	}
+
+	// 好友, 黑名单: sn -> player
+	public Dictionary<int, ClientRelationMem> Friends = new Dictionary<int, ClientRelationMem>();
+	public Dictionary<int, ClientRelationMem> Blacks = new Dictionary<int, ClientRelationMem>();
+	bool relationListAsked;
+	public static event Action RelationShipChanged;
+	// 按名字找玩家的结果 (found, the player)
+	public static event Action<bool, ClientRelationMem> FindPlayerInfoBack;
+
+	public int vipLevel;
+	public int Camp;
+
+	// 神秘商店的货品 (goods id -> its row), 距关闭和下次开启的时刻 (Global.TimeTick)
+	public Dictionary<int, StoreReference> mysteryShopData = new Dictionary<int, StoreReference>();
+	uint mysteryShopCloseTime;
+	uint mysteryShopNextOpenTime;
+	public static event Action AmountChangedEvent;
+	public static event Action<int> OnLootStoreEvent;
+	public static event Action OnCloseMysteryshop;
+	public static event Action OnUpdateMysteryshopEvent;
+
+	/// <summary>
+	/// 好友与商店消息: the relation list, the found player, the mystery shop and the purchases.
+	/// </summary>
+	public static void RegisterFriends()
+	{
+		GameConnection.Register(Proto.Msg.Id.RelationList, r => Instance.ReadRelationList(r));
+		GameConnection.Register(Proto.Msg.Id.FindPlayerResult, r =>
+		{
+			bool found = Proto.FindPlayerResult.get_found(r);
+			if (FindPlayerInfoBack != null)
+				FindPlayerInfoBack(found, found ? ClientRelationMem.Read(Proto.FindPlayerResult.get_mem(r)) : null);
+		});
+		GameConnection.Register(Proto.Msg.Id.MysteryShop, r => Instance.ReadMysteryShop(r));
+		GameConnection.Register(Proto.Msg.Id.LootStore, r =>
+		{
+			int storeId = Proto.LootStore.get_store_id(r);
+			StoreReference row = Instance.GetStoreRef(storeId);
+			if (row != null)
+				row.current_count = Proto.LootStore.get_current_count(r);
+			if (OnLootStoreEvent != null)
+				OnLootStoreEvent(storeId);
+		});
+	}
+
+	/// <summary>
+	/// 关系列表: asked of the server once; true when the list is here already.
+	/// </summary>
+	public bool GetReletionList()
+	{
+		if (relationListAsked)
+			return true;
+		relationListAsked = true;
+		using (var packet = new MsgPacket.GetRelationList())
+			packet.Send();
+		return false;
+	}
+
+	void ReadRelationList(IntPtr list)
+	{
+		Friends.Clear();
+		Blacks.Clear();
+		for (int i = 0; i < Proto.RelationList.mem_size(list); i++)
+		{
+			IntPtr mem = Proto.RelationList.get_mem(list, i);
+			(Proto.RelationMem.get_relation(mem) == 128 ? Blacks : Friends)[Proto.RelationMem.get_sn(mem)] = ClientRelationMem.Read(mem);
+		}
+		if (RelationShipChanged != null)
+			RelationShipChanged();
+	}
+
+	// relation: 1 好友, 128 黑名单
+	public void SendAddRelationMsg(int sn, string name, int relation)
+	{
+		using (var packet = new MsgPacket.AddRelation(sn, name, relation))
+			packet.Send();
+	}
+
+	public void SendRemoveRelationMsg(int sn, int relation)
+	{
+		using (var packet = new MsgPacket.RemoveRelation(sn, relation))
+			packet.Send();
+	}
+
+	public void FindPlayerInfo(string name)
+	{
+		using (var packet = new MsgPacket.FindPlayer(name))
+			packet.Send();
+	}
+
+	/// <summary>
+	/// 神秘商店开了 (its goods, from the store table, with what is left to buy) or closed.
+	/// </summary>
+	void ReadMysteryShop(IntPtr shop)
+	{
+		if (!Proto.MysteryShop.get_open(shop))
+		{
+			if (OnCloseMysteryshop != null)
+				OnCloseMysteryshop();
+			return;
+		}
+		mysteryShopData.Clear();
+		for (int i = 0; i < Proto.MysteryShop.goods_size(shop); i++)
+		{
+			IntPtr goods = Proto.MysteryShop.get_goods(shop, i);
+			StoreReference row = Global.store_mgr.GetReference(Proto.StoreCount.get_store_id(goods));
+			if (row == null)
+				continue;
+			row.current_count = Proto.StoreCount.get_current_count(goods);
+			mysteryShopData[row.ID] = storeData[row.ID] = row;
+		}
+		mysteryShopCloseTime = Global.TimeTick + Proto.MysteryShop.get_close_left(shop);
+		mysteryShopNextOpenTime = Global.TimeTick + Proto.MysteryShop.get_next_open_left(shop);
+		if (OnUpdateMysteryshopEvent != null)
+			OnUpdateMysteryshopEvent();
+	}
+
+	public uint MysteryShopCloseLeftTime
+	{
+		get { return mysteryShopCloseTime > Global.TimeTick ? mysteryShopCloseTime - Global.TimeTick : 0; }
+	}
+
+	public uint MysteryShopNextOpenLeftTime
+	{
+		get { return mysteryShopNextOpenTime > Global.TimeTick ? mysteryShopNextOpenTime - Global.TimeTick : 0; }
+	}
+
+	/// <summary>
+	/// A method of that name already listens to the mystery shop's updates.
+	/// </summary>
+	public static bool hasOnUpdateMysteryShopEvent(string method)
+	{
+		if (OnUpdateMysteryshopEvent != null)
+			foreach (Delegate d in OnUpdateMysteryshopEvent.GetInvocationList())
+				if (d.Method.Name == method)
+					return true;
+		return false;
+	}
+
+	/// <summary>
+	/// 元宝 and the level fund bought, from the player's property changes.
+	/// </summary>
+	void SetShopProperty(int type, long value)
+	{
+		if (type == (int)ClientBaseProperty.AMOUNT)
+		{
+			amount = (int)value;
+			if (AmountChangedEvent != null)
+				AmountChangedEvent();
+		}
+		else if (type == (int)ClientBaseProperty.LEVEL_FUND_TYPE)
+		{
+			levelFundType = (int)value;
+			MiscLevelFundProxy.currentLevelFundInfo = MiscLevelFundProxy.GetLevelFundInfo(levelFundType);
+		}
 	}
 	#endregion
 

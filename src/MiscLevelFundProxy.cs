@@ -4,12 +4,30 @@
 /// </summary>
 public class MiscLevelFundProxy
 {
-	// 各种基金
-	public static LevelFundInfo[] levelfundinfo;
+	// 各种基金 (GameConfig.levelfund_config)
+	public static LevelFundInfo[] levelfundinfo
+	{
+		get { return Global.config != null ? Global.config.levelfund_config.funds : null; }
+	}
 	// 玩家买的基金 (null before a purchase)
 	public static LevelFundInfo currentLevelFundInfo;
 	// 未购买的玩家到这一级时, 基金图标不再显示
-	public static int minLevelAward;
+	public static int minLevelAward
+	{
+		get { return Global.config.levelfund_config.min_level_award; }
+	}
+
+	/// <summary>
+	/// 这种类型的基金 (null: none of that type)
+	/// </summary>
+	public static LevelFundInfo GetLevelFundInfo(int type)
+	{
+		if (levelfundinfo != null)
+			foreach (LevelFundInfo info in levelfundinfo)
+				if (info.type == type)
+					return info;
+		return null;
+	}
 
 	/// <summary>
 	/// 最高的基金类型

@@ -49,6 +49,16 @@ public partial class Msg {
         // spiritual pulse: 250-299
 
         // friends and shops: 300-349
+        GetRelationList = 300,
+        RelationList = 301,
+        AddRelation = 302,
+        RemoveRelation = 303,
+        FindPlayer = 304,
+        FindPlayerResult = 305,
+        QueryPlayerInfo = 306,
+        TrumpetChat = 307,
+        MysteryShop = 308,
+        LootStore = 309,
 
         // activities: 350-399
         ExtData = 350,

@@ -9,4 +9,10 @@ public class QueryPlayer
 	{
 		return instance_;
 	}
+
+	public static void SendQuery(int sn)
+	{
+		using (var packet = new MsgPacket.QueryPlayerInfo(sn))
+			packet.Send();
+	}
 }

@@ -5,6 +5,9 @@
 public class StoreReference
 {
 	public int ID;
+	// 物品, 价格
+	public int ItemID;
+	public int Price;
 	// 花费类型 (1: 元宝, which the VIP discount applies to)
 	public int CostType;
 	public int limited_count;
