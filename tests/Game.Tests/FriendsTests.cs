@@ -1,0 +1,332 @@
+using System;
+using System.Buffers.Binary;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+// Friends, finding a player, the mystery shop, the level fund, the horn, the mail row and the item
+// tip, each from its entry, with the data as the server's records set it. The test is the server.
+public class FriendsTests : SceneTest, IDisposable
+{
+	readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+	readonly TcpClient server;
+	readonly NetworkStream stream;
+
+	public FriendsTests()
+	{
+		Global.LoadConfig();
+		ActivityData.Clear();
+		MainPlayer.Instance = new MainPlayer { Level = 20, Name = "李四" };
+		listener.Start();
+		Global.server_item = new ServerItem { Address = "127.0.0.1", Port = (ushort)((IPEndPoint)listener.LocalEndpoint).Port };
+		Assert.True(GameConnection.Connect());
+		server = listener.AcceptTcpClient();
+		stream = server.GetStream();
+	}
+
+	public void Dispose()
+	{
+		server.Close();
+		listener.Stop();
+	}
+
+	static byte[] Record(Proto.Msg.Id id, Action<IntPtr> fill)
+	{
+		IntPtr r = Proto.Msg.Create(id);
+		fill(r);
+		byte[] payload = new byte[Proto.Msg.ByteSize(r)];
+		Proto.Msg.Serialize(r, payload, payload.Length);
+		Proto.Msg.Free(r);
+		return payload;
+	}
+
+	void Send(Proto.Msg.Id id, Action<IntPtr> fill)
+	{
+		byte[] payload = Record(id, fill);
+		byte[] head = new byte[6];
+		BinaryPrimitives.WriteUInt32BigEndian(head, (uint)payload.Length);
+		BinaryPrimitives.WriteUInt16BigEndian(head.AsSpan(4), (ushort)id);
+		stream.Write(head.Concat(payload).ToArray());
+	}
+
+	/// <summary>The next request the client sent is this record.</summary>
+	void Received(Proto.Msg.Id id, Action<IntPtr> fill)
+	{
+		byte[] head = new byte[6];
+		stream.ReadTimeout = 3000;
+		stream.ReadExactly(head);
+		byte[] payload = new byte[BinaryPrimitives.ReadUInt32BigEndian(head)];
+		stream.ReadExactly(payload);
+		Assert.Equal(id, (Proto.Msg.Id)BinaryPrimitives.ReadUInt16BigEndian(head.AsSpan(4)));
+		Assert.Equal(Record(id, fill), payload);
+	}
+
+	bool NothingSent()
+	{
+		Thread.Sleep(50);
+		return server.Available == 0;
+	}
+
+	static void TickUntil(Func<bool> done)
+	{
+		for (int i = 0; i < 300 && !done(); i++)
+		{
+			Engine.Tick();
+			Thread.Sleep(5);
+		}
+		Assert.True(done());
+	}
+
+	static string Prompt()
+	{
+		return GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text;
+	}
+
+	static List<T> Pool<T>(object ui, string field)
+	{
+		var list = (IEnumerable)ui.GetType().GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ui);
+		return list.Cast<T>().ToList();
+	}
+
+	static void Mem(IntPtr m, int sn, string name, int level, bool online, int relation = 1)
+	{
+		Proto.RelationMem.set_sn(m, sn);
+		Proto.RelationMem.set_name(m, name);
+		Proto.RelationMem.set_level(m, level);
+		Proto.RelationMem.set_online(m, online);
+		Proto.RelationMem.set_camp(m, 1);
+		Proto.RelationMem.set_occupation(m, 1);
+		Proto.RelationMem.set_fight_value(m, 1234);
+		Proto.RelationMem.set_relation(m, relation);
+	}
+
+	void Bag(params (int refid, int count)[] items)
+	{
+		MainPlayer.Instance.Bag = new ClientItem[0];
+		Send(Proto.Msg.Id.BagInfo, r =>
+		{
+			Proto.BagInfo.set_size(r, 10);
+			for (int i = 0; i < items.Length; i++)
+			{
+				IntPtr slot = Proto.BagInfo.add_slot(r);
+				Proto.ItemSlot.set_index(slot, i);
+				IntPtr item = Proto.ItemSlot.get_item(slot);
+				Proto.ItemInfo.set_sn(item, 100 + i);
+				Proto.ItemInfo.set_refid(item, items[i].refid);
+				Proto.ItemInfo.set_count(item, items[i].count);
+			}
+		});
+		TickUntil(() => MainPlayer.Instance.Bag.Length == 10);
+	}
+
+	[Fact]
+	public void FriendsAndBlockListShowOnlineFirstByLevelAndDeleteWithTheirRelation()
+	{
+		var sub = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/FriendSubwndMgr"));
+		var prefab = (GameObject)Resources.Load("UI/FriendsUI");
+		prefab.GetComponent<FriendsUI>().friendPanel_.gameObject.AddComponent<UIPanel>();
+		var ui = ((GameObject)UnityEngine.Object.Instantiate(prefab)).GetComponent<FriendsUI>();
+		Engine.Tick();
+		Received(Proto.Msg.Id.GetRelationList, r => { });
+		Send(Proto.Msg.Id.RelationList, r =>
+		{
+			Mem(Proto.RelationList.add_mem(r), 1, "甲", 40, false);
+			Mem(Proto.RelationList.add_mem(r), 2, "乙", 25, true);
+			Mem(Proto.RelationList.add_mem(r), 3, "丙", 30, true);
+			Mem(Proto.RelationList.add_mem(r), 4, "丁", 50, true, 128);
+		});
+		TickUntil(() => MainPlayer.Instance.Friends.Count == 3);
+		var rows = Pool<UIFriendListItem>(ui, "relationList_");
+		Assert.Equal(new[] { "丙", "乙", "甲" }, rows.Select(row => row.nameLabel.text));
+		Assert.Equal(string.Format(ErrorCodes.GetText(ErrorCodes.RELATION_FRIEND_NUMBER), 3), ui.friendNumLabel_.text);
+
+		rows[1].SendMessage("OnClick");
+		Assert.True(sub.activeSelf);
+		Assert.Equal(string.Format(ErrorCodes.GetText(ErrorCodes.RELATION_IS_DELETE_FRIENDS), "乙"), sub.GetComponent<FriendSubwndMgr>().deleteName_.text);
+		sub.SendMessage("OnDeleteFriend");
+		Received(Proto.Msg.Id.RemoveRelation, r => { Proto.RemoveRelation.set_sn(r, 2); Proto.RemoveRelation.set_relation(r, 1); });
+		Assert.False(sub.activeSelf);
+
+		ui.OnBlackFriend();
+		Assert.Equal(new[] { true, false, false }, rows.Select(row => row.gameObject.activeSelf));
+		Assert.Equal(string.Format(ErrorCodes.GetText(ErrorCodes.RELATION_BLACK_NUMBER), 1), ui.friendNumLabel_.text);
+		rows[0].SendMessage("OnClick");
+		Assert.Equal(ErrorCodes.GetText(ErrorCodes.RELATION_REMOVE_BLACK), sub.GetComponent<FriendSubwndMgr>().remvTitleLabel_.text);
+		sub.SendMessage("OnDeleteFriend");
+		Received(Proto.Msg.Id.RemoveRelation, r => { Proto.RemoveRelation.set_sn(r, 4); Proto.RemoveRelation.set_relation(r, 128); });
+	}
+
+	[Fact]
+	public void FindPlayerLooksUpShowsTheResultAndBefriends()
+	{
+		FindPlayerForRelation.ShowDialog();
+		Engine.Tick();
+		FindPlayerForRelation dlg = FindPlayerForRelation.GetInstance();
+		FindPlayerForRelation.SetDlgInfo();
+		dlg.InputLabel.text = "乙";
+		dlg.SendMessage("OnFindPlayer");
+		Received(Proto.Msg.Id.FindPlayer, r => Proto.FindPlayer.set_name(r, "乙"));
+		Send(Proto.Msg.Id.FindPlayerResult, r => { });
+		TickUntil(() => dlg.ShowNotFindPlayer.gameObject.activeSelf);
+		dlg.SendMessage("OnAddFriend");
+		Assert.True(NothingSent());
+
+		Send(Proto.Msg.Id.FindPlayerResult, r => { Proto.FindPlayerResult.set_found(r, true); Mem(Proto.FindPlayerResult.get_mem(r), 2, "乙", 30, true); });
+		TickUntil(() => dlg.ShowFindPlayer.activeSelf);
+		Assert.False(dlg.ShowNotFindPlayer.gameObject.activeSelf);
+		Assert.Equal(new[] { "乙", "魏国", RoleOccupation.ToString(1), "30" + ErrorCodes.GetText(ErrorCodes.COMMON_LEVEL), ErrorCodes.GetText(ErrorCodes.RELATION_ONLINE) },
+			new[] { dlg.Name.text, dlg.Camp.text, dlg.Occupation.text, dlg.Level.text, dlg.OnLine.text });
+		dlg.SendMessage("OnAddFriend");
+		Received(Proto.Msg.Id.AddRelation, r => { Proto.AddRelation.set_sn(r, 2); Proto.AddRelation.set_name(r, "乙"); Proto.AddRelation.set_relation(r, 1); });
+	}
+
+	[Fact]
+	public void MysteryShopOpensOnItsUpdateSortedAndPagedWithCountdownsAndClosesOnItsEvent()
+	{
+		var prefab = (GameObject)Resources.Load("UI/Window/MysteryShopUI");
+		MysteryShopUI proto = prefab.GetComponent<MysteryShopUI>();
+		proto.shopList.AddComponent<PropGrid>();
+		proto.shopItem.transform.parent = proto.shopList.transform;
+		MysteryShopUI.Initialize();
+		MysteryShopUI.Initialize();
+		// the countdowns are read in the second the record arrives (the table loaded before)
+		Global.store_mgr.GetReference(101);
+		while (DateTime.UtcNow.Millisecond > 300)
+			Thread.Sleep(10);
+		Send(Proto.Msg.Id.MysteryShop, r =>
+		{
+			Proto.MysteryShop.set_open(r, true);
+			for (int id = 101; id <= 110; id++)
+			{
+				IntPtr goods = Proto.MysteryShop.add_goods(r);
+				Proto.StoreCount.set_store_id(goods, id);
+				Proto.StoreCount.set_current_count(goods, 5);
+			}
+			Proto.MysteryShop.set_close_left(r, 3725);
+			Proto.MysteryShop.set_next_open_left(r, 90000);
+		});
+		TickUntil(() => GameObject.Find("MysteryShopUI") != null && GameObject.Find("MysteryShopUI").activeSelf);
+		Engine.Tick();
+		var ui = GameObject.Find("MysteryShopUI").GetComponent<MysteryShopUI>();
+		var items = Pool<ShopItem>(ui, "shopItems");
+		Assert.Equal(new[] { 104, 106, 102, 108, 101, 110, 105, 109, 103, 107 }, items.Select(i => i.storeId));
+		Assert.Equal(2, ui.pageScrollPanel.PageCount);
+		Assert.False(ui.leftMoveBtn.gameObject.activeSelf);
+		Assert.True(ui.rightMoveBtn.gameObject.activeSelf);
+		ui.RightScroll();
+		Assert.True(ui.leftMoveBtn.gameObject.activeSelf);
+		Assert.False(ui.rightMoveBtn.gameObject.activeSelf);
+		Assert.Equal("01:02:05", ui.closeTimeLabel.text);
+		Assert.Equal("25:00:00", ui.nextRefreshTimeLabel.text);
+
+		Send(Proto.Msg.Id.LootStore, r => { Proto.LootStore.set_store_id(r, 102); Proto.LootStore.set_current_count(r, 2); });
+		TickUntil(() => items[2].countLabel.text == "2");
+		Send(Proto.Msg.Id.MysteryShop, r => Proto.MysteryShop.set_open(r, false));
+		TickUntil(() => !ui.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void LevelFundChecksGoldFirstThenBuysAndClaimsMarkingTheRows()
+	{
+		MainPlayer.Instance.amount = 300;
+		LevelFundUI.OpenUI();
+		Engine.Tick();
+		var ui = GameObject.Find("LevelFundUI").GetComponent<LevelFundUI>();
+		var rows = Pool<FundAwardItem>(ui, "fundAwardItemList");
+		Assert.Equal(new[] { "kelingqu", "kelingqu", "dengjibuzu" }, rows.Select(r => r.stateSprite.spriteName));
+		Assert.Equal("1000", ui.totalGoldLabel.text);
+		ui.SendMessage("OnBuyClick");
+		Assert.Equal(ErrorCodes.GetText(ErrorCodes.COMMON_ASK_RECHARGE), Prompt());
+		Assert.True(NothingSent());
+
+		Send(Proto.Msg.Id.BaseProperty, r => { Proto.BaseProperty.set_type(r, (int)ClientBaseProperty.AMOUNT); Proto.BaseProperty.set_value(r, 600); });
+		TickUntil(() => MainPlayer.Instance.amount == 600);
+		ui.SendMessage("OnBuyClick");
+		GameObject.Find("CommonMsgBoxUI").SendMessage("OnFirstClick");
+		Received(Proto.Msg.Id.C2SActivity, r => { Proto.C2SActivity.set_subid(r, (int)SubActivity.LEVEL_FUND); Proto.C2SActivity.LevelFund.set_buy(Proto.C2SActivity.get_level_fund(r), 1); });
+
+		Send(Proto.Msg.Id.BaseProperty, r => { Proto.BaseProperty.set_type(r, (int)ClientBaseProperty.LEVEL_FUND_TYPE); Proto.BaseProperty.set_value(r, 1); });
+		TickUntil(() => ui.btnAward.activeSelf);
+		Assert.False(ui.btnBuy.activeSelf);
+		Assert.Equal(ErrorCodes.GetTextFormat(ErrorCodes.LEVEL_FUND_BUY_SUCCESS, "1阶"), Prompt());
+		ui.SendMessage("OnBuyClick");
+		Received(Proto.Msg.Id.C2SActivity, r => { Proto.C2SActivity.set_subid(r, (int)SubActivity.LEVEL_FUND); Proto.C2SActivity.LevelFund.get_award(Proto.C2SActivity.get_level_fund(r)); });
+		Send(Proto.Msg.Id.C2SActivity, r => { Proto.C2SActivity.set_subid(r, (int)SubActivity.LEVEL_FUND); Proto.IntArray.add_value(Proto.C2SActivity.LevelFund.get_result(Proto.C2SActivity.get_level_fund(r)), 2); });
+		TickUntil(() => rows[0].stateSprite.spriteName == "yilingqu");
+		Assert.Equal(new[] { "yilingqu", "kelingqu", "dengjibuzu" }, rows.Select(r => r.stateSprite.spriteName));
+	}
+
+	[Fact]
+	public void HornChecksTheItemAndSendsTheTaggedText()
+	{
+		MainPlayer.Instance.vipLevel = 3;
+		Bag((3001, 2));
+		InterTrumpetUI.OpenInterTrumpetUI();
+		Engine.Tick();
+		InterTrumpetUI ui = InterTrumpetUI.Instance;
+		Assert.Equal(string.Format(ErrorCodes.GetText(ErrorCodes.CHAT_WORD_HAVETRUMPET), 2), ui.Label_trumpetnumber.text);
+		ui.input_.text = "  ";
+		ui.SendMessage("OnSend");
+		Assert.Equal(ErrorCodes.GetText(ErrorCodes.CHAT_NOT_ALL_BLANK), Prompt());
+		Assert.True(ui.gameObject.activeSelf);
+		ui.input_.text = "你是笨蛋?";
+		ui.SendMessage("OnLabeltextChanged");
+		Assert.Equal(string.Format(ErrorCodes.GetText(ErrorCodes.CHAT_WORD_LEFT), 60 - 10), ui.Label_charnumber.text);
+		ui.SendMessage("OnSend");
+		Received(Proto.Msg.Id.TrumpetChat, r => Proto.TrumpetChat.set_text(r, "[f0ff00][[b]V[/b]3][-]" + GlobalFun.GetCampColorName(0) + "[f0ff00]李四[-]:你是**?"));
+		Assert.False(ui.gameObject.activeSelf);
+
+		Bag();
+		InterTrumpetUI.OpenInterTrumpetUI();
+		ui.input_.text = "你好";
+		ui.SendMessage("OnSend");
+		Assert.False(ui.gameObject.activeSelf);
+		Assert.True(NothingSent());
+	}
+
+	[Fact]
+	public void MailRowShowsReadStateAndOldDatesInRed()
+	{
+		var row = new GameObject("row").AddComponent<MailListItems>();
+		row.isReaded = false;
+		row.mailTitle = "系统邮件";
+		row.Times = XYTime.ServerTick - 86400;
+		Assert.True(row.mail_normal_Icon_.gameObject.activeSelf);
+		Assert.False(row.mail_readed_Icon_.gameObject.activeSelf);
+		Assert.True(row.dateLabel.color.g > 0);
+		row.isReaded = true;
+		row.Times = XYTime.ServerTick - 9 * 86400;
+		Assert.False(row.mail_normal_Icon_.gameObject.activeSelf);
+		Assert.True(row.mail_readed_Icon_.gameObject.activeSelf);
+		Assert.True(row.dateLabel.color.r > 0 && row.dateLabel.color.g == 0);
+		row.SendMessage("OnClick");
+		Assert.Equal("系统邮件", MailContent.title);
+	}
+
+	[Fact]
+	public void ItemTipShowsEachKindsActionsAndTheHornOpensTheBroadcast()
+	{
+		Bag((1001, 1), (2001, 5), (3001, 1));
+		var tip = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/ItemTipUI"))).GetComponent<ItemTipUI>();
+		ClientItem[] bag = MainPlayer.Instance.Bag;
+		tip.UpdateItemInfo(bag[0], 0);
+		Assert.Equal("玄铁战甲", tip.Name.text);
+		Assert.Equal(ErrorCodes.GetText(ErrorCodes.EQUIP_NOT_BIND), tip.Bind.text);
+		Assert.False(tip.BagComoundBtn.activeSelf);
+		tip.UpdateItemInfo(bag[1], 1);
+		Assert.True(tip.BagComoundBtn.activeSelf);
+		Assert.Equal(ErrorCodes.GetText(ErrorCodes.COMPOUND_COMPOUND_LABEL_TEXT), tip.BagCompoundBtnLabel.text);
+		Assert.False(tip.UseBtn.activeSelf);
+		tip.UpdateItemInfo(bag[2], 2);
+		Assert.True(tip.UseBtn.activeSelf);
+		tip.SendMessage("OnUseItemBtnClick");
+		Engine.Tick();
+		Assert.True(InterTrumpetUI.Instance.gameObject.activeSelf);
+		Assert.True(NothingSent());
+	}
+}
