@@ -25,12 +25,14 @@ public class WindowControl : MonoBehaviour
 		{ WindowID.TOY_WINDOW, "ToyUI" },
 		{ WindowID.BOSSSELECTWND, "BossSelectUI" },
 		{ WindowID.CONTESTRANKWND, "ContestRank" },
+		{ WindowID.CONTESTWND, "ContestUI" },
 		{ WindowID.INTER_TRUMPET, "InterTrumpetUI" },
 		{ WindowID.LEVEL_FUND, "LevelFundUI" },
 		{ WindowID.COTYPE_SELECTCAMP, "SwitchCampUI" },
 		{ WindowID.COMPOUND_WINDOW, "CompoundUI" },
 		{ WindowID.PLAYER_RENAME_CARD, "PlayerRenameCardView" },
 		{ WindowID.GROUP_RENAME_CARD, "GroupRenameCardView" },
+		{ WindowID.LIMIT_TIME_EXCHANGE, "LimitTimeExchangeItem" },
 	};
 
 	static WindowControl instance_;
