@@ -320,7 +320,8 @@ public class MainPlayer
 	public static event Action OnUpdateMysteryshopEvent;
 
 	/// <summary>
-	/// 好友与商店消息: the relation list, the found player, the mystery shop and the purchases.
+	/// 好友与商店消息: the relation list, the found player, the mystery shop (its window opens on
+	/// each update) and the purchases.
 	/// </summary>
 	public static void RegisterFriends()
 	{
@@ -332,6 +333,7 @@ public class MainPlayer
 				FindPlayerInfoBack(found, found ? ClientRelationMem.Read(Proto.FindPlayerResult.get_mem(r)) : null);
 		});
 		GameConnection.Register(Proto.Msg.Id.MysteryShop, r => Instance.ReadMysteryShop(r));
+		MysteryShopUI.Initialize();
 		GameConnection.Register(Proto.Msg.Id.LootStore, r =>
 		{
 			int storeId = Proto.LootStore.get_store_id(r);

@@ -193,7 +193,6 @@ public class FriendsTests : SceneTest, IDisposable
 		proto.shopList.AddComponent<PropGrid>();
 		proto.shopItem.transform.parent = proto.shopList.transform;
 		MysteryShopUI.Initialize();
-		MysteryShopUI.Initialize();
 		// the countdowns are read in the second the record arrives (the table loaded before)
 		Global.store_mgr.GetReference(101);
 		while (DateTime.UtcNow.Millisecond > 300)
