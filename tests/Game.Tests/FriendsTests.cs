@@ -239,6 +239,8 @@ public class FriendsTests : SceneTest, IDisposable
 		var rows = Pool<FundAwardItem>(ui, "fundAwardItemList");
 		Assert.Equal(new[] { "kelingqu", "kelingqu", "dengjibuzu" }, rows.Select(r => r.stateSprite.spriteName));
 		Assert.Equal("1000", ui.totalGoldLabel.text);
+		Assert.Equal(ErrorCodes.GetTextFormat(ErrorCodes.LEVEL_FUND_PROMPT2_LABEL, 10), ui.prompt2Label.text);
+		Assert.Equal(ui.totalGoldLabel.transform.localPosition.x + 120, ui.goldSprite.transform.localPosition.x);
 		ui.SendMessage("OnBuyClick");
 		Assert.Equal(ErrorCodes.GetText(ErrorCodes.COMMON_ASK_RECHARGE), Prompt());
 		Assert.True(NothingSent());
