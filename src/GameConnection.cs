@@ -27,6 +27,7 @@ public class GameConnection : MonoBehaviour
 		MainPlayer.RegisterEquip();
 		MainPlayer.RegisterPay();
 		MainPlayer.RegisterSpiritual();
+		MainPlayer.RegisterFriends();
 		Announce.Register();
 	}
 

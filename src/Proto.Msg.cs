@@ -54,6 +54,16 @@ public partial class Msg {
         C2SExtData = 252,
 
         // friends and shops: 300-349
+        GetRelationList = 300,
+        RelationList = 301,
+        AddRelation = 302,
+        RemoveRelation = 303,
+        FindPlayer = 304,
+        FindPlayerResult = 305,
+        QueryPlayerInfo = 306,
+        TrumpetChat = 307,
+        MysteryShop = 308,
+        LootStore = 309,
 
         // activities: 350-399
         ExtData = 350,
