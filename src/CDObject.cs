@@ -21,4 +21,12 @@ public class CDObject
 	{
 		get { return Mathf.Max(0, seconds_ - (int)(Time.time - start_)); }
 	}
+
+	/// <summary>
+	/// 剩余毫秒 (never below 0)
+	/// </summary>
+	public float remain
+	{
+		get { return Mathf.Max(0f, (seconds_ - (Time.time - start_)) * 1000f); }
+	}
 }

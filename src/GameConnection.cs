@@ -26,6 +26,7 @@ public class GameConnection : MonoBehaviour
 		MainPlayer.RegisterAssetsHandlers();
 		MainPlayer.RegisterEquip();
 		Announce.Register();
+		MainPlayer.RegisterSouls();
 	}
 
 	TcpClient client;

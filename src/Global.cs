@@ -89,6 +89,9 @@ public class Global
 	#endregion
 
 	#region 战魂 (souls)
+	// 战魂表, and the deploy slots' rows by position and level
+	public static ReferenceManager<SoulReference> soul_mgr = new ReferenceManager<SoulReference>(r => r.ID);
+	public static ReferenceGrid<SoulDeployReference> deploy_property = new ReferenceGrid<SoulDeployReference>(r => r.Pos, r => r.Level);
 	#endregion
 
 	#region 装备 (equipment)

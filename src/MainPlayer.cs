@@ -55,6 +55,122 @@ public class MainPlayer
 	#endregion
 
 	#region 战魂 (souls)
+	// 战魂: the companions by slot (null where none), the main one's slot (-1: none), the deploy slots
+	public Soul[] souls = new Soul[7];
+	int mainSoulIndex_ = -1;
+	public List<SoulDeploy> soulDeploys = new List<SoulDeploy>();
+	// 做过的新手引导 (NoveGuideActionIndex)
+	public HashSet<int> guideFlags = new HashSet<int>();
+	bool soulMode_;
+	CDObject soulCD_ = new CDObject(0);
+
+	// 战魂出战 (true) 或收回 (false)
+	public event Action<bool> OnEnterSoul;
+	// 战魂变化: the main companion's slot before and after
+	public static event Action<int, int> OnSoulChanged;
+
+	/// <summary>
+	/// 战魂消息: the companions' records go to their handlers here.
+	/// </summary>
+	public static void RegisterSouls()
+	{
+		GameConnection.Register(Proto.Msg.Id.SoulArray, ptr => Instance.OnSoulArray(ptr));
+		GameConnection.Register(Proto.Msg.Id.TurnSoul, ptr => Instance.OnTurnSoul(ptr));
+	}
+
+	public Soul MainSoul
+	{
+		get { return mainSoulIndex_ >= 0 ? souls[mainSoulIndex_] : null; }
+	}
+
+	/// <summary>
+	/// 主战魂在战斗中
+	/// </summary>
+	public bool IsSoulMode()
+	{
+		return soulMode_;
+	}
+
+	/// <summary>
+	/// 战魂冷却: remain is the milliseconds until the main companion may be called again.
+	/// </summary>
+	public CDObject CDGetSoul()
+	{
+		return soulCD_;
+	}
+
+	public bool IsGuideFlagSet(int flag)
+	{
+		return guideFlags.Contains(flag);
+	}
+
+	public float GetTotalSoulFightValue()
+	{
+		float total = 0;
+		foreach (Soul soul in souls)
+			if (soul != null)
+				total += soul.FightValue;
+		return total;
+	}
+
+	public void SendTurnSoul()
+	{
+		using (MsgPacket.TurnSoul packet = new MsgPacket.TurnSoul())
+			packet.Send();
+	}
+
+	public void SendEvolutionSoul(int refid, int index)
+	{
+		using (MsgPacket.EvolutionSoul packet = new MsgPacket.EvolutionSoul())
+		{
+			packet.SetSoul(refid, index);
+			packet.Send();
+		}
+	}
+
+	public void SendSoulEquipItem(int soulIndex, int bagIndex)
+	{
+		using (MsgPacket.SoulEquip packet = new MsgPacket.SoulEquip(soulIndex, bagIndex, false))
+			packet.Send();
+	}
+
+	public void SendSoulUnEquipItem(int soulIndex, int equipIndex)
+	{
+		using (MsgPacket.SoulEquip packet = new MsgPacket.SoulEquip(soulIndex, equipIndex, true))
+			packet.Send();
+	}
+
+	/// <summary>
+	/// SoulArray: the companions, the main one and the deploy slots (sorted as SoulDeploy sorts;
+	/// a slot without a table row is left out).
+	/// </summary>
+	public void OnSoulArray(IntPtr obj)
+	{
+		int old = mainSoulIndex_;
+		mainSoulIndex_ = Soul.ReadArray(obj, souls);
+		soulDeploys.Clear();
+		for (int i = 0; i < Proto.SoulArray.deploy_size(obj); i++)
+		{
+			SoulDeploy deploy = SoulDeploy.ReadFromProto(Proto.SoulArray.get_deploy(obj, i));
+			if (deploy != null)
+				soulDeploys.Add(deploy);
+		}
+		soulDeploys.Sort();
+		if (OnSoulChanged != null)
+			OnSoulChanged(old, mainSoulIndex_);
+	}
+
+	/// <summary>
+	/// TurnSoul: the main companion went into or out of battle; cd is the seconds until it may be
+	/// called again.
+	/// </summary>
+	public void OnTurnSoul(IntPtr obj)
+	{
+		soulMode_ = Proto.TurnSoul.get_in_soul(obj);
+		soulCD_ = new CDObject(Proto.TurnSoul.get_cd(obj));
+		if (OnEnterSoul != null)
+			OnEnterSoul(soulMode_);
+	}
 	#endregion
 
 	#region 装备 (equipment)

@@ -12,6 +12,7 @@ public class MianFaceUI : MonoBehaviour
 	public GameObject funcObj;		// 功能菜单
 	public GameObject questTrack;	// 任务追踪
 	public GameObject hpItem;		// 血瓶
+	public Camera camera_;			// 界面相机 (guides point through it)
 
 	void Awake()
 	{

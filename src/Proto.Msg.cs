@@ -33,6 +33,10 @@ public partial class Msg {
         // toys: 100-149
 
         // souls: 150-199
+        SoulArray = 150,
+        TurnSoul = 151,
+        EvolutionSoul = 152,
+        SoulEquip = 153,
 
         // equipment: 200-249
         EquipEnchance = 200,

@@ -9,4 +9,26 @@ public class QueryPlayer
 	{
 		return instance_;
 	}
+
+	// 战魂: the companions by slot (null where none) and the main one's slot (-1: none)
+	Soul[] souls_ = new Soul[7];
+	int mainSoul_ = -1;
+
+	public Soul MainSoul
+	{
+		get { return mainSoul_ >= 0 ? souls_[mainSoul_] : null; }
+	}
+
+	public Soul GetSoul(int index)
+	{
+		return souls_[index];
+	}
+
+	/// <summary>
+	/// The queried player's companions, from the SoulArray record of the server's answer.
+	/// </summary>
+	public void ReadSouls(System.IntPtr obj)
+	{
+		mainSoul_ = Soul.ReadArray(obj, souls_);
+	}
 }

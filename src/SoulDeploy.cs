@@ -70,14 +70,14 @@ public class SoulDeploy:IComparable<SoulDeploy>
 		SoulDeployReference re = Global.deploy_property [this.pos, curLevel];
 		while(money >= re.CostMoney && curLevel < 12)
 		{
+			cost_money += re.CostMoney;
+			money -= re.CostMoney;
 			cur_spirit_value += re.AddSpirit;
 			if (cur_spirit_value >= re.NextLevelSpirit) {
 				curLevel++;
 				cur_spirit_value = 0;
 				re = Global.deploy_property [this.pos, curLevel];
 			}
-			cost_money += re.CostMoney;
-			money -= re.CostMoney;
 		}
 		return curLevel;
 	}
