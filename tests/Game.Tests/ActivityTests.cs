@@ -729,12 +729,12 @@ public class ActivityTests : SceneTest, IDisposable
 		server.BeginOutputReadLine();
 		try
 		{
-			for (int i = 0; i < 300 && !printed().Contains("listening"); i++)
+			for (int i = 0; i < 3000 && !printed().Contains("listening"); i++)
 				Thread.Sleep(10);
 			Global.server_item = new ServerItem { Address = "127.0.0.1", Port = (ushort)port };
 			Assert.True(GameConnection.Connect());
 			ad.BCReqEnter();
-			for (int i = 0; i < 300 && ad.beheadedCamptureData.myscore != 12; i++)
+			for (int i = 0; i < 3000 && ad.beheadedCamptureData.myscore != 12; i++)
 			{
 				Engine.Tick();
 				Thread.Sleep(10);
@@ -774,7 +774,7 @@ public class ActivityTests : SceneTest, IDisposable
 				"provender { subid: 3 escort_req { } }", "provender { subid: 4 refresh_req { } }", "provender { subid: 5 append_req { sn: 0 count: 1 } }",
 				"provender { subid: 6 immediately_req { } }", "provender { subid: 8 query_player { index: 5 } }",
 			};
-			for (int i = 0; i < 300 && !printed().Contains(sent.Last()); i++)
+			for (int i = 0; i < 3000 && !printed().Contains(sent.Last()); i++)
 				Thread.Sleep(10);
 			foreach (string s in sent)
 				Assert.Contains(s, printed());

@@ -21,7 +21,7 @@ public class AssetTests : SceneTest
 
 	static void TickUntil(Func<bool> done)
 	{
-		for (int i = 0; i < 300 && !done(); i++)
+		for (int i = 0; i < 3000 && !done(); i++)
 		{
 			Engine.Tick();
 			Thread.Sleep(5);

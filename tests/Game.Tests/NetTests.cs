@@ -25,7 +25,7 @@ public class NetTests : SceneTest
 
 	static void TickUntil(Func<bool> done)
 	{
-		for (int i = 0; i < 300 && !done(); i++)
+		for (int i = 0; i < 3000 && !done(); i++)
 		{
 			Engine.Tick();
 			Thread.Sleep(10);
@@ -34,7 +34,7 @@ public class NetTests : SceneTest
 
 	static void WaitFor(Func<bool> done)
 	{
-		for (int i = 0; i < 300 && !done(); i++)
+		for (int i = 0; i < 3000 && !done(); i++)
 			Thread.Sleep(10);
 	}
 

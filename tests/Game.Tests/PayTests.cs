@@ -125,8 +125,11 @@ public class PayTests : ServerTest
 	public void HeartbeatsGoAtMostOncePer300WholeSecondsAndOnlyWithAnAccount()
 	{
 		StatsReceiver(new GameStatistics_ReYun());
+		Func<int> beats = () => Regex.Matches(Printed, "POST /receive/rest/heartbeat").Count;
 		Engine.Tick(12.7f);
 		GamePL.StatisticsHeartBeat();	// sent; the next at 312
+		for (int i = 0; i < 3000 && beats() == 0; i++)
+			Thread.Sleep(10);	// one post at a time, with no game time passing
 		Engine.Tick(299f);
 		GamePL.StatisticsHeartBeat();	// 311.7: not yet
 		Engine.Tick(0.6f);
@@ -136,7 +139,6 @@ public class PayTests : ServerTest
 		GamePL.StatisticsHeartBeat();	// 612.3: no account, nothing sent, the next at 912
 		MainPlayer.Instance.Account = "acc";
 		GamePL.StatisticsHeartBeat();
-		Func<int> beats = () => Regex.Matches(Printed, "POST /receive/rest/heartbeat").Count;
 		TickUntil(() => beats() == 2);
 		Thread.Sleep(300);
 		Assert.Equal(2, beats());

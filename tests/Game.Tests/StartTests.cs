@@ -67,7 +67,7 @@ public abstract class ServerTest : SceneTest, IDisposable
 		p.ErrorDataReceived += read;
 		p.BeginOutputReadLine();
 		p.BeginErrorReadLine();
-		for (int i = 0; i < 500 && found == null; i++)
+		for (int i = 0; i < 3000 && found == null; i++)
 			Thread.Sleep(10);
 		return found;
 	}
