@@ -28,6 +28,7 @@ public class GameConnection : MonoBehaviour
 		MainPlayer.RegisterPay();
 		MainPlayer.RegisterSpiritual();
 		Announce.Register();
+		MainPlayer.RegisterToys();
 	}
 
 	TcpClient client;

@@ -86,6 +86,22 @@ public class Global
 	#endregion
 
 	#region 宠物 (toys)
+	public static ReferenceManager<ToyReference> toy_mgr = new ReferenceManager<ToyReference>(r => r.ID);
+	public static ReferenceManager<SkillReference> sr_mgr = new ReferenceManager<SkillReference>(r => r.ID);
+	// 宠物阵法表: [pos, level]
+	public static ToyDeployManager toy_deploy_property = new ToyDeployManager();
+
+	/// <summary>
+	/// 宠物阵法的五行: each is its slot's position.
+	/// </summary>
+	public enum TOY_DEPLOY_TYPE
+	{
+		Gold,
+		Wood,
+		Water,
+		Fire,
+		Soil,
+	}
 	#endregion
 
 	#region 战魂 (souls)

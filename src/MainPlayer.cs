@@ -64,6 +64,337 @@ public class MainPlayer
 	#endregion
 
 	#region 宠物 (toys)
+	public event Action ToyChanged;
+	public event Action ToyAppridChangedEvent;
+	public event Action ToyGetNewSkillEvent;
+	public event Action<int, int> ToyGetNewSkill;
+	public event Action OnAutoAddDeployEvent;
+	public event Action<ToyDeploy, int, int, int> OnPracticeChangedToyDeployEvent;
+	public event Action<ToyDeploy, int> OnAutoAddChangedToyDeployEvent;
+
+	// 宠物, in display order: sorted as Toy.CompareTo says; the first is the pet that fights (出战),
+	// the others are the sub pets that the formation takes
+	readonly List<Toy> toys_ = new List<Toy>();
+	// 阵法的格子 that are open: one object a slot, updated in place
+	readonly List<ToyDeploy> toyDeploys_ = new List<ToyDeploy>();
+
+	/// <summary>
+	/// 宠物消息: the pets, their skills and the formation slots the server sends.
+	/// </summary>
+	public static void RegisterToys()
+	{
+		GameConnection.Register(Proto.Msg.Id.ToyArray, r => Instance.OnToyArray(r));
+		GameConnection.Register(Proto.Msg.Id.ToyDeployArray, r => Instance.OnToyDeployArray(r));
+		GameConnection.Register(Proto.Msg.Id.C2SToy_SetToy, r => Instance.OnSetToy(r));
+		GameConnection.Register(Proto.Msg.Id.C2SToy_FeedToyResult, r => Instance.OnFeedToyResult(r));
+		GameConnection.Register(Proto.Msg.Id.C2SToy_ToySkillLearn, r => Instance.OnToySkillLearn(r));
+		GameConnection.Register(Proto.Msg.Id.C2SToy_UpdateToySkills, r => Instance.OnUpdateToySkills(r));
+		GameConnection.Register(Proto.Msg.Id.C2SToy_SetDeploy, r => Instance.OnSetToyDeploy(r));
+	}
+
+	/// <summary>
+	/// 全部宠物 (ToyArray: each pet with its index), the hero's ext data.
+	/// </summary>
+	public void OnToyArray(IntPtr obj)
+	{
+		toys_.Clear();
+		for (int i = 0; i < Proto.ToyArray.toy_size(obj); i++)
+		{
+			Toy toy = new Toy();
+			toy.index = Proto.ToyArray.get_index(obj, i);
+			toy.ReadFromProto(Proto.ToyArray.get_toy(obj, i));
+			toys_.Add(toy);
+		}
+		OnToysChanged();
+		ExtDataArrived(Global_Define.XYExtDataType.EXTDATA_HERO);
+	}
+
+	/// <summary>
+	/// 一只宠物 (SetToy): the pet at index, new or changed; without a pet the index is emptied. A new
+	/// pet is put into the formation (OnAutoAddDeployEvent).
+	/// </summary>
+	public void OnSetToy(IntPtr obj)
+	{
+		int index = Proto.C2SToy.SetToy.get_index(obj);
+		Toy old = GetToy(index);
+		Toy toy = null;
+		toys_.Remove(old);
+		if (Proto.C2SToy.SetToy.has_toy(obj))
+		{
+			toy = new Toy();
+			toy.index = index;
+			toy.ReadFromProto(Proto.C2SToy.SetToy.get_toy(obj));
+			toys_.Add(toy);
+		}
+		OnToysChanged();
+		if (old != null && toy != null && old.CurretnLeveApprid() != toy.CurretnLeveApprid() && ToyAppridChangedEvent != null)
+			ToyAppridChangedEvent();
+		if (old == null && toy != null && OnAutoAddDeployEvent != null)
+			OnAutoAddDeployEvent();
+	}
+
+	/// <summary>
+	/// 喂养结果: the fed pet's level and exp; the material pets are gone.
+	/// </summary>
+	public void OnFeedToyResult(IntPtr obj)
+	{
+		Toy toy = GetToy(Proto.C2SToy.FeedToyResult.get_toy_index(obj));
+		int apprid = toy.CurretnLeveApprid();
+		for (int i = 0; i < Proto.C2SToy.FeedToyResult.metrail_toy_indexs_size(obj); i++)
+			toys_.Remove(GetToy(Proto.C2SToy.FeedToyResult.get_metrail_toy_indexs(obj, i)));
+		toy.level = Proto.C2SToy.FeedToyResult.get_toy_level(obj);
+		toy.exp = Proto.C2SToy.FeedToyResult.get_toy_exp(obj);
+		OnToysChanged();
+		if (toy.CurretnLeveApprid() != apprid && ToyAppridChangedEvent != null)
+			ToyAppridChangedEvent();
+	}
+
+	/// <summary>
+	/// 领悟新技能 with every slot taken: the player picks the slot it replaces (ChangeToySkill).
+	/// </summary>
+	public void OnToySkillLearn(IntPtr obj)
+	{
+		if (ToyGetNewSkill != null)
+			ToyGetNewSkill(Proto.C2SToy.ToySkillLearn.get_toy_index(obj), Proto.C2SToy.ToySkillLearn.get_toy_skill_id(obj));
+	}
+
+	/// <summary>
+	/// 宠物的技能 (learned, forgotten, levelled): all three slots anew; a skill the pet had not
+	/// raises ToyGetNewSkillEvent.
+	/// </summary>
+	public void OnUpdateToySkills(IntPtr obj)
+	{
+		Toy toy = GetToy(Proto.C2SToy.UpdateToySkills.get_toy_index(obj));
+		IntPtr skills = Proto.C2SToy.UpdateToySkills.get_skills(obj);
+		ToySkill[] skils = new ToySkill[3];
+		bool learned = false;
+		for (int i = 0; i < Proto.ToySkillArray.skill_size(skills); i++)
+		{
+			ToySkill skill = skils[Proto.ToySkillArray.get_index(skills, i)] = new ToySkill();
+			skill.Read(Proto.ToySkillArray.get_skill(skills, i));
+			learned |= !toy.HasSkill(skill.refid);
+		}
+		toy.skils = skils;
+		OnToysChanged();
+		if (learned && ToyGetNewSkillEvent != null)
+			ToyGetNewSkillEvent();
+	}
+
+	void OnToysChanged()
+	{
+		toys_.Sort();
+		if (ToyChanged != null)
+			ToyChanged();
+	}
+
+	/// <summary>
+	/// 阵法 (ToyDeployArray): the open slots.
+	/// </summary>
+	public void OnToyDeployArray(IntPtr obj)
+	{
+		for (int i = 0; i < Proto.ToyDeployArray.deploys_size(obj); i++)
+		{
+			ToyDeploy deploy = ToyDeploy.ReadFromProto(Proto.ToyDeployArray.get_deploys(obj, i));
+			if (deploy != null)
+				SetToyDeploy(deploy);
+		}
+	}
+
+	/// <summary>
+	/// 阵位的结果 (SetDeploy): its new level and spirit after practice, or the pet now bound to it
+	/// (the pet bound there before is unbound).
+	/// </summary>
+	public void OnSetToyDeploy(IntPtr obj)
+	{
+		int pos = Proto.C2SToy.SetDeploy.get_pos(obj);
+		ToyDeploy deploy = Proto.C2SToy.SetDeploy.has_level(obj) ? ToyDeploy.Create(pos, Proto.C2SToy.SetDeploy.get_level(obj)) : null;
+		if (deploy != null)
+		{
+			deploy.spirit_value = Proto.C2SToy.SetDeploy.get_spirit(obj);
+			SetToyDeploy(deploy);
+		}
+		if (Proto.C2SToy.SetDeploy.has_bind_toy(obj))
+		{
+			foreach (Toy toy in toys_)
+				if (toy.BindDeploy == pos)
+					toy.BindDeploy = -1;
+			Toy bound = GetToy(Proto.C2SToy.SetDeploy.get_bind_toy(obj));
+			if (bound != null)
+				bound.BindDeploy = pos;
+			if (OnAutoAddChangedToyDeployEvent != null)
+				OnAutoAddChangedToyDeployEvent(GetToyDeployByPos(pos), pos);
+		}
+	}
+
+	// A slot's new state goes into the object held for it, and the levels and spirit it gained to
+	// the formation screen; spirit starts again from 0 at each level.
+	void SetToyDeploy(ToyDeploy deploy)
+	{
+		ToyDeploy held = GetToyDeployByPos(deploy.pos);
+		if (held == null)
+		{
+			toyDeploys_.Add(deploy);
+			return;
+		}
+		int spirit = deploy.spirit_value - held.spirit_value;
+		for (int level = held.level; level < deploy.level; level++)
+			spirit += Global.toy_deploy_property[deploy.pos, level].NextLevelSpirit;
+		int leveloffset = deploy.level - held.level;
+		held.level = deploy.level;
+		held.spirit_value = deploy.spirit_value;
+		held.Prop = deploy.Prop;
+		if (OnPracticeChangedToyDeployEvent != null)
+			OnPracticeChangedToyDeployEvent(held, held.pos, leveloffset, spirit);
+	}
+
+	public int DisplayToysCount
+	{
+		get { return toys_.Count; }
+	}
+
+	/// <summary>
+	/// The pet shown at page (null past the last).
+	/// </summary>
+	public Toy GetDisplayToy(int page)
+	{
+		return page >= 0 && page < toys_.Count ? toys_[page] : null;
+	}
+
+	/// <summary>
+	/// The page of the pet sn; -1 when no pet shown has it.
+	/// </summary>
+	public int GetDisplayIndex(long sn)
+	{
+		return toys_.FindIndex(toy => toy.sn == sn);
+	}
+
+	public Toy GetToy(int toyIndex)
+	{
+		return toys_.Find(toy => toy.index == toyIndex);
+	}
+
+	/// <summary>
+	/// The pets other than the one that fights, strongest first.
+	/// </summary>
+	public List<Toy> GetSubToy()
+	{
+		List<Toy> toys = new List<Toy>(toys_);
+		if (toys.Count > 0)
+			toys.RemoveAt(0);
+		return toys;
+	}
+
+	/// <summary>
+	/// The open slots for the sub pets, sorted as ToyDeploy.CompareTo says.
+	/// </summary>
+	public List<ToyDeploy> GetSubToyDeploy()
+	{
+		List<ToyDeploy> deploys = new List<ToyDeploy>(toyDeploys_);
+		deploys.Sort();
+		return deploys;
+	}
+
+	/// <summary>
+	/// The slot at pos (null while it is not open).
+	/// </summary>
+	public ToyDeploy GetToyDeployByPos(int pos)
+	{
+		return toyDeploys_.Find(deploy => deploy.pos == pos);
+	}
+
+	/// <summary>
+	/// The pet bound to slot pos (null: none), and how many are bound there.
+	/// </summary>
+	public Toy GetToyBindDeploy(int pos, out int amount)
+	{
+		List<Toy> bound = toys_.FindAll(toy => toy.BindDeploy == pos);
+		amount = bound.Count;
+		return amount > 0 ? bound[0] : null;
+	}
+
+	/// <summary>
+	/// The slot's next level (null at the top).
+	/// </summary>
+	public ToyDeployReference GetNextToyDeployReference(ToyDeploy deploy)
+	{
+		return Global.toy_deploy_property[deploy.pos, deploy.level + 1];
+	}
+
+	public bool IsToyDeployMaxLevel(ToyDeploy deploy)
+	{
+		return GetNextToyDeployReference(deploy) == null;
+	}
+
+	/// <summary>
+	/// 喂养: feeds the material pets to pet toyIndex.
+	/// </summary>
+	public void FeedToy(int toyIndex, int[] materialToyIndexes)
+	{
+		using (MsgPacket.FeedToyMsg msg = new MsgPacket.FeedToyMsg(toyIndex, materialToyIndexes))
+			msg.Send();
+	}
+
+	/// <summary>
+	/// 元宝喂养: feeds pet toyIndex with ingots (the level's AmountLevelUpCost).
+	/// </summary>
+	public void AmountFeedToy(int toyIndex)
+	{
+		FeedToy(toyIndex, new int[0]);
+	}
+
+	public void LearnToySkill(int toyIndex, int slot, int skillId)
+	{
+		using (MsgPacket.ToySkillMsg msg = new MsgPacket.ToySkillMsg(toyIndex, slot))
+		{
+			msg.SetSkill(skillId);
+			msg.Send();
+		}
+	}
+
+	public void ForgetToySkill(int toyIndex, int slot)
+	{
+		using (MsgPacket.ToySkillMsg msg = new MsgPacket.ToySkillMsg(toyIndex, slot))
+			msg.Send();
+	}
+
+	public void ChangeToySkill(int toyIndex, int slot)
+	{
+		using (MsgPacket.ToySkillDeleteMsg msg = new MsgPacket.ToySkillDeleteMsg(toyIndex, slot))
+			msg.Send();
+	}
+
+	/// <summary>
+	/// 碎片合成宠物 refId.
+	/// </summary>
+	public void GetNewToy(int refId)
+	{
+		using (MsgPacket.NewToyMsg msg = new MsgPacket.NewToyMsg(refId))
+			msg.Send();
+	}
+
+	public void SendToyPracticeDeploy(int pos)
+	{
+		using (MsgPacket.ToyDeployMsg msg = new MsgPacket.ToyDeployMsg(pos))
+			msg.Send();
+	}
+
+	public void SendToyOnePracticeDeploy(int pos)
+	{
+		using (MsgPacket.ToyDeployMsg msg = new MsgPacket.ToyDeployMsg(pos))
+		{
+			msg.SetOneKey();
+			msg.Send();
+		}
+	}
+
+	public void sendAutoAddToyDeploy(int pos, int toyIndex)
+	{
+		using (MsgPacket.ToyDeployMsg msg = new MsgPacket.ToyDeployMsg(pos))
+		{
+			msg.SetBindToy(toyIndex);
+			msg.Send();
+		}
+	}
 	#endregion
 
 	#region 战魂 (souls)

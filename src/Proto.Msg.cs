@@ -32,6 +32,15 @@ public partial class Msg {
         Notice = 72,
 
         // toys: 100-149
+        ToyArray = 100,
+        ToyDeployArray = 101,
+        C2SToy_FeedToyResult = 102,
+        C2SToy_SetDeploy = 103,
+        C2SToy_SetToy = 104,
+        C2SToy_ToySkillDeleteWhenLearn = 105,
+        C2SToy_ToySkillIndex = 106,
+        C2SToy_ToySkillLearn = 107,
+        C2SToy_UpdateToySkills = 108,
 
         // souls: 150-199
 

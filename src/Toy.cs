@@ -302,7 +302,7 @@ public class Toy : IComparable<Toy>
 			if (this.level < this.prop.LevelConfig.Length)
 				exp += this.prop.LevelConfig [i].NeedExp;
 		}
-		if (this.starLevel >= 0 || this.starLevel < this.prop.StarLevelConfig.Length) {
+		if (this.starLevel >= 0 && this.starLevel < this.prop.StarLevelConfig.Length) {
 			ToyStarLevelUpConfig starConfig = this.prop.StarLevelConfig [this.starLevel];
 			exp += starConfig.outExpParam;
 		}

@@ -23,6 +23,7 @@ public class WindowControl : MonoBehaviour
 		{ WindowID.WND_EQUIPENCHANCEMAIN, "EquipEnchanceMainUI" },
 		{ WindowID.SOUL_WINDOW, "SoulUI" },
 		{ WindowID.TOY_WINDOW, "ToyUI" },
+		{ WindowID.SKILL_TIPS, "SkillTipsUI" },
 		{ WindowID.BOSSSELECTWND, "BossSelectUI" },
 		{ WindowID.CONTESTRANKWND, "ContestRank" },
 		{ WindowID.CONTESTWND, "ContestUI" },

@@ -13,6 +13,7 @@ public static class WindowID
 	public const int WND_EQUIPENCHANCEMAIN = 40;
 	public const int SOUL_WINDOW = 50;
 	public const int TOY_WINDOW = 60;
+	public const int SKILL_TIPS = 61;
 	public const int BOSSSELECTWND = 140;
 	public const int CONTESTRANKWND = 150;
 	public const int CONTESTWND = 151;
