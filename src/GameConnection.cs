@@ -27,8 +27,10 @@ public class GameConnection : MonoBehaviour
 		MainPlayer.RegisterEquip();
 		MainPlayer.RegisterPay();
 		MainPlayer.RegisterSpiritual();
+		MainPlayer.RegisterFriends();
 		Announce.Register();
 		MainPlayer.RegisterToys();
+		MainPlayer.RegisterSouls();
 	}
 
 	TcpClient client;

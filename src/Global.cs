@@ -105,6 +105,9 @@ public class Global
 	#endregion
 
 	#region 战魂 (souls)
+	// 战魂表, and the deploy slots' rows by position and level
+	public static ReferenceManager<SoulReference> soul_mgr = new ReferenceManager<SoulReference>(r => r.ID);
+	public static ReferenceGrid<SoulDeployReference> deploy_property = new ReferenceGrid<SoulDeployReference>(r => r.Pos, r => r.Level);
 	#endregion
 
 	#region 装备 (equipment)
@@ -116,6 +119,9 @@ public class Global
 	#endregion
 
 	#region 好友与商店 (friends and shops)
+	// 商店表 (res/table/StoreReference.xml)
+	public static ReferenceManager<StoreReference> store_mgr = new ReferenceManager<StoreReference>(r => r.ID);
+	public static ChatBadWord chatBadWord_ = new ChatBadWord();
 	#endregion
 
 	#region 活动 (activities)

@@ -398,6 +398,122 @@ public class MainPlayer
 	#endregion
 
 	#region 战魂 (souls)
+	// 战魂: the companions by slot (null where none), the main one's slot (-1: none), the deploy slots
+	public Soul[] souls = new Soul[7];
+	int mainSoulIndex_ = -1;
+	public List<SoulDeploy> soulDeploys = new List<SoulDeploy>();
+	// 做过的新手引导 (NoveGuideActionIndex)
+	public HashSet<int> guideFlags = new HashSet<int>();
+	bool soulMode_;
+	CDObject soulCD_ = new CDObject(0);
+
+	// 战魂出战 (true) 或收回 (false)
+	public event Action<bool> OnEnterSoul;
+	// 战魂变化: the main companion's slot before and after
+	public static event Action<int, int> OnSoulChanged;
+
+	/// <summary>
+	/// 战魂消息: the companions' records go to their handlers here.
+	/// </summary>
+	public static void RegisterSouls()
+	{
+		GameConnection.Register(Proto.Msg.Id.SoulArray, ptr => Instance.OnSoulArray(ptr));
+		GameConnection.Register(Proto.Msg.Id.TurnSoul, ptr => Instance.OnTurnSoul(ptr));
+	}
+
+	public Soul MainSoul
+	{
+		get { return mainSoulIndex_ >= 0 ? souls[mainSoulIndex_] : null; }
+	}
+
+	/// <summary>
+	/// 主战魂在战斗中
+	/// </summary>
+	public bool IsSoulMode()
+	{
+		return soulMode_;
+	}
+
+	/// <summary>
+	/// 战魂冷却: remain is the milliseconds until the main companion may be called again.
+	/// </summary>
+	public CDObject CDGetSoul()
+	{
+		return soulCD_;
+	}
+
+	public bool IsGuideFlagSet(int flag)
+	{
+		return guideFlags.Contains(flag);
+	}
+
+	public float GetTotalSoulFightValue()
+	{
+		float total = 0;
+		foreach (Soul soul in souls)
+			if (soul != null)
+				total += soul.FightValue;
+		return total;
+	}
+
+	public void SendTurnSoul()
+	{
+		using (MsgPacket.TurnSoul packet = new MsgPacket.TurnSoul())
+			packet.Send();
+	}
+
+	public void SendEvolutionSoul(int refid, int index)
+	{
+		using (MsgPacket.EvolutionSoul packet = new MsgPacket.EvolutionSoul())
+		{
+			packet.SetSoul(refid, index);
+			packet.Send();
+		}
+	}
+
+	public void SendSoulEquipItem(int soulIndex, int bagIndex)
+	{
+		using (MsgPacket.SoulEquip packet = new MsgPacket.SoulEquip(soulIndex, bagIndex, false))
+			packet.Send();
+	}
+
+	public void SendSoulUnEquipItem(int soulIndex, int equipIndex)
+	{
+		using (MsgPacket.SoulEquip packet = new MsgPacket.SoulEquip(soulIndex, equipIndex, true))
+			packet.Send();
+	}
+
+	/// <summary>
+	/// SoulArray: the companions, the main one and the deploy slots (sorted as SoulDeploy sorts;
+	/// a slot without a table row is left out).
+	/// </summary>
+	public void OnSoulArray(IntPtr obj)
+	{
+		int old = mainSoulIndex_;
+		mainSoulIndex_ = Soul.ReadArray(obj, souls);
+		soulDeploys.Clear();
+		for (int i = 0; i < Proto.SoulArray.deploy_size(obj); i++)
+		{
+			SoulDeploy deploy = SoulDeploy.ReadFromProto(Proto.SoulArray.get_deploy(obj, i));
+			if (deploy != null)
+				soulDeploys.Add(deploy);
+		}
+		soulDeploys.Sort();
+		if (OnSoulChanged != null)
+			OnSoulChanged(old, mainSoulIndex_);
+	}
+
+	/// <summary>
+	/// TurnSoul: the main companion went into or out of battle; cd is the seconds until it may be
+	/// called again.
+	/// </summary>
+	public void OnTurnSoul(IntPtr obj)
+	{
+		soulMode_ = Proto.TurnSoul.get_in_soul(obj);
+		soulCD_ = new CDObject(Proto.TurnSoul.get_cd(obj));
+		if (OnEnterSoul != null)
+			OnEnterSoul(soulMode_);
+	}
 	#endregion
 
 	#region 装备 (equipment)
@@ -476,6 +592,7 @@ public class MainPlayer
 	{
 		if (type == (int)enumProperty.money)
 			Money = (int)value;
+		SetShopProperty(type, value);
 		Action<ClientRole, int, object> handler;
 		if (propertyHandlers.TryGetValue(type, out handler) && handler != null)
 			handler(null, type, value);
@@ -869,6 +986,164 @@ public class MainPlayer
 	{
 		using (var packet = new MsgPacket.BuyStoreItem(storeId, count))
 			packet.Send();
+	}
+
+	// 好友, 黑名单: sn -> player
+	public Dictionary<int, ClientRelationMem> Friends = new Dictionary<int, ClientRelationMem>();
+	public Dictionary<int, ClientRelationMem> Blacks = new Dictionary<int, ClientRelationMem>();
+	bool relationListAsked;
+	public static event Action RelationShipChanged;
+	// 按名字找玩家的结果 (found, the player)
+	public static event Action<bool, ClientRelationMem> FindPlayerInfoBack;
+
+	public int vipLevel;
+	public int Camp;
+
+	// 神秘商店的货品 (goods id -> its row), 距关闭和下次开启的时刻 (Global.TimeTick)
+	public Dictionary<int, StoreReference> mysteryShopData = new Dictionary<int, StoreReference>();
+	uint mysteryShopCloseTime;
+	uint mysteryShopNextOpenTime;
+	public static event Action AmountChangedEvent;
+	public static event Action<int> OnLootStoreEvent;
+	public static event Action OnCloseMysteryshop;
+	public static event Action OnUpdateMysteryshopEvent;
+
+	/// <summary>
+	/// 好友与商店消息: the relation list, the found player, the mystery shop (its window opens on
+	/// each update) and the purchases.
+	/// </summary>
+	public static void RegisterFriends()
+	{
+		GameConnection.Register(Proto.Msg.Id.RelationList, r => Instance.ReadRelationList(r));
+		GameConnection.Register(Proto.Msg.Id.FindPlayerResult, r =>
+		{
+			bool found = Proto.FindPlayerResult.get_found(r);
+			if (FindPlayerInfoBack != null)
+				FindPlayerInfoBack(found, found ? ClientRelationMem.Read(Proto.FindPlayerResult.get_mem(r)) : null);
+		});
+		GameConnection.Register(Proto.Msg.Id.MysteryShop, r => Instance.ReadMysteryShop(r));
+		MysteryShopUI.Initialize();
+		GameConnection.Register(Proto.Msg.Id.LootStore, r =>
+		{
+			int storeId = Proto.LootStore.get_store_id(r);
+			StoreReference row = Instance.GetStoreRef(storeId);
+			if (row != null)
+				row.current_count = Proto.LootStore.get_current_count(r);
+			if (OnLootStoreEvent != null)
+				OnLootStoreEvent(storeId);
+		});
+	}
+
+	/// <summary>
+	/// 关系列表: asked of the server once; true when the list is here already.
+	/// </summary>
+	public bool GetReletionList()
+	{
+		if (relationListAsked)
+			return true;
+		relationListAsked = true;
+		using (var packet = new MsgPacket.GetRelationList())
+			packet.Send();
+		return false;
+	}
+
+	void ReadRelationList(IntPtr list)
+	{
+		Friends.Clear();
+		Blacks.Clear();
+		for (int i = 0; i < Proto.RelationList.mem_size(list); i++)
+		{
+			IntPtr mem = Proto.RelationList.get_mem(list, i);
+			(Proto.RelationMem.get_relation(mem) == 128 ? Blacks : Friends)[Proto.RelationMem.get_sn(mem)] = ClientRelationMem.Read(mem);
+		}
+		if (RelationShipChanged != null)
+			RelationShipChanged();
+	}
+
+	// relation: 1 好友, 128 黑名单
+	public void SendAddRelationMsg(int sn, string name, int relation)
+	{
+		using (var packet = new MsgPacket.AddRelation(sn, name, relation))
+			packet.Send();
+	}
+
+	public void SendRemoveRelationMsg(int sn, int relation)
+	{
+		using (var packet = new MsgPacket.RemoveRelation(sn, relation))
+			packet.Send();
+	}
+
+	public void FindPlayerInfo(string name)
+	{
+		using (var packet = new MsgPacket.FindPlayer(name))
+			packet.Send();
+	}
+
+	/// <summary>
+	/// 神秘商店开了 (its goods, from the store table, with what is left to buy) or closed.
+	/// </summary>
+	void ReadMysteryShop(IntPtr shop)
+	{
+		if (!Proto.MysteryShop.get_open(shop))
+		{
+			if (OnCloseMysteryshop != null)
+				OnCloseMysteryshop();
+			return;
+		}
+		mysteryShopData.Clear();
+		for (int i = 0; i < Proto.MysteryShop.goods_size(shop); i++)
+		{
+			IntPtr goods = Proto.MysteryShop.get_goods(shop, i);
+			StoreReference row = Global.store_mgr.GetReference(Proto.StoreCount.get_store_id(goods));
+			if (row == null)
+				continue;
+			row.current_count = Proto.StoreCount.get_current_count(goods);
+			mysteryShopData[row.ID] = storeData[row.ID] = row;
+		}
+		mysteryShopCloseTime = Global.TimeTick + Proto.MysteryShop.get_close_left(shop);
+		mysteryShopNextOpenTime = Global.TimeTick + Proto.MysteryShop.get_next_open_left(shop);
+		if (OnUpdateMysteryshopEvent != null)
+			OnUpdateMysteryshopEvent();
+	}
+
+	public uint MysteryShopCloseLeftTime
+	{
+		get { return mysteryShopCloseTime > Global.TimeTick ? mysteryShopCloseTime - Global.TimeTick : 0; }
+	}
+
+	public uint MysteryShopNextOpenLeftTime
+	{
+		get { return mysteryShopNextOpenTime > Global.TimeTick ? mysteryShopNextOpenTime - Global.TimeTick : 0; }
+	}
+
+	/// <summary>
+	/// A method of that name already listens to the mystery shop's updates.
+	/// </summary>
+	public static bool hasOnUpdateMysteryShopEvent(string method)
+	{
+		if (OnUpdateMysteryshopEvent != null)
+			foreach (Delegate d in OnUpdateMysteryshopEvent.GetInvocationList())
+				if (d.Method.Name == method)
+					return true;
+		return false;
+	}
+
+	/// <summary>
+	/// 元宝 and the level fund bought, from the player's property changes.
+	/// </summary>
+	void SetShopProperty(int type, long value)
+	{
+		if (type == (int)ClientBaseProperty.AMOUNT)
+		{
+			amount = (int)value;
+			if (AmountChangedEvent != null)
+				AmountChangedEvent();
+		}
+		else if (type == (int)ClientBaseProperty.LEVEL_FUND_TYPE)
+		{
+			levelFundType = (int)value;
+			MiscLevelFundProxy.currentLevelFundInfo = MiscLevelFundProxy.GetLevelFundInfo(levelFundType);
+		}
 	}
 	#endregion
 

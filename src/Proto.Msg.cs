@@ -43,6 +43,10 @@ public partial class Msg {
         C2SToy_UpdateToySkills = 108,
 
         // souls: 150-199
+        SoulArray = 150,
+        TurnSoul = 151,
+        EvolutionSoul = 152,
+        SoulEquip = 153,
 
         // equipment: 200-249
         EquipEnchance = 200,
@@ -63,6 +67,16 @@ public partial class Msg {
         C2SExtData = 252,
 
         // friends and shops: 300-349
+        GetRelationList = 300,
+        RelationList = 301,
+        AddRelation = 302,
+        RemoveRelation = 303,
+        FindPlayer = 304,
+        FindPlayerResult = 305,
+        QueryPlayerInfo = 306,
+        TrumpetChat = 307,
+        MysteryShop = 308,
+        LootStore = 309,
 
         // activities: 350-399
         ExtData = 350,
