@@ -29,6 +29,7 @@ public class GameConnection : MonoBehaviour
 		MainPlayer.RegisterSpiritual();
 		MainPlayer.RegisterFriends();
 		Announce.Register();
+		MainPlayer.RegisterToys();
 		MainPlayer.RegisterSouls();
 	}
 
