@@ -5,12 +5,13 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>Every test starts on an empty scene: the engine stand-in is one static world.</summary>
+/// <summary>Every test starts on an empty scene (the engine stand-in is one static world) and a new player.</summary>
 public abstract class SceneTest
 {
 	protected SceneTest()
 	{
 		Engine.Reset();
+		MainPlayer.Instance = new MainPlayer();
 	}
 }
 
