@@ -12,6 +12,8 @@ namespace UnityEngine
 		internal bool activeSelf_ = true;
 		/// <summary>A prefab (Resources.Load): not in the scene, so its behaviours get no messages.</summary>
 		internal bool isAsset;
+		/// <summary>A blank child made for a field (Placeholders): a view that sets the field removes it.</summary>
+		internal bool placeholder;
 		public string tag = "Untagged";
 		public int layer;
 		public Transform transform { get; private set; }

@@ -1,6 +1,7 @@
 // Stand-in for what a scene or prefab would hold: no scenes are written, so a new MonoBehaviour gets
 // a blank child object for each serialized Component or GameObject field that is still null, and
 // for each empty slot of such an array or List (ArraySize slots when the code does not size it).
+// A collider field gets the owner's own collider (so a grid never lays its placeholder out as an item).
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -68,7 +69,9 @@ namespace UnityEngine
 
 		static Object Make(MonoBehaviour owner, string name, Type t)
 		{
-			var go = new GameObject(name, owner.gameObject.isAsset);
+			if (typeof(Collider).IsAssignableFrom(t) && owner.GetComponent(t) == null)
+				return owner.gameObject.AddComponent(t);
+			var go = new GameObject(name, owner.gameObject.isAsset) { placeholder = true };
 			go.transform.AttachTo(owner.transform);
 			if (t == typeof(GameObject))
 				return go;

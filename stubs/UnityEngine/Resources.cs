@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine.Resources: no prefabs are written, so Resources.Load("a/b/Name") gives a
-// blank placeholder prefab: a GameObject named Name carrying the game's MonoBehaviour of that name.
+// blank placeholder prefab: a GameObject named Name carrying the game's MonoBehaviour of that name,
+// with the view Resources/a/b/Name.prefab applied when there is one (Views).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -22,6 +23,7 @@ namespace UnityEngine
 				Type t = FindBehaviour(name);
 				if (t != null)
 					go.AddComponent(t);
+				Views.Apply(go, path);
 				return cache[path] = go;
 			}
 			finally
@@ -34,9 +36,16 @@ namespace UnityEngine
 
 		internal static Type FindBehaviour(string name)
 		{
+			Type t = FindType(name);
+			return t != null && t.Namespace == null && typeof(MonoBehaviour).IsAssignableFrom(t) ? t : null;
+		}
+
+		/// <summary>A component type by name: the game's, NGUI's or the engine's.</summary>
+		internal static Type FindType(string name)
+		{
 			return AppDomain.CurrentDomain.GetAssemblies()
 				.SelectMany(a => { try { return a.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(x => x != null).ToArray(); } })
-				.FirstOrDefault(t => t.Name == name && t.Namespace == null && typeof(MonoBehaviour).IsAssignableFrom(t) && !t.IsAbstract);
+				.FirstOrDefault(t => t.Name == name && (t.Namespace == null || t.Namespace == "UnityEngine") && typeof(Component).IsAssignableFrom(t) && !t.IsAbstract);
 		}
 	}
 

@@ -188,10 +188,6 @@ public class FriendsTests : SceneTest, IDisposable
 	[Fact]
 	public void MysteryShopOpensOnItsUpdateSortedAndPagedWithCountdownsAndClosesOnItsEvent()
 	{
-		var prefab = (GameObject)Resources.Load("UI/Window/MysteryShopUI");
-		MysteryShopUI proto = prefab.GetComponent<MysteryShopUI>();
-		proto.shopList.AddComponent<PropGrid>();
-		proto.shopItem.transform.parent = proto.shopList.transform;
 		MysteryShopUI.Initialize();
 		// the countdowns are read in the second the record arrives (the table loaded before)
 		Global.store_mgr.GetReference(101);

@@ -133,7 +133,6 @@ public class PageUIGridTests : SceneTest
 	public void GridLaysOutPagesOfCellsAndSizesItsCollider()
 	{
 		var grid = new GameObject("grid").AddComponent<PageUIGrid>();
-		grid.backGroundBoxCollider = grid.gameObject.AddComponent<BoxCollider>();
 		for (int i = 0; i < 17; i++)
 			new GameObject("item" + i).transform.parent = grid.transform;
 		new GameObject("bg").transform.parent = grid.transform;
@@ -144,6 +143,7 @@ public class PageUIGridTests : SceneTest
 		Assert.Equal(Vector3.zero, grid.transform.GetChild(5).localPosition);
 		Engine.Tick();
 
+		Assert.Equal(new Vector3(200, 0, 0), grid.transform.GetChild(1).localPosition);
 		Assert.Equal(new Vector3(200, -200, 0), grid.transform.GetChild(5).localPosition);
 		Assert.Equal(new Vector3(800, 0, 0), grid.transform.GetChild(16).localPosition);
 		Assert.Equal(2, grid.totalPage);
