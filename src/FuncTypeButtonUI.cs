@@ -1,4 +1,5 @@
 using UnityEngine;
+using Client;
 
 /// <summary>
 /// Maps helper category ids to their display names.

@@ -82,9 +82,6 @@ public class Global
 	public static Announce announce = new Announce();
 	#endregion
 
-	#region 支付与统计 (pay and statistics)
-	#endregion
-
 	#region 宠物 (toys)
 	public static ReferenceManager<ToyReference> toy_mgr = new ReferenceManager<ToyReference>(r => r.ID);
 	public static ReferenceManager<SkillReference> sr_mgr = new ReferenceManager<SkillReference>(r => r.ID);
@@ -113,9 +110,6 @@ public class Global
 	#region 装备 (equipment)
 	// 物品表 (res/table/ItemReference.xml)
 	public static ReferenceManager<ItemReference> item_mgr = new ReferenceManager<ItemReference>(r => r.ID);
-	#endregion
-
-	#region 经脉 (spiritual pulse)
 	#endregion
 
 	#region 好友与商店 (friends and shops)

@@ -29,7 +29,6 @@ public static class GlobalFun
 	}
 
 	static readonly Random random_ = new Random();
-	static readonly string[] zhDigits = { "零", "一", "二", "三", "四", "五", "六", "七", "八", "九" };
 
 	/// <summary>This machine's clock in seconds (since 1970).</summary>
 	public static long GetSecondTimestamp()
@@ -62,9 +61,7 @@ public static class GlobalFun
 	{
 		if (!zh)
 			return level + "阶";
-		string tens = level >= 20 ? zhDigits[level / 10] + "十" : level >= 10 ? "十" : string.Empty;
-		string units = level % 10 != 0 || level == 0 ? zhDigits[level % 10] : string.Empty;
-		return tens + units + "阶";
+		return XYIntegerToChinese.General.Execute(level) + "阶";
 	}
 
 	/// <summary>美术字: the number as the art font's label shows it (its glyphs are the digits).</summary>

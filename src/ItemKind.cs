@@ -33,7 +33,7 @@ public class ItemKind1
 /// <summary>
 /// 物品中类
 /// </summary>
-public partial class ItemKind2
+public class ItemKind2
 {
     /// <summary>
     /// The first attribute argument is the ItemKind1 parent, so the editor lists this kind only
@@ -78,12 +78,15 @@ public partial class ItemKind2
 
     [EditorEnum(ItemKind1.REPUTATION, "声望")]
     public const int ITEM_REPUTATION = 10;
+
+    // The names the item tip (ItemTipUI) gives some kinds.
+    public const int Material = ITEM_EQUIP_MATERIAL;	// 材料
 }
 
 /// <summary>
 /// 物品小类型
 /// </summary>
-public partial class ItemKind3
+public class ItemKind3
 {
     /// <summary>
     /// In ItemKind3 the attribute's first argument is the parent kind; here the parent is
@@ -368,4 +371,10 @@ public partial class ItemKind3
                 return string.Empty;
         }
     }
+
+    // The names the item tip (ItemTipUI) gives some kinds.
+    public const int RenameCard = ITEM_CANUSE_PLAYERRENAMECARD;		// 改名卡
+    public const int GroupRenameCard = ITEM_CANUSE_GROUPRENAMECARD;	// 公会改名卡
+    public const int EQUIP_COMPOSE = ITEM_EQUIP_METERAL_COMPOSE;		// 装备合成
+    public const int SOUL = ITEM_CANUSE_SOUL_TOKEN;					// 战魂令: exchanged for a companion
 }

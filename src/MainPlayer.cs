@@ -9,9 +9,6 @@ public class MainPlayer
 {
 	public static MainPlayer Instance = new MainPlayer();
 
-	#region 网络 (network)
-	#endregion
-
 	#region 启动与平台 (start and platform)
 	/// <summary>The account and name the server's login answer gives (and Level, in the activities' part).</summary>
 	public string Account;
@@ -1171,8 +1168,6 @@ public class MainPlayer
 	public int QuestionAnswerId = (int)QuestionMsgConst.INIT_ANSWER_IDX;
 	public int QuestionContiuneCount;
 	public int QuestionRightCount;
-	// 精英副本的完成情况 (EliteDungeon.finished)
-	public int[] EliteFinished = new int[0];
 	// 今天进入各活动的次数 (by activity id), 粮车的各种次数 (by ProvenderCountID)
 	public readonly Dictionary<int, int> actEnterCounts = new Dictionary<int, int>();
 	public readonly Dictionary<int, int> provenderEnterCounts = new Dictionary<int, int>();
@@ -1240,12 +1235,8 @@ public class MainPlayer
 		QuestionAnswerId = (int)QuestionMsgConst.INIT_ANSWER_IDX;
 	}
 
-	public void SyncEliteChallege(IntPtr finished)
-	{
-		EliteFinished = new int[Proto.IntArray.value_size(finished)];
-		for (int i = 0; i < EliteFinished.Length; i++)
-			EliteFinished[i] = Proto.IntArray.get_value(finished, i);
-	}
+	// 精英副本的完成情况 (EliteDungeon.finished): no given screen reads it.
+	public void SyncEliteChallege(IntPtr finished) { }
 
 	// The records of these parts carry nothing that a given screen reads (they are empty in the schema).
 	public void OnHandleConstAmount(IntPtr ptr) { LOG.Trace("[MainPlayer] 消费VIP"); }

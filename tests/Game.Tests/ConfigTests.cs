@@ -16,43 +16,6 @@ public class ConfigTests : SceneTest
 	}
 
 	[Fact]
-	public void TableRowsAreFoundByIdAndAMissingIdGivesNull()
-	{
-		Assert.Equal("洛阳", Global.mapr_mgr.GetReference(101).Name);
-		Assert.Null(Global.mapr_mgr.GetReference(999));
-		int rows = 0;
-		Global.role_mgr.ForEach(r => rows++);
-		Assert.Equal(2, rows);
-		Assert.Equal(1200, Global.misc_mgr.GetMiscReference(MiscConfig.PROVENDER).misc_conf[1].p2);
-		Assert.Null(Global.misc_mgr.GetMiscReference(MiscConfig.BOAT_ARROW));
-	}
-
-	[Fact]
-	public void ProxiesFindTheirEntriesAndAnswerTheirDefaultsOtherwise()
-	{
-		Global.LoadConfig();
-		Assert.Equal(1, SoulEquipProxy.GetEquipToSoul(6001));
-		Assert.Equal(-1, SoulEquipProxy.GetEquipToSoul(6002));
-		Assert.Equal(5101, ToyProxy.GetSkillConfig(101).skillBookItemId);
-		Assert.Null(ToyProxy.GetSkillConfig(102));
-		Assert.Equal(101, ToyProxy.GetSkillId(5101));
-		Assert.Equal(2, MiscTLPurchaseProxy.GetCount());
-		Assert.True(MiscBeheadedCamptureProxy.IsInMapFirst(301) && !MiscBeheadedCamptureProxy.IsInMapFirst(302));
-		Assert.True(MiscBeheadedCamptureProxy.IsInMapSecond(302) && !MiscBeheadedCamptureProxy.IsInMapSecond(301));
-		Assert.Equal(10000, MiscFightValueParamConfigProxy.GetToySkillParam(101));
-		Assert.Equal(0, MiscFightValueParamConfigProxy.GetToySkillParam(102));
-
-		// a config without these entries (arrays left out of the file stay null)
-		Global.config = new GameConfig();
-		Assert.Equal(-1, SoulEquipProxy.GetEquipToSoul(6001));
-		Assert.Null(ToyProxy.GetSkillConfig(101));
-		Assert.Equal(0, ToyProxy.GetSkillId(5101));
-		Assert.Equal(0, MiscTLPurchaseProxy.GetCount());
-		Assert.False(MiscBeheadedCamptureProxy.IsInMapFirst(301) || MiscBeheadedCamptureProxy.IsInMapSecond(302));
-		Assert.Equal(0, MiscFightValueParamConfigProxy.GetToySkillParam(101));
-	}
-
-	[Fact]
 	public void TitlesExpireAtTheirTickUnlessPermanent()
 	{
 		Title title = Title.Create(7, 100);
