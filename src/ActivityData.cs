@@ -2121,7 +2121,39 @@ public class ActivityData
 	public static event Action OnEventInterceptMsg;		// 拦截报告
 	public static event Action<int> OnEventRemoveProvender;// 从新随机一个玩家
 
-	public void OnEscortForage(IntPtr ptr) { }
+	public void OnEscortForage(IntPtr ptr)
+	{
+		int subId = C2SActivity.Provender.get_subid(ptr);
+		switch (subId)
+		{
+		case (int)SubProvender.S2C_CHOOSE_RESP:				// 选择马
+			OnSelectCar(C2SActivity.Provender.get_choose_resp(ptr));
+			break;
+		case (int)SubProvender.S2C_ESCORT_RESP:				// 开始护送
+			OnStartEscort(C2SActivity.Provender.get_escort_resp(ptr));
+			break;
+		case (int)SubProvender.S2C_REFRESH_RESP:			// 刷新列表
+			OnRefreshPlayers(C2SActivity.Provender.get_refresh_resp(ptr));
+			break;
+		case (int)SubProvender.S2C_APPEND_RESP:				// 补充玩家
+			OnAppendPlayers(C2SActivity.Provender.get_append_resp(ptr));
+			break;
+		case (int)SubProvender.S2C_INTERCEPT_INFO:			// 拦截
+			OnIntercept(C2SActivity.Provender.get_intercept_info(ptr));
+			break;
+		case (int)SubProvender.S2C_COMPLETE:					// 护送完成
+			OnProvenderComplete(C2SActivity.Provender.get_complete(ptr));
+			break;
+		case (int)SubProvender.S2C_OVERDUE:					// 粮车过期
+			OnRemoveProvender(C2SActivity.Provender.get_overdue(ptr));
+			break;
+		case (int)SubProvender.S2C_QUERY_RESP:				// 粮车信息查询
+			OnQueryEesp(C2SActivity.Provender.get_query_resp(ptr));
+			break;
+		default:
+			break;
+		}
+	}
 
 	void OnQueryEesp(IntPtr obj)
 	{
@@ -2305,6 +2337,10 @@ public class ActivityData
 		// An expired cart gives back its lane, and a replacement is requested.
 		RemoveProv(sn);
 		// 从新随机一个
+		if (OnEventRemoveProvender != null)
+		{
+			OnEventRemoveProvender(sn);
+		}
 		ReqAppendEoragePlayer();
 	}
 

@@ -321,6 +321,15 @@ public partial class C2SActivity
 		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_get_immediately_req", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_immediately_req(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_get_intercept_req", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_intercept_req(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_get_query_player", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_query_player(IntPtr obj);
+		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_get_subid", CallingConvention = CallingConvention.Cdecl)] public static extern int get_subid(IntPtr obj);
+		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_get_choose_resp", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_choose_resp(IntPtr obj);
+		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_get_escort_resp", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_escort_resp(IntPtr obj);
+		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_get_refresh_resp", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_refresh_resp(IntPtr obj);
+		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_get_append_resp", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_append_resp(IntPtr obj);
+		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_get_intercept_info", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_intercept_info(IntPtr obj);
+		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_get_complete", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_complete(IntPtr obj);
+		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_get_overdue", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_overdue(IntPtr obj);
+		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_get_query_resp", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_query_resp(IntPtr obj);
 		public class AppendReq
 		{
 			[DllImport("libproto", EntryPoint = "Proto_C2SActivity_Provender_AppendReq_set_sn", CallingConvention = CallingConvention.Cdecl)] public static extern void set_sn(IntPtr obj, int val);
