@@ -22,6 +22,9 @@ public class ActivityTests : SceneTest, IDisposable
 	readonly List<Action> unsubscribe = new List<Action>();
 	readonly ActivityData ad;
 	readonly MainPlayer me;
+	readonly System.Text.StringBuilder output = new System.Text.StringBuilder();
+	Process server;
+	string scenario;
 
 	public ActivityTests()
 	{
@@ -37,6 +40,51 @@ public class ActivityTests : SceneTest, IDisposable
 	{
 		unsubscribe.ForEach(a => a());
 		XYTime.ServerTick = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		if (server == null)
+			return;
+		server.Kill();
+		server.WaitForExit();
+		File.Delete(scenario);
+	}
+
+	// The server stand-in on a free port with the game connected; each C2SActivity it receives makes
+	// it send the records, and each line written to it the blocks of that line.
+	void Serve(string records)
+	{
+		var listener = new TcpListener(IPAddress.Loopback, 0);
+		listener.Start();
+		int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+		listener.Stop();
+		scenario = Path.GetTempFileName();
+		File.WriteAllText(scenario, records);
+		server = Process.Start(new ProcessStartInfo(Path.Combine(Application.streamingAssetsPath, "../stubs/GameServer/gameserver"),
+			"-port " + port + " -scenario " + scenario + " -login C2SActivity") { RedirectStandardOutput = true, RedirectStandardInput = true });
+		server.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
+		server.BeginOutputReadLine();
+		TickUntil(() => Printed.Contains("listening"));
+		Global.server_item = new ServerItem { Address = "127.0.0.1", Port = (ushort)port };
+		Assert.True(GameConnection.Connect());
+	}
+
+	// What the server printed, its whitespace runs as one space.
+	string Printed
+	{
+		get { lock (output) return Regex.Replace(output.ToString(), @"\s+", " "); }
+	}
+
+	void AssertSent(string request)
+	{
+		TickUntil(() => Printed.Contains(request));
+		Assert.Contains(request, Printed);
+	}
+
+	static void TickUntil(Func<bool> done)
+	{
+		for (int i = 0; i < 3000 && !done(); i++)
+		{
+			Engine.Tick();
+			Thread.Sleep(10);
+		}
 	}
 
 	// A record of the message id, filled by fill, as the server's bytes through the registered handler.
@@ -292,7 +340,6 @@ public class ActivityTests : SceneTest, IDisposable
 	[Fact]
 	public void EscortPhaseCountersAndRewardsFollowTheConfig()
 	{
-		// (the carts come in the server's escort replies, which nothing reads: OnEscortForage is empty)
 		ad.ProvId = ActivityData.PHASE_OFFSET + 2;
 		Assert.Equal((ActivityData.ONLY_SELECT_HORSE, 1), (ad.EscortPhase, ad.ProvIndex));
 		Assert.True(ad.IsMaxQualitySelected);
@@ -715,75 +762,105 @@ public class ActivityTests : SceneTest, IDisposable
 	[Fact]
 	public void RequestsReachTheServerAndItsScenarioReachesActivityData()
 	{
-		var listener = new TcpListener(IPAddress.Loopback, 0);
-		listener.Start();
-		int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-		listener.Stop();
-		string scenario = Path.GetTempFileName();
-		File.WriteAllText(scenario, "ExtData { level_fund { value: 2 } }\nC2SActivity { subid: 68 beheaded_captureflag { subid: 3 my_qualifying_score { score: 12 } } }\n");
-		var output = new System.Text.StringBuilder();
-		Func<string> printed = () => { lock (output) return Regex.Replace(output.ToString(), @"\s+", " "); };
-		var server = Process.Start(new ProcessStartInfo(Path.Combine(Application.streamingAssetsPath, "../stubs/GameServer/gameserver"),
-			"-port " + port + " -scenario " + scenario + " -login C2SActivity") { RedirectStandardOutput = true, RedirectStandardInput = true });
-		server.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
-		server.BeginOutputReadLine();
-		try
-		{
-			for (int i = 0; i < 3000 && !printed().Contains("listening"); i++)
-				Thread.Sleep(10);
-			Global.server_item = new ServerItem { Address = "127.0.0.1", Port = (ushort)port };
-			Assert.True(GameConnection.Connect());
-			ad.BCReqEnter();
-			for (int i = 0; i < 3000 && ad.beheadedCamptureData.myscore != 12; i++)
-			{
-				Engine.Tick();
-				Thread.Sleep(10);
-			}
-			Assert.Equal(12, ad.beheadedCamptureData.myscore);
-			Assert.True(ad.IsLevelFundAward(1));
+		Serve("ExtData { level_fund { value: 2 } }\nC2SActivity { subid: 68 beheaded_captureflag { subid: 3 my_qualifying_score { score: 12 } } }\n");
+		ad.BCReqEnter();
+		TickUntil(() => ad.beheadedCamptureData.myscore == 12);
+		Assert.Equal(12, ad.beheadedCamptureData.myscore);
+		Assert.True(ad.IsLevelFundAward(1));
 
-			ad.BCReqQualifyingRank();
-			ad.BCReqOccupationTotal();
-			ad.BCReqSelfOccupation();
-			ad.BCReqWeekRank();
-			ad.ReqConsumeIngotAward(1);
-			ad.ReqRechargeAwardN1(0, 2);
-			ad.ReqBuyLevelFund(2);
-			ad.ReqLevelFundAward();
-			ad.RequestLuckyWheelInfo();
-			ad.RequestLuckyWheelAwardIndex();
-			ad.RequestLuckyWheelAward();
-			ad.ReqMonthCardAward();
-			ad.MonthCardPresented(77);
-			ad.ReqOnlineGiftAward(3);
-			ad.RcvTLLoginGift();
-			ad.ReqRefreshSelectCar();
-			ad.ReqStartEscort();
-			ad.ReqRefreshEoragePlayer();
-			ad.ReqAppendEoragePlayer();
-			ad.ReqImmediatelyComplete();
-			ad.ReqQueryPlayer(5);
-			string[] sent =
-			{
-				"subid: 68 beheaded_captureflag { subid: 2 enter_req { } }", "subid: 68 beheaded_captureflag { subid: 6 qualifying_rank_req { } }",
-				"beheaded_captureflag { subid: 8 occupation_req { } }", "beheaded_captureflag { subid: 10 self_occupation_req { } }",
-				"beheaded_captureflag { subid: 12 week_req { } }", "subid: 35 tl_pay_amount { index: 1 }", "subid: 54 tl_pay_amount_n1 { index: 0 choice: 2 }",
-				"subid: 45 level_fund { buy: 2 }", "subid: 45 level_fund { award { } }", "subid: 59 lucky_wheel { subid: 2 }", "subid: 59 lucky_wheel { subid: 3 }",
-				"subid: 59 lucky_wheel { subid: 4 }", "subid: 44 monthcard_gift { }", "subid: 58 monthcard_presented { target_sn: 77 }",
-				"subid: 34 online_gift { index: 3 }", "subid: 43 login_gift { }", "subid: 25 provender { subid: 2 choose_req { } }",
-				"provender { subid: 3 escort_req { } }", "provender { subid: 4 refresh_req { } }", "provender { subid: 5 append_req { sn: 0 count: 1 } }",
-				"provender { subid: 6 immediately_req { } }", "provender { subid: 8 query_player { index: 5 } }",
-			};
-			for (int i = 0; i < 3000 && !printed().Contains(sent.Last()); i++)
-				Thread.Sleep(10);
-			foreach (string s in sent)
-				Assert.Contains(s, printed());
-		}
-		finally
+		ad.BCReqQualifyingRank();
+		ad.BCReqOccupationTotal();
+		ad.BCReqSelfOccupation();
+		ad.BCReqWeekRank();
+		ad.ReqConsumeIngotAward(1);
+		ad.ReqRechargeAwardN1(0, 2);
+		ad.ReqBuyLevelFund(2);
+		ad.ReqLevelFundAward();
+		ad.RequestLuckyWheelInfo();
+		ad.RequestLuckyWheelAwardIndex();
+		ad.RequestLuckyWheelAward();
+		ad.ReqMonthCardAward();
+		ad.MonthCardPresented(77);
+		ad.ReqOnlineGiftAward(3);
+		ad.RcvTLLoginGift();
+		ad.ReqRefreshSelectCar();
+		ad.ReqStartEscort();
+		ad.ReqRefreshEoragePlayer();
+		ad.ReqAppendEoragePlayer();
+		ad.ReqImmediatelyComplete();
+		ad.ReqQueryPlayer(5);
+		string[] sent =
 		{
-			server.Kill();
-			server.WaitForExit();
-			File.Delete(scenario);
-		}
+			"subid: 68 beheaded_captureflag { subid: 2 enter_req { } }", "subid: 68 beheaded_captureflag { subid: 6 qualifying_rank_req { } }",
+			"beheaded_captureflag { subid: 8 occupation_req { } }", "beheaded_captureflag { subid: 10 self_occupation_req { } }",
+			"beheaded_captureflag { subid: 12 week_req { } }", "subid: 35 tl_pay_amount { index: 1 }", "subid: 54 tl_pay_amount_n1 { index: 0 choice: 2 }",
+			"subid: 45 level_fund { buy: 2 }", "subid: 45 level_fund { award { } }", "subid: 59 lucky_wheel { subid: 2 }", "subid: 59 lucky_wheel { subid: 3 }",
+			"subid: 59 lucky_wheel { subid: 4 }", "subid: 44 monthcard_gift { }", "subid: 58 monthcard_presented { target_sn: 77 }",
+			"subid: 34 online_gift { index: 3 }", "subid: 43 login_gift { }", "subid: 25 provender { subid: 2 choose_req { } }",
+			"provender { subid: 3 escort_req { } }", "provender { subid: 4 refresh_req { } }", "provender { subid: 5 append_req { sn: 0 count: 1 } }",
+			"provender { subid: 6 immediately_req { } }", "provender { subid: 8 query_player { index: 5 } }",
+		};
+		foreach (string s in sent)
+			AssertSent(s);
+	}
+
+	// A cart of the escort lists: player sn, cart id, seconds left, start time.
+	static string Cart(int sn, int id, int cd, int begin)
+	{
+		return "info { player_sn: " + sn + " provender_id: " + id + " cd_time: " + cd + " escort_time: " + begin + " } ";
+	}
+
+	[Fact]
+	public void EscortRepliesReachTheirHandlersAndTheInterceptionNamesTheChosenCart()
+	{
+		var fired = Fired("OnEventRefreshSelectCar", "OnEventRefreshPlayer", "OnEventAddPlayer", "OnEventInterceptMsg",
+			"OnEventProvenderComplete", "OnEventRemoveProvender", "OnEventQueryPlayer");
+		Func<string, string> reply = part => "C2SActivity { subid: 25 provender { " + part + " } }";
+		Action<string> answer = part => { int n = fired.Count; server.StandardInput.WriteLine(reply(part)); TickUntil(() => fired.Count > n); };
+		// the escort screen (not in the build) lays the lanes and takes the new carts into its list
+		Func<IEnumerable<int>> carts = () => { ad.GetAddEnumerator().Count(); return ad.GetEnumerator().Select(p => p.player_sn).OrderBy(sn => sn); };
+		me.Sn = 7;
+		me.Level = 2;
+		Serve("");
+		ad.ReqRefreshSelectCar();
+		TickUntil(() => Printed.Contains("choose_req"));
+		answer("subid: 9 choose_resp { index: 65282 }");
+		Assert.Equal((ActivityData.ONLY_SELECT_HORSE, 1), (ad.EscortPhase, ad.ProvIndex));
+		ad.InitProvYZ();
+		ad.ReqStartEscort();
+		answer("subid: 10 escort_resp { " + Cart(7, 2, 900, 1000) + Cart(20, 1, 300, 1100) + "}");
+		Assert.Equal(new[] { 7, 20 }, carts());
+		Assert.Equal((2, 1000), (ad.GetMyProvInfo().provender_id, ad.GetMyProvInfo().begin_time));
+		ad.ReqRefreshEoragePlayer();
+		answer("subid: 11 refresh_resp { " + Cart(21, 1, 500, 1200) + "}");
+		Assert.Equal(new[] { 7, 21 }, carts());
+		// the append names the cart with the longest way left, here the player's own
+		ad.ReqAppendEoragePlayer();
+		AssertSent("provender { subid: 5 append_req { sn: 7 count: 1 } }");
+		answer("subid: 12 append_resp { " + Cart(22, 1, 100, 1300) + "}");
+		Assert.Equal(new[] { 7, 21, 22 }, carts());
+
+		answer("subid: 13 intercept_info { name: \"张飞\" level: 3 is_inter: false }");
+		Assert.Equal(string.Format(Text(ErrorCodes.PROVENDER_INTERCEPT_FAILURE), "张飞"), ad.GetInterceptMsgEnumerator().Single());
+		answer("subid: 14 complete { prov_id: 2 inter_count: 1 }");
+		Assert.Equal(string.Format(Text(ErrorCodes.PROVENDER_ESCORT_COMPLETE_NOTE), "精良粮车", 720, 1440), LastChat);
+		Assert.Equal(ActivityData.NO_SELECT_HORSE, ad.EscortPhase);
+		Assert.Null(ad.GetMyProvInfo());
+		// an expired cart goes, and another is asked for
+		answer("subid: 15 overdue { index: 22 }");
+		Assert.Equal(new[] { 21 }, carts());
+		Assert.Equal(Text(ErrorCodes.PROVENDER_OVERDUE), GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text);
+		TickUntil(() => Regex.Matches(Printed, "append_req").Count == 2);
+		Assert.Equal(2, Regex.Matches(Printed, "append_req").Count);
+
+		// the player picks cart 21 on the road, asks about it and intercepts it
+		ad.escortSelectedSn = 21;
+		ad.ReqQuerySelectPlayer();
+		answer("subid: 16 query_resp { type: Exist info { player_sn: 21 player_name: \"赵云\" prov_intercept: 1 } }");
+		Assert.Equal(("赵云", 1), (ad.QueryProvInfo.player_name, ad.QueryProvInfo.intercept_count));
+		ad.ReqHeadOffPlayer();
+		AssertSent("provender { subid: 7 intercept_req { sn: 21 begin_time: 1200 } }");
+		Assert.Equal(new[] { "OnEventRefreshSelectCar", "OnEventRefreshPlayer", "OnEventRefreshPlayer", "OnEventAddPlayer", "OnEventInterceptMsg",
+			"OnEventProvenderComplete", "OnEventRemoveProvender", "OnEventQueryPlayer" }, fired);
 	}
 }
