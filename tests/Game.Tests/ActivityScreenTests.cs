@@ -99,7 +99,6 @@ public class ActivityScreenTests : SceneTest, IDisposable
 		Assert.Equal(new[] { 3 }, SentSubids());
 
 		var bf = ((GameObject)Object.Instantiate(Resources.Load("UI/Window/Battlefield"))).GetComponent<Battlefield>();
-		bf.ButtonSearch.AddComponent<UIImageButton>().isEnabled = true;
 		Engine.Run(0.1f);
 		Assert.Equal(("赵云", "lv50", string.Format(Text(ErrorCodes.BATTLEFIELD_PROGRESS), 9, 7, 77)), (bf.selfName.text, bf.selfLevel.text, bf.selfWinning.text));
 		Assert.Equal(string.Format(Text(ErrorCodes.DUNGEON_FREE_JOIN_TIME), 3, 5), bf.freeCountLabel.text);
@@ -109,7 +108,7 @@ public class ActivityScreenTests : SceneTest, IDisposable
 		UITexture[] heads = { bf.targetHeadOne, bf.targetHeadTwo, bf.targetHeadThree };
 		for (int i = 0; i < 3; i++)
 			heads[i].transform.localPosition = new Vector3(0, 200 + 100 * i, 0);
-		bf.SendMessage("startAnimation");
+		bf.ButtonSearch.SendMessage("OnClick");
 		Assert.False(bf.ButtonSearch.GetComponent<UIImageButton>().isEnabled);
 		Assert.Equal(new[] { 3 }, SentSubids());
 		Engine.Run(1.2f);
@@ -136,7 +135,7 @@ public class ActivityScreenTests : SceneTest, IDisposable
 	{
 		me.actEnterCounts[5] = 5;
 		var bf = ((GameObject)Object.Instantiate(Resources.Load("UI/Window/Battlefield"))).GetComponent<Battlefield>();
-		UIImageButton button = bf.ButtonSearch.AddComponent<UIImageButton>();
+		UIImageButton button = bf.ButtonSearch.GetComponent<UIImageButton>();
 		Func<string> prompt = () => GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text;
 		bf.SendMessage("startAnimation");
 		Assert.Equal(Text(ErrorCodes.OFFLINE_ARENA_NO_COUNT), prompt());
@@ -218,9 +217,9 @@ public class ActivityScreenTests : SceneTest, IDisposable
 	public void PersonalScoreShowsOnlyOnTheEventMapsWithScoreAndTime()
 	{
 		World.currentMap = new MapReference { ID = 101 };
-		Assert.False(new GameObject("hud").AddComponent<PersonalScore>().gameObject.activeSelf);
+		Assert.False(((GameObject)Object.Instantiate(Resources.Load("UI/PersonalScore"))).activeSelf);
 		World.currentMap = new MapReference { ID = 301 };
-		var hud = new GameObject("hud").AddComponent<PersonalScore>();
+		var hud = ((GameObject)Object.Instantiate(Resources.Load("UI/PersonalScore"))).GetComponent<PersonalScore>();
 		Assert.True(hud.gameObject.activeSelf);
 		Assert.Equal("00:00", hud.lblTime.text);
 		Flag(SubBeheadedCamuflag.KILL_INFO, p => A.BeheadedCaptureFlag.MyScore.set_score(A.BeheadedCaptureFlag.get_my_qualifying_score(p), 88));
@@ -243,7 +242,6 @@ public class ActivityScreenTests : SceneTest, IDisposable
 	[Fact]
 	public void ContestRankOpensWithItsRowsAndTheTabsFillTheirs()
 	{
-		((GameObject)Resources.Load("UI/Window/ContestRank")).GetComponent<ContestRank>().RankItemTemplate.AddComponent<ContestRankItem>();
 		me.Sn = 8;
 		Action<SubContest, Func<IntPtr, IntPtr>> contest = (sub, part) => Act(SubActivity.IMPERIAL_CONTEST, A.get_imperial_contest, p =>
 		{
@@ -292,9 +290,9 @@ public class ActivityScreenTests : SceneTest, IDisposable
 	[Fact]
 	public void CampPanelSwitchesItsPartsAndSwitchingCampAsksTheServer()
 	{
-		var camp = new GameObject("camp").AddComponent<CampUI>();
+		var camp = ((GameObject)Object.Instantiate(Resources.Load("UI/Window/CampUI"))).GetComponent<CampUI>();
 		Engine.Tick();
-		new GameObject("pos").AddComponent<CampPosItem>().SendMessage("OnClick");
+		camp.GetComponentInChildren<CampPosItem>().SendMessage("OnClick");
 		Assert.Equal((false, true, true), (camp.defaultWnd_.activeSelf, camp.appointWnd_.activeSelf, camp.appointGrid_.gameObject.activeSelf));
 		camp.SendMessage("OnAppointBack");
 		Assert.Equal((true, false), (camp.defaultWnd_.activeSelf, camp.appointWnd_.activeSelf));

@@ -81,7 +81,7 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 		SpiritualPulseView.OpenView();
 		TickUntil(() => SpiritualPulseView.Instance != null);
 		view = SpiritualPulseView.Instance;
-		Assert.Contains("recv C2SExtData {\n  type: 2\n}", Printed);
+		AssertSent("recv C2SExtData {\n  type: 2\n}");
 	}
 
 	// Bag slot index holding count of refid (sn: index + 1), as a record's fields.
@@ -249,8 +249,10 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 	public void CraftingListsTheRecipesShowsTheCostAndSendsTheChosenOneWhenTheBagAndMoneyAllowIt()
 	{
 		Open("BaseProperty { type: 4 value: 600 }\n" + Pulse, 0, 4002, 3);
-		view.RefinedItemTemplate.AddComponent<SpiritualPulseRefinedItem>();
-		SpiritualPulseView.OpenRefinedView();
+		// the crafting tab opens its panel in place of the info
+		Engine.Tick();
+		view.CheckBoxs[2].SendMessage("OnClick");
+		Assert.Equal((false, true), (view.InfoView.activeSelf, view.RefinedView.activeSelf));
 
 		SpiritualPulseRefinedItem[] recipes = view.RefinedContainer.GetComponentsInChildren<SpiritualPulseRefinedItem>();
 		Assert.Equal(2, recipes.Length);
@@ -362,7 +364,6 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 	public void TheRecordPanelCountsTheNormalMedicinesByQualityAndListsTheSpecialOnesOnce()
 	{
 		Open(Pulse);
-		view.TakeRecordSpecialTemplate.AddComponent<UILabel>();
 		SpiritualPulseView.OpenTakeView();
 		Assert.False(view.TakeRecordObject.activeSelf);
 

@@ -169,8 +169,6 @@ public class ToyTests : SceneTest
 
 			// the feed window: 青鸾 (level 2) yields 100 + 50 exp; with the 30 stored that makes level 2
 			ToyCardWindow card = ToyUI.Instance_.cardWindow;
-			card.MaterialTemplate.AddComponent<UICheckbox>();
-			card.MaterialTemplate.AddComponent<UILabel>();
 			view.SendMessage("OnHandleFeed");
 			Engine.Tick();
 			Transform material = card.MaterialContainer.transform.GetChild(0);
@@ -232,8 +230,6 @@ public class ToyTests : SceneTest
 			Assert.False(view.SkillSprites[1].gameObject.activeSelf);
 
 			// the second slot is empty: the skill books of the bag
-			view.SkillTemplate.AddComponent<ToyLearnSkillItem>().ListenObject = view.gameObject;
-			Engine.Tick();
 			view.SkillBoxes[0].isChecked = false;
 			view.SkillBoxes[1].isChecked = true;
 			view.SendMessage("setRightView");
@@ -283,8 +279,6 @@ public class ToyTests : SceneTest
 		{
 			ToyUI.OpenInfoView();
 			ToyPreView view = ToyUI.Instance_.preview;
-			view.ToyTemplate.AddComponent<UICheckbox>();
-			view.ToyTemplate.AddComponent<ToyPreViewItem>().ListenObject = view.gameObject;
 			ToyUI.Instance_.SendMessage("OnHandlePreview");
 			Assert.Equal(3, view.ToyContainer.transform.GetChildCount());
 			Assert.True(view.ToyContainer.transform.GetChild(0).GetComponent<UICheckbox>().isChecked);
