@@ -137,7 +137,7 @@ public class ActivityScreenTests : SceneTest, IDisposable
 		var bf = ((GameObject)Object.Instantiate(Resources.Load("UI/Window/Battlefield"))).GetComponent<Battlefield>();
 		UIImageButton button = bf.ButtonSearch.GetComponent<UIImageButton>();
 		Func<string> prompt = () => GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text;
-		bf.SendMessage("startAnimation");
+		bf.ButtonSearch.SendMessage("OnClick");
 		Assert.Equal(Text(ErrorCodes.OFFLINE_ARENA_NO_COUNT), prompt());
 		Assert.False(bf.slotObject.activeSelf);
 		Assert.Empty(SentSubids());
@@ -145,7 +145,7 @@ public class ActivityScreenTests : SceneTest, IDisposable
 		me.actEnterCounts[5] = 1;
 		bf.gameObject.SetActive(false);
 		bf.gameObject.SetActive(true);
-		bf.SendMessage("startAnimation");
+		bf.ButtonSearch.SendMessage("OnClick");
 		Assert.Equal(new[] { 3 }, SentSubids());
 		Act(SubActivity.ONLINE_ARENA_MATCH_RESULT, A.get_online_arena_match_result, p => A.MatchResult.set_name(p, "x"));
 		Assert.Equal(Text(ErrorCodes.BATTLEFIELD_MATCH_FAILED), prompt());
