@@ -26,7 +26,6 @@ public class WindowControl : MonoBehaviour
 		{ WindowID.SKILL_TIPS, "SkillTipsUI" },
 		{ WindowID.BOSSSELECTWND, "BossSelectUI" },
 		{ WindowID.CONTESTRANKWND, "ContestRank" },
-		{ WindowID.CONTESTWND, "ContestUI" },
 		{ WindowID.INTER_TRUMPET, "InterTrumpetUI" },
 		{ WindowID.LEVEL_FUND, "LevelFundUI" },
 		{ WindowID.COTYPE_SELECTCAMP, "SwitchCampUI" },

@@ -16,7 +16,6 @@ public static class WindowID
 	public const int SKILL_TIPS = 61;
 	public const int BOSSSELECTWND = 140;
 	public const int CONTESTRANKWND = 150;
-	public const int CONTESTWND = 151;
 	public const int INTER_TRUMPET = 160;
 	public const int LEVEL_FUND = 170;
 	public const int COTYPE_SELECTCAMP = 180;

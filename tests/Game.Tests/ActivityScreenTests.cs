@@ -240,7 +240,7 @@ public class ActivityScreenTests : SceneTest, IDisposable
 	}
 
 	[Fact]
-	public void ContestRankOpensWithItsRowsAndTheTabsFillTheirs()
+	public void ContestRankOpensWithItsRows()
 	{
 		me.Sn = 8;
 		Action<SubContest, Func<IntPtr, IntPtr>> contest = (sub, part) => Act(SubActivity.IMPERIAL_CONTEST, A.get_imperial_contest, p =>
@@ -261,18 +261,6 @@ public class ActivityScreenTests : SceneTest, IDisposable
 		GameObject.Find("ContestRank").GetComponent<ContestRank>().OnClose();
 		Assert.Equal(0, rows.childCount);
 		Assert.Empty(ad.mContestRankData);
-
-		var tabs = ContestUI.OpenUI().GetComponent<ContestUI>();
-		contest(SubContest.S2C_DAILY_MEDAL_RESP, A.ImperialContest.get_daily_medal_resp);
-		ContestDayRankItem day = tabs.dayRows[0];
-		Assert.Equal(("1", "吕布", "吴国", false), (day.Rank.text, day.PlayerName.text, day.Camp.text, tabs.dayRows[2].gameObject.activeSelf));
-		contest(SubContest.S2C_WEEK_MEDAL_RESP, A.ImperialContest.get_week_medal_resp);
-		tabs.SendMessage("OnWeekTab");
-		Assert.Equal((false, true, "张辽"), (tabs.dayTab.activeSelf, tabs.weekTab.activeSelf, tabs.weekRows[1].PlayerName.text));
-		contest(SubContest.S2C_KNOCKOUT_RANK_RESP, A.ImperialContest.get_knockout_rank_resp);
-		tabs.SendMessage("OnFixtureTab");
-		Assert.Equal((false, true), (tabs.weekTab.activeSelf, tabs.fixtureTab.activeSelf));
-		Assert.Equal(("吕布", "张辽", ""), (tabs.fixtures[0].PlayerLabel.text, tabs.fixtures[1].PlayerLabel.text, tabs.fixtures[2].PlayerLabel.text));
 	}
 
 	[Fact]
