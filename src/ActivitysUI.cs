@@ -1,13 +1,23 @@
+using UnityEngine;
+
 /// <summary>
 /// 活动界面: the activity screens' shared helpers.
 /// </summary>
 public class ActivitysUI
 {
+	static ItemTipUI tip_;
+
 	/// <summary>
-	/// 物品提示 of an award item. The tip window (ItemTipUI) is not in the build yet: the item is traced.
+	/// 物品提示 of an award item: the item tip, without the bag's actions.
 	/// </summary>
 	public static void ShowItemTips(ClientItem item)
 	{
-		LOG.Trace("item tip: {0} x{1}", item.refid, item.count);
+		if (tip_ == null)
+		{
+			tip_ = ((GameObject)Object.Instantiate(Resources.Load("UI/ItemTipUI"))).GetComponent<ItemTipUI>();
+			tip_.gameObject.name = "ItemTipUI";
+		}
+		tip_.gameObject.SetActive(true);
+		tip_.UpdateItemInfo(item, -1, "UseInChat");
 	}
 }

@@ -447,15 +447,6 @@ public class MainPlayer
 		return guideFlags.Contains(flag);
 	}
 
-	public float GetTotalSoulFightValue()
-	{
-		float total = 0;
-		foreach (Soul soul in souls)
-			if (soul != null)
-				total += soul.FightValue;
-		return total;
-	}
-
 	public void SendTurnSoul()
 	{
 		using (MsgPacket.TurnSoul packet = new MsgPacket.TurnSoul())
@@ -1009,8 +1000,8 @@ public class MainPlayer
 	public static event Action OnUpdateMysteryshopEvent;
 
 	/// <summary>
-	/// 好友与商店消息: the relation list, the found player, the mystery shop (its window opens on
-	/// each update) and the purchases.
+	/// 好友与商店消息: the relation list, the found player, the queried player's companions, the
+	/// mystery shop (its window opens on each update) and the purchases.
 	/// </summary>
 	public static void RegisterFriends()
 	{
@@ -1023,6 +1014,7 @@ public class MainPlayer
 		});
 		GameConnection.Register(Proto.Msg.Id.MysteryShop, r => Instance.ReadMysteryShop(r));
 		MysteryShopUI.Initialize();
+		GameConnection.Register(Proto.Msg.Id.QueryPlayerInfoResult, r => QueryPlayer.GetInstance().OnQueryPlayerInfoResult(r));
 		GameConnection.Register(Proto.Msg.Id.LootStore, r =>
 		{
 			int storeId = Proto.LootStore.get_store_id(r);

@@ -93,6 +93,13 @@ public partial class Proto
 		[DllImport("libproto", EntryPoint = "Proto_QueryPlayerInfo_get_sn", CallingConvention = CallingConvention.Cdecl)] public static extern int get_sn(IntPtr obj);
 	}
 	/// <summary>
+	/// The server's answer: that player's companions (a SoulArray).
+	/// </summary>
+	public class QueryPlayerInfoResult
+	{
+		[DllImport("libproto", EntryPoint = "Proto_QueryPlayerInfoResult_get_souls", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_souls(IntPtr obj);
+	}
+	/// <summary>
 	/// A horn broadcast.
 	/// </summary>
 	public class TrumpetChat

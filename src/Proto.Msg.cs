@@ -77,6 +77,7 @@ public partial class Msg {
         TrumpetChat = 307,
         MysteryShop = 308,
         LootStore = 309,
+        QueryPlayerInfoResult = 310,
 
         // activities: 350-399
         ExtData = 350,

@@ -1,3 +1,5 @@
+using UnityEngine;
+
 /// <summary>
 /// 查看玩家: the player whose details the client asked the server for.
 /// </summary>
@@ -36,5 +38,31 @@ public class QueryPlayer
 	public void ReadSouls(System.IntPtr obj)
 	{
 		mainSoul_ = Soul.ReadArray(obj, souls_);
+	}
+
+	public float GetTotalSoulFightValue()
+	{
+		float total = 0;
+		foreach (Soul soul in souls_)
+			if (soul != null)
+				total += soul.FightValue;
+		return total;
+	}
+
+	// 战魂转盘 (the carousel that shows the companions)
+	SoulBaseUI soulBaseUI_;
+
+	/// <summary>
+	/// The server's answer to SendQuery: the player's companions, shown in the carousel.
+	/// </summary>
+	public void OnQueryPlayerInfoResult(System.IntPtr obj)
+	{
+		ReadSouls(Proto.QueryPlayerInfoResult.get_souls(obj));
+		if (soulBaseUI_ == null)
+		{
+			soulBaseUI_ = ((GameObject)Object.Instantiate(Resources.Load("UI/SoulBaseUI"))).GetComponent<SoulBaseUI>();
+			soulBaseUI_.gameObject.name = "SoulBaseUI";
+		}
+		soulBaseUI_.OpenSoulBaseUI();
 	}
 }

@@ -2,7 +2,7 @@
 // view Resources/<path>.prefab, applied by Resources.Load to the blank prefab. One line an object:
 //   PATH [Component ...] [field=VALUE ...]     # a comment
 // PATH: child names from the prefab's root joined by '/' ('.' is the root), created when missing.
-// Each Component is added to that object; each field is a serialized field of one of its components.
+// Each Component (a namespace's by its full name) is added to that object; each field is a serialized field of one of its components.
 // VALUE: a number, true/false, "text", a PATH (that object, or its component of the field's type) or
 // [VALUE,VALUE,...] (an array or List, sized by it). active=false starts the object hidden.
 using System;

@@ -9,8 +9,9 @@ using System.Threading;
 using UnityEngine;
 using Xunit;
 
-// Friends, finding a player, the mystery shop, the level fund, the horn, the mail row and the item
-// tip, each from its entry, with the data as the server's records set it. The test is the server.
+// Friends, finding a player and viewing their companions, the mystery shop, the level fund, the horn,
+// the mail row, the item tip and an award's tip, each from its entry, with the data as the server's
+// records set it. The test is the server.
 public class FriendsTests : SceneTest, IDisposable
 {
 	readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
@@ -127,11 +128,10 @@ public class FriendsTests : SceneTest, IDisposable
 	[Fact]
 	public void FriendsAndBlockListShowOnlineFirstByLevelAndDeleteWithTheirRelation()
 	{
-		var sub = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/FriendSubwndMgr"));
-		var prefab = (GameObject)Resources.Load("UI/FriendsUI");
-		prefab.GetComponent<FriendsUI>().friendPanel_.gameObject.AddComponent<UIPanel>();
-		var ui = ((GameObject)UnityEngine.Object.Instantiate(prefab)).GetComponent<FriendsUI>();
+		var ui = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/FriendsUI"))).GetComponent<FriendsUI>();
+		GameObject sub = ui.commonWnd_;
 		Engine.Tick();
+		Assert.False(sub.activeSelf);
 		Received(Proto.Msg.Id.GetRelationList, r => { });
 		Send(Proto.Msg.Id.RelationList, r =>
 		{
@@ -289,7 +289,7 @@ public class FriendsTests : SceneTest, IDisposable
 	[Fact]
 	public void MailRowShowsReadStateAndOldDatesInRed()
 	{
-		var row = new GameObject("row").AddComponent<MailListItems>();
+		var row = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/MailListItems"))).GetComponent<MailListItems>();
 		row.isReaded = false;
 		row.mailTitle = "系统邮件";
 		row.Times = XYTime.ServerTick - 86400;
@@ -308,7 +308,7 @@ public class FriendsTests : SceneTest, IDisposable
 	[Fact]
 	public void ItemTipShowsEachKindsActionsAndTheHornOpensTheBroadcast()
 	{
-		Bag((1001, 1), (2001, 5), (3001, 1));
+		Bag((1001, 1), (2001, 5), (3001, 1), (3003, 1));
 		var tip = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/ItemTipUI"))).GetComponent<ItemTipUI>();
 		ClientItem[] bag = MainPlayer.Instance.Bag;
 		tip.UpdateItemInfo(bag[0], 0);
@@ -325,5 +325,65 @@ public class FriendsTests : SceneTest, IDisposable
 		Engine.Tick();
 		Assert.True(InterTrumpetUI.Instance.gameObject.activeSelf);
 		Assert.True(NothingSent());
+		tip.UpdateItemInfo(bag[3], 3);
+		tip.SendMessage("OnUseItemBtnClick");
+		Received(Proto.Msg.Id.BagUseItem, r => Proto.BagUseItem.set_index(r, 3));
+		Assert.False(tip.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void HolidayRewardClickShowsThatItemsTipWhichCloses()
+	{
+		XYCoroutineEngine.Load();
+		Send(Proto.Msg.Id.HolidayActivityContent, r =>
+		{
+			IntPtr page = Proto.HolidayActivityContent.add_page(r);
+			Proto.HolidayActivityContent.Page.add_item(page, 5001);
+			Proto.HolidayActivityContent.Page.add_count(page, 3);
+		});
+		TickUntil(() => GameObject.Find("HolidayActivityPanelUI") != null);
+		GameObject.Find("HolidayActivityPanelUI").SendMessage("OnRewardIconClick1");
+		var tip = GameObject.Find("ItemTipUI").GetComponent<ItemTipUI>();
+		Assert.Equal(("战旗", "3", false), (tip.Name.text, tip.Count.text, tip.FuncBtns.activeSelf));
+		tip.SendMessage("OnCloseBtnClick");
+		Assert.False(tip.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void ViewInfoFindsThePlayerAndShowsTheirCompanionsInTheCarousel()
+	{
+		var ui = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/FriendsUI"))).GetComponent<FriendsUI>();
+		Engine.Tick();
+		Received(Proto.Msg.Id.GetRelationList, r => { });
+		ui.SendMessage("OnLookUP");
+		var sub = ui.commonWnd_.GetComponent<FriendSubwndMgr>();
+		sub.input_.text = "乙";
+		sub.SendMessage("OnLookPlayerInfo");
+		Received(Proto.Msg.Id.FindPlayer, r => Proto.FindPlayer.set_name(r, "乙"));
+		Send(Proto.Msg.Id.FindPlayerResult, r => { Proto.FindPlayerResult.set_found(r, true); Mem(Proto.FindPlayerResult.get_mem(r), 2, "乙", 30, true); });
+		TickUntil(() => server.Available > 0);
+		Received(Proto.Msg.Id.QueryPlayerInfo, r => Proto.QueryPlayerInfo.set_sn(r, 2));
+		Send(Proto.Msg.Id.QueryPlayerInfoResult, r =>
+		{
+			IntPtr souls = Proto.QueryPlayerInfoResult.get_souls(r);
+			Proto.SoulArray.set_main_soul(souls, 3);
+			foreach (var (index, id, fight) in new[] { (1, 3, 300), (3, 2, 2500) })
+			{
+				IntPtr s = Proto.SoulArray.add_soul(souls);
+				Proto.SoulData.set_index(s, index);
+				Proto.SoulData.set_ref_id(s, id);
+				Proto.SoulData.set_level(s, 40);
+				Proto.SoulData.set_step(s, 1);
+				Proto.SoulData.set_fight_value(s, fight);
+				Proto.SoulProperty.set_normal_atk(Proto.SoulData.get_property(s), fight / 10);
+			}
+		});
+		TickUntil(() => GameObject.Find("SoulBaseUI") != null);
+		var carousel = GameObject.Find("SoulBaseUI").GetComponent<SoulBaseUI>();
+		Assert.Equal(("2800", "张飞", ErrorCodes.GetTextFormat(ErrorCodes.COMMON_PROPERTY_ATT_LABEL, 30)), (carousel.soulfacemainsoulFight.text, carousel.selectsoulname.text, carousel.selectatt.text));
+		Assert.Equal(new[] { true, false, false, false, false }, Array.ConvertAll(carousel.soulstars, s => s.color == UIManager.color_1));
+		carousel.SendMessage("OnLeftClick");
+		Engine.Run(0.5f);
+		Assert.Equal(("关羽", ErrorCodes.GetText(ErrorCodes.SOUL_MAIN_SOUL), ErrorCodes.GetTextFormat(ErrorCodes.COMMON_PROPERTY_ATT_LABEL, 250)), (carousel.selectsoulname.text, carousel.selectsoultype.text, carousel.selectatt.text));
 	}
 }

@@ -5,7 +5,8 @@ using System.Net.Sockets;
 using UnityEngine;
 using Xunit;
 
-// The companion screens, with the companions as the server's SoulArray/TurnSoul records set them;
+// The companion screens, with the companions as the server's SoulArray/TurnSoul records set them (a
+// queried player's, as its QueryPlayerInfoResult does), each screen through its entry and view;
 // what a screen sends is read from a listener standing in for the server.
 public class SoulTests : SceneTest, IDisposable
 {
@@ -54,7 +55,11 @@ public class SoulTests : SceneTest, IDisposable
 	// and each deploy slot {pos, level, spirit}.
 	static IntPtr Souls(int main, int[][] souls, params int[][] deploys)
 	{
-		IntPtr r = Proto.Msg.Create(Proto.Msg.Id.SoulArray);
+		return Fill(Proto.Msg.Create(Proto.Msg.Id.SoulArray), main, souls, deploys);
+	}
+
+	static IntPtr Fill(IntPtr r, int main, int[][] souls, params int[][] deploys)
+	{
 		Proto.SoulArray.set_main_soul(r, main);
 		foreach (int[] s in souls)
 		{
@@ -85,6 +90,15 @@ public class SoulTests : SceneTest, IDisposable
 		Proto.Msg.Free(record);
 	}
 
+	// The server's answer to a query of a player: that player's companions, in the carousel it opens.
+	static SoulBaseUI Query(int main, int[][] souls)
+	{
+		IntPtr r = Proto.Msg.Create(Proto.Msg.Id.QueryPlayerInfoResult);
+		Fill(Proto.QueryPlayerInfoResult.get_souls(r), main, souls);
+		Handle(r, QueryPlayer.GetInstance().OnQueryPlayerInfoResult);
+		return GameObject.Find("SoulBaseUI").GetComponent<SoulBaseUI>();
+	}
+
 	static void TurnSoul(bool inSoul, int cd)
 	{
 		IntPtr r = Proto.Msg.Create(Proto.Msg.Id.TurnSoul);
@@ -104,10 +118,7 @@ public class SoulTests : SceneTest, IDisposable
 	[Fact]
 	public void CarouselShowsTheFrontCompanionAndTurnsToTheNext()
 	{
-		Handle(Souls(2, three), QueryPlayer.GetInstance().ReadSouls);
-		Handle(Souls(2, three), MainPlayer.Instance.OnSoulArray);
-		var ui = new GameObject("SoulBaseUI").AddComponent<SoulBaseUI>();
-		ui.OpenSoulBaseUI();
+		var ui = Query(2, three);
 
 		Assert.Equal("4000", ui.soulfacemainsoulFight.text);
 		Assert.Equal("赵云", ui.selectsoulname.text);
@@ -136,9 +147,7 @@ public class SoulTests : SceneTest, IDisposable
 	[Fact]
 	public void CarouselIgnoresDragsWithOneCompanionAndClearsWhenHidden()
 	{
-		Handle(Souls(0, new[] { three[0] }), QueryPlayer.GetInstance().ReadSouls);
-		var ui = new GameObject("SoulBaseUI").AddComponent<SoulBaseUI>();
-		ui.OpenSoulBaseUI();
+		var ui = Query(0, new[] { three[0] });
 		ui.SendMessage("OnDragSoulFacemodel", new Vector2(-5, 0));
 		ui.SendMessage("OnSoulFacemodelPress", false);
 		Assert.True(ui.Dragmodels[0].isFinished);
@@ -207,19 +216,19 @@ public class SoulTests : SceneTest, IDisposable
 	[Fact]
 	public void GearCardSaysWhoMayWearTheItemAndSendsTheRequest()
 	{
-		var card = new GameObject("SoulEquipItem").AddComponent<SoulEquipItem>();
-		new GameObject("SoulUI").AddComponent<SoulUI>().CurrentSoulindex = 2;
-		var sword = new ClientItem { refid = 6001, stars = 3, reference = new ItemReference { Name = "青釭剑", IconFile = "Item/qinggang" } };
-		card.setInfo(sword, 4, false);
+		SoulUI.OpenSoulUI();
+		var card = GameObject.Find("SoulUI/equipItem").GetComponent<SoulEquipItem>();
+		// 6001, the table's companion-only gear
+		card.setInfo(ClientItem.Create(6001, 1), 4, false);
 		Assert.Equal("青釭剑", card.NameLabel.text);
-		Assert.Equal("Lv 3", card.Levellabel.text);
+		Assert.Equal("Lv 0", card.Levellabel.text);
 		Assert.Equal("赵云" + ErrorCodes.GetText(ErrorCodes.SOUL_EQUIP_SPECAIL), card.TypeLabel.text);
 		Assert.Equal(ErrorCodes.GetText(ErrorCodes.ITEM_EQUIP_TIP), card.OperateLabel.text);
 
 		Connect();
 		card.OnOperate();
 		IntPtr r = Received(Proto.Msg.Id.SoulEquip);
-		Assert.Equal(new object[] { 2, 4, false }, new object[] { Proto.SoulEquip.get_soul_index(r), Proto.SoulEquip.get_index(r), Proto.SoulEquip.get_put_off(r) });
+		Assert.Equal(new object[] { 0, 4, false }, new object[] { Proto.SoulEquip.get_soul_index(r), Proto.SoulEquip.get_index(r), Proto.SoulEquip.get_put_off(r) });
 		Proto.Msg.Free(r);
 
 		card.setInfo(new ClientItem { refid = 7000, reference = new ItemReference { Name = "皮甲", IconFile = "Item/pijia" } }, 1, true);
@@ -236,7 +245,8 @@ public class SoulTests : SceneTest, IDisposable
 	public void EvolutionWindowListsThreeFormsAndSendsTheChosenOne()
 	{
 		XYCoroutineEngine.Load();
-		var window = new GameObject("SoulEvolutionWindow").AddComponent<SoulEvolutionWindow>();
+		SoulUI.OpenSoulUI();
+		var window = GameObject.Find("SoulUI").transform.Find("evolutionWindow").GetComponent<SoulEvolutionWindow>();
 		window.Open(2);
 		Engine.Run(0.2f);
 		Assert.Equal(new[] { "龙胆赵云", "武圣关羽", "燕人张飞" }, Array.ConvertAll(window.Items, i => i.soulEvolutionSoulName.text));
@@ -256,7 +266,8 @@ public class SoulTests : SceneTest, IDisposable
 	public void CompanionWearingGearMayNotEvolve()
 	{
 		Handle(Souls(0, new[] { new[] { 0, 1, 30, 1, 0, 1200, 6001 }, three[1] }), MainPlayer.Instance.OnSoulArray);
-		var item = new GameObject("SoulItem").AddComponent<SoulItem>();
+		SoulUI.OpenSoulUI();
+		var item = GameObject.Find("SoulUI/soulItem").GetComponent<SoulItem>();
 		item.SetInfo(0, Global.soul_mgr.GetReference(101), MainPlayer.Instance.souls[0]);
 		Assert.Equal("龙胆赵云", item.soulName.text);
 		item.SendMessage("OnMsgBox");
