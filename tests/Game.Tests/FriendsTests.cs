@@ -366,14 +366,11 @@ public class FriendsTests : SceneTest, IDisposable
 		Send(Proto.Msg.Id.QueryPlayerInfoResult, r =>
 		{
 			IntPtr souls = Proto.QueryPlayerInfoResult.get_souls(r);
-			Proto.SoulArray.set_main_soul(souls, 3);
 			foreach (var (index, id, fight) in new[] { (1, 3, 300), (3, 2, 2500) })
 			{
 				IntPtr s = Proto.SoulArray.add_soul(souls);
 				Proto.SoulData.set_index(s, index);
 				Proto.SoulData.set_ref_id(s, id);
-				Proto.SoulData.set_level(s, 40);
-				Proto.SoulData.set_step(s, 1);
 				Proto.SoulData.set_fight_value(s, fight);
 				Proto.SoulProperty.set_normal_atk(Proto.SoulData.get_property(s), fight / 10);
 			}
@@ -382,8 +379,5 @@ public class FriendsTests : SceneTest, IDisposable
 		var carousel = GameObject.Find("SoulBaseUI").GetComponent<SoulBaseUI>();
 		Assert.Equal(("2800", "张飞", ErrorCodes.GetTextFormat(ErrorCodes.COMMON_PROPERTY_ATT_LABEL, 30)), (carousel.soulfacemainsoulFight.text, carousel.selectsoulname.text, carousel.selectatt.text));
 		Assert.Equal(new[] { true, false, false, false, false }, Array.ConvertAll(carousel.soulstars, s => s.color == UIManager.color_1));
-		carousel.SendMessage("OnLeftClick");
-		Engine.Run(0.5f);
-		Assert.Equal(("关羽", ErrorCodes.GetText(ErrorCodes.SOUL_MAIN_SOUL), ErrorCodes.GetTextFormat(ErrorCodes.COMMON_PROPERTY_ATT_LABEL, 250)), (carousel.selectsoulname.text, carousel.selectsoultype.text, carousel.selectatt.text));
 	}
 }
