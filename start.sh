@@ -2,6 +2,7 @@
 # The start: builds, starts the stand-ins (the game server with the start scenario, the asset server),
 # then the host; the stand-ins stop when the host ends. ./start.sh [--fresh] [DATA_FOLDER]
 # DATA_FOLDER is the game's data folder (default ./data), kept between starts; --fresh empties it first.
+# GAME_SCENARIO names the game server's scenario (default stubs/GameServer/scenarios/start.txt).
 set -euo pipefail
 cd "$(dirname "$0")"
 fresh=
@@ -11,7 +12,7 @@ export GAME_DATA_PATH="$(realpath -m "${1:-data}")"
 mkdir -p "$GAME_DATA_PATH"
 export GAME_ASSET_URL="${GAME_ASSET_URL:-http://127.0.0.1:9702}"
 dotnet build Game.slnx -v q -nologo -clp:ErrorsOnly >&2
-stubs/GameServer/gameserver -scenario stubs/GameServer/scenarios/start.txt < /dev/null > >(sed -u 's/^/[gameserver] /') 2>&1 &
+stubs/GameServer/gameserver -scenario "${GAME_SCENARIO:-stubs/GameServer/scenarios/start.txt}" < /dev/null > >(sed -u 's/^/[gameserver] /') 2>&1 &
 servers=$!
 stubs/AssetServer/assetserver.sh "${GAME_ASSET_URL##*:}" < /dev/null > >(sed -u 's/^/[assetserver] /') 2>&1 &
 servers="$servers $!"

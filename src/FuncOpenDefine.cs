@@ -15,6 +15,26 @@ public class FuncOpenDefine
 	public static readonly HashSet<int> openFuncs = new HashSet<int>();
 	public static readonly Dictionary<int, QuestReference> openQuests = new Dictionary<int, QuestReference>();
 
+	/// <summary>
+	/// 进入游戏: every function is closed until the server's FuncOpen opens it; the quests that open
+	/// functions come from the table (res/table/FuncOpenReference.xml).
+	/// </summary>
+	public static void OnEnterGame()
+	{
+		openFuncs.Clear();
+		openQuests.Clear();
+		Global.funcopen_mgr.ForEach(r => openQuests[r.ID] = Global.quest_mgr.GetReference(r.Quest));
+	}
+
+	/// <summary>
+	/// 功能开放 (FuncOpen): the functions the player has opened, at login and when one opens.
+	/// </summary>
+	public static void OnFuncOpen(System.IntPtr record)
+	{
+		for (int i = 0; i < Proto.FuncOpen.size_func(record); i++)
+			openFuncs.Add(Proto.FuncOpen.get_func(record, i));
+	}
+
 	public static bool IsOpen(int func)
 	{
 		return openFuncs.Contains(func);

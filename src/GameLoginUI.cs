@@ -4,7 +4,8 @@ using UnityEngine;
 /// <summary>
 /// 登录界面: the login screen, on the first server of the server list. After the platform's login it
 /// connects to that server; when the server's random key arrives it sends the login request the
-/// platform's login strategy builds; the server's answer (LoginResult) enters the world.
+/// platform's login strategy builds; the server's answer (LoginResult) enters the world. The server may
+/// send the player on to a cross server (CrossServer).
 /// </summary>
 public class GameLoginUI : MonoBehaviour
 {
@@ -32,6 +33,8 @@ public class GameLoginUI : MonoBehaviour
 	{
 		GameConnection.Register(Proto.Msg.Id.RandomKey, OnRandomKey);
 		GameConnection.Register(Proto.Msg.Id.LoginResult, OnLoginResult);
+		GameConnection.Register(Proto.Msg.Id.FuncOpen, FuncOpenDefine.OnFuncOpen);
+		GameConnection.Register(Proto.Msg.Id.CrossServer, OnCrossServer);
 		if (!GameConnection.Connect())
 			LOG.TraceRed("server {0} can't be reached", Global.server_name);
 	}
@@ -48,8 +51,26 @@ public class GameLoginUI : MonoBehaviour
 		MainPlayer.Instance.Name = Proto.LoginResult.get_name(record);
 		MainPlayer.Instance.Level = Proto.LoginResult.get_level(record);
 		Global.user_ip = Proto.LoginResult.get_ip(record);
+		MainPlayer.Instance.Camp = Proto.LoginResult.get_camp(record);
+		MainPlayer.Instance.vipLevel = Proto.LoginResult.get_vip_level(record);
+		World.currentMap = Global.mapr_mgr.GetReference(Proto.LoginResult.get_map(record));
+		MainPlayer.Instance.X = Proto.LoginResult.get_x(record);
+		MainPlayer.Instance.Z = Proto.LoginResult.get_z(record);
+		MainPlayer.Instance.ReadQuestCompleteCounts(record);
+		FuncOpenDefine.OnEnterGame();
 		GameManager.isInGame = true;
 		gameObject.SetActive(false);
 		GamePL.OnPlayerLogin();
+	}
+
+	/// <summary>跨服: the server sends the player to a cross server, which the game connects to and logs in on with the key it gave.</summary>
+	void OnCrossServer(IntPtr record)
+	{
+		Global.cross.account = Proto.CrossServer.get_account(record);
+		Global.cross.player_sn = Proto.CrossServer.get_player_sn(record);
+		Global.cross.key = Proto.CrossServer.get_key(record);
+		Global.server_item = new ServerItem { Address = Proto.CrossServer.get_address(record), Port = (ushort)Proto.CrossServer.get_port(record) };
+		Global.IsCrossing = true;
+		LoginToServer();
 	}
 }

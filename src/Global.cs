@@ -63,6 +63,8 @@ public class Global
 	/// <summary>The Southeast Asian edition: the platform's login goes straight to the server, and no opening movie plays.</summary>
 	public static bool IsSoutheastAsia;
 	public static GameVersion client_version = new GameVersion("1.0.0");
+	// 功能开放表: the quest that opens a function (res/table/FuncOpenReference.xml)
+	public static ReferenceManager<FuncOpenReference> funcopen_mgr = new ReferenceManager<FuncOpenReference>(r => r.ID);
 	/// <summary>The player's address as the server sees it (its login answer).</summary>
 	public static string user_ip;
 
@@ -74,10 +76,8 @@ public class Global
 		public string key;
 	}
 	public static CrossInfo cross = new CrossInfo();
-	/// <summary>The login now going on is to the cross server (cross).</summary>
+	/// <summary>The player is sent to or is on the cross server (cross): the login goes there, and what it refuses is refused.</summary>
 	public static bool IsCrossing;
-	/// <summary>The player is on the cross server.</summary>
-	public static bool InCrossServer;
 	/// <summary>公告: the server's announcement, which the settings' announcement tab shows.</summary>
 	public static Announce announce = new Announce();
 	#endregion

@@ -24,17 +24,32 @@ public class MainPlayer
 		return Account;
 	}
 
-	/// <summary>开始游戏: the player is in the world from now on.</summary>
+	/// <summary>开始游戏: the player is in the world from now on, with the main HUD (made once, from its view).</summary>
 	public void OperateOpenGame()
 	{
 		openGameTime = DateTime.Now;
 		LOG.Trace("open game: {0}", Name);
+		if (MianFaceUI.instance_ == null)
+			UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("UI/MianFaceUI"));
 	}
 
-	/// <summary>结束游戏: the player leaves the world; the time played is logged.</summary>
+	/// <summary>结束游戏: the player leaves the world and its HUD goes; the time played is logged.</summary>
 	public void OperateCloseGame()
 	{
 		LOG.Trace("close game: {0} after {1} s", Name, (int)(DateTime.Now - openGameTime).TotalSeconds);
+		if (MianFaceUI.instance_ != null)
+			UnityEngine.Object.Destroy(MianFaceUI.instance_.gameObject);
+	}
+
+	/// <summary>完成过的任务 from the login answer (quest_complete): quest id -> times completed.</summary>
+	public void ReadQuestCompleteCounts(IntPtr login)
+	{
+		questCompleteCounts.Clear();
+		for (int i = 0; i < Proto.LoginResult.size_quest_complete(login); i++)
+		{
+			IntPtr quest = Proto.LoginResult.get_quest_complete(login, i);
+			questCompleteCounts[Proto.LoginResult.QuestCount.get_quest(quest)] = Proto.LoginResult.QuestCount.get_count(quest);
+		}
 	}
 	#endregion
 

@@ -51,14 +51,42 @@ public partial class LoginResult {
     [DllImport("libproto", EntryPoint="Proto_LoginResult_get_name", CallingConvention=CallingConvention.Cdecl)]private static extern IntPtr _get_name(IntPtr obj, ref int len);
     [DllImport("libproto", EntryPoint="Proto_LoginResult_get_ip", CallingConvention=CallingConvention.Cdecl)]private static extern IntPtr _get_ip(IntPtr obj, ref int len);
     [DllImport("libproto", EntryPoint="Proto_LoginResult_get_level", CallingConvention=CallingConvention.Cdecl)]public static extern int get_level(IntPtr obj);
+    [DllImport("libproto", EntryPoint="Proto_LoginResult_get_camp", CallingConvention=CallingConvention.Cdecl)]public static extern int get_camp(IntPtr obj);
+    [DllImport("libproto", EntryPoint="Proto_LoginResult_get_vip_level", CallingConvention=CallingConvention.Cdecl)]public static extern int get_vip_level(IntPtr obj);
+    [DllImport("libproto", EntryPoint="Proto_LoginResult_get_map", CallingConvention=CallingConvention.Cdecl)]public static extern int get_map(IntPtr obj);
+    [DllImport("libproto", EntryPoint="Proto_LoginResult_get_x", CallingConvention=CallingConvention.Cdecl)]public static extern float get_x(IntPtr obj);
+    [DllImport("libproto", EntryPoint="Proto_LoginResult_get_z", CallingConvention=CallingConvention.Cdecl)]public static extern float get_z(IntPtr obj);
+    [DllImport("libproto", EntryPoint="Proto_LoginResult_size_quest_complete", CallingConvention=CallingConvention.Cdecl)]public static extern int size_quest_complete(IntPtr obj);
+    [DllImport("libproto", EntryPoint="Proto_LoginResult_get_quest_complete", CallingConvention=CallingConvention.Cdecl)]public static extern IntPtr get_quest_complete(IntPtr obj, int index);
     public static String get_account(IntPtr obj) { int len = 0; return Str(_get_account(obj, ref len), len); }
     public static String get_name(IntPtr obj) { int len = 0; return Str(_get_name(obj, ref len), len); }
     public static String get_ip(IntPtr obj) { int len = 0; return Str(_get_ip(obj, ref len), len); }
 
-    static String Str(IntPtr p, int len) {
+    internal static String Str(IntPtr p, int len) {
         byte[] bytes = new byte[len];
         Marshal.Copy(p, bytes, 0, len);
         return System.Text.Encoding.UTF8.GetString(bytes);
     }
+
+    public partial class QuestCount {
+        [DllImport("libproto", EntryPoint="Proto_LoginResult_QuestCount_get_quest", CallingConvention=CallingConvention.Cdecl)]public static extern int get_quest(IntPtr obj);
+        [DllImport("libproto", EntryPoint="Proto_LoginResult_QuestCount_get_count", CallingConvention=CallingConvention.Cdecl)]public static extern int get_count(IntPtr obj);
+    }
+}
+
+public partial class FuncOpen {
+    [DllImport("libproto", EntryPoint="Proto_FuncOpen_size_func", CallingConvention=CallingConvention.Cdecl)]public static extern int size_func(IntPtr obj);
+    [DllImport("libproto", EntryPoint="Proto_FuncOpen_get_func", CallingConvention=CallingConvention.Cdecl)]public static extern int get_func(IntPtr obj, int index);
+}
+
+public partial class CrossServer {
+    [DllImport("libproto", EntryPoint="Proto_CrossServer_get_account", CallingConvention=CallingConvention.Cdecl)]private static extern IntPtr _get_account(IntPtr obj, ref int len);
+    [DllImport("libproto", EntryPoint="Proto_CrossServer_get_key", CallingConvention=CallingConvention.Cdecl)]private static extern IntPtr _get_key(IntPtr obj, ref int len);
+    [DllImport("libproto", EntryPoint="Proto_CrossServer_get_address", CallingConvention=CallingConvention.Cdecl)]private static extern IntPtr _get_address(IntPtr obj, ref int len);
+    [DllImport("libproto", EntryPoint="Proto_CrossServer_get_player_sn", CallingConvention=CallingConvention.Cdecl)]public static extern int get_player_sn(IntPtr obj);
+    [DllImport("libproto", EntryPoint="Proto_CrossServer_get_port", CallingConvention=CallingConvention.Cdecl)]public static extern int get_port(IntPtr obj);
+    public static String get_account(IntPtr obj) { int len = 0; return LoginResult.Str(_get_account(obj, ref len), len); }
+    public static String get_key(IntPtr obj) { int len = 0; return LoginResult.Str(_get_key(obj, ref len), len); }
+    public static String get_address(IntPtr obj) { int len = 0; return LoginResult.Str(_get_address(obj, ref len), len); }
 }
 }

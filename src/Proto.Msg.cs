@@ -20,6 +20,8 @@ public partial class Msg {
         // start and login: 10-49
         LoginToCrossServer = 10,
         LoginResult = 11,
+        FuncOpen = 12,
+        CrossServer = 13,
 
         // pay and statistics: 50-69
         RequestOrder = 50,

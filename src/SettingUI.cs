@@ -355,7 +355,7 @@ public class SettingUI : MonoBehaviour
     void GotoRoleSence()
     {
         // Returning to character select is refused while on a cross server.
-        if (Global.InCrossServer)
+        if (Global.IsCrossing)
         {
             GameMessgeUI.ShowPrompt(ErrorCodes.COMMON_CROSS_OPERATE_DENY);
             return;

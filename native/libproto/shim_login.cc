@@ -2,6 +2,8 @@
 #include "Login.pb.h"
 #include "shim.h"
 
+#define F32(N, f) VAL(N, f, float)
+
 REC(Device)
 STR(Device, app_key) STR(Device, imei) STR(Device, os) STR(Device, brand) STR(Device, product) STR(Device, cpu)
 STR(Device, resolution) STR(Device, memory) STR(Device, imsi) STR(Device, carrier) STR(Device, network)
@@ -22,3 +24,13 @@ MSG(LoginToCrossServer, device)
 
 REC(LoginResult)
 STR(LoginResult, account) STR(LoginResult, name) I32(LoginResult, level) STR(LoginResult, ip)
+I32(LoginResult, camp) I32(LoginResult, vip_level) I32(LoginResult, map) F32(LoginResult, x) F32(LoginResult, z)
+RMSG(LoginResult, quest_complete)
+REC(LoginResult_QuestCount)
+I32(LoginResult_QuestCount, quest) I32(LoginResult_QuestCount, count)
+
+REC(FuncOpen)
+RI32(FuncOpen, func)
+
+REC(CrossServer)
+STR(CrossServer, account) I32(CrossServer, player_sn) STR(CrossServer, key) STR(CrossServer, address) I32(CrossServer, port)

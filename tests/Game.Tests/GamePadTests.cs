@@ -18,13 +18,13 @@ public class GamePadTests : SceneTest, System.IDisposable
 	readonly MainFaceSkillCtrlIcon skills;
 	readonly List<string> funcBt;
 
+	// the HUD the game makes when the player enters the world
 	public GamePadTests()
 	{
-		var hud = new GameObject("MianFaceUI");
-		face = hud.AddComponent<MianFaceUI>();
-		skills = hud.AddComponent<MainFaceSkillCtrlIcon>();
-		funcBt = Watch(hud.AddComponent<MainFaceFuncBt>().target);
-		hud.AddComponent<MainPlayControl>();
+		MainPlayer.Instance.OperateOpenGame();
+		face = MianFaceUI.instance_;
+		skills = MainFaceSkillCtrlIcon.Instance;
+		funcBt = Watch(MainFaceFuncBt.Instance.target);
 		World.currentMap = null;
 	}
 

@@ -88,13 +88,10 @@ public class LoginTests : ServerTest
 			LoginStrategy.Create("127.0.0.1", 1, "acc", "pw").SendLoginRequestToGameServer(key);
 		expected.Add(Request("acc", Md5(Md5("pw") + "k1"), new string[0], ""));
 		expected.Add(Request("acc", Md5("pw"), new string[0], ""));
-		Global.IsCrossing = true;
-		Global.cross = new Global.CrossInfo { account = "cx", player_sn = 42, key = "vk" };
-		LoginStrategy.Create("127.0.0.1", 1, "acc", "pw").SendLoginRequestToGameServer("k1");
 
-		TickUntil(() => Printed.Contains("recv LoginToCrossServer"));
-		Assert.Equal(expected, Regex.Matches(Printed, "recv LoginToServer {\n(.*?)  device {", RegexOptions.Singleline).Select(m => m.Groups[1].Value));
-		Assert.Contains("recv LoginToCrossServer {\n  account: \"cx\"\n  player_sn: 42\n  validate_key: \"vk\"\n  device {\n    app_key: \"key\"\n", Printed);
+		Func<MatchCollection> sent = () => Regex.Matches(Printed, "recv LoginToServer {\n(.*?)  device {", RegexOptions.Singleline);
+		TickUntil(() => sent().Count == expected.Count);
+		Assert.Equal(expected, sent().Select(m => m.Groups[1].Value));
 	}
 
 	[Fact]

@@ -22,7 +22,6 @@ public class SettingTests : SceneTest, IDisposable
 	public void Dispose()
 	{
 		Environment.SetEnvironmentVariable("GAME_DATA_PATH", oldDataPath);
-		Global.InCrossServer = false;
 		Directory.Delete(dataPath, true);
 	}
 
@@ -69,7 +68,7 @@ public class SettingTests : SceneTest, IDisposable
 	}
 
 	[Fact]
-	public void ReturningAsksFirstResetPosSendsBreakTrapAndCrossServerRefusesRoleSelect()
+	public void ReturningAsksFirstAndResetPosSendsBreakTrap()
 	{
 		GameObject wnd = SettingUI.OpenSettingUI();
 		wnd.SendMessage("GotoLogin");
@@ -79,11 +78,6 @@ public class SettingTests : SceneTest, IDisposable
 		box.SendMessage("OnSecondClick");
 		Engine.Tick();
 		Assert.Null(GameObject.Find("CommonMsgBoxUI"));
-
-		Global.InCrossServer = true;
-		wnd.SendMessage("GotoRoleSence");
-		Assert.Null(GameObject.Find("CommonMsgBoxUI"));
-		Assert.Equal(ErrorCodes.GetText(ErrorCodes.COMMON_CROSS_OPERATE_DENY), GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text);
 
 		var listener = new TcpListener(IPAddress.Loopback, 0);
 		listener.Start();

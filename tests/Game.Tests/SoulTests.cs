@@ -154,7 +154,8 @@ public class SoulTests : SceneTest, IDisposable
 	{
 		Handle(Souls(0, three), MainPlayer.Instance.OnSoulArray);
 		TurnSoul(false, 0);
-		var hud = new GameObject("SoulControlUI").AddComponent<SoulControlUI>();
+		MainPlayer.Instance.OperateOpenGame();
+		SoulControlUI hud = SoulControlUI.Instance;
 		Assert.False(hud.gameObject.activeSelf);
 		FuncOpenDefine.openFuncs.Add((int)FuncOpenSettings.Invoker.SOUL);
 		Handle(Souls(0, three), MainPlayer.Instance.OnSoulArray);
@@ -187,8 +188,8 @@ public class SoulTests : SceneTest, IDisposable
 		World.currentMap = null;
 		Handle(Souls(0, three), MainPlayer.Instance.OnSoulArray);
 		TurnSoul(false, 0);
-		new GameObject("MianFaceUI").AddComponent<MianFaceUI>();
-		var hud = new GameObject("SoulControlUI").AddComponent<SoulControlUI>();
+		MainPlayer.Instance.OperateOpenGame();
+		SoulControlUI hud = SoulControlUI.Instance;
 		MainPlayer.Instance.guideFlags.Add(hint);
 		hud.SendMessage("OnLevelWasLoaded");
 		Engine.Run(0.5f);

@@ -16,6 +16,7 @@ public abstract class ServerTest : SceneTest, IDisposable
 	protected static readonly string Root = Path.GetFullPath(Path.Combine(Application.streamingAssetsPath, ".."));
 	protected readonly string data = Directory.CreateTempSubdirectory().FullName;
 	readonly List<Process> servers = new List<Process>();
+	Process gameServer;
 	readonly StringBuilder output = new StringBuilder();
 
 	protected ServerTest()
@@ -30,6 +31,9 @@ public abstract class ServerTest : SceneTest, IDisposable
 		foreach (Process p in servers)
 			p.Kill();
 		Engine.Reset();
+		FuncOpenDefine.openFuncs.Clear();
+		FuncOpenDefine.openQuests.Clear();
+		Global.IsCrossing = false;
 		Environment.SetEnvironmentVariable("GAME_DATA_PATH", null);
 		Environment.SetEnvironmentVariable("GAME_ASSET_URL", null);
 		Directory.Delete(data, true);
@@ -77,8 +81,21 @@ public abstract class ServerTest : SceneTest, IDisposable
 	{
 		int port = FreePort();
 		Serve("stubs/GameServer/gameserver", "-port " + port + " " + args, "(listening)");
+		gameServer = servers[servers.Count - 1];
 		Global.server_item = ServerItem.LoadList()[0];
 		Global.server_item.Port = (ushort)port;
+	}
+
+	/// <summary>A line typed to the game server, which sends the blocks it holds.</summary>
+	protected void TypeToServer(string line)
+	{
+		gameServer.StandardInput.WriteLine(line);
+		gameServer.StandardInput.Flush();
+	}
+
+	protected static string Prompt()
+	{
+		return GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text;
 	}
 
 	protected static void TickUntil(Func<bool> done)
@@ -101,6 +118,7 @@ public abstract class ServerTest : SceneTest, IDisposable
 // The start: launcher, expansion file, platform set-up and login, the login request to the game server.
 public class StartTests : ServerTest
 {
+	static readonly string Scenario = Path.Combine(Root, "stubs/GameServer/scenarios/start.txt");
 	const string ClientVersion = "  client_version {\n    major: 1\n    minor: 0\n    build: 0\n    revision: 0\n  }\n";
 
 	/// <summary>The logins the game server answered.</summary>
@@ -120,7 +138,7 @@ public class StartTests : ServerTest
 	{
 		string asset = Serve("stubs/AssetServer/assetserver.sh", "0", @"port (\d+)");
 		Environment.SetEnvironmentVariable("GAME_ASSET_URL", "http://127.0.0.1:" + asset);
-		GameServer("-scenario " + Path.Combine(Root, "stubs/GameServer/scenarios/start.txt"));
+		GameServer("-scenario " + Scenario);
 		LevelSelect launcher = StartScene();
 		TickUntil(() => launcher.panelObbPrompt.activeSelf);
 		Assert.True(launcher.panelObbPromptMsg.gameObject.activeSelf);
@@ -155,7 +173,7 @@ public class StartTests : ServerTest
 	[Fact]
 	public void PlatformCallbacksFromStdinLogInOutAndBack()
 	{
-		GameServer("-scenario " + Path.Combine(Root, "stubs/GameServer/scenarios/start.txt"));
+		GameServer("-scenario " + Scenario);
 		ObbInPlace();
 		StartScene();
 		TickUntil(() => GameManager.isInGame && Logins == 1);
@@ -168,6 +186,8 @@ public class StartTests : ServerTest
 
 		Program.Deliver("MessageHeyShellObject LogoutSuccessed");
 		Assert.False(GameManager.isInGame);
+		Engine.Tick();
+		Assert.True(MianFaceUI.instance_ == null);
 		Assert.True(GameLoginUI.instance_.gameObject.activeSelf);
 		TickUntil(() => GameManager.isInGame && Logins == 2);
 		string second = Printed.Substring(Printed.LastIndexOf("recv LoginToServer"));
@@ -180,5 +200,63 @@ public class StartTests : ServerTest
 		Program.Deliver("MsgGhostObj OnCancelLogin");
 		Assert.False(GameManager.isInGame);
 		Assert.True(GameLoginUI.instance_.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void FunctionsOpenAsTheServerSaysAtLoginAndLater()
+	{
+		string scenario = Path.Combine(data, "login.txt");
+		File.WriteAllText(scenario, File.ReadAllText(Scenario).Replace("func: [10, 12, 100, 101, 102, 146]", "func: [100]"));
+		GameServer("-scenario " + scenario);
+		ObbInPlace();
+		StartScene();
+		TickUntil(() => MainPlayer.Instance.Bag.Length > 0);
+		Assert.NotNull(EquipEnchanceMainUI.OpenEquipEnchance());
+		ToyUI.OpenInfoView();
+		TypeToServer("ToyArray { }");
+		TickUntil(() => Printed.Contains("sent ToyArray"));
+		Engine.Tick();
+		Assert.Equal(string.Format(ErrorCodes.GetText(ErrorCodes.SYSTEM_OPEN_BY_LEVEL), 65, ErrorCodes.GetText(ErrorCodes.TOY)), Prompt());
+
+		TypeToServer("FuncOpen { func: [12, 146] }");
+		TickUntil(() => FuncOpenDefine.IsOpen(146));
+		ToyUI.OpenInfoView();
+		Assert.True(ToyUI.Instance_.gameObject.activeSelf);
+		SpiritualPulseView.OpenTakeView();
+		Assert.True(SpiritualPulseView.Instance.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void TheLoginAnswerGivesTheHudAndTheHornsTagsAndTheTreasureHintsPlace()
+	{
+		GameServer("-scenario " + Scenario);
+		ObbInPlace();
+		StartScene();
+		TickUntil(() => MainPlayer.Instance.Bag.Length > 0);
+		Program.Deliver("MessageHeyShellObject OnKeyUp {\"keyCode\":108,\"id\":1}"); // START
+		Assert.False(MianFaceUI.instance_.funcObj.activeSelf);
+
+		InterTrumpetUI.OpenInterTrumpetUI();
+		Engine.Tick();
+		InterTrumpetUI.Instance.input_.text = "hi";
+		InterTrumpetUI.Instance.SendMessage("OnSend");
+		TickUntil(() => Printed.Contains("recv TrumpetChat"));
+		Assert.Contains("[f0ff00][[b]V[/b]3][-]" + GlobalFun.GetCampColorName(1) + "[f0ff00]玩家一[-]:hi", Printed);
+		// the map at (100, 100) on map 101: the player is at (120, 130)
+		Assert.Equal(ErrorCodes.TREASURY_WESTSOUTH_FAR, Treasury.UseTreasuryItem(MainPlayer.Instance.Bag[2]));
+	}
+
+	[Fact]
+	public void TheCrossServerRecordLogsInThereAndTheSettingsRefuseRoleSelect()
+	{
+		GameServer("-scenario " + Scenario);
+		ObbInPlace();
+		StartScene();
+		TickUntil(() => GameManager.isInGame && Logins == 1);
+		TypeToServer("CrossServer { account: \"cx\" player_sn: 42 key: \"vk\" address: \"127.0.0.1\" port: " + Global.server_item.Port + " }");
+		TickUntil(() => Printed.Contains("recv LoginToCrossServer"));
+		Assert.Contains("recv LoginToCrossServer {\n  account: \"cx\"\n  player_sn: 42\n  validate_key: \"vk\"\n  device {\n", Printed);
+		SettingUI.OpenSettingUI().SendMessage("GotoRoleSence");
+		Assert.Equal(ErrorCodes.GetText(ErrorCodes.COMMON_CROSS_OPERATE_DENY), Prompt());
 	}
 }
