@@ -38,9 +38,6 @@ public class SettingTests : SceneTest, IDisposable
 		Assert.True(ui.musiccheck.isChecked);
 		Assert.Equal(0.6f, ui.sound.sliderValue);
 		Assert.True(ui.QualityLevelCkeck[1].isChecked);
-		ui.musiccheck.eventReceiver = wnd; // as the prefab wires the switches
-		ui.sound.eventReceiver = wnd;
-		ui.sound.functionName = "OnSoundSliderChange";
 		Engine.Tick();
 
 		ui.musiccheck.SendMessage("OnClick");
@@ -48,7 +45,7 @@ public class SettingTests : SceneTest, IDisposable
 		Assert.False(music.audio.isPlaying);
 		Assert.False(ui.musicbtn.GetComponent<UIButton>().isEnabled);
 		ui.sound.sliderValue = 0.25f;
-		wnd.SendMessage("HideAllPlayers", true);
+		ui.HidePlay.SendMessage("OnClick");
 		Assert.True(RoleObject.allPlayersHidden);
 		wnd.SendMessage("SetQualityLevelLow", true);
 		Assert.Equal(-34817, Camera.mainCamera.cullingMask);
