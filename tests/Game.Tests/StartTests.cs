@@ -214,8 +214,7 @@ public class StartTests : ServerTest
 		Assert.NotNull(EquipEnchanceMainUI.OpenEquipEnchance());
 		ToyUI.OpenInfoView();
 		TypeToServer("ToyArray { }");
-		TickUntil(() => Printed.Contains("sent ToyArray"));
-		Engine.Tick();
+		TickUntil(() => GameObject.Find("GameMessgeUI") != null);
 		Assert.Equal(string.Format(ErrorCodes.GetText(ErrorCodes.SYSTEM_OPEN_BY_LEVEL), 65, ErrorCodes.GetText(ErrorCodes.TOY)), Prompt());
 
 		TypeToServer("FuncOpen { func: [12, 146] }");
