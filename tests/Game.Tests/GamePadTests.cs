@@ -37,8 +37,7 @@ public class GamePadTests : SceneTest, System.IDisposable
 	[Fact]
 	public void PadEventsSentToThePlatformObjectReachTheHudActionsTheyName()
 	{
-		var platform = new GameObject("MessageHeyShellObject");
-		platform.AddComponent<HeyShellUnity>();
+		GameObject platform = HeyShellUnity.CreateGameHeyShellObject().gameObject;
 		List<string> skillB = Watch(skills.skillIcons[2]), skillR2 = Watch(skills.skillIcons[3]);
 		List<string> quest = Watch(face.questTrack), hp = Watch(face.hpItem);
 
