@@ -18,13 +18,13 @@ public class GamePadTests : SceneTest, System.IDisposable
 	readonly MainFaceSkillCtrlIcon skills;
 	readonly List<string> funcBt;
 
+	// the HUD the game makes when the player enters the world
 	public GamePadTests()
 	{
-		var hud = new GameObject("MianFaceUI");
-		face = hud.AddComponent<MianFaceUI>();
-		skills = hud.AddComponent<MainFaceSkillCtrlIcon>();
-		funcBt = Watch(hud.AddComponent<MainFaceFuncBt>().target);
-		hud.AddComponent<MainPlayControl>();
+		MainPlayer.Instance.OperateOpenGame();
+		face = MianFaceUI.instance_;
+		skills = MainFaceSkillCtrlIcon.Instance;
+		funcBt = Watch(MainFaceFuncBt.Instance.target);
 		World.currentMap = null;
 	}
 
@@ -37,8 +37,7 @@ public class GamePadTests : SceneTest, System.IDisposable
 	[Fact]
 	public void PadEventsSentToThePlatformObjectReachTheHudActionsTheyName()
 	{
-		var platform = new GameObject("MessageHeyShellObject");
-		platform.AddComponent<HeyShellUnity>();
+		GameObject platform = HeyShellUnity.CreateGameHeyShellObject().gameObject;
 		List<string> skillB = Watch(skills.skillIcons[2]), skillR2 = Watch(skills.skillIcons[3]);
 		List<string> quest = Watch(face.questTrack), hp = Watch(face.hpItem);
 

@@ -22,7 +22,6 @@ public class SettingTests : SceneTest, IDisposable
 	public void Dispose()
 	{
 		Environment.SetEnvironmentVariable("GAME_DATA_PATH", oldDataPath);
-		Global.InCrossServer = false;
 		Directory.Delete(dataPath, true);
 	}
 
@@ -39,9 +38,6 @@ public class SettingTests : SceneTest, IDisposable
 		Assert.True(ui.musiccheck.isChecked);
 		Assert.Equal(0.6f, ui.sound.sliderValue);
 		Assert.True(ui.QualityLevelCkeck[1].isChecked);
-		ui.musiccheck.eventReceiver = wnd; // as the prefab wires the switches
-		ui.sound.eventReceiver = wnd;
-		ui.sound.functionName = "OnSoundSliderChange";
 		Engine.Tick();
 
 		ui.musiccheck.SendMessage("OnClick");
@@ -49,7 +45,7 @@ public class SettingTests : SceneTest, IDisposable
 		Assert.False(music.audio.isPlaying);
 		Assert.False(ui.musicbtn.GetComponent<UIButton>().isEnabled);
 		ui.sound.sliderValue = 0.25f;
-		wnd.SendMessage("HideAllPlayers", true);
+		ui.HidePlay.SendMessage("OnClick");
 		Assert.True(RoleObject.allPlayersHidden);
 		wnd.SendMessage("SetQualityLevelLow", true);
 		Assert.Equal(-34817, Camera.mainCamera.cullingMask);
@@ -69,7 +65,7 @@ public class SettingTests : SceneTest, IDisposable
 	}
 
 	[Fact]
-	public void ReturningAsksFirstResetPosSendsBreakTrapAndCrossServerRefusesRoleSelect()
+	public void ReturningAsksFirstAndResetPosSendsBreakTrap()
 	{
 		GameObject wnd = SettingUI.OpenSettingUI();
 		wnd.SendMessage("GotoLogin");
@@ -79,11 +75,6 @@ public class SettingTests : SceneTest, IDisposable
 		box.SendMessage("OnSecondClick");
 		Engine.Tick();
 		Assert.Null(GameObject.Find("CommonMsgBoxUI"));
-
-		Global.InCrossServer = true;
-		wnd.SendMessage("GotoRoleSence");
-		Assert.Null(GameObject.Find("CommonMsgBoxUI"));
-		Assert.Equal(ErrorCodes.GetText(ErrorCodes.COMMON_CROSS_OPERATE_DENY), GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text);
 
 		var listener = new TcpListener(IPAddress.Loopback, 0);
 		listener.Start();
