@@ -22,11 +22,44 @@ public class EnchanceLeveUpUI : MonoBehaviour
 	int CurIndex_;
 	int[] itemIndexs;
 
+	void Awake()
+	{
+		MainPlayer.BagItemChanged += OnBagItemChanged;
+	}
+
+	void OnDestroy()
+	{
+		MainPlayer.BagItemChanged -= OnBagItemChanged;
+	}
+
+	// 背包或铜钱变了: the costs are redrawn while the panel shows
+	void OnBagItemChanged(int index, ClientItem itemInfo)
+	{
+		UpdateCostDisplay();
+	}
+
+	void OnBasePropertyChanged(ClientRole role, int type, object value)
+	{
+		UpdateCostDisplay();
+	}
+
+	void UpdateCostDisplay()
+	{
+		if (gameObject.activeInHierarchy && cur_item != null)
+			SetEquipInfo(cur_item, CurType_, CurIndex_);
+	}
+
 	void OnEnable()
 	{
+		MainPlayer.Instance.RegBasePropertyHandler(OnBasePropertyChanged, (int)enumProperty.money);
 		ClientItem item;
 		if (EquipEnchanceMainUI.instance_.GetEquipSelect(out item, out CurType_, out CurIndex_))
 			SetEquipInfo(item, CurType_, CurIndex_);
+	}
+
+	void OnDisable()
+	{
+		MainPlayer.Instance.UnregBasePropertyHandler(OnBasePropertyChanged, (int)enumProperty.money);
 	}
 
 	public void SetEquipInfo(ClientItem item, int type, int index)
@@ -43,7 +76,10 @@ public class EnchanceLeveUpUI : MonoBehaviour
 		costContainer.SetActive(canLevelUp);
 		limitLabel.gameObject.SetActive(!canLevelUp);
 		if (!canLevelUp)
+		{
+			limitLabel.text = ErrorCodes.GetText(ErrorCodes.SOULDERPLOY_MAXLEVEL);
 			return;
+		}
 		// "name x count (have)", "money(Money)": green when the player has it, red when not
 		int have = MainPlayer.Instance.BagGetItemCountsByRef(cost.p4);
 		NeedItem.text = Global.item_mgr.GetReference(cost.p4).Name + "x" + cost.p5 + "(" + have + ")";
@@ -58,8 +94,13 @@ public class EnchanceLeveUpUI : MonoBehaviour
 	bool CheckCondition()
 	{
 		MiscConfig cost;
-		if (cur_item == null || !cur_item.GetEnchanceCost(out cost))
+		if (cur_item == null)
 			return false;
+		if (!cur_item.GetEnchanceCost(out cost))
+		{
+			GameMessgeUI.ShowPrompt(ErrorCodes.SOULDERPLOY_MAXLEVEL);
+			return false;
+		}
 		if (MainPlayer.Instance.Money < cost.p2)
 		{
 			MainPlayer.Instance.PromptMoneyNotEnough();

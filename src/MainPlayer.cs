@@ -537,7 +537,7 @@ public class MainPlayer
 
 	/// <summary>
 	/// 装备消息: the bag, its slots' changes, the player's property changes, the results of item
-	/// operations and the forge's rerolls.
+	/// operations and the forge's rerolls and converts.
 	/// </summary>
 	public static void RegisterEquip()
 	{
@@ -556,6 +556,11 @@ public class MainPlayer
 				values[i] = Proto.EquipRandomResult.get_value(r, i);
 			if (EquipEnchanceMainUI.instance_ != null)
 				EquipEnchanceMainUI.instance_.OnEquipRandomResult(Proto.EquipRandomResult.get_index(r), Proto.EquipRandomResult.get_bag_type(r), values);
+		});
+		GameConnection.Register(Proto.Msg.Id.EquipConvertResult, r =>
+		{
+			if (OnEquipConvertEvent != null)
+				OnEquipConvertEvent(ClientItem.Read(Proto.EquipConvertResult.get_item(r), null), Proto.EquipConvertResult.get_bag_type(r), Proto.EquipConvertResult.get_index(r));
 		});
 	}
 

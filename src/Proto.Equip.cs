@@ -133,6 +133,15 @@ public partial class Proto
 		[DllImport("libproto", EntryPoint = "Proto_EquipRandomResult_get_value", CallingConvention = CallingConvention.Cdecl)] public static extern int get_value(IntPtr obj, int index);
 	}
 	/// <summary>
+	/// The equipment in slot index of bag bag_type was converted into item.
+	/// </summary>
+	public class EquipConvertResult
+	{
+		[DllImport("libproto", EntryPoint = "Proto_EquipConvertResult_get_item", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_item(IntPtr obj);
+		[DllImport("libproto", EntryPoint = "Proto_EquipConvertResult_get_bag_type", CallingConvention = CallingConvention.Cdecl)] public static extern int get_bag_type(IntPtr obj);
+		[DllImport("libproto", EntryPoint = "Proto_EquipConvertResult_get_index", CallingConvention = CallingConvention.Cdecl)] public static extern int get_index(IntPtr obj);
+	}
+	/// <summary>
 	/// Use the item in bag slot index.
 	/// </summary>
 	public class BagUseItem

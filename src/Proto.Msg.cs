@@ -60,6 +60,7 @@ public partial class Msg {
         BaseProperty = 212,
         ItemEffect = 213,
         EquipRandomResult = 214,
+        EquipConvertResult = 215,
 
         // spiritual pulse: 250-299
         SpiritualPulse = 250,

@@ -15,5 +15,6 @@ REC(ConfirmEquipRandomProperty) I32(ConfirmEquipRandomProperty, index) I32(Confi
 REC(EquipQualityLevelUp) I32(EquipQualityLevelUp, index) I32(EquipQualityLevelUp, bag_type)
 RI32(EquipQualityLevelUp, item_index)
 REC(EquipRandomResult) I32(EquipRandomResult, index) I32(EquipRandomResult, bag_type) RI32(EquipRandomResult, value)
+REC(EquipConvertResult) MSG(EquipConvertResult, item) I32(EquipConvertResult, bag_type) I32(EquipConvertResult, index)
 REC(BagUseItem) I32(BagUseItem, index)
 REC(BuyStoreItem) I32(BuyStoreItem, store_id) I32(BuyStoreItem, count)

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.InteropServices;
 using System.Threading;
 using UnityEngine;
 using Xunit;
@@ -131,36 +132,23 @@ public class EquipTests : SceneTest, IDisposable
 		Engine.Tick();
 	}
 
-	static readonly string[] tabNames = { EquipEnchanceMainUI.TAB_EQUIP_LEVELUP, EquipEnchanceMainUI.TAB_COMPOSE_EQUIP, EquipEnchanceMainUI.TAB_QUALITY_LEVELUP, EquipEnchanceMainUI.TAB_RANDOM_EQUIP };
-
-	/// <summary>
-	/// Opens the forge from its entry, its prefab wired as the scene would have it: four tabs, each
-	/// showing its panel, the panels knowing the window.
-	/// </summary>
+	/// <summary>Opens the forge from its entry, as its view makes it.</summary>
 	static EquipEnchanceMainUI OpenForge()
 	{
-		var prefab = (GameObject)Resources.Load("UI/Window/EquipEnchanceMainUI");
-		var ui = prefab.GetComponent<EquipEnchanceMainUI>();
-		TabButtonGroup group = ui.tabButtonGroup;
-		group.tabs.RemoveAt(4);
-		group.panels = new List<GameObject> { ui.enchanceLevelUpUI.gameObject, ui.composeEquipUI.gameObject, ui.qualityLevelUpUI.gameObject, ui.randomPropertyUI.gameObject };
-		for (int i = 0; i < 4; i++)
-		{
-			group.tabs[i].tabName = tabNames[i];
-			group.tabs[i].eventReceiver = prefab;
-		}
-		ui.randomPropertyUI.mainUI = ui.randomPropertySelectUI.mainUI = ui;
-		ui.randomPropertyUI.MainWnd = ui.qualityLevelUpUI.MainWnd = prefab;
-		ui.randomPropertySelectUI.propertyButtonTl.eventReceiver = ui.randomPropertySelectUI.gameObject;
-		ui.randomPropertySelectUI.gameObject.SetActive(false);
 		GameObject wnd = EquipEnchanceMainUI.OpenEquipEnchance();
 		Engine.Tick();
 		return wnd.GetComponent<EquipEnchanceMainUI>();
 	}
 
+	/// <summary>The forge shows the prompt text (each prompt is a clone of its prompt label).</summary>
+	static bool Prompted(EquipEnchanceMainUI ui, string text)
+	{
+		return ui.promptLabel.transform.parent.GetComponentsInChildren<UILabel>(true).Any(l => l.text == text && l.gameObject.activeSelf);
+	}
+
 	static void ClickTab(EquipEnchanceMainUI ui, string tab)
 	{
-		ui.tabButtonGroup.tabs[Array.IndexOf(tabNames, tab)].SendMessage("OnClick");
+		ui.tabButtonGroup.tabs.Single(t => t.tabName == tab).SendMessage("OnClick");
 		Engine.Tick();
 	}
 
@@ -185,6 +173,8 @@ public class EquipTests : SceneTest, IDisposable
 	public void ForgeListsWornGearFirstThenTheBagBySlotRankAndGatesItsTabs()
 	{
 		EquipEnchanceMainUI ui = OpenForge();
+		// the first tab's panel shows alone
+		Assert.Equal(new[] { true, false, false, false }, ui.tabButtonGroup.panels.Select(p => p.activeSelf));
 		// worn armour; then the bag's sword (rank 2) before the necklace (rank 3); no fashion
 		Assert.Equal(new[] { "玄铁战甲", "青锋剑", "碧玉项链" }, ui.itemList.Where(c => c.gameObject.activeSelf).Select(c => c.nameLabel.text));
 		Assert.True(ui.itemList[0].Selected);
@@ -225,9 +215,52 @@ public class EquipTests : SceneTest, IDisposable
 		Send(Proto.Msg.Id.ItemEffect, r => Proto.ItemEffect.set_code(r, ErrorCodes.ENCH_ENCH_EQUIP_SUCCESS1));
 		Send(Proto.Msg.Id.ItemSlot, r => Slot(r, 1, Body, 7, 1001, 1, 1, 0x01000005, 0x05000008));
 		TickUntil(() => ui.itemList[0].nameLabel.text == "玄铁战甲+1");
-		Assert.Contains(ui.promptLabel.transform.parent.GetComponentsInChildren<UILabel>(true), l => l.text == "强化成功" && l.gameObject.activeSelf);
+		Assert.True(Prompted(ui, "强化成功"));
 		Assert.Equal("玄铁战甲+1", panel.EquipName.text);
 		Assert.Equal("强化石x2(2)", panel.NeedItem.text);
+		Assert.Equal("1600(5000)", panel.NeedYin.text);
+
+		// the costs follow the bag and the money
+		Send(Proto.Msg.Id.ItemSlot, r => Slot(r, 0, 6, 13, 2003, 1, 0));
+		TickUntil(() => panel.NeedItem.text == "强化石x2(1)");
+		Assert.Equal(Color.red, panel.NeedItem.color);
+		Send(Proto.Msg.Id.BaseProperty, r => { Proto.BaseProperty.set_type(r, (int)enumProperty.money); Proto.BaseProperty.set_value(r, 100); });
+		TickUntil(() => panel.NeedYin.text == "1600(100)");
+		Assert.Equal(Color.red, panel.NeedYin.color);
+	}
+
+	[Fact]
+	public void EnhancementAtTheHighestStarShowsAndPromptsTheMaximumLevel()
+	{
+		MainPlayer.Instance.Equip[Body].stars = 5;
+		EnchanceLeveUpUI panel = OpenForge().enchanceLevelUpUI;
+		Assert.False(panel.costContainer.activeSelf);
+		Assert.Equal("已达到最高等级", panel.limitLabel.text);
+		panel.SendMessage("OnLevelUp");
+		Assert.Equal("已达到最高等级", Prompt());
+		Assert.True(NothingSent());
+	}
+
+	// the convert result's setters: the client only reads this record
+	static class ConvertResult
+	{
+		[DllImport("libproto", EntryPoint = "Proto_EquipConvertResult_set_bag_type", CallingConvention = CallingConvention.Cdecl)] public static extern void set_bag_type(IntPtr obj, int val);
+		[DllImport("libproto", EntryPoint = "Proto_EquipConvertResult_set_index", CallingConvention = CallingConvention.Cdecl)] public static extern void set_index(IntPtr obj, int val);
+	}
+
+	[Fact]
+	public void TheServersConvertResultShowsTheForgesConvertPrompt()
+	{
+		EquipEnchanceMainUI ui = OpenForge();
+		Send(Proto.Msg.Id.EquipConvertResult, r =>
+		{
+			ConvertResult.set_bag_type(r, 1);
+			ConvertResult.set_index(r, Body);
+			Proto.ItemInfo.set_sn(Proto.EquipConvertResult.get_item(r), 7);
+			Proto.ItemInfo.set_refid(Proto.EquipConvertResult.get_item(r), 1001);
+		});
+		TickUntil(() => Prompted(ui, "转换成功"));
+		Assert.True(ui.itemConverEffect.gameObject.activeSelf && ui.itemConverEffectTop.gameObject.activeSelf);
 	}
 
 	string RerollRequest()
@@ -419,60 +452,73 @@ public class EquipTests : SceneTest, IDisposable
 		Assert.True(NothingSent());
 	}
 
-	[Fact]
-	public void BuyDialogTotalsTheCountAndBuysWithinTheStoresLimit()
+	/// <summary>
+	/// Opens the mystery shop from the server's record with one goods (store 102: 锻造石 at 30, left
+	/// of it what the record says) and clicks it, which opens the buy dialog.
+	/// </summary>
+	BuyPropTip OpenBuyDialog(int left)
 	{
-		MainPlayer.Instance.storeData[5] = new StoreReference { ID = 5, CostType = 1, limited_count = 10, current_count = 3 };
+		Send(Proto.Msg.Id.MysteryShop, r =>
+		{
+			Proto.MysteryShop.set_open(r, true);
+			IntPtr goods = Proto.MysteryShop.add_goods(r);
+			Proto.StoreCount.set_store_id(goods, 102);
+			Proto.StoreCount.set_current_count(goods, left);
+		});
+		TickUntil(() => GameObject.Find("MysteryShopUI") != null);
+		Engine.Tick();
+		var shop = GameObject.Find("MysteryShopUI").GetComponent<MysteryShopUI>();
+		shop.shopItem.SendMessage("OnClick");
+		Engine.Tick();
+		return shop.buyPropTip;
+	}
+
+	void Left(int count)
+	{
+		Send(Proto.Msg.Id.LootStore, r => { Proto.LootStore.set_store_id(r, 102); Proto.LootStore.set_current_count(r, count); });
+		TickUntil(() => MainPlayer.Instance.GetStoreRef(102).current_count == count);
+	}
+
+	[Fact]
+	public void BuyDialogTotalsTheCountWithinWhatIsLeftAndBuys()
+	{
 		MainPlayer.Instance.vipDiscountOpen = true;
 		MainPlayer.Instance.ibAmountVipSale = 8500;
-		var tip = new GameObject("BuyPropTip").AddComponent<BuyPropTip>();
-		tip.SetUI(99, 5, 2001, 50, false, null);
-		Engine.Tick();
-		Assert.Equal("洗练石", tip.nameLabel.text);
+		BuyPropTip tip = OpenBuyDialog(3);
+		Assert.True(tip.gameObject.activeSelf);
+		Assert.Equal("锻造石", tip.nameLabel.text);
+		Assert.Equal("30", tip.useGoldLabel.text);
+		// 12 is more than the 3 left: it reads as 3
 		tip.input1();
 		tip.input2();
 		Engine.Tick();
-		Assert.Equal("1188", tip.useGoldLabel.text);
+		Assert.Equal("3", tip.input.text);
+		Assert.Equal("90", tip.useGoldLabel.text);
+		// 85% of 90, rounded up
+		Assert.Equal("77", tip.VipSaclePriceLabel.text);
 		tip.buy();
-		Assert.Equal("该物品只剩3个", Prompt());
-
-		tip.MaxClick();
-		Engine.Tick();
-		Assert.Equal("4950", tip.useGoldLabel.text);
-		tip.input3();
-		Engine.Tick();
-		// 85% of 297, rounded up
-		Assert.Equal("253", tip.VipSaclePriceLabel.text);
-		Engine.Tick();
-		tip.buy();
-		Assert.Equal("5 3", Received(Proto.Msg.Id.BuyStoreItem, r => Proto.BuyStoreItem.get_store_id(r) + " " + Proto.BuyStoreItem.get_count(r)));
+		Assert.Equal("102 3", Received(Proto.Msg.Id.BuyStoreItem, r => Proto.BuyStoreItem.get_store_id(r) + " " + Proto.BuyStoreItem.get_count(r)));
 		Assert.False(tip.gameObject.activeSelf);
 	}
 
 	[Fact]
-	public void BuyingANormalItemNeedsTheIngotsAndHandsTheCountOn()
+	public void BuyDialogRefusesMoreThanIsLeftAndASingleItemOpensNoKeypad()
 	{
-		var tip = new GameObject("BuyPropTip").AddComponent<BuyPropTip>();
-		int bought = 0;
-		tip.SetUI(30, 5, 2001, 9, true, n => bought = n);
-		tip.input4();
-		Engine.Tick();
-		MainPlayer.Instance.amount = 119;
+		BuyPropTip tip = OpenBuyDialog(3);
+		tip.MaxClick();
+		Left(2);
 		tip.buy();
-		Assert.Equal("元宝不足，请先充值", Prompt());
-		MainPlayer.Instance.amount = 120;
-		tip.buy();
-		Assert.Equal(4, bought);
-		// a count over the limit reads as the limit; a single-item limit opens no keypad
-		tip.gameObject.SetActive(true);
-		tip.input1();
-		tip.input2();
-		Engine.Tick();
-		Assert.Equal("9", tip.input.text);
-		tip.MaxInput = 1;
-		tip.closeKeyBoard();
+		Assert.Equal("该物品只剩2个", Prompt());
+		// one left: no keypad; none left: sold out
+		Left(1);
+		GameObject.Find("MysteryShopUI").GetComponent<MysteryShopUI>().shopItem.SendMessage("OnClick");
 		tip.ShowKeyboard();
 		Assert.Equal("该物品每次只能购买1个", Prompt());
 		Assert.False(tip.keyBoard.activeSelf);
+		Left(0);
+		tip.buy();
+		Assert.Equal("该物品已售罄", Prompt());
+		Assert.True(NothingSent());
+		Assert.True(tip.gameObject.activeSelf);
 	}
 }
