@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// 装备强化 (the forge's level-up tab): the selected equipment, what its next star costs and the odds
-/// (ClientItem.GetEnchanceCost), its blessing. A request goes to the server, whose answer comes as
+/// (ClientItem.GetEnchanceCost), its blessing; the costs follow the bag and the money, and at the
+/// highest star it shows the maximum level. A request goes to the server, whose answer comes as
 /// the prompt (MainPlayer.ItemEffectEvent) and the item's change. Auto mode repeats it after each
 /// answer until the player stops it or cannot pay.
 /// </summary>
