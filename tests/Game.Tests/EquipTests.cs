@@ -9,8 +9,8 @@ using System.Threading;
 using UnityEngine;
 using Xunit;
 
-// The equipment forge (enhance, reroll, quality), and the buy dialog, from their entries, with the
-// bag as the server's records put it. The test is the server: it reads what the client sends.
+// The equipment forge (enhance, reroll, quality, convert) and the mystery shop's buy dialog, from
+// their entries and views, with the bag as the server's records put it. The test is the server: it reads what the client sends.
 public class EquipTests : SceneTest, IDisposable
 {
 	const int Body = 3, Stone = 2;	// the worn armour's slot; the bag slot of the reroll stones
@@ -232,7 +232,8 @@ public class EquipTests : SceneTest, IDisposable
 	[Fact]
 	public void EnhancementAtTheHighestStarShowsAndPromptsTheMaximumLevel()
 	{
-		MainPlayer.Instance.Equip[Body].stars = 5;
+		Send(Proto.Msg.Id.ItemSlot, r => Slot(r, 1, Body, 7, 1001, 1, 5));
+		TickUntil(() => MainPlayer.Instance.Equip[Body].stars == 5);
 		EnchanceLeveUpUI panel = OpenForge().enchanceLevelUpUI;
 		Assert.False(panel.costContainer.activeSelf);
 		Assert.Equal("已达到最高等级", panel.limitLabel.text);
