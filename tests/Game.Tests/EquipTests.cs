@@ -163,8 +163,10 @@ public class EquipTests : SceneTest, IDisposable
 		Assert.Equal("完成任务【寻宝之路】后开启装备", Prompt());
 
 		FuncOpenDefine.openFuncs.Add(100);
-		MainPlayer.Instance.Equip[Body] = null;
-		MainPlayer.Instance.Bag = MainPlayer.Instance.Bag.Where(item => item == null || item.reference.IK1 != ItemKind1.EQUIP).ToArray();
+		// the armour, the necklace, the fashion and the sword go
+		foreach (var (bag, index) in new[] { (1, Body), (0, 0), (0, 1), (0, 4) })
+			Send(Proto.Msg.Id.ItemSlot, r => { Proto.ItemSlot.set_bag_type(r, bag); Proto.ItemSlot.set_index(r, index); });
+		TickUntil(() => !MainPlayer.Instance.HasEquipBodyOrBag());
 		Assert.Null(EquipEnchanceMainUI.OpenEquipEnchance());
 		Assert.Equal("没有可以操作的装备", Prompt());
 	}
@@ -381,7 +383,8 @@ public class EquipTests : SceneTest, IDisposable
 	[Fact]
 	public void OneKeyRerollSumsACurrentStatRolledTwiceBeforeComparing()
 	{
-		MainPlayer.Instance.Equip[Body].randomAttribute = new[] { 0x01000005, 0x01000004, 0 };
+		Send(Proto.Msg.Id.ItemSlot, r => Slot(r, 1, Body, 7, 1001, 1, 0, 0x01000005, 0x01000004));
+		TickUntil(() => MainPlayer.Instance.Equip[Body].randomAttribute[1] == 0x01000004);
 		EquipEnchanceMainUI ui = OpenForge();
 		ClickTab(ui, EquipEnchanceMainUI.TAB_RANDOM_EQUIP);
 		ui.randomPropertyUI.OnOneKeyClick();
@@ -440,8 +443,9 @@ public class EquipTests : SceneTest, IDisposable
 	public void QualityAtItsCapNamesTheNextItemLevelWhenTheItemConverts()
 	{
 		MainPlayer.Instance.questCompleteCounts[1] = 1;
-		MainPlayer.Instance.Equip[Body].quality = 5;
-		MainPlayer.Instance.Bag[0].quality = 3;
+		Send(Proto.Msg.Id.ItemSlot, r => Slot(r, 1, Body, 7, 1001, 5, 0, 0x01000005, 0x05000008));
+		Send(Proto.Msg.Id.ItemSlot, r => Slot(r, 0, 0, 8, 1003, 3, 0));
+		TickUntil(() => MainPlayer.Instance.Bag[0].quality == 3 && MainPlayer.Instance.Equip[Body].quality == 5);
 		EquipEnchanceMainUI ui = OpenForge();
 		ClickTab(ui, EquipEnchanceMainUI.TAB_QUALITY_LEVELUP);
 		Assert.Equal("已达到最高品质", ui.qualityLevelUpUI.limitLabel.text);
