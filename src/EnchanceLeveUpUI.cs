@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// 装备强化 (the forge's level-up tab): the selected equipment, what its next star costs and the odds
-/// (ClientItem.GetEnchanceCost), its blessing. A request goes to the server, whose answer comes as
+/// (ClientItem.GetEnchanceCost), its blessing; the costs follow the bag and the money, and at the
+/// highest star it shows the maximum level. A request goes to the server, whose answer comes as
 /// the prompt (MainPlayer.ItemEffectEvent) and the item's change. Auto mode repeats it after each
 /// answer until the player stops it or cannot pay.
 /// </summary>
@@ -22,11 +23,44 @@ public class EnchanceLeveUpUI : MonoBehaviour
 	int CurIndex_;
 	int[] itemIndexs;
 
+	void Awake()
+	{
+		MainPlayer.BagItemChanged += OnBagItemChanged;
+	}
+
+	void OnDestroy()
+	{
+		MainPlayer.BagItemChanged -= OnBagItemChanged;
+	}
+
+	// 背包或铜钱变了: the costs are redrawn while the panel shows
+	void OnBagItemChanged(int index, ClientItem itemInfo)
+	{
+		UpdateCostDisplay();
+	}
+
+	void OnBasePropertyChanged(ClientRole role, int type, object value)
+	{
+		UpdateCostDisplay();
+	}
+
+	void UpdateCostDisplay()
+	{
+		if (gameObject.activeInHierarchy && cur_item != null)
+			SetEquipInfo(cur_item, CurType_, CurIndex_);
+	}
+
 	void OnEnable()
 	{
+		MainPlayer.Instance.RegBasePropertyHandler(OnBasePropertyChanged, (int)enumProperty.money);
 		ClientItem item;
 		if (EquipEnchanceMainUI.instance_.GetEquipSelect(out item, out CurType_, out CurIndex_))
 			SetEquipInfo(item, CurType_, CurIndex_);
+	}
+
+	void OnDisable()
+	{
+		MainPlayer.Instance.UnregBasePropertyHandler(OnBasePropertyChanged, (int)enumProperty.money);
 	}
 
 	public void SetEquipInfo(ClientItem item, int type, int index)
@@ -43,7 +77,10 @@ public class EnchanceLeveUpUI : MonoBehaviour
 		costContainer.SetActive(canLevelUp);
 		limitLabel.gameObject.SetActive(!canLevelUp);
 		if (!canLevelUp)
+		{
+			limitLabel.text = ErrorCodes.GetText(ErrorCodes.SOULDERPLOY_MAXLEVEL);
 			return;
+		}
 		// "name x count (have)", "money(Money)": green when the player has it, red when not
 		int have = MainPlayer.Instance.BagGetItemCountsByRef(cost.p4);
 		NeedItem.text = Global.item_mgr.GetReference(cost.p4).Name + "x" + cost.p5 + "(" + have + ")";
@@ -58,8 +95,13 @@ public class EnchanceLeveUpUI : MonoBehaviour
 	bool CheckCondition()
 	{
 		MiscConfig cost;
-		if (cur_item == null || !cur_item.GetEnchanceCost(out cost))
+		if (cur_item == null)
 			return false;
+		if (!cur_item.GetEnchanceCost(out cost))
+		{
+			GameMessgeUI.ShowPrompt(ErrorCodes.SOULDERPLOY_MAXLEVEL);
+			return false;
+		}
 		if (MainPlayer.Instance.Money < cost.p2)
 		{
 			MainPlayer.Instance.PromptMoneyNotEnough();
