@@ -10,7 +10,6 @@ public class UIWidget : MonoBehaviour
 	public Pivot pivot = Pivot.Center;
 
 	public Color color { get { return mColor; } set { mColor = value; } }
-	public float alpha { get { return mColor.a; } set { mColor.a = value; } }
 
 	/// <summary>The widget's size in its own units (the transform's scale turns it into pixels).</summary>
 	public virtual Vector2 relativeSize { get { return Vector2.one; } }

@@ -42,7 +42,6 @@ namespace UnityEngine
 		public bool IsInvoking(string methodName) { return Engine.timers.Exists(t => t.owner == this && t.method == methodName); }
 		public bool IsInvoking() { return Engine.timers.Exists(t => t.owner == this); }
 
-		public static void print(object message) { Debug.Log(message); }
 	}
 
 	public class YieldInstruction { }

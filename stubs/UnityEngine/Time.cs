@@ -9,8 +9,6 @@ namespace UnityEngine
 		public static float time { get; internal set; }
 		public static float deltaTime { get; internal set; }
 		public static int frameCount { get; internal set; }
-		public static float timeScale = 1f;
-		public static float realtimeSinceStartup { get { return (float)(DateTime.Now - System.Diagnostics.Process.GetCurrentProcess().StartTime).TotalSeconds; } }
 	}
 
 	public enum KeyCode { None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32 }
@@ -19,18 +17,17 @@ namespace UnityEngine
 	public static class Input
 	{
 		static readonly HashSet<KeyCode> pendingDown = new HashSet<KeyCode>(), pendingUp = new HashSet<KeyCode>();
-		static readonly HashSet<KeyCode> down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>(), held = new HashSet<KeyCode>();
+		static readonly HashSet<KeyCode> down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();
 
 		public static void PressKey(KeyCode key) { pendingDown.Add(key); }
 		public static void ReleaseKey(KeyCode key) { pendingUp.Add(key); }
 		public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
 		public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
-		public static bool GetKey(KeyCode key) { return held.Contains(key); }
 
 		internal static void BeginFrame()
 		{
-			down.UnionWith(pendingDown); held.UnionWith(pendingDown);
-			up.UnionWith(pendingUp); held.ExceptWith(pendingUp);
+			down.UnionWith(pendingDown);
+			up.UnionWith(pendingUp);
 			pendingDown.Clear(); pendingUp.Clear();
 		}
 		internal static void EndFrame() { down.Clear(); up.Clear(); }
@@ -39,7 +36,6 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { Console.WriteLine(message); }
-		public static void LogWarning(object message) { Console.WriteLine("Warning: " + message); }
 		public static void LogError(object message) { Console.Error.WriteLine("Error: " + message); }
 		public static void LogException(Exception e) { Console.Error.WriteLine("Exception: " + e); }
 	}
@@ -50,8 +46,6 @@ namespace UnityEngine
 		public static int height = 720;
 		public static int sleepTimeout;
 	}
-
-	public static class SleepTimeout { public const int NeverSleep = -1; public const int SystemSetting = -2; }
 
 	/// <summary>This machine's facts.</summary>
 	public static class SystemInfo
