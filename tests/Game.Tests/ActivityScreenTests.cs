@@ -15,11 +15,8 @@ using Object = UnityEngine.Object;
 
 // The activity screens, each from its entry, with ActivityData filled by the server's records handed
 // to the registered handler; what the screens send is read off a loopback server.
-public class ActivityScreenTests : SceneTest, IDisposable
+public class ActivityScreenTests : LoopbackTest
 {
-	static readonly MethodInfo dispatch = typeof(GameConnection).GetMethod("Dispatch", BindingFlags.NonPublic | BindingFlags.Static);
-	readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-	readonly TcpClient server;
 	readonly List<IntPtr> records = new List<IntPtr>();
 	readonly ActivityData ad;
 	readonly MainPlayer me;
@@ -32,32 +29,13 @@ public class ActivityScreenTests : SceneTest, IDisposable
 		MainPlayer.Instance = me = new MainPlayer();
 		MainPlayer.RegisterActivity();
 		ad = ActivityData.Instance;
-		listener.Start();
-		Global.server_item = new ServerItem { Address = "127.0.0.1", Port = (ushort)((IPEndPoint)listener.LocalEndpoint).Port };
-		Assert.True(GameConnection.Connect());
-		server = listener.AcceptTcpClient();
+		Connect();
 	}
 
-	public void Dispose()
+	public override void Dispose()
 	{
 		records.ForEach(Proto.Msg.Free);
-		server.Close();
-		listener.Stop();
-	}
-
-	static void Deliver(Proto.Msg.Id id, Action<IntPtr> fill)
-	{
-		IntPtr r = Proto.Msg.Create(id);
-		fill(r);
-		byte[] bytes = new byte[Proto.Msg.ByteSize(r)];
-		Proto.Msg.Serialize(r, bytes, bytes.Length);
-		Proto.Msg.Free(r);
-		dispatch.Invoke(null, new object[] { id, bytes });
-	}
-
-	static void Act(SubActivity subid, Func<IntPtr, IntPtr> part, Action<IntPtr> fill)
-	{
-		Deliver(Proto.Msg.Id.C2SActivity, r => { A.set_subid(r, (int)subid); fill(part(r)); });
+		base.Dispose();
 	}
 
 	// The records the game sent since the last call, parsed.
@@ -65,18 +43,13 @@ public class ActivityScreenTests : SceneTest, IDisposable
 	{
 		Thread.Sleep(100);
 		var sent = new List<(Proto.Msg.Id, IntPtr)>();
-		NetworkStream s = server.GetStream();
-		byte[] head = new byte[6];
-		while (s.DataAvailable)
+		while (stream.DataAvailable)
 		{
-			s.ReadExactly(head);
-			byte[] payload = new byte[BinaryPrimitives.ReadUInt32BigEndian(head)];
-			s.ReadExactly(payload);
-			var id = (Proto.Msg.Id)BinaryPrimitives.ReadUInt16BigEndian(head.AsSpan(4));
-			IntPtr r = Proto.Msg.Create(id);
-			Proto.Msg.Parse(r, payload, payload.Length);
+			var f = Frame();
+			IntPtr r = Proto.Msg.Create(f.id);
+			Proto.Msg.Parse(r, f.payload, f.payload.Length);
 			records.Add(r);
-			sent.Add((id, r));
+			sent.Add((f.id, r));
 		}
 		return sent;
 	}

@@ -16,15 +16,11 @@ using A = Proto.C2SActivity;
 
 // ActivityData: the server's records built through the bindings and handed as bytes to the handler
 // the game registers with the game connection; what it keeps, fires and sends.
-public class ActivityTests : SceneTest, IDisposable
+public class ActivityTests : ServerTest
 {
-	static readonly MethodInfo dispatch = typeof(GameConnection).GetMethod("Dispatch", BindingFlags.NonPublic | BindingFlags.Static);
 	readonly List<Action> unsubscribe = new List<Action>();
 	readonly ActivityData ad;
 	readonly MainPlayer me;
-	readonly System.Text.StringBuilder output = new System.Text.StringBuilder();
-	Process server;
-	string scenario;
 
 	public ActivityTests()
 	{
@@ -36,72 +32,21 @@ public class ActivityTests : SceneTest, IDisposable
 		ad = ActivityData.Instance;
 	}
 
-	public void Dispose()
+	public override void Dispose()
 	{
 		unsubscribe.ForEach(a => a());
 		XYTime.ServerTick = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-		if (server == null)
-			return;
-		server.Kill();
-		server.WaitForExit();
-		File.Delete(scenario);
+		base.Dispose();
 	}
 
 	// The server stand-in on a free port with the game connected; each C2SActivity it receives makes
 	// it send the records, and each line written to it the blocks of that line.
 	void Serve(string records)
 	{
-		var listener = new TcpListener(IPAddress.Loopback, 0);
-		listener.Start();
-		int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-		listener.Stop();
-		scenario = Path.GetTempFileName();
+		string scenario = Path.Combine(data, "activity.txt");
 		File.WriteAllText(scenario, records);
-		server = Process.Start(new ProcessStartInfo(Path.Combine(Application.streamingAssetsPath, "../stubs/GameServer/gameserver"),
-			"-port " + port + " -scenario " + scenario + " -login C2SActivity") { RedirectStandardOutput = true, RedirectStandardInput = true });
-		server.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
-		server.BeginOutputReadLine();
-		TickUntil(() => Printed.Contains("listening"));
-		Global.server_item = new ServerItem { Address = "127.0.0.1", Port = (ushort)port };
+		GameServer("-scenario " + scenario + " -login C2SActivity");
 		Assert.True(GameConnection.Connect());
-	}
-
-	// What the server printed, its whitespace runs as one space.
-	string Printed
-	{
-		get { lock (output) return Regex.Replace(output.ToString(), @"\s+", " "); }
-	}
-
-	void AssertSent(string request)
-	{
-		TickUntil(() => Printed.Contains(request));
-		Assert.Contains(request, Printed);
-	}
-
-	static void TickUntil(Func<bool> done)
-	{
-		for (int i = 0; i < 3000 && !done(); i++)
-		{
-			Engine.Tick();
-			Thread.Sleep(10);
-		}
-	}
-
-	// A record of the message id, filled by fill, as the server's bytes through the registered handler.
-	static void Deliver(Proto.Msg.Id id, Action<IntPtr> fill)
-	{
-		IntPtr r = Proto.Msg.Create(id);
-		fill(r);
-		byte[] bytes = new byte[Proto.Msg.ByteSize(r)];
-		Proto.Msg.Serialize(r, bytes, bytes.Length);
-		Proto.Msg.Free(r);
-		dispatch.Invoke(null, new object[] { id, bytes });
-	}
-
-	// C2SActivity of subid with its part (part(record)) filled by fill.
-	static void Act(SubActivity subid, Func<IntPtr, IntPtr> part, Action<IntPtr> fill)
-	{
-		Deliver(Proto.Msg.Id.C2SActivity, r => { A.set_subid(r, (int)subid); fill(part(r)); });
 	}
 
 	// The deliverer of a part's messages, each with the part's own subid (an enum or int).
@@ -801,7 +746,7 @@ public class ActivityTests : SceneTest, IDisposable
 			"provender { subid: 6 immediately_req { } }", "provender { subid: 8 query_player { index: 5 } }",
 		};
 		foreach (string s in sent)
-			AssertSent(s);
+			AssertPrinted(s);
 	}
 
 	// A cart of the escort lists: player sn, cart id, seconds left, start time.
@@ -816,7 +761,7 @@ public class ActivityTests : SceneTest, IDisposable
 		var fired = Fired("OnEventRefreshSelectCar", "OnEventRefreshPlayer", "OnEventAddPlayer", "OnEventInterceptMsg",
 			"OnEventProvenderComplete", "OnEventRemoveProvender", "OnEventQueryPlayer");
 		Func<string, string> reply = part => "C2SActivity { subid: 25 provender { " + part + " } }";
-		Action<string> answer = part => { int n = fired.Count; server.StandardInput.WriteLine(reply(part)); TickUntil(() => fired.Count > n); };
+		Action<string> answer = part => { int n = fired.Count; TypeToServer(reply(part)); TickUntil(() => fired.Count > n); };
 		// the escort screen (not in the build) lays the lanes and takes the new carts into its list
 		Func<IEnumerable<int>> carts = () => { ad.GetAddEnumerator().Count(); return ad.GetEnumerator().Select(p => p.player_sn).OrderBy(sn => sn); };
 		me.Sn = 7;
@@ -836,7 +781,7 @@ public class ActivityTests : SceneTest, IDisposable
 		Assert.Equal(new[] { 7, 21 }, carts());
 		// the append names the cart with the longest way left, here the player's own
 		ad.ReqAppendEoragePlayer();
-		AssertSent("provender { subid: 5 append_req { sn: 7 count: 1 } }");
+		AssertPrinted("provender { subid: 5 append_req { sn: 7 count: 1 } }");
 		answer("subid: 12 append_resp { " + Cart(22, 1, 100, 1300) + "}");
 		Assert.Equal(new[] { 7, 21, 22 }, carts());
 
@@ -851,7 +796,6 @@ public class ActivityTests : SceneTest, IDisposable
 		Assert.Equal(new[] { 21 }, carts());
 		Assert.Equal(Text(ErrorCodes.PROVENDER_OVERDUE), GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text);
 		TickUntil(() => Regex.Matches(Printed, "append_req").Count == 2);
-		Assert.Equal(2, Regex.Matches(Printed, "append_req").Count);
 
 		// the player picks cart 21 on the road, asks about it and intercepts it
 		ad.escortSelectedSn = 21;
@@ -859,7 +803,7 @@ public class ActivityTests : SceneTest, IDisposable
 		answer("subid: 16 query_resp { type: Exist info { player_sn: 21 player_name: \"赵云\" prov_intercept: 1 } }");
 		Assert.Equal(("赵云", 1), (ad.QueryProvInfo.player_name, ad.QueryProvInfo.intercept_count));
 		ad.ReqHeadOffPlayer();
-		AssertSent("provender { subid: 7 intercept_req { sn: 21 begin_time: 1200 } }");
+		AssertPrinted("provender { subid: 7 intercept_req { sn: 21 begin_time: 1200 } }");
 		Assert.Equal(new[] { "OnEventRefreshSelectCar", "OnEventRefreshPlayer", "OnEventRefreshPlayer", "OnEventAddPlayer", "OnEventInterceptMsg",
 			"OnEventProvenderComplete", "OnEventRemoveProvender", "OnEventQueryPlayer" }, fired);
 	}

@@ -11,7 +11,7 @@ using UnityEngine;
 using Xunit;
 
 // Asset loading, the treasure map, star signs and team members, with the shipped config and tables.
-public class AssetTests : SceneTest
+public class AssetTests : LoopbackTest
 {
 	public AssetTests()
 	{
@@ -19,40 +19,13 @@ public class AssetTests : SceneTest
 		MainPlayer.Instance = new MainPlayer();
 	}
 
-	static void TickUntil(Func<bool> done)
-	{
-		for (int i = 0; i < 3000 && !done(); i++)
-		{
-			Engine.Tick();
-			Thread.Sleep(5);
-		}
-	}
-
 	// The server's side of the game connection: each record (made by its setter) in a frame.
-	static void FromServer(Func<bool> done, params (Proto.Msg.Id id, Action<IntPtr> set)[] records)
+	void FromServer(Func<bool> done, params (Proto.Msg.Id id, Action<IntPtr> set)[] records)
 	{
-		var listener = new TcpListener(IPAddress.Loopback, 0);
-		listener.Start();
-		Global.server_item = new ServerItem { Address = "127.0.0.1", Port = (ushort)((IPEndPoint)listener.LocalEndpoint).Port };
-		Assert.True(GameConnection.Connect());
-		using (TcpClient server = listener.AcceptTcpClient())
-		{
-			foreach (var r in records)
-			{
-				IntPtr record = Proto.Msg.Create(r.id);
-				r.set(record);
-				byte[] payload = new byte[Proto.Msg.ByteSize(record)];
-				Proto.Msg.Serialize(record, payload, payload.Length);
-				Proto.Msg.Free(record);
-				byte[] frame = new byte[6 + payload.Length];
-				payload.CopyTo(frame, 6);
-				BinaryPrimitives.WriteUInt32BigEndian(frame, (uint)payload.Length);
-				BinaryPrimitives.WriteUInt16BigEndian(frame.AsSpan(4), (ushort)r.id);
-				server.GetStream().Write(frame);
-			}
-			TickUntil(done);
-		}
-		listener.Stop();
+		Connect();
+		foreach (var r in records)
+			Send(r.id, r.set);
+		TickUntil(done);
 	}
 
 	// The paths the asset loader loads from now on, in order.

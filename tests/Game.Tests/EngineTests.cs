@@ -3,18 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
-/// <summary>Every test starts on an empty scene (the engine stand-in is one static world) and a new player.</summary>
-public abstract class SceneTest
-{
-	protected SceneTest()
-	{
-		Engine.Reset();
-		MainPlayer.Instance = new MainPlayer();
-	}
-}
-
 public class XYCoroutineEngineTests : SceneTest
 {
 	class Cmd : XYCoroutineEngine.IQueueCmd

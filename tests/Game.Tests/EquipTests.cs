@@ -11,12 +11,9 @@ using Xunit;
 
 // The equipment forge (enhance, reroll, quality, convert) and the mystery shop's buy dialog, from
 // their entries and views, with the bag as the server's records put it. The test is the server: it reads what the client sends.
-public class EquipTests : SceneTest, IDisposable
+public class EquipTests : LoopbackTest
 {
 	const int Body = 3, Stone = 2;	// the worn armour's slot; the bag slot of the reroll stones
-	readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-	readonly TcpClient server;
-	readonly NetworkStream stream;
 
 	public EquipTests()
 	{
@@ -24,11 +21,7 @@ public class EquipTests : SceneTest, IDisposable
 		// the operation cooldowns count in the engine's clock, which starts again with each test
 		((Dictionary<string, float>)typeof(OperateCD).GetField("lastTimes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Clear();
 		MainPlayer.Instance = new MainPlayer { Level = 30, Money = 5000 };
-		listener.Start();
-		Global.server_item = new ServerItem { Address = "127.0.0.1", Port = (ushort)((IPEndPoint)listener.LocalEndpoint).Port };
-		Assert.True(GameConnection.Connect());
-		server = listener.AcceptTcpClient();
-		stream = server.GetStream();
+		Connect();
 		FuncOpenDefine.openFuncs.Add(100);
 		FuncOpenDefine.openQuests[101] = Global.quest_mgr.GetReference(1);
 		// 身上: the armour (sn 7); 背包: a necklace, fashion, reroll and forge stones, a sword, enhance stones
@@ -46,13 +39,12 @@ public class EquipTests : SceneTest, IDisposable
 		TickUntil(() => MainPlayer.Instance.Bag.Length == 10);
 	}
 
-	public void Dispose()
+	public override void Dispose()
 	{
 		FuncOpenDefine.openFuncs.Remove(100);
 		FuncOpenDefine.openQuests.Remove(100);
 		FuncOpenDefine.openQuests.Remove(101);
-		server.Close();
-		listener.Stop();
+		base.Dispose();
 	}
 
 	static void Slot(IntPtr slot, int bag, int index, long sn, int refid, int countOrQuality, int stars, params int[] random)
@@ -70,60 +62,19 @@ public class EquipTests : SceneTest, IDisposable
 			Proto.ItemInfo.add_random_attribute(item, v);
 	}
 
-	void Send(Proto.Msg.Id id, Action<IntPtr> fill)
-	{
-		IntPtr r = Proto.Msg.Create(id);
-		fill(r);
-		byte[] payload = new byte[Proto.Msg.ByteSize(r)];
-		Proto.Msg.Serialize(r, payload, payload.Length);
-		Proto.Msg.Free(r);
-		byte[] head = new byte[6];
-		BinaryPrimitives.WriteUInt32BigEndian(head, (uint)payload.Length);
-		BinaryPrimitives.WriteUInt16BigEndian(head.AsSpan(4), (ushort)id);
-		stream.Write(head.Concat(payload).ToArray());
-	}
-
 	/// <summary>The next request the client sent: its id and what read says of its record.</summary>
 	T Received<T>(Proto.Msg.Id id, Func<IntPtr, T> read)
 	{
-		byte[] head = new byte[6];
-		stream.ReadTimeout = 3000;
-		stream.ReadExactly(head);
-		byte[] payload = new byte[BinaryPrimitives.ReadUInt32BigEndian(head)];
-		stream.ReadExactly(payload);
-		Assert.Equal(id, (Proto.Msg.Id)BinaryPrimitives.ReadUInt16BigEndian(head.AsSpan(4)));
-		IntPtr r = Proto.Msg.Create(id);
-		Proto.Msg.Parse(r, payload, payload.Length);
+		IntPtr r = Received(id);
 		T seen = read(r);
 		Proto.Msg.Free(r);
 		return seen;
-	}
-
-	bool NothingSent()
-	{
-		Thread.Sleep(50);
-		return server.Available == 0;
 	}
 
 	/// <summary>"index bag [items]" of a request on an equipment.</summary>
 	static string Op(int index, int bag, IntPtr r, Func<IntPtr, int> size, Func<IntPtr, int, int> get)
 	{
 		return index + " " + bag + " [" + string.Join(",", Enumerable.Range(0, size(r)).Select(i => get(r, i))) + "]";
-	}
-
-	static void TickUntil(Func<bool> done)
-	{
-		for (int i = 0; i < 3000 && !done(); i++)
-		{
-			Engine.Tick();
-			Thread.Sleep(5);
-		}
-		Assert.True(done());
-	}
-
-	static string Prompt()
-	{
-		return GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text;
 	}
 
 	static void Answer(CommonMsgBoxUI.ClickType click)

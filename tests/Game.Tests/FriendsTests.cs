@@ -12,80 +12,14 @@ using Xunit;
 // Friends, finding a player and viewing their companions, the mystery shop, the level fund, the horn,
 // the mail row, the item tip and an award's tip, each from its entry, with the data as the server's
 // records set it. The test is the server.
-public class FriendsTests : SceneTest, IDisposable
+public class FriendsTests : LoopbackTest
 {
-	readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-	readonly TcpClient server;
-	readonly NetworkStream stream;
-
 	public FriendsTests()
 	{
 		Global.LoadConfig();
 		ActivityData.Clear();
 		MainPlayer.Instance = new MainPlayer { Level = 20, Name = "李四" };
-		listener.Start();
-		Global.server_item = new ServerItem { Address = "127.0.0.1", Port = (ushort)((IPEndPoint)listener.LocalEndpoint).Port };
-		Assert.True(GameConnection.Connect());
-		server = listener.AcceptTcpClient();
-		stream = server.GetStream();
-	}
-
-	public void Dispose()
-	{
-		server.Close();
-		listener.Stop();
-	}
-
-	static byte[] Record(Proto.Msg.Id id, Action<IntPtr> fill)
-	{
-		IntPtr r = Proto.Msg.Create(id);
-		fill(r);
-		byte[] payload = new byte[Proto.Msg.ByteSize(r)];
-		Proto.Msg.Serialize(r, payload, payload.Length);
-		Proto.Msg.Free(r);
-		return payload;
-	}
-
-	void Send(Proto.Msg.Id id, Action<IntPtr> fill)
-	{
-		byte[] payload = Record(id, fill);
-		byte[] head = new byte[6];
-		BinaryPrimitives.WriteUInt32BigEndian(head, (uint)payload.Length);
-		BinaryPrimitives.WriteUInt16BigEndian(head.AsSpan(4), (ushort)id);
-		stream.Write(head.Concat(payload).ToArray());
-	}
-
-	/// <summary>The next request the client sent is this record.</summary>
-	void Received(Proto.Msg.Id id, Action<IntPtr> fill)
-	{
-		byte[] head = new byte[6];
-		stream.ReadTimeout = 3000;
-		stream.ReadExactly(head);
-		byte[] payload = new byte[BinaryPrimitives.ReadUInt32BigEndian(head)];
-		stream.ReadExactly(payload);
-		Assert.Equal(id, (Proto.Msg.Id)BinaryPrimitives.ReadUInt16BigEndian(head.AsSpan(4)));
-		Assert.Equal(Record(id, fill), payload);
-	}
-
-	bool NothingSent()
-	{
-		Thread.Sleep(50);
-		return server.Available == 0;
-	}
-
-	static void TickUntil(Func<bool> done)
-	{
-		for (int i = 0; i < 3000 && !done(); i++)
-		{
-			Engine.Tick();
-			Thread.Sleep(5);
-		}
-		Assert.True(done());
-	}
-
-	static string Prompt()
-	{
-		return GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text;
+		Connect();
 	}
 
 	static List<T> Pool<T>(object ui, string field)

@@ -12,27 +12,6 @@ using Xunit;
 // The login request each platform's strategy builds, the launch parameters it reads, the phone it describes.
 public class LoginTests : ServerTest
 {
-	/// <summary>A platform whose launch parameters a test sets; it has no login strategy of its own.</summary>
-	class Platform : GamePlatform
-	{
-		public override AccountType GetAccountType() { return AccountType.zw; }
-		public override string GetAppKey() { return "key"; }
-		public override void Setup() { }
-		public override void ShowLoginWindow() { }
-		public override void Exit() { }
-		public override LoginStrategy CreateLoginStrategy(string IP, ushort port, string account, string pwd) { return null; }
-		public void Init(string s) { InitParamDic(s); }
-		public void Add(string name, string value) { AddParamString(name, value); }
-		public void Add(string name, int value) { AddParamInt(name, value); }
-	}
-
-	static Platform UsePlatform()
-	{
-		Platform p = new GameObject("platform").AddComponent<Platform>();
-		typeof(GamePL).GetField("platform", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, p);
-		return p;
-	}
-
 	static string Md5(string s)
 	{
 		return Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(s))).ToLower();
@@ -75,7 +54,7 @@ public class LoginTests : ServerTest
 	public void EachChannelsStrategyBuildsItsAccountPasswordAndToken()
 	{
 		GameServer("");
-		Platform platform = UsePlatform();
+		TestPlatform platform = TestPlatform.Use();
 		string[][] rows = Channels.Select(c => c.Split('|')).ToArray();
 		string[] names = rows.SelectMany(r => (r[1] + " " + r[2] + " " + r[3]).Split(' ')).Where(v => v.StartsWith("=")).Distinct().ToArray();
 		platform.Init(string.Join("&", names.Select(n => n.Substring(1).ToUpper() + "=" + Value(n))));
@@ -97,7 +76,7 @@ public class LoginTests : ServerTest
 	[Fact]
 	public void LaunchParametersParseAppendAndClear()
 	{
-		Platform p = UsePlatform();
+		TestPlatform p = TestPlatform.Use();
 		p.Init("A=1&b&c=x=y&a=2&n=seven&e=");
 		Assert.Equal("2", p.GetParamString("a"));
 		Assert.Equal("x=y", p.GetParamString("C"));

@@ -11,7 +11,7 @@ using UnityEngine;
 using Xunit;
 
 // The game connection: packets to the game-server stand-in, its scenario's records to the handlers.
-public class NetTests : SceneTest
+public class NetTests : ServerTest
 {
 	// A packet as the packet classes are written: its message id, and setters over its record.
 	class ArrowRequest : MsgPacket.Packet
@@ -23,13 +23,11 @@ public class NetTests : SceneTest
 		}
 	}
 
-	static void TickUntil(Func<bool> done)
+	// The game's own handler again.
+	public override void Dispose()
 	{
-		for (int i = 0; i < 3000 && !done(); i++)
-		{
-			Engine.Tick();
-			Thread.Sleep(10);
-		}
+		MainPlayer.RegisterActivity();
+		base.Dispose();
 	}
 
 	static void WaitFor(Func<bool> done)
@@ -41,57 +39,36 @@ public class NetTests : SceneTest
 	[Fact]
 	public void PacketReachesTheServerAndItsScenarioReachesTheHandlersPastAnUnknownId()
 	{
-		var listener = new TcpListener(IPAddress.Loopback, 0);
-		listener.Start();
-		int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-		listener.Stop();
-		string scenario = Path.GetTempFileName();
+		string scenario = Path.Combine(data, "net.txt");
 		File.WriteAllText(scenario, "C2SActivity { subid: 9 }\n# an id the client doesn't know\n4242 { }\nC2SActivity {\n  subid: 14\n  boat_arrow { subid: 3 }\n}\n");
-		var output = new StringBuilder();
-		Func<string> printed = () => { lock (output) return output.ToString(); };
-		var server = Process.Start(new ProcessStartInfo(Path.Combine(Application.streamingAssetsPath, "../stubs/GameServer/gameserver"),
-			"-port " + port + " -scenario " + scenario + " -login C2SActivity") { RedirectStandardOutput = true, RedirectStandardInput = true });
-		server.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
-		server.BeginOutputReadLine();
-		try
+		GameServer("-scenario " + scenario + " -login C2SActivity");
+		string key = null;
+		var subids = new List<int>();
+		int thread = 0, live = 0;
+		GameConnection.Register(Proto.Msg.Id.RandomKey, r => key = Proto.RandomKey.get_key(r));
+		GameConnection.Register(Proto.Msg.Id.C2SActivity, r =>
 		{
-			WaitFor(() => printed().Contains("listening"));
-			Global.server_item = ServerItem.LoadList()[0];
-			Global.server_item.Port = (ushort)port;
-			string key = null;
-			var subids = new List<int>();
-			int thread = 0, live = 0;
-			GameConnection.Register(Proto.Msg.Id.RandomKey, r => key = Proto.RandomKey.get_key(r));
-			GameConnection.Register(Proto.Msg.Id.C2SActivity, r =>
-			{
-				subids.Add(Proto.C2SActivity.get_subid(r));
-				thread = Environment.CurrentManagedThreadId;
-				live = Proto.Msg.Live();
-			});
-			Assert.True(GameConnection.Connect());
-			TickUntil(() => key != null);
-			Assert.Matches("^[0-9a-f]{16}$", key);
+			subids.Add(Proto.C2SActivity.get_subid(r));
+			thread = Environment.CurrentManagedThreadId;
+			live = Proto.Msg.Live();
+		});
+		Assert.True(GameConnection.Connect());
+		TickUntil(() => key != null);
+		Assert.Matches("^[0-9a-f]{16}$", key);
 
-			int before = Proto.Msg.Live();
-			using (var packet = new ArrowRequest(5))
-				packet.Send();
-			WaitFor(() => printed().Contains("sent C2SActivity {\n  subid: 14"));
-			Assert.Contains("recv C2SActivity {\n  subid: 14\n  boat_arrow {\n    subid: 5\n  }\n}", printed());
-			Thread.Sleep(100);
-			Assert.Empty(subids);
-			TickUntil(() => subids.Count == 2);
-			Assert.Equal(new[] { 9, 14 }, subids);
-			Assert.Equal(Environment.CurrentManagedThreadId, thread);
-			Assert.Equal(before + 1, live);
-			Assert.Equal(before, Proto.Msg.Live());
-			Assert.True(GameConnection.IsConnected);
-		}
-		finally
-		{
-			server.Kill();
-			server.WaitForExit();
-			File.Delete(scenario);
-		}
+		int before = Proto.Msg.Live();
+		using (var packet = new ArrowRequest(5))
+			packet.Send();
+		WaitFor(() => Printed.Contains("sent C2SActivity {\n  subid: 14"));
+		Assert.Contains("recv C2SActivity {\n  subid: 14\n  boat_arrow {\n    subid: 5\n  }\n}", Printed);
+		Thread.Sleep(100);
+		Assert.Empty(subids);
+		TickUntil(() => subids.Count == 2);
+		Assert.Equal(new[] { 9, 14 }, subids);
+		Assert.Equal(Environment.CurrentManagedThreadId, thread);
+		Assert.Equal(before + 1, live);
+		Assert.Equal(before, Proto.Msg.Live());
+		Assert.True(GameConnection.IsConnected);
 	}
 
 	// C2SActivity { subid: n } in a frame: big-endian length of the record's bytes, id, the bytes.
@@ -103,29 +80,21 @@ public class NetTests : SceneTest
 	[Fact]
 	public void FramesSharingOneReadOrSplitAcrossReadsAreEachDispatchedOnce()
 	{
-		var listener = new TcpListener(IPAddress.Loopback, 0);
-		listener.Start();
-		Global.server_item = new ServerItem { Address = "127.0.0.1", Port = (ushort)((IPEndPoint)listener.LocalEndpoint).Port };
 		var subids = new List<int>();
 		GameConnection.Register(Proto.Msg.Id.C2SActivity, r => subids.Add(Proto.C2SActivity.get_subid(r)));
-		Assert.True(GameConnection.Connect());
-		using (TcpClient server = listener.AcceptTcpClient())
-		{
-			NetworkStream s = server.GetStream();
-			s.Write(Frame(1).Concat(Frame(2)).ToArray());
-			TickUntil(() => subids.Count == 2);
-			byte[] third = Frame(3);
-			s.Write(third, 0, 3);
-			Thread.Sleep(50);
-			Engine.Tick();
-			s.Write(third, 3, 4);
-			Thread.Sleep(50);
-			Engine.Tick();
-			Assert.Equal(2, subids.Count);
-			s.Write(third, 7, 1);
-			TickUntil(() => subids.Count == 3);
-		}
-		listener.Stop();
+		Connect();
+		stream.Write(Frame(1).Concat(Frame(2)).ToArray());
+		TickUntil(() => subids.Count == 2);
+		byte[] third = Frame(3);
+		stream.Write(third, 0, 3);
+		Thread.Sleep(50);
+		Engine.Tick();
+		stream.Write(third, 3, 4);
+		Thread.Sleep(50);
+		Engine.Tick();
+		Assert.Equal(2, subids.Count);
+		stream.Write(third, 7, 1);
+		TickUntil(() => subids.Count == 3);
 		Assert.Equal(new[] { 1, 2, 3 }, subids);
 	}
 }

@@ -11,20 +11,6 @@ using Xunit;
 // Pay: the order request, the server's order paid on the platform, its callbacks; statistics posted to the receiver.
 public class PayTests : ServerTest
 {
-	/// <summary>A platform that notes each pay call: "order amount yuanbao server [tokens]".</summary>
-	class Platform : GamePlatform
-	{
-		public readonly List<string> pays = new List<string>();
-		public override AccountType GetAccountType() { return AccountType.zw; }
-		public override string GetAppKey() { return "key"; }
-		public override void Setup() { }
-		public override void ShowLoginWindow() { }
-		public override void Exit() { }
-		public override LoginStrategy CreateLoginStrategy(string IP, ushort port, string account, string pwd) { return null; }
-		public override void PayAsyn(string order_id, int amount, int yuanbao, string server_id) { pays.Add(order_id + " " + amount + " " + yuanbao + " " + server_id); }
-		public override void PayAsyn(string order_id, int amount, int yuanbao, string server_id, string[] tokens) { pays.Add(order_id + " " + amount + " " + yuanbao + " " + server_id + " " + string.Join(",", tokens)); }
-	}
-
 	static void SetGamePL(string field, object value)
 	{
 		typeof(GamePL).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
@@ -57,8 +43,8 @@ public class PayTests : ServerTest
 		GamePL.RequestOrderId(650, "yuanbao_60");
 		GamePL.RequestVerification("r1", "r2");
 		TickUntil(() => UnityPlayerActivity.payRequests.Count == 1);
-		Assert.Contains("recv RequestOrder {\n  amount: 650\n}", Printed);
-		Assert.Contains("recv RequestOrderVerify {\n  receipt: \"r1\"\n  receipt: \"r2\"\n}", Printed);
+		AssertPrinted("recv RequestOrder {\n  amount: 650\n}");
+		AssertPrinted("recv RequestOrderVerify {\n  receipt: \"r1\"\n  receipt: \"r2\"\n}");
 		Assert.Equal(new[] { "acc", "玩家一", Global.server_id.ToString(), "9001", "" }, UnityPlayerActivity.payRequests[0]);
 		Engine.Run(0.5f);
 		Assert.Null(GameObject.Find("GameMessgeUI"));
@@ -83,8 +69,7 @@ public class PayTests : ServerTest
 		Global.LoadConfig();
 		Global.server_item = ServerItem.LoadList()[0];
 		string sid = Global.server_id.ToString();
-		Platform platform = new GameObject("platform").AddComponent<Platform>();
-		SetGamePL("platform", platform);
+		TestPlatform platform = TestPlatform.Use();
 		GamePL.OnStartOrder(7, 650);
 		GamePL.OnStartOrder(8, 99, new[] { "t1", "t2" });
 		GamePL.PayApplePlatform(600, "yuanbao_60");
@@ -117,8 +102,7 @@ public class PayTests : ServerTest
 	{
 		StatsReceiver(new GameStatistics_ReYun());
 		Assert.True(GamePL.CheckDeviceFirstOpen());
-		TickUntil(() => Printed.Contains("POST /receive/rest/install"));
-		Assert.Contains("POST /receive/rest/install {\"appid\":\"\",\"context\":{\"deviceid\":\"" + GamePL.GetIMEI() + "\",\"channelid\":\"\"}}", Printed);
+		AssertPrinted("POST /receive/rest/install {\"appid\":\"\",\"context\":{\"deviceid\":\"" + GamePL.GetIMEI() + "\",\"channelid\":\"\"}}");
 	}
 
 	[Fact]
@@ -142,7 +126,7 @@ public class PayTests : ServerTest
 		TickUntil(() => beats() == 2);
 		Thread.Sleep(300);
 		Assert.Equal(2, beats());
-		Assert.Contains("POST /receive/rest/heartbeat {\"who\":\"acc\",\"appid\":\"\",\"context\":{\"deviceid\":\"" + GamePL.GetIMEI() + "\",\"serverid\":\"" + Global.server_id + "\",\"channelid\":\"\",\"level\":\"12\"}}", Printed);
+		AssertPrinted("POST /receive/rest/heartbeat {\"who\":\"acc\",\"appid\":\"\",\"context\":{\"deviceid\":\"" + GamePL.GetIMEI() + "\",\"serverid\":\"" + Global.server_id + "\",\"channelid\":\"\",\"level\":\"12\"}}");
 	}
 
 	[Fact]
@@ -151,8 +135,7 @@ public class PayTests : ServerTest
 		StatsReceiver(new GameStatistics_Ghost());
 		Global.user_ip = "10.1.2.3";
 		GamePL.StatisticsLoginSuccess();
-		TickUntil(() => Printed.Contains("GET /login"));
-		Assert.Contains("GET /login?actionname=login&ip=10.1.2.3&client_id=YOUR_CLIENT_ID&client_secret=YOUR_CLIENT_SECRET&game_resion="
-			+ Global.server_id + "&area=" + com.gartara.util.Content.getCountry() + "&passport=acc ", Printed);
+		AssertPrinted("GET /login?actionname=login&ip=10.1.2.3&client_id=YOUR_CLIENT_ID&client_secret=YOUR_CLIENT_SECRET&game_resion="
+			+ Global.server_id + "&area=" + com.gartara.util.Content.getCountry() + "&passport=acc ");
 	}
 }

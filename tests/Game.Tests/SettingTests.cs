@@ -5,7 +5,7 @@ using System.Net.Sockets;
 using UnityEngine;
 using Xunit;
 
-public class SettingTests : SceneTest, IDisposable
+public class SettingTests : LoopbackTest
 {
 	readonly string dataPath = Path.Combine(Path.GetTempPath(), "setting-test-" + Guid.NewGuid().ToString("N"));
 	readonly string oldDataPath = Environment.GetEnvironmentVariable("GAME_DATA_PATH");
@@ -19,10 +19,11 @@ public class SettingTests : SceneTest, IDisposable
 		Setting.QualityLevel = 1;
 	}
 
-	public void Dispose()
+	public override void Dispose()
 	{
 		Environment.SetEnvironmentVariable("GAME_DATA_PATH", oldDataPath);
 		Directory.Delete(dataPath, true);
+		base.Dispose();
 	}
 
 	[Fact]
@@ -76,18 +77,11 @@ public class SettingTests : SceneTest, IDisposable
 		Engine.Tick();
 		Assert.Null(GameObject.Find("CommonMsgBoxUI"));
 
-		var listener = new TcpListener(IPAddress.Loopback, 0);
-		listener.Start();
-		Global.server_item = new ServerItem { Address = "127.0.0.1", Port = (ushort)((IPEndPoint)listener.LocalEndpoint).Port };
-		Assert.True(GameConnection.Connect());
-		using (TcpClient server = listener.AcceptTcpClient())
-		{
-			wnd.SendMessage("ResetPos");
-			var frame = new byte[6];
-			server.GetStream().ReadExactly(frame, 0, 6);
-			Assert.Equal(new byte[] { 0, 0, 0, 0, 0, (byte)Proto.Msg.Id.BreakTrap }, frame);
-		}
-		listener.Stop();
+		Connect();
+		wnd.SendMessage("ResetPos");
+		var frame = new byte[6];
+		stream.ReadExactly(frame, 0, 6);
+		Assert.Equal(new byte[] { 0, 0, 0, 0, 0, (byte)Proto.Msg.Id.BreakTrap }, frame);
 		Assert.False(wnd.activeSelf);
 	}
 }

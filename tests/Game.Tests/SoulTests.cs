@@ -8,47 +8,14 @@ using Xunit;
 // The companion screens, with the companions as the server's SoulArray/TurnSoul records set them (a
 // queried player's, as its QueryPlayerInfoResult does), each screen through its entry and view;
 // what a screen sends is read from a listener standing in for the server.
-public class SoulTests : SceneTest, IDisposable
+public class SoulTests : LoopbackTest
 {
-	TcpClient server_;
-
 	public SoulTests()
 	{
 		Global.LoadConfig();
 		FuncOpenDefine.openFuncs.Clear();
 		MainPlayer.Instance.guideFlags.Clear();
 		NoviceGuideUI.SetNoviceAction(NoviceGuideUI.Novice_Action_None);
-	}
-
-	public void Dispose()
-	{
-		if (server_ != null)
-			server_.Close();
-	}
-
-	void Connect()
-	{
-		var listener = new TcpListener(IPAddress.Loopback, 0);
-		listener.Start();
-		Global.server_item = new ServerItem { Address = "127.0.0.1", Port = (ushort)((IPEndPoint)listener.LocalEndpoint).Port };
-		Assert.True(GameConnection.Connect());
-		server_ = listener.AcceptTcpClient();
-		server_.ReceiveTimeout = 2000;
-		listener.Stop();
-	}
-
-	// The next frame the client sent, as the record its id names (freed by the caller).
-	IntPtr Received(Proto.Msg.Id expected)
-	{
-		NetworkStream s = server_.GetStream();
-		byte[] head = new byte[6];
-		s.ReadExactly(head);
-		byte[] payload = new byte[BinaryPrimitives.ReadUInt32BigEndian(head)];
-		s.ReadExactly(payload);
-		Assert.Equal(expected, (Proto.Msg.Id)BinaryPrimitives.ReadUInt16BigEndian(head.AsSpan(4)));
-		IntPtr r = Proto.Msg.Create(expected);
-		Assert.Equal(1, Proto.Msg.Parse(r, payload, payload.Length));
-		return r;
 	}
 
 	// SoulArray: the main slot, each companion {slot, ref id, level, step, practice level, fight value},
@@ -105,11 +72,6 @@ public class SoulTests : SceneTest, IDisposable
 		Proto.TurnSoul.set_in_soul(r, inSoul);
 		Proto.TurnSoul.set_cd(r, cd);
 		Handle(r, MainPlayer.Instance.OnTurnSoul);
-	}
-
-	static string Prompt()
-	{
-		return GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text;
 	}
 
 	// 赵云 (3 stars, step 1) in slot 0, 关羽 (9 stars, practice 7, the main one) in slot 2, 张飞 in slot 5

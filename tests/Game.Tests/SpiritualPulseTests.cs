@@ -13,13 +13,10 @@ using Xunit;
 // The spiritual pulse screen (window 171) from its entry: the server stand-in answers the screen's
 // extension data request with the player's pulse, prints what the screen asks and sends the answers
 // a test types to it.
-public class SpiritualPulseTests : SceneTest, IDisposable
+public class SpiritualPulseTests : ServerTest
 {
 	const string Pulse = "SpiritualPulse { layer: 1 level: 1 washing_id: 0 add_property { max_hp: 40 atk: 5 }"
 		+ " normal_count: 1 normal_count: 0 normal_count: 0 normal_count: 0 special { need_info: 4201 count: 2 } }";
-	readonly StringBuilder output = new StringBuilder();
-	Process server;
-	string scenario;
 	SpiritualPulseView view;
 
 	public SpiritualPulseTests()
@@ -30,58 +27,25 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 		FuncOpenDefine.openFuncs.Add(146);
 	}
 
-	public void Dispose()
-	{
-		FuncOpenDefine.openFuncs.Remove(146);
-		if (server == null)
-			return;
-		server.Kill();
-		server.WaitForExit();
-		File.Delete(scenario);
-	}
-
-	string Printed
-	{
-		get { lock (output) return output.ToString(); }
-	}
-
 	int Requests
 	{
 		get { return Regex.Matches(Printed, "recv C2SSpiritualPulse").Count; }
-	}
-
-	static void TickUntil(Func<bool> done)
-	{
-		for (int i = 0; i < 3000 && !done(); i++)
-		{
-			Engine.Tick();
-			Thread.Sleep(10);
-		}
 	}
 
 	// The player as the server's records set it: the bag's slots (bag index, refid, count), then the
 	// blocks (the pulse last, since it opens the screen).
 	void Open(string blocks, params int[] bag)
 	{
-		var listener = new TcpListener(IPAddress.Loopback, 0);
-		listener.Start();
-		int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-		listener.Stop();
-		scenario = Path.GetTempFileName();
+		string scenario = Path.Combine(data, "pulse.txt");
 		string slots = string.Concat(Enumerable.Range(0, bag.Length / 3).Select(i => "slot { " + Slot(bag[3 * i], bag[3 * i + 1], bag[3 * i + 2]) + "} "));
 		File.WriteAllText(scenario, "BagInfo { size: 6 " + slots + "}\n" + blocks);
-		server = Process.Start(new ProcessStartInfo(Path.Combine(Application.streamingAssetsPath, "../stubs/GameServer/gameserver"),
-			"-port " + port + " -scenario " + scenario + " -login C2SExtData") { RedirectStandardOutput = true, RedirectStandardInput = true });
-		server.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
-		server.BeginOutputReadLine();
-		TickUntil(() => Printed.Contains("listening"));
-		Global.server_item = new ServerItem { Address = "127.0.0.1", Port = (ushort)port };
+		GameServer("-scenario " + scenario + " -login C2SExtData");
 		Assert.True(GameConnection.Connect());
 
 		SpiritualPulseView.OpenView();
 		TickUntil(() => SpiritualPulseView.Instance != null);
 		view = SpiritualPulseView.Instance;
-		AssertSent("recv C2SExtData {\n  type: 2\n}");
+		AssertPrinted("recv C2SExtData {\n  type: 2\n}");
 	}
 
 	// Bag slot index holding count of refid (sn: index + 1), as a record's fields.
@@ -92,19 +56,13 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 
 	void Answer(string block, Func<bool> arrived)
 	{
-		server.StandardInput.WriteLine(block);
+		TypeToServer(block);
 		TickUntil(arrived);
 	}
 
 	void Click(string handler)
 	{
 		view.gameObject.SendMessage(handler);
-	}
-
-	void AssertSent(string request)
-	{
-		TickUntil(() => Printed.Contains(request));
-		Assert.Contains(request, Printed);
 	}
 
 	// Nothing more reaches the server than the requests counted before.
@@ -126,17 +84,12 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 		Engine.Tick();
 	}
 
-	static string Prompt
-	{
-		get { return GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text; }
-	}
-
 	[Fact]
 	public void TheScreenStaysShutUntilItsFunctionOpens()
 	{
 		FuncOpenDefine.openFuncs.Remove(146);
 		SpiritualPulseView.OpenLevelUpView();
-		Assert.Equal("灵脉将在60级开启", Prompt);
+		Assert.Equal("灵脉将在60级开启", Prompt());
 		Assert.Null(SpiritualPulseView.Instance);
 	}
 
@@ -176,9 +129,9 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 		Assert.Equal("[B9774B]闪避[-]:10[ff0000]↓2", view.LevelUpProperty[4].text);
 		Assert.Equal("[B9774B]防御[-]:50", view.LevelUpProperty[2].text);
 		Click("OnHandleLevelUp");
-		AssertSent("recv C2SSpiritualPulse {\n  op: LEVEL_UP\n}");
+		AssertPrinted("recv C2SSpiritualPulse {\n  op: LEVEL_UP\n}");
 		Click("OnHandleQuickLevelUp");
-		AssertSent("recv C2SSpiritualPulse {\n  op: QUICK_LEVEL_UP\n}");
+		AssertPrinted("recv C2SSpiritualPulse {\n  op: QUICK_LEVEL_UP\n}");
 
 		// the step and its cost: one stone spent
 		Answer("ItemSlot { " + Slot(0, 4001, 1) + "} SpiritualPulse { layer: 0 level: 1 }", () => view.LevelupLevelLable.text == "天枢 1级");
@@ -194,7 +147,7 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 		Assert.Equal("", view.LevelUpConsumptionLabel.text);
 		Assert.Equal("[B9774B]生命[-]:2500", view.LevelUpProperty[0].text);
 		Click("OnHandleLevelUp");
-		Assert.Equal("已达到最高等级", Prompt);
+		Assert.Equal("已达到最高等级", Prompt());
 		AssertNoneSent(before);
 	}
 
@@ -207,12 +160,12 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 
 		Assert.Equal("10", view.LevelUpMoneyLabel.text);
 		Click("OnHandleWash");
-		Assert.Equal("元宝不足，请先充值", Prompt);
+		Assert.Equal("元宝不足，请先充值", Prompt());
 		AssertNoneSent(0);
 
 		MainPlayer.Instance.amount = 10;
 		Click("OnHandleWash");
-		AssertSent("recv C2SSpiritualPulse {\n  op: WASHING\n}");
+		AssertPrinted("recv C2SSpiritualPulse {\n  op: WASHING\n}");
 		// 5050 in ten-thousandths shows as a whole 50 percent
 		Answer("SpiritualPulse { washing_id: 1 }", () => view.LevelUpMoneyLabel.text == "20");
 		Assert.Equal("[00ff00]绿色[-] 加成50", view.LevelUpQualityLabel.text);
@@ -237,7 +190,7 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 			AssertNoneSent(0);
 			Assert.Equal("10元宝", Box.contentLabel.text);
 			Confirm();
-			AssertSent("recv C2SSpiritualPulse {\n  op: WASHING\n}");
+			AssertPrinted("recv C2SSpiritualPulse {\n  op: WASHING\n}");
 		}
 		finally
 		{
@@ -260,7 +213,7 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 		Assert.Equal("炼制培元丹\n生命+40 攻击+5", view.RefinedPropertyDesc.text);
 		Assert.Equal("灵草 X2[00ff00] (3)[-]\n铜钱 X[00ff00]500", view.RefinedConsumptionLabel.text);
 		Click("OnHandleRefined");
-		AssertSent("recv C2SSpiritualPulse {\n  op: PRECIOUS\n  index: 0\n}");
+		AssertPrinted("recv C2SSpiritualPulse {\n  op: PRECIOUS\n  index: 0\n}");
 		// the result: the herbs and the money spent, the medicine in the bag
 		Answer("ItemSlot { " + Slot(0, 4002, 1) + "} ItemSlot { " + Slot(1, 4101, 1) + "} BaseProperty { type: 4 value: 100 }",
 			() => view.RefinedConsumptionLabel.text.EndsWith("[ff0000]500"));
@@ -276,14 +229,14 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 		// enough herbs, short of money; then a full bag
 		Answer("ItemSlot { " + Slot(0, 4002, 5) + "}", () => view.RefinedConsumptionLabel.text.StartsWith("灵草 X5[00ff00]"));
 		Click("OnHandleQuickRefined");
-		Assert.Equal("铜钱不足", Prompt);
+		Assert.Equal("铜钱不足", Prompt());
 		Answer("BaseProperty { type: 4 value: 2000 }", () => view.RefinedConsumptionLabel.text.EndsWith("[00ff00]2000"));
 		Click("OnHandleQuickRefined");
-		AssertSent("recv C2SSpiritualPulse {\n  op: QUICK_PRECIOUS\n  index: 1\n}");
+		AssertPrinted("recv C2SSpiritualPulse {\n  op: QUICK_PRECIOUS\n  index: 1\n}");
 		Answer(string.Concat(Enumerable.Range(2, 4).Select(i => "ItemSlot { " + Slot(i, 4001, 1) + "}")), () => MainPlayer.Instance.CheckBagFull());
 		before = Requests;
 		Click("OnHandleRefined");
-		Assert.Equal("背包空间不足", Prompt);
+		Assert.Equal("背包空间不足", Prompt());
 		AssertNoneSent(before);
 	}
 
@@ -303,7 +256,7 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 		Assert.True(view.TakeButton.isEnabled && view.TakeQuickButton.isEnabled && view.TakeChangeBackButton.isEnabled);
 		Assert.True(view.TakeItem[0].SelectFrame.activeSelf);
 		Click("OnHandleTake");
-		AssertSent("recv C2SSpiritualPulse {\n  op: EAT\n  index: 2\n}");
+		AssertPrinted("recv C2SSpiritualPulse {\n  op: EAT\n  index: 2\n}");
 
 		Answer("SpiritualPulse { add_property { max_hp: 80 atk: 10 } normal_count: 2 special { need_info: 4201 count: 2 } }",
 			() => view.TakeCountLabel.text == "已服用：4/10");
@@ -315,7 +268,7 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 		Assert.Equal("[B9774B]火攻[-]:0[00ff00]↑20", view.TakeProperty[9].text);
 		Assert.False(view.TakeChangeBackButton.isEnabled);
 		Click("OnHandleQuickTake");
-		AssertSent("recv C2SSpiritualPulse {\n  op: QUICK_EAT\n  index: 4\n}");
+		AssertPrinted("recv C2SSpiritualPulse {\n  op: QUICK_EAT\n  index: 4\n}");
 
 		// the info tab sums the step's base at the wash's rate and the new medicines
 		SpiritualPulseView.OpenInfoView();
@@ -345,19 +298,19 @@ public class SpiritualPulseTests : SceneTest, IDisposable
 		// the normal medicine by its quality's row, each special one by its own
 		Assert.Equal("归元将返还灵草x1、灵脉石x4，确定吗？", Box.contentLabel.text);
 		Confirm();
-		AssertSent("recv C2SSpiritualPulse {\n  op: GUIYUAN\n}");
+		AssertPrinted("recv C2SSpiritualPulse {\n  op: GUIYUAN\n}");
 
 		view.TakeItem[0].SendMessage("OnClick");
 		Click("OnHandleChangeBack");
 		Assert.Equal("回炉后丹药将变为材料，确定吗？灵草x4", Box.contentLabel.text);
 		Confirm();
-		AssertSent("recv C2SSpiritualPulse {\n  op: HUILU\n  index: 1\n}");
+		AssertPrinted("recv C2SSpiritualPulse {\n  op: HUILU\n  index: 1\n}");
 		Assert.Equal("", view.TakeCurrentItemName.text);
 
 		// nothing taken: nothing to give back
 		Answer("SpiritualPulse { add_property { } }", () => MainPlayer.Instance.SpiritualCount() == 0);
 		Click("OnHandlePutBack");
-		Assert.Equal("还没有服用任何丹药", Prompt);
+		Assert.Equal("还没有服用任何丹药", Prompt());
 	}
 
 	[Fact]

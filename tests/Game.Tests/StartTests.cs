@@ -11,7 +11,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>A test on its own data folder, with the stand-in servers it starts (stopped after it).</summary>
-public abstract class ServerTest : SceneTest, IDisposable
+public abstract class ServerTest : LoopbackTest
 {
 	protected static readonly string Root = Path.GetFullPath(Path.Combine(Application.streamingAssetsPath, ".."));
 	protected readonly string data = Directory.CreateTempSubdirectory().FullName;
@@ -26,8 +26,9 @@ public abstract class ServerTest : SceneTest, IDisposable
 		Global.IsCrossing = false;
 	}
 
-	public void Dispose()
+	public override void Dispose()
 	{
+		base.Dispose();
 		foreach (Process p in servers)
 			p.Kill();
 		Engine.Reset();
@@ -41,6 +42,13 @@ public abstract class ServerTest : SceneTest, IDisposable
 
 	/// <summary>What the servers printed.</summary>
 	protected string Printed { get { lock (output) return output.ToString(); } }
+
+	/// <summary>Waits until the servers have printed text (whitespace runs count as one space).</summary>
+	protected void AssertPrinted(string text)
+	{
+		text = Regex.Replace(text, @"\s+", " ");
+		TickUntil(() => Regex.Replace(Printed, @"\s+", " ").Contains(text));
+	}
 
 	protected static int FreePort()
 	{
@@ -91,20 +99,6 @@ public abstract class ServerTest : SceneTest, IDisposable
 	{
 		gameServer.StandardInput.WriteLine(line);
 		gameServer.StandardInput.Flush();
-	}
-
-	protected static string Prompt()
-	{
-		return GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text;
-	}
-
-	protected static void TickUntil(Func<bool> done)
-	{
-		for (int i = 0; i < 1000 && !done(); i++)
-		{
-			Engine.Tick();
-			Thread.Sleep(10);
-		}
 	}
 
 	protected static LevelSelect StartScene()
@@ -239,8 +233,7 @@ public class StartTests : ServerTest
 		Engine.Tick();
 		InterTrumpetUI.Instance.input_.text = "hi";
 		InterTrumpetUI.Instance.SendMessage("OnSend");
-		TickUntil(() => Printed.Contains("recv TrumpetChat"));
-		Assert.Contains("[f0ff00][[b]V[/b]3][-]" + GlobalFun.GetCampColorName(1) + "[f0ff00]玩家一[-]:hi", Printed);
+		AssertPrinted("[f0ff00][[b]V[/b]3][-]" + GlobalFun.GetCampColorName(1) + "[f0ff00]玩家一[-]:hi");
 		// the map at (100, 100) on map 101: the player is at (120, 130)
 		Assert.Equal(ErrorCodes.TREASURY_WESTSOUTH_FAR, Treasury.UseTreasuryItem(MainPlayer.Instance.Bag[2]));
 	}
@@ -253,8 +246,7 @@ public class StartTests : ServerTest
 		StartScene();
 		TickUntil(() => GameManager.isInGame && Logins == 1);
 		TypeToServer("CrossServer { account: \"cx\" player_sn: 42 key: \"vk\" address: \"127.0.0.1\" port: " + Global.server_item.Port + " }");
-		TickUntil(() => Printed.Contains("recv LoginToCrossServer"));
-		Assert.Contains("recv LoginToCrossServer {\n  account: \"cx\"\n  player_sn: 42\n  validate_key: \"vk\"\n  device {\n", Printed);
+		AssertPrinted("recv LoginToCrossServer {\n  account: \"cx\"\n  player_sn: 42\n  validate_key: \"vk\"\n  device {\n");
 		SettingUI.OpenSettingUI().SendMessage("GotoRoleSence");
 		Assert.Equal(ErrorCodes.GetText(ErrorCodes.COMMON_CROSS_OPERATE_DENY), Prompt());
 	}

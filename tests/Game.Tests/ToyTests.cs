@@ -10,70 +10,8 @@ using Xunit;
 
 // The pet screens, each from its own entry, with the pets and formation slots that the server's
 // records bring; what they send is read on the server's side of the connection.
-public class ToyTests : SceneTest
+public class ToyTests : LoopbackTest
 {
-	// The game server's end of the connection, as the network tests have it.
-	class Server : IDisposable
-	{
-		readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-		readonly TcpClient client;
-		readonly NetworkStream stream;
-
-		public Server()
-		{
-			listener.Start();
-			Global.server_item = new ServerItem { Address = "127.0.0.1", Port = (ushort)((IPEndPoint)listener.LocalEndpoint).Port };
-			Assert.True(GameConnection.Connect());
-			client = listener.AcceptTcpClient();
-			stream = client.GetStream();
-			stream.ReadTimeout = 2000;
-		}
-
-		// The next record the client sent: it must be of id.
-		public IntPtr Received(Proto.Msg.Id id)
-		{
-			byte[] head = new byte[6];
-			stream.ReadExactly(head);
-			byte[] payload = new byte[BinaryPrimitives.ReadUInt32BigEndian(head)];
-			stream.ReadExactly(payload);
-			Assert.Equal(id, (Proto.Msg.Id)BinaryPrimitives.ReadUInt16BigEndian(head.AsSpan(4)));
-			IntPtr record = Proto.Msg.Create(id);
-			Assert.Equal(1, Proto.Msg.Parse(record, payload, payload.Length));
-			return record;
-		}
-
-		public bool Quiet()
-		{
-			Thread.Sleep(50);
-			return client.Available == 0;
-		}
-
-		// Sends a record to the client (freeing it), and runs frames until done.
-		public void Send(Proto.Msg.Id id, IntPtr record, Func<bool> done)
-		{
-			byte[] payload = new byte[Proto.Msg.ByteSize(record)];
-			Proto.Msg.Serialize(record, payload, payload.Length);
-			Proto.Msg.Free(record);
-			byte[] frame = new byte[6 + payload.Length];
-			BinaryPrimitives.WriteUInt32BigEndian(frame, (uint)payload.Length);
-			BinaryPrimitives.WriteUInt16BigEndian(frame.AsSpan(4), (ushort)id);
-			payload.CopyTo(frame, 6);
-			stream.Write(frame);
-			for (int i = 0; i < 200 && !done(); i++)
-			{
-				Thread.Sleep(10);
-				Engine.Tick();
-			}
-			Assert.True(done());
-		}
-
-		public void Dispose()
-		{
-			client.Close();
-			listener.Stop();
-		}
-	}
-
 	// Each pet: index, table row, level, star, exp, then the skill of each slot (0: none).
 	static void Toys(params int[][] pets)
 	{
@@ -116,11 +54,6 @@ public class ToyTests : SceneTest
 			MainPlayer.Instance.Bag[i * 2] = new ClientItem { refid = refIds[i], count = 1, reference = Global.item_mgr.GetReference(refIds[i]) };
 	}
 
-	static string Prompt()
-	{
-		return GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text;
-	}
-
 	static string[] Texts(params UILabel[] labels)
 	{
 		return Array.ConvertAll(labels, label => label.text);
@@ -155,62 +88,61 @@ public class ToyTests : SceneTest
 	{
 		Toys(new[] { 0, 1, 1, 1, 30, 101, 103, 104 }, new[] { 1, 3, 2, 1, 0 });
 		MainPlayer.Instance.amount = 100;
-		using (Server server = new Server())
-		{
-			ToyUI.OpenLevelUpView();
-			ToyLevelUpView view = ToyUI.Instance_.levelupView;
-			Assert.Equal(new[] { "赤焰狐", "1/2", "1", "10", "[B9774B]生命[-]:2000" }, Texts(view.NameLabel, view.PageLabel, view.LevelLable, view.MoneyLabel, view.PropertyLabel[0]));
-			Assert.True(view.ButtonFeed.isEnabled);
+		Connect();
+		ToyUI.OpenLevelUpView();
+		ToyLevelUpView view = ToyUI.Instance_.levelupView;
+		Assert.Equal(new[] { "赤焰狐", "1/2", "1", "10", "[B9774B]生命[-]:2000" }, Texts(view.NameLabel, view.PageLabel, view.LevelLable, view.MoneyLabel, view.PropertyLabel[0]));
+		Assert.True(view.ButtonFeed.isEnabled);
 
-			view.SendMessage("OnHandleAmountFeed");
-			IntPtr feed = server.Received(Proto.Msg.Id.C2SToy_FeedToyResult);
-			Assert.Equal(0, Proto.C2SToy.FeedToyResult.get_toy_index(feed));
-			Assert.Equal(0, Proto.C2SToy.FeedToyResult.metrail_toy_indexs_size(feed));
+		view.SendMessage("OnHandleAmountFeed");
+		IntPtr feed = Received(Proto.Msg.Id.C2SToy_FeedToyResult);
+		Assert.Equal(0, Proto.C2SToy.FeedToyResult.get_toy_index(feed));
+		Assert.Equal(0, Proto.C2SToy.FeedToyResult.metrail_toy_indexs_size(feed));
 
-			// the feed window: 青鸾 (level 2) yields 100 + 50 exp; with the 30 stored that makes level 2
-			ToyCardWindow card = ToyUI.Instance_.cardWindow;
-			view.SendMessage("OnHandleFeed");
-			Engine.Tick();
-			Transform material = card.MaterialContainer.transform.GetChild(0);
-			Assert.Equal("青鸾", material.GetComponent<UILabel>().text);
-			Assert.False(card.ButtonFeed.isEnabled);
-			material.GetComponent<UICheckbox>().isChecked = true;
-			Assert.Equal(new[] { "2", "150" }, Texts(card.LevelLabel, card.ExpLabel));
-			card.SendMessage("OnHandleFeed");
-			feed = server.Received(Proto.Msg.Id.C2SToy_FeedToyResult);
-			Assert.Equal(1, Proto.C2SToy.FeedToyResult.get_metrail_toy_indexs(feed, 0));
+		// the feed window: 青鸾 (level 2) yields 100 + 50 exp; with the 30 stored that makes level 2
+		ToyCardWindow card = ToyUI.Instance_.cardWindow;
+		view.SendMessage("OnHandleFeed");
+		Engine.Tick();
+		Transform material = card.MaterialContainer.transform.GetChild(0);
+		Assert.Equal("青鸾", material.GetComponent<UILabel>().text);
+		Assert.False(card.ButtonFeed.isEnabled);
+		material.GetComponent<UICheckbox>().isChecked = true;
+		Assert.Equal(new[] { "2", "150" }, Texts(card.LevelLabel, card.ExpLabel));
+		card.SendMessage("OnHandleFeed");
+		feed = Received(Proto.Msg.Id.C2SToy_FeedToyResult);
+		Assert.Equal(1, Proto.C2SToy.FeedToyResult.get_metrail_toy_indexs(feed, 0));
 
-			IntPtr result = Proto.Msg.Create(Proto.Msg.Id.C2SToy_FeedToyResult);
-			Proto.C2SToy.FeedToyResult.set_toy_index(result, 0);
-			Proto.C2SToy.FeedToyResult.set_toy_level(result, 3);
-			Proto.C2SToy.FeedToyResult.set_toy_exp(result, 10);
-			Proto.C2SToy.FeedToyResult.add_metrail_toy_indexs(result, 1);
-			server.Send(Proto.Msg.Id.C2SToy_FeedToyResult, result, () => view.LevelLable.text == "3");
-			Assert.Equal("1/1", view.PageLabel.text);
-			Assert.Equal(0, card.MaterialContainer.transform.GetChildCount());
-			// level 3 has a new look: the level-up effect, once loaded
-			Engine.Tick();
-			Engine.Tick();
-			Assert.StartsWith("go_ui_eff_106", ToyUI.Instance_.EffentParent.GetChild(0).name);
+		IntPtr result = Proto.Msg.Create(Proto.Msg.Id.C2SToy_FeedToyResult);
+		Proto.C2SToy.FeedToyResult.set_toy_index(result, 0);
+		Proto.C2SToy.FeedToyResult.set_toy_level(result, 3);
+		Proto.C2SToy.FeedToyResult.set_toy_exp(result, 10);
+		Proto.C2SToy.FeedToyResult.add_metrail_toy_indexs(result, 1);
+		Send(Proto.Msg.Id.C2SToy_FeedToyResult, result);
+		TickUntil(() => view.LevelLable.text == "3");
+		Assert.Equal("1/1", view.PageLabel.text);
+		Assert.Equal(0, card.MaterialContainer.transform.GetChildCount());
+		// level 3 has a new look: the level-up effect, once loaded
+		Engine.Tick();
+		Engine.Tick();
+		Assert.StartsWith("go_ui_eff_106", ToyUI.Instance_.EffentParent.GetChild(0).name);
 
-			IntPtr learn = Proto.C2SToy.ToySkillLearn.Create();
-			Proto.C2SToy.ToySkillLearn.set_toy_index(learn, 0);
-			Proto.C2SToy.ToySkillLearn.set_toy_skill_id(learn, 105);
-			MainPlayer.Instance.OnToySkillLearn(learn);
-			Proto.C2SToy.ToySkillLearn.Free(learn);
-			ToySawyWindow swap = view.sawyWindow;
-			Assert.True(swap.gameObject.activeSelf);
-			Assert.False(card.gameObject.activeSelf);
-			Assert.Equal("为主人回复生命", swap.DescLabel.text);
-			Assert.Equal(new[] { "lieyan", "jianjia", "jifeng" }, Array.ConvertAll(swap.skillSprites, s => s.spriteName));
-			Assert.True(swap.skillCheckBox[0].isChecked);
-			swap.skillCheckBox[0].isChecked = false;
-			swap.skillCheckBox[2].isChecked = true;
-			swap.SendMessage("OnChangeSkill");
-			IntPtr change = server.Received(Proto.Msg.Id.C2SToy_ToySkillDeleteWhenLearn);
-			Assert.Equal(new[] { 0, 2 }, new[] { Proto.C2SToy.ToySkillDeleteWhenLearn.get_toy_index(change), Proto.C2SToy.ToySkillDeleteWhenLearn.get_toy_skill_index(change) });
-			Assert.False(swap.gameObject.activeSelf);
-		}
+		IntPtr learn = Proto.C2SToy.ToySkillLearn.Create();
+		Proto.C2SToy.ToySkillLearn.set_toy_index(learn, 0);
+		Proto.C2SToy.ToySkillLearn.set_toy_skill_id(learn, 105);
+		MainPlayer.Instance.OnToySkillLearn(learn);
+		Proto.C2SToy.ToySkillLearn.Free(learn);
+		ToySawyWindow swap = view.sawyWindow;
+		Assert.True(swap.gameObject.activeSelf);
+		Assert.False(card.gameObject.activeSelf);
+		Assert.Equal("为主人回复生命", swap.DescLabel.text);
+		Assert.Equal(new[] { "lieyan", "jianjia", "jifeng" }, Array.ConvertAll(swap.skillSprites, s => s.spriteName));
+		Assert.True(swap.skillCheckBox[0].isChecked);
+		swap.skillCheckBox[0].isChecked = false;
+		swap.skillCheckBox[2].isChecked = true;
+		swap.SendMessage("OnChangeSkill");
+		IntPtr change = Received(Proto.Msg.Id.C2SToy_ToySkillDeleteWhenLearn);
+		Assert.Equal(new[] { 0, 2 }, new[] { Proto.C2SToy.ToySkillDeleteWhenLearn.get_toy_index(change), Proto.C2SToy.ToySkillDeleteWhenLearn.get_toy_skill_index(change) });
+		Assert.False(swap.gameObject.activeSelf);
 	}
 
 	[Fact]
@@ -218,55 +150,53 @@ public class ToyTests : SceneTest
 	{
 		Toys(new[] { 0, 1, 2, 1, 0, 101 });
 		Bag(5101, 5103, 7101);
-		using (Server server = new Server())
-		{
-			ToyUI.OpenInfoView();
-			ToyUI.Instance_.SendMessage("OnHandleSkillView");
-			ToySkillView view = ToyUI.Instance_.skillView;
-			Assert.True(view.SkillInfoObject.activeSelf);
-			Assert.Equal(new[] { "烈焰", "Lv1", "群体", "敌方", "2秒", "对敌人造成100点火焰伤害" },
-				Texts(view.InfoName, view.InfoLevel, view.InfoType, view.InfoTarget, view.InfoCD, view.InfoDesc));
-			Assert.True(view.LevelUpButton.isEnabled);
-			Assert.False(view.SkillSprites[1].gameObject.activeSelf);
+		Connect();
+		ToyUI.OpenInfoView();
+		ToyUI.Instance_.SendMessage("OnHandleSkillView");
+		ToySkillView view = ToyUI.Instance_.skillView;
+		Assert.True(view.SkillInfoObject.activeSelf);
+		Assert.Equal(new[] { "烈焰", "Lv1", "群体", "敌方", "2秒", "对敌人造成100点火焰伤害" },
+			Texts(view.InfoName, view.InfoLevel, view.InfoType, view.InfoTarget, view.InfoCD, view.InfoDesc));
+		Assert.True(view.LevelUpButton.isEnabled);
+		Assert.False(view.SkillSprites[1].gameObject.activeSelf);
 
-			// the second slot is empty: the skill books of the bag
-			view.SkillBoxes[0].isChecked = false;
-			view.SkillBoxes[1].isChecked = true;
-			view.SendMessage("setRightView");
-			Assert.True(view.LearnSkillObject.activeSelf);
-			Assert.Equal(2, view.SkillContanter.transform.GetChildCount());
-			Assert.False(view.ButtonLearn.isEnabled);
-			view.SkillContanter.transform.GetChild(0).SendMessage("OnClick");
-			Assert.True(view.ButtonLearn.isEnabled);
-			view.SendMessage("OnLearnSkill");
-			Assert.Equal("宠物已经学会了这个技能", Prompt());
-			Assert.True(server.Quiet());
-			view.SkillContanter.transform.GetChild(1).SendMessage("OnClick");
-			view.SendMessage("OnLearnSkill");
-			IntPtr learn = server.Received(Proto.Msg.Id.C2SToy_ToySkillIndex);
-			Assert.Equal(new[] { 0, 1, 103 }, new[] { Proto.C2SToy.ToySkillIndex.get_toy_index(learn), Proto.C2SToy.ToySkillIndex.get_toy_skill_index(learn), Proto.C2SToy.ToySkillIndex.get_toy_skill_id(learn) });
+		// the second slot is empty: the skill books of the bag
+		view.SkillBoxes[0].isChecked = false;
+		view.SkillBoxes[1].isChecked = true;
+		view.SendMessage("setRightView");
+		Assert.True(view.LearnSkillObject.activeSelf);
+		Assert.Equal(2, view.SkillContanter.transform.GetChildCount());
+		Assert.False(view.ButtonLearn.isEnabled);
+		view.SkillContanter.transform.GetChild(0).SendMessage("OnClick");
+		Assert.True(view.ButtonLearn.isEnabled);
+		view.SendMessage("OnLearnSkill");
+		Assert.Equal("宠物已经学会了这个技能", Prompt());
+		Assert.True(NothingSent());
+		view.SkillContanter.transform.GetChild(1).SendMessage("OnClick");
+		view.SendMessage("OnLearnSkill");
+		IntPtr learn = Received(Proto.Msg.Id.C2SToy_ToySkillIndex);
+		Assert.Equal(new[] { 0, 1, 103 }, new[] { Proto.C2SToy.ToySkillIndex.get_toy_index(learn), Proto.C2SToy.ToySkillIndex.get_toy_skill_index(learn), Proto.C2SToy.ToySkillIndex.get_toy_skill_id(learn) });
 
-			IntPtr update = Proto.C2SToy.UpdateToySkills.Create();
-			AddSkill(Proto.C2SToy.UpdateToySkills.get_skills(update), 0, 101);
-			AddSkill(Proto.C2SToy.UpdateToySkills.get_skills(update), 1, 103);
-			MainPlayer.Instance.OnUpdateToySkills(update);
-			Proto.C2SToy.UpdateToySkills.Free(update);
-			Assert.Equal("宠物领悟了新技能", Prompt());
-			Assert.Equal("jianjia", view.SkillSprites[1].spriteName);
-			Assert.Equal("坚甲", view.InfoName.text);
+		IntPtr update = Proto.C2SToy.UpdateToySkills.Create();
+		AddSkill(Proto.C2SToy.UpdateToySkills.get_skills(update), 0, 101);
+		AddSkill(Proto.C2SToy.UpdateToySkills.get_skills(update), 1, 103);
+		MainPlayer.Instance.OnUpdateToySkills(update);
+		Proto.C2SToy.UpdateToySkills.Free(update);
+		Assert.Equal("宠物领悟了新技能", Prompt());
+		Assert.Equal("jianjia", view.SkillSprites[1].spriteName);
+		Assert.Equal("坚甲", view.InfoName.text);
 
-			// forgetting gives back the skill pills of the level
-			view.SkillBoxes[1].isChecked = false;
-			view.SkillBoxes[0].isChecked = true;
-			view.SendMessage("setRightView");
-			view.SendMessage("OnHandleForget");
-			CommonMsgBoxUI box = GameObject.Find("CommonMsgBoxUI").GetComponent<CommonMsgBoxUI>();
-			Assert.Equal(new[] { "遗忘技能", "遗忘烈焰（1级）将返还技能丹 X2，确定遗忘吗？" }, Texts(box.titleLabel, box.contentLabel));
-			box.SendMessage("OnFirstClick");
-			IntPtr forget = server.Received(Proto.Msg.Id.C2SToy_ToySkillIndex);
-			Assert.Equal(0, Proto.C2SToy.ToySkillIndex.get_toy_skill_index(forget));
-			Assert.False(Proto.C2SToy.ToySkillIndex.has_toy_skill_id(forget));
-		}
+		// forgetting gives back the skill pills of the level
+		view.SkillBoxes[1].isChecked = false;
+		view.SkillBoxes[0].isChecked = true;
+		view.SendMessage("setRightView");
+		view.SendMessage("OnHandleForget");
+		CommonMsgBoxUI box = GameObject.Find("CommonMsgBoxUI").GetComponent<CommonMsgBoxUI>();
+		Assert.Equal(new[] { "遗忘技能", "遗忘烈焰（1级）将返还技能丹 X2，确定遗忘吗？" }, Texts(box.titleLabel, box.contentLabel));
+		box.SendMessage("OnFirstClick");
+		IntPtr forget = Received(Proto.Msg.Id.C2SToy_ToySkillIndex);
+		Assert.Equal(0, Proto.C2SToy.ToySkillIndex.get_toy_skill_index(forget));
+		Assert.False(Proto.C2SToy.ToySkillIndex.has_toy_skill_id(forget));
 	}
 
 	[Fact]
@@ -275,37 +205,35 @@ public class ToyTests : SceneTest
 		Toys(new[] { 0, 2, 1, 1, 0 });
 		Bag(7101);
 		MainPlayer.Instance.Bag[1] = new ClientItem { refid = 7101, count = 11 };
-		using (Server server = new Server())
-		{
-			ToyUI.OpenInfoView();
-			ToyPreView view = ToyUI.Instance_.preview;
-			ToyUI.Instance_.SendMessage("OnHandlePreview");
-			Assert.Equal(3, view.ToyContainer.transform.GetChildCount());
-			Assert.True(view.ToyContainer.transform.GetChild(0).GetComponent<UICheckbox>().isChecked);
-			Assert.Equal(new[] { "赤焰狐", "[00ff00]绿色[-]", "[B9774B]生命[-]:15000", "碎片：12/30" }, Texts(view.NameLabel, view.QualityLabel, view.PropertyLabel[0], view.PieceLabel));
-			Assert.Equal("lieyan", view.Skills[0].itemIcon.spriteName);
-			view.SendMessage("OnHandleGet");
-			Assert.True(server.Quiet());
+		Connect();
+		ToyUI.OpenInfoView();
+		ToyPreView view = ToyUI.Instance_.preview;
+		ToyUI.Instance_.SendMessage("OnHandlePreview");
+		Assert.Equal(3, view.ToyContainer.transform.GetChildCount());
+		Assert.True(view.ToyContainer.transform.GetChild(0).GetComponent<UICheckbox>().isChecked);
+		Assert.Equal(new[] { "赤焰狐", "[00ff00]绿色[-]", "[B9774B]生命[-]:15000", "碎片：12/30" }, Texts(view.NameLabel, view.QualityLabel, view.PropertyLabel[0], view.PieceLabel));
+		Assert.Equal("lieyan", view.Skills[0].itemIcon.spriteName);
+		view.SendMessage("OnHandleGet");
+		Assert.True(NothingSent());
 
-			view.ToyContainer.transform.GetChild(2).SendMessage("OnClick");
-			Assert.Equal(new[] { "青鸾", "碎片：0/20" }, Texts(view.NameLabel, view.PieceLabel));
-			view.ToyContainer.transform.GetChild(0).SendMessage("OnClick");
-			MainPlayer.Instance.Bag[1].count = 29;
-			view.SendMessage("OnHandleGet");
-			IntPtr claim = server.Received(Proto.Msg.Id.C2SToy_SetToy);
-			Assert.Equal(1, Proto.ToyData.get_ref_id(Proto.C2SToy.SetToy.get_toy(claim)));
+		view.ToyContainer.transform.GetChild(2).SendMessage("OnClick");
+		Assert.Equal(new[] { "青鸾", "碎片：0/20" }, Texts(view.NameLabel, view.PieceLabel));
+		view.ToyContainer.transform.GetChild(0).SendMessage("OnClick");
+		MainPlayer.Instance.Bag[1].count = 29;
+		view.SendMessage("OnHandleGet");
+		IntPtr claim = Received(Proto.Msg.Id.C2SToy_SetToy);
+		Assert.Equal(1, Proto.ToyData.get_ref_id(Proto.C2SToy.SetToy.get_toy(claim)));
 
-			// the new pet arrives
-			IntPtr set = Proto.C2SToy.SetToy.Create();
-			Proto.C2SToy.SetToy.set_index(set, 1);
-			Proto.ToyData.set_ref_id(Proto.C2SToy.SetToy.get_toy(set), 1);
-			Proto.ToyData.set_level(Proto.C2SToy.SetToy.get_toy(set), 1);
-			Proto.ToyData.set_starlevel(Proto.C2SToy.SetToy.get_toy(set), 1);
-			MainPlayer.Instance.OnSetToy(set);
-			Proto.C2SToy.SetToy.Free(set);
-			Assert.Equal(2, MainPlayer.Instance.DisplayToysCount);
-			Assert.Equal("赤焰狐", MainPlayer.Instance.GetToy(1).name);
-		}
+		// the new pet arrives
+		IntPtr set = Proto.C2SToy.SetToy.Create();
+		Proto.C2SToy.SetToy.set_index(set, 1);
+		Proto.ToyData.set_ref_id(Proto.C2SToy.SetToy.get_toy(set), 1);
+		Proto.ToyData.set_level(Proto.C2SToy.SetToy.get_toy(set), 1);
+		Proto.ToyData.set_starlevel(Proto.C2SToy.SetToy.get_toy(set), 1);
+		MainPlayer.Instance.OnSetToy(set);
+		Proto.C2SToy.SetToy.Free(set);
+		Assert.Equal(2, MainPlayer.Instance.DisplayToysCount);
+		Assert.Equal("赤焰狐", MainPlayer.Instance.GetToy(1).name);
 	}
 
 	[Fact]
@@ -354,61 +282,61 @@ public class ToyTests : SceneTest
 		Toys(new[] { 0, 1, 1, 1, 0 }, new[] { 1, 2, 1, 1, 0 }, new[] { 2, 3, 1, 1, 0 });
 		Deploys(new[] { 0, 1, 20 }, new[] { 1, 2, 0 }, new[] { 2, 12, 0 });
 		MainPlayer.Instance.Money = 250;
-		using (Server server = new Server())
-		{
-			ToyUI.OpenInfoView();
-			ToyUI.Instance_.SendMessage("OnHandleDeploy");
-			ToyTacticalMain formation = ToyUI.Instance_.tacticalMain;
-			Assert.Equal(new[] { "一阶", "二阶", "十二阶", "75级开启", "80级开启" }, Texts(formation.steps));
-			Assert.Equal((Color)UIManager.color_9, formation.steps[3].color);
-			Assert.True(formation.colliders[2].enabled);
-			Assert.False(formation.colliders[3].enabled);
+		Connect();
+		ToyUI.OpenInfoView();
+		ToyUI.Instance_.SendMessage("OnHandleDeploy");
+		ToyTacticalMain formation = ToyUI.Instance_.tacticalMain;
+		Assert.Equal(new[] { "一阶", "二阶", "十二阶", "75级开启", "80级开启" }, Texts(formation.steps));
+		Assert.Equal((Color)UIManager.color_9, formation.steps[3].color);
+		Assert.True(formation.colliders[2].enabled);
+		Assert.False(formation.colliders[3].enabled);
 
-			formation.SendMessage("OnActivateGold", true);
-			Assert.Equal(new[] { "铜钱：100(250)", "20/30", "金属性加成：100", "金属性加成：200" }, Texts(formation.needmoney, formation.spiritRate, formation.currentdesc, formation.nextdesc));
-			Assert.Equal(Color.green, formation.needmoney.color);
-			formation.SendMessage("OnPracticeDeployClick");
-			IntPtr practice = server.Received(Proto.Msg.Id.C2SToy_SetDeploy);
-			Assert.Equal(0, Proto.C2SToy.SetDeploy.get_pos(practice));
-			Assert.False(Proto.C2SToy.SetDeploy.has_onekey(practice));
+		formation.SendMessage("OnActivateGold", true);
+		Assert.Equal(new[] { "铜钱：100(250)", "20/30", "金属性加成：100", "金属性加成：200" }, Texts(formation.needmoney, formation.spiritRate, formation.currentdesc, formation.nextdesc));
+		Assert.Equal(Color.green, formation.needmoney.color);
+		formation.SendMessage("OnPracticeDeployClick");
+		IntPtr practice = Received(Proto.Msg.Id.C2SToy_SetDeploy);
+		Assert.Equal(0, Proto.C2SToy.SetDeploy.get_pos(practice));
+		Assert.False(Proto.C2SToy.SetDeploy.has_onekey(practice));
 
-			// 250 pays 100 at level 1 (spirit 30: level 2), then 200 is more than the 150 left
-			formation.SendMessage("OnOneKeyPracticeDeployClick");
-			CommonMsgBoxUI box = GameObject.Find("CommonMsgBoxUI").GetComponent<CommonMsgBoxUI>();
-			Assert.Equal("花费100铜钱，金可提升2阶，确定吗？", box.contentLabel.text);
-			box.SendMessage("OnFirstClick");
-			Assert.True(Proto.C2SToy.SetDeploy.get_onekey(server.Received(Proto.Msg.Id.C2SToy_SetDeploy)));
+		// 250 pays 100 at level 1 (spirit 30: level 2), then 200 is more than the 150 left
+		formation.SendMessage("OnOneKeyPracticeDeployClick");
+		CommonMsgBoxUI box = GameObject.Find("CommonMsgBoxUI").GetComponent<CommonMsgBoxUI>();
+		Assert.Equal("花费100铜钱，金可提升2阶，确定吗？", box.contentLabel.text);
+		box.SendMessage("OnFirstClick");
+		Assert.True(Proto.C2SToy.SetDeploy.get_onekey(Received(Proto.Msg.Id.C2SToy_SetDeploy)));
 
-			IntPtr result = Proto.Msg.Create(Proto.Msg.Id.C2SToy_SetDeploy);
-			Proto.C2SToy.SetDeploy.set_pos(result, 0);
-			Proto.C2SToy.SetDeploy.set_level(result, 2);
-			Proto.C2SToy.SetDeploy.set_spirit(result, 0);
-			server.Send(Proto.Msg.Id.C2SToy_SetDeploy, result, () => formation.steps[0].text == "二阶");
-			Assert.Equal(new[] { "铜钱：200(250)", "0/60" }, Texts(formation.needmoney, formation.spiritRate));
-			Assert.False(formation.spirit_bar.gameObject.activeSelf);
-			Assert.Equal("经验+10", GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().infoLabel.text);
+		IntPtr result = Proto.Msg.Create(Proto.Msg.Id.C2SToy_SetDeploy);
+		Proto.C2SToy.SetDeploy.set_pos(result, 0);
+		Proto.C2SToy.SetDeploy.set_level(result, 2);
+		Proto.C2SToy.SetDeploy.set_spirit(result, 0);
+		Send(Proto.Msg.Id.C2SToy_SetDeploy, result);
+		TickUntil(() => formation.steps[0].text == "二阶");
+		Assert.Equal(new[] { "铜钱：200(250)", "0/60" }, Texts(formation.needmoney, formation.spiritRate));
+		Assert.False(formation.spirit_bar.gameObject.activeSelf);
+		Assert.Equal("经验+10", GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().infoLabel.text);
 
-			// the top slot: no next level
-			formation.SendMessage("OnActivateFire", false);
-			formation.SendMessage("OnActivateWater", true);
-			Assert.Equal("已达到最高等级", formation.nextdesc.text);
-			MainPlayer.Instance.Money = 2000;
-			formation.SendMessage("OnPracticeDeployClick");
-			Assert.Equal("已达到最高等级", Prompt());
+		// the top slot: no next level
+		formation.SendMessage("OnActivateFire", false);
+		formation.SendMessage("OnActivateWater", true);
+		Assert.Equal("已达到最高等级", formation.nextdesc.text);
+		MainPlayer.Instance.Money = 2000;
+		formation.SendMessage("OnPracticeDeployClick");
+		Assert.Equal("已达到最高等级", Prompt());
 
-			// the sub pets (all but the strongest, 玄甲龟) go to the highest slots
-			formation.OnAutoAddDeployClick();
-			IntPtr bind = server.Received(Proto.Msg.Id.C2SToy_SetDeploy);
-			Assert.Equal(new[] { 2, 0 }, new[] { Proto.C2SToy.SetDeploy.get_pos(bind), Proto.C2SToy.SetDeploy.get_bind_toy(bind) });
-			bind = server.Received(Proto.Msg.Id.C2SToy_SetDeploy);
-			Assert.Equal(new[] { 0, 2 }, new[] { Proto.C2SToy.SetDeploy.get_pos(bind), Proto.C2SToy.SetDeploy.get_bind_toy(bind) });
-			IntPtr bound = Proto.Msg.Create(Proto.Msg.Id.C2SToy_SetDeploy);
-			Proto.C2SToy.SetDeploy.set_pos(bound, 2);
-			Proto.C2SToy.SetDeploy.set_bind_toy(bound, 0);
-			server.Send(Proto.Msg.Id.C2SToy_SetDeploy, bound, () => formation.icons[2].gameObject.activeSelf);
-			Assert.Equal("赤\n焰\n狐", formation.name[2].text);
-			Assert.False(formation.bg[2].gameObject.activeSelf);
-		}
+		// the sub pets (all but the strongest, 玄甲龟) go to the highest slots
+		formation.OnAutoAddDeployClick();
+		IntPtr bind = Received(Proto.Msg.Id.C2SToy_SetDeploy);
+		Assert.Equal(new[] { 2, 0 }, new[] { Proto.C2SToy.SetDeploy.get_pos(bind), Proto.C2SToy.SetDeploy.get_bind_toy(bind) });
+		bind = Received(Proto.Msg.Id.C2SToy_SetDeploy);
+		Assert.Equal(new[] { 0, 2 }, new[] { Proto.C2SToy.SetDeploy.get_pos(bind), Proto.C2SToy.SetDeploy.get_bind_toy(bind) });
+		IntPtr bound = Proto.Msg.Create(Proto.Msg.Id.C2SToy_SetDeploy);
+		Proto.C2SToy.SetDeploy.set_pos(bound, 2);
+		Proto.C2SToy.SetDeploy.set_bind_toy(bound, 0);
+		Send(Proto.Msg.Id.C2SToy_SetDeploy, bound);
+		TickUntil(() => formation.icons[2].gameObject.activeSelf);
+		Assert.Equal("赤\n焰\n狐", formation.name[2].text);
+		Assert.False(formation.bg[2].gameObject.activeSelf);
 	}
 
 	[Fact]
