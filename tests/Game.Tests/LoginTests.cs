@@ -1,12 +1,10 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
 using android.net;
 using android.telephony;
-using UnityEngine;
 using Xunit;
 
 // The login request each platform's strategy builds, the launch parameters it reads, the phone it describes.

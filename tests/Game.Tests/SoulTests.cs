@@ -1,7 +1,4 @@
 using System;
-using System.Buffers.Binary;
-using System.Net;
-using System.Net.Sockets;
 using UnityEngine;
 using Xunit;
 

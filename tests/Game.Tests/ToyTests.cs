@@ -1,9 +1,5 @@
 using System;
-using System.Buffers.Binary;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using Global_Define;
 using UnityEngine;
 using Xunit;
