@@ -23,7 +23,6 @@ public class ActivityScreenTests : LoopbackTest
 		XYCoroutineEngine.Load();
 		ActivityData.Clear();
 		MainPlayer.Instance = me = new MainPlayer();
-		MainPlayer.RegisterActivity();
 		ad = ActivityData.Instance;
 		Connect();
 	}

@@ -23,7 +23,6 @@ public class ActivityTests : ServerTest
 		Global.LoadConfig();
 		ActivityData.Clear();
 		MainPlayer.Instance = me = new MainPlayer();
-		MainPlayer.RegisterActivity();
 		Chat.Instance.systemMsgs.Clear();
 		ad = ActivityData.Instance;
 	}

@@ -1,5 +1,6 @@
 using System;
 using System.Buffers.Binary;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Net;
@@ -15,11 +16,17 @@ using Xunit;
 public abstract class SceneTest
 {
 	static readonly MethodInfo dispatch = typeof(GameConnection).GetMethod("Dispatch", BindingFlags.NonPublic | BindingFlags.Static);
+	static readonly Dictionary<Proto.Msg.Id, Action<IntPtr>> handlers = (Dictionary<Proto.Msg.Id, Action<IntPtr>>)typeof(GameConnection).GetField("handlers", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+	static readonly Dictionary<Proto.Msg.Id, Action<IntPtr>> gameHandlers = new Dictionary<Proto.Msg.Id, Action<IntPtr>>(handlers);
 
 	protected SceneTest()
 	{
 		Engine.Reset();
 		MainPlayer.Instance = new MainPlayer();
+		// the connection's handlers as the game registers them first: none of an earlier test's windows
+		handlers.Clear();
+		foreach (var h in gameHandlers)
+			handlers.Add(h.Key, h.Value);
 	}
 
 	/// <summary>Runs frames until done, for at most 15 s of wall clock; done must hold then.</summary>

@@ -19,13 +19,6 @@ public class NetTests : ServerTest
 		}
 	}
 
-	// The game's own handler again.
-	public override void Dispose()
-	{
-		MainPlayer.RegisterActivity();
-		base.Dispose();
-	}
-
 	static void WaitFor(Func<bool> done)
 	{
 		for (int i = 0; i < 3000 && !done(); i++)
