@@ -28,12 +28,10 @@ public partial class Proto
 	public class IntArray
 	{
 		[DllImport("libproto", EntryPoint = "Proto_IntArray_size_value", CallingConvention = CallingConvention.Cdecl)] public static extern int value_size(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_IntArray_add_value", CallingConvention = CallingConvention.Cdecl)] public static extern void add_value(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_IntArray_get_value", CallingConvention = CallingConvention.Cdecl)] public static extern int get_value(IntPtr obj, int index);
 	}
 	public class RefID
 	{
-		[DllImport("libproto", EntryPoint = "Proto_RefID_set_refid", CallingConvention = CallingConvention.Cdecl)] public static extern void set_refid(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_RefID_get_refid", CallingConvention = CallingConvention.Cdecl)] public static extern int get_refid(IntPtr obj);
 	}
 	/// <summary>
@@ -41,12 +39,6 @@ public partial class Proto
 	/// </summary>
 	public class ExtData
 	{
-		[DllImport("libproto", EntryPoint = "create_Proto_ExtData", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr Create();
-		[DllImport("libproto", EntryPoint = "free_Proto_ExtData", CallingConvention = CallingConvention.Cdecl)] public static extern void Free(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "clear_Proto_ExtData", CallingConvention = CallingConvention.Cdecl)] public static extern void Clear(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "copyfrom_Proto_ExtData", CallingConvention = CallingConvention.Cdecl)] public static extern void CopyFrom(IntPtr obj, IntPtr from);
-		[DllImport("libproto", EntryPoint = "Proto_ExtData_parse_from_buf", CallingConvention = CallingConvention.Cdecl)] public static extern int Parse(IntPtr obj, IntPtr buf, int size);
-		[DllImport("libproto", EntryPoint = "Proto_ExtData_serialize_to_buf", CallingConvention = CallingConvention.Cdecl)] public static extern int Serialize(IntPtr obj, IntPtr buf, int size);
 		[DllImport("libproto", EntryPoint = "Proto_ExtData_get_limit_time_levelup", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_limit_time_levelup(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_ExtData_get_mars_tower_data", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_mars_tower_data(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_ExtData_get_online_arena", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_online_arena(IntPtr obj);
@@ -75,79 +67,55 @@ public partial class Proto
 	{
 		[DllImport("libproto", EntryPoint = "Proto_OnlineArena_has_win_count", CallingConvention = CallingConvention.Cdecl)] private static extern int _has_win_count(IntPtr obj);
 		public static bool has_win_count(IntPtr obj) { return _has_win_count(obj) == 1; }
-		[DllImport("libproto", EntryPoint = "Proto_OnlineArena_set_win_count", CallingConvention = CallingConvention.Cdecl)] public static extern void set_win_count(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_OnlineArena_get_win_count", CallingConvention = CallingConvention.Cdecl)] public static extern int get_win_count(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_OnlineArena_has_fail_count", CallingConvention = CallingConvention.Cdecl)] private static extern int _has_fail_count(IntPtr obj);
 		public static bool has_fail_count(IntPtr obj) { return _has_fail_count(obj) == 1; }
-		[DllImport("libproto", EntryPoint = "Proto_OnlineArena_set_fail_count", CallingConvention = CallingConvention.Cdecl)] public static extern void set_fail_count(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_OnlineArena_get_fail_count", CallingConvention = CallingConvention.Cdecl)] public static extern int get_fail_count(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_OnlineArena_has_draw_count", CallingConvention = CallingConvention.Cdecl)] private static extern int _has_draw_count(IntPtr obj);
 		public static bool has_draw_count(IntPtr obj) { return _has_draw_count(obj) == 1; }
-		[DllImport("libproto", EntryPoint = "Proto_OnlineArena_set_draw_count", CallingConvention = CallingConvention.Cdecl)] public static extern void set_draw_count(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_OnlineArena_get_draw_count", CallingConvention = CallingConvention.Cdecl)] public static extern int get_draw_count(IntPtr obj);
 	}
 	public class OfflineArena
 	{
 		public class RankInfo
 		{
-			[DllImport("libproto", EntryPoint = "Proto_OfflineArena_RankInfo_set_sn", CallingConvention = CallingConvention.Cdecl)] public static extern void set_sn(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_OfflineArena_RankInfo_get_sn", CallingConvention = CallingConvention.Cdecl)] public static extern int get_sn(IntPtr obj);
-			[DllImport("libproto", EntryPoint = "Proto_OfflineArena_RankInfo_set_name", CallingConvention = CallingConvention.Cdecl)] public static extern void set_name(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string str);
 			[DllImport("libproto", EntryPoint = "Proto_OfflineArena_RankInfo_get_name", CallingConvention = CallingConvention.Cdecl)] private static extern IntPtr _get_name(IntPtr obj, ref int len);
 			public static string get_name(IntPtr obj) { int len = 0; IntPtr ptr = _get_name(obj, ref len); return utf8(ptr, len); }
-			[DllImport("libproto", EntryPoint = "Proto_OfflineArena_RankInfo_set_level", CallingConvention = CallingConvention.Cdecl)] public static extern void set_level(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_OfflineArena_RankInfo_get_level", CallingConvention = CallingConvention.Cdecl)] public static extern int get_level(IntPtr obj);
-			[DllImport("libproto", EntryPoint = "Proto_OfflineArena_RankInfo_set_occupation", CallingConvention = CallingConvention.Cdecl)] public static extern void set_occupation(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_OfflineArena_RankInfo_get_occupation", CallingConvention = CallingConvention.Cdecl)] public static extern int get_occupation(IntPtr obj);
-			[DllImport("libproto", EntryPoint = "Proto_OfflineArena_RankInfo_set_rank", CallingConvention = CallingConvention.Cdecl)] public static extern void set_rank(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_OfflineArena_RankInfo_get_rank", CallingConvention = CallingConvention.Cdecl)] public static extern int get_rank(IntPtr obj);
-			[DllImport("libproto", EntryPoint = "Proto_OfflineArena_RankInfo_set_fight_value", CallingConvention = CallingConvention.Cdecl)] public static extern void set_fight_value(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_OfflineArena_RankInfo_get_fight_value", CallingConvention = CallingConvention.Cdecl)] public static extern int get_fight_value(IntPtr obj);
 		}
 		public class FightRecord
 		{
-			[DllImport("libproto", EntryPoint = "Proto_OfflineArena_FightRecord_set_name", CallingConvention = CallingConvention.Cdecl)] public static extern void set_name(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string str);
 			[DllImport("libproto", EntryPoint = "Proto_OfflineArena_FightRecord_get_name", CallingConvention = CallingConvention.Cdecl)] private static extern IntPtr _get_name(IntPtr obj, ref int len);
 			public static string get_name(IntPtr obj) { int len = 0; IntPtr ptr = _get_name(obj, ref len); return utf8(ptr, len); }
-			[DllImport("libproto", EntryPoint = "Proto_OfflineArena_FightRecord_set_rank_change", CallingConvention = CallingConvention.Cdecl)] public static extern void set_rank_change(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_OfflineArena_FightRecord_get_rank_change", CallingConvention = CallingConvention.Cdecl)] public static extern int get_rank_change(IntPtr obj);
-			[DllImport("libproto", EntryPoint = "Proto_OfflineArena_FightRecord_set_win", CallingConvention = CallingConvention.Cdecl)] private static extern void _set_win(IntPtr obj, int val);
-			public static void set_win(IntPtr obj, bool val) { _set_win(obj, val ? 1 : 0); }
 			[DllImport("libproto", EntryPoint = "Proto_OfflineArena_FightRecord_get_win", CallingConvention = CallingConvention.Cdecl)] private static extern int _get_win(IntPtr obj);
 			public static bool get_win(IntPtr obj) { return _get_win(obj) == 1; }
-			[DllImport("libproto", EntryPoint = "Proto_OfflineArena_FightRecord_set_active", CallingConvention = CallingConvention.Cdecl)] private static extern void _set_active(IntPtr obj, int val);
-			public static void set_active(IntPtr obj, bool val) { _set_active(obj, val ? 1 : 0); }
 			[DllImport("libproto", EntryPoint = "Proto_OfflineArena_FightRecord_get_active", CallingConvention = CallingConvention.Cdecl)] private static extern int _get_active(IntPtr obj);
 			public static bool get_active(IntPtr obj) { return _get_active(obj) == 1; }
 		}
 	}
 	public class MarsTowerInfo
 	{
-		[DllImport("libproto", EntryPoint = "Proto_MarsTowerInfo_set_player_sn", CallingConvention = CallingConvention.Cdecl)] public static extern void set_player_sn(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_MarsTowerInfo_get_player_sn", CallingConvention = CallingConvention.Cdecl)] public static extern int get_player_sn(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_MarsTowerInfo_set_name", CallingConvention = CallingConvention.Cdecl)] public static extern void set_name(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string str);
 		[DllImport("libproto", EntryPoint = "Proto_MarsTowerInfo_get_name", CallingConvention = CallingConvention.Cdecl)] private static extern IntPtr _get_name(IntPtr obj, ref int len);
 		public static string get_name(IntPtr obj) { int len = 0; IntPtr ptr = _get_name(obj, ref len); return utf8(ptr, len); }
-		[DllImport("libproto", EntryPoint = "Proto_MarsTowerInfo_set_level", CallingConvention = CallingConvention.Cdecl)] public static extern void set_level(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_MarsTowerInfo_get_level", CallingConvention = CallingConvention.Cdecl)] public static extern int get_level(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_MarsTowerInfo_set_fight_value", CallingConvention = CallingConvention.Cdecl)] public static extern void set_fight_value(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_MarsTowerInfo_get_fight_value", CallingConvention = CallingConvention.Cdecl)] public static extern int get_fight_value(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_MarsTowerInfo_set_finish_level", CallingConvention = CallingConvention.Cdecl)] public static extern void set_finish_level(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_MarsTowerInfo_get_finish_level", CallingConvention = CallingConvention.Cdecl)] public static extern int get_finish_level(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_MarsTowerInfo_set_use_time", CallingConvention = CallingConvention.Cdecl)] public static extern void set_use_time(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_MarsTowerInfo_get_use_time", CallingConvention = CallingConvention.Cdecl)] public static extern int get_use_time(IntPtr obj);
 	}
 	public class MarsTowerRank
 	{
 		[DllImport("libproto", EntryPoint = "Proto_MarsTowerRank_size_rank_info", CallingConvention = CallingConvention.Cdecl)] public static extern int rank_info_size(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_MarsTowerRank_add_rank_info", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr add_rank_info(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_MarsTowerRank_get_rank_info", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_rank_info(IntPtr obj, int index);
 	}
 	public class MarsTowerData
 	{
-		[DllImport("libproto", EntryPoint = "Proto_MarsTowerData_set_finish_level", CallingConvention = CallingConvention.Cdecl)] public static extern void set_finish_level(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_MarsTowerData_get_finish_level", CallingConvention = CallingConvention.Cdecl)] public static extern int get_finish_level(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_MarsTowerData_set_use_time", CallingConvention = CallingConvention.Cdecl)] public static extern void set_use_time(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_MarsTowerData_get_use_time", CallingConvention = CallingConvention.Cdecl)] public static extern int get_use_time(IntPtr obj);
 	}
 	public class TLPayAmountData
@@ -156,162 +124,116 @@ public partial class Proto
 	}
 	public class ImperialContestInfo
 	{
-		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_set_player_sn", CallingConvention = CallingConvention.Cdecl)] public static extern void set_player_sn(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_get_player_sn", CallingConvention = CallingConvention.Cdecl)] public static extern int get_player_sn(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_set_player_name", CallingConvention = CallingConvention.Cdecl)] public static extern void set_player_name(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string str);
 		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_get_player_name", CallingConvention = CallingConvention.Cdecl)] private static extern IntPtr _get_player_name(IntPtr obj, ref int len);
 		public static string get_player_name(IntPtr obj) { int len = 0; IntPtr ptr = _get_player_name(obj, ref len); return utf8(ptr, len); }
-		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_set_player_lv", CallingConvention = CallingConvention.Cdecl)] public static extern void set_player_lv(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_get_player_lv", CallingConvention = CallingConvention.Cdecl)] public static extern int get_player_lv(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_set_player_camp", CallingConvention = CallingConvention.Cdecl)] public static extern void set_player_camp(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_get_player_camp", CallingConvention = CallingConvention.Cdecl)] public static extern int get_player_camp(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_set_group_name", CallingConvention = CallingConvention.Cdecl)] public static extern void set_group_name(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string str);
 		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_get_group_name", CallingConvention = CallingConvention.Cdecl)] private static extern IntPtr _get_group_name(IntPtr obj, ref int len);
 		public static string get_group_name(IntPtr obj) { int len = 0; IntPtr ptr = _get_group_name(obj, ref len); return utf8(ptr, len); }
-		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_set_fight_val", CallingConvention = CallingConvention.Cdecl)] public static extern void set_fight_val(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_get_fight_val", CallingConvention = CallingConvention.Cdecl)] public static extern int get_fight_val(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_set_rank", CallingConvention = CallingConvention.Cdecl)] public static extern void set_rank(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_get_rank", CallingConvention = CallingConvention.Cdecl)] public static extern int get_rank(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_set_occupation", CallingConvention = CallingConvention.Cdecl)] public static extern void set_occupation(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_get_occupation", CallingConvention = CallingConvention.Cdecl)] public static extern int get_occupation(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_has_score", CallingConvention = CallingConvention.Cdecl)] private static extern int _has_score(IntPtr obj);
 		public static bool has_score(IntPtr obj) { return _has_score(obj) == 1; }
-		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_set_score", CallingConvention = CallingConvention.Cdecl)] public static extern void set_score(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_get_score", CallingConvention = CallingConvention.Cdecl)] public static extern int get_score(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_has_round", CallingConvention = CallingConvention.Cdecl)] private static extern int _has_round(IntPtr obj);
 		public static bool has_round(IntPtr obj) { return _has_round(obj) == 1; }
-		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_set_round", CallingConvention = CallingConvention.Cdecl)] public static extern void set_round(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_get_round", CallingConvention = CallingConvention.Cdecl)] public static extern int get_round(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_has_medal", CallingConvention = CallingConvention.Cdecl)] private static extern int _has_medal(IntPtr obj);
 		public static bool has_medal(IntPtr obj) { return _has_medal(obj) == 1; }
-		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_set_medal", CallingConvention = CallingConvention.Cdecl)] public static extern void set_medal(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_ImperialContestInfo_get_medal", CallingConvention = CallingConvention.Cdecl)] public static extern int get_medal(IntPtr obj);
 	}
 	public class ImperialContestRank
 	{
 		[DllImport("libproto", EntryPoint = "Proto_ImperialContestRank_size_rank_info", CallingConvention = CallingConvention.Cdecl)] public static extern int rank_info_size(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_ImperialContestRank_add_rank_info", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr add_rank_info(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_ImperialContestRank_get_rank_info", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_rank_info(IntPtr obj, int index);
 	}
 	public class FreeTreasureData
 	{
-		[DllImport("libproto", EntryPoint = "Proto_FreeTreasureData_set_score", CallingConvention = CallingConvention.Cdecl)] public static extern void set_score(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_FreeTreasureData_get_score", CallingConvention = CallingConvention.Cdecl)] public static extern int get_score(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_FreeTreasureData_set_kill_count", CallingConvention = CallingConvention.Cdecl)] public static extern void set_kill_count(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_FreeTreasureData_get_kill_count", CallingConvention = CallingConvention.Cdecl)] public static extern int get_kill_count(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_FreeTreasureData_set_silver_box_count", CallingConvention = CallingConvention.Cdecl)] public static extern void set_silver_box_count(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_FreeTreasureData_get_silver_box_count", CallingConvention = CallingConvention.Cdecl)] public static extern int get_silver_box_count(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_FreeTreasureData_set_glod_box_count", CallingConvention = CallingConvention.Cdecl)] public static extern void set_glod_box_count(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_FreeTreasureData_get_glod_box_count", CallingConvention = CallingConvention.Cdecl)] public static extern int get_glod_box_count(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_FreeTreasureData_set_masonry_box_count", CallingConvention = CallingConvention.Cdecl)] public static extern void set_masonry_box_count(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_FreeTreasureData_get_masonry_box_count", CallingConvention = CallingConvention.Cdecl)] public static extern int get_masonry_box_count(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_FreeTreasureData_set_king_box_count", CallingConvention = CallingConvention.Cdecl)] public static extern void set_king_box_count(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_FreeTreasureData_get_king_box_count", CallingConvention = CallingConvention.Cdecl)] public static extern int get_king_box_count(IntPtr obj);
 	}
 	public class GroupFeteData
 	{
-		[DllImport("libproto", EntryPoint = "Proto_GroupFeteData_set_gfd_fete_count", CallingConvention = CallingConvention.Cdecl)] public static extern void set_gfd_fete_count(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_GroupFeteData_get_gfd_fete_count", CallingConvention = CallingConvention.Cdecl)] public static extern int get_gfd_fete_count(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_GroupFeteData_set_gfd_next_fete_count", CallingConvention = CallingConvention.Cdecl)] public static extern void set_gfd_next_fete_count(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_GroupFeteData_get_gfd_next_fete_count", CallingConvention = CallingConvention.Cdecl)] public static extern int get_gfd_next_fete_count(IntPtr obj);
 	}
 	public class ActGroupFeteData
 	{
 		public class IkonInfo
 		{
-			[DllImport("libproto", EntryPoint = "Proto_ActGroupFeteData_IkonInfo_set_level", CallingConvention = CallingConvention.Cdecl)] public static extern void set_level(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_ActGroupFeteData_IkonInfo_get_level", CallingConvention = CallingConvention.Cdecl)] public static extern int get_level(IntPtr obj);
-			[DllImport("libproto", EntryPoint = "Proto_ActGroupFeteData_IkonInfo_set_exp", CallingConvention = CallingConvention.Cdecl)] public static extern void set_exp(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_ActGroupFeteData_IkonInfo_get_exp", CallingConvention = CallingConvention.Cdecl)] public static extern int get_exp(IntPtr obj);
 			[DllImport("libproto", EntryPoint = "Proto_ActGroupFeteData_IkonInfo_get_history_act", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_history_act(IntPtr obj);
 		}
 		public class HistoryAction
 		{
 			[DllImport("libproto", EntryPoint = "Proto_ActGroupFeteData_HistoryAction_size_info", CallingConvention = CallingConvention.Cdecl)] public static extern int info_size(IntPtr obj);
-			[DllImport("libproto", EntryPoint = "Proto_ActGroupFeteData_HistoryAction_add_info", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr add_info(IntPtr obj);
 			[DllImport("libproto", EntryPoint = "Proto_ActGroupFeteData_HistoryAction_get_info", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_info(IntPtr obj, int index);
 		}
 		public class HistoryInfo
 		{
-			[DllImport("libproto", EntryPoint = "Proto_ActGroupFeteData_HistoryInfo_set_player_name", CallingConvention = CallingConvention.Cdecl)] public static extern void set_player_name(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string str);
 			[DllImport("libproto", EntryPoint = "Proto_ActGroupFeteData_HistoryInfo_get_player_name", CallingConvention = CallingConvention.Cdecl)] private static extern IntPtr _get_player_name(IntPtr obj, ref int len);
 			public static string get_player_name(IntPtr obj) { int len = 0; IntPtr ptr = _get_player_name(obj, ref len); return utf8(ptr, len); }
-			[DllImport("libproto", EntryPoint = "Proto_ActGroupFeteData_HistoryInfo_set_action_index", CallingConvention = CallingConvention.Cdecl)] public static extern void set_action_index(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_ActGroupFeteData_HistoryInfo_get_action_index", CallingConvention = CallingConvention.Cdecl)] public static extern int get_action_index(IntPtr obj);
-			[DllImport("libproto", EntryPoint = "Proto_ActGroupFeteData_HistoryInfo_set_timestamp", CallingConvention = CallingConvention.Cdecl)] public static extern void set_timestamp(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_ActGroupFeteData_HistoryInfo_get_timestamp", CallingConvention = CallingConvention.Cdecl)] public static extern int get_timestamp(IntPtr obj);
 		}
 	}
 	public class GroupTerritoryData
 	{
-		[DllImport("libproto", EntryPoint = "Proto_GroupTerritoryData_set_got_award_flag", CallingConvention = CallingConvention.Cdecl)] private static extern void _set_got_award_flag(IntPtr obj, int val);
-		public static void set_got_award_flag(IntPtr obj, bool val) { _set_got_award_flag(obj, val ? 1 : 0); }
 		[DllImport("libproto", EntryPoint = "Proto_GroupTerritoryData_get_got_award_flag", CallingConvention = CallingConvention.Cdecl)] private static extern int _get_got_award_flag(IntPtr obj);
 		public static bool get_got_award_flag(IntPtr obj) { return _get_got_award_flag(obj) == 1; }
 	}
 	public class LuckyWheelRankInfo
 	{
-		[DllImport("libproto", EntryPoint = "Proto_LuckyWheelRankInfo_set_player_sn", CallingConvention = CallingConvention.Cdecl)] public static extern void set_player_sn(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_LuckyWheelRankInfo_get_player_sn", CallingConvention = CallingConvention.Cdecl)] public static extern int get_player_sn(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_LuckyWheelRankInfo_set_name", CallingConvention = CallingConvention.Cdecl)] public static extern void set_name(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string str);
 		[DllImport("libproto", EntryPoint = "Proto_LuckyWheelRankInfo_get_name", CallingConvention = CallingConvention.Cdecl)] private static extern IntPtr _get_name(IntPtr obj, ref int len);
 		public static string get_name(IntPtr obj) { int len = 0; IntPtr ptr = _get_name(obj, ref len); return utf8(ptr, len); }
-		[DllImport("libproto", EntryPoint = "Proto_LuckyWheelRankInfo_set_score", CallingConvention = CallingConvention.Cdecl)] public static extern void set_score(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_LuckyWheelRankInfo_get_score", CallingConvention = CallingConvention.Cdecl)] public static extern int get_score(IntPtr obj);
 	}
 	public class LuckyWheelRankList
 	{
 		[DllImport("libproto", EntryPoint = "Proto_LuckyWheelRankList_size_rank_info", CallingConvention = CallingConvention.Cdecl)] public static extern int rank_info_size(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_LuckyWheelRankList_add_rank_info", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr add_rank_info(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_LuckyWheelRankList_get_rank_info", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_rank_info(IntPtr obj, int index);
 	}
 	public class RidingRankInfo
 	{
-		[DllImport("libproto", EntryPoint = "Proto_RidingRankInfo_set_sn", CallingConvention = CallingConvention.Cdecl)] public static extern void set_sn(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_RidingRankInfo_get_sn", CallingConvention = CallingConvention.Cdecl)] public static extern int get_sn(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_RidingRankInfo_set_name", CallingConvention = CallingConvention.Cdecl)] public static extern void set_name(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string str);
 		[DllImport("libproto", EntryPoint = "Proto_RidingRankInfo_get_name", CallingConvention = CallingConvention.Cdecl)] private static extern IntPtr _get_name(IntPtr obj, ref int len);
 		public static string get_name(IntPtr obj) { int len = 0; IntPtr ptr = _get_name(obj, ref len); return utf8(ptr, len); }
-		[DllImport("libproto", EntryPoint = "Proto_RidingRankInfo_set_level", CallingConvention = CallingConvention.Cdecl)] public static extern void set_level(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_RidingRankInfo_get_level", CallingConvention = CallingConvention.Cdecl)] public static extern int get_level(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_RidingRankInfo_set_fight_value", CallingConvention = CallingConvention.Cdecl)] public static extern void set_fight_value(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_RidingRankInfo_get_fight_value", CallingConvention = CallingConvention.Cdecl)] public static extern int get_fight_value(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_RidingRankInfo_set_finish_level", CallingConvention = CallingConvention.Cdecl)] public static extern void set_finish_level(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_RidingRankInfo_get_finish_level", CallingConvention = CallingConvention.Cdecl)] public static extern int get_finish_level(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_RidingRankInfo_set_use_time", CallingConvention = CallingConvention.Cdecl)] public static extern void set_use_time(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_RidingRankInfo_get_use_time", CallingConvention = CallingConvention.Cdecl)] public static extern int get_use_time(IntPtr obj);
 	}
 	public class RidingAloneData
 	{
 		[DllImport("libproto", EntryPoint = "Proto_RidingAloneData_size_datas", CallingConvention = CallingConvention.Cdecl)] public static extern int datas_size(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_RidingAloneData_add_datas", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr add_datas(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_RidingAloneData_get_datas", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_datas(IntPtr obj, int index);
 		public class SchemaData
 		{
-			[DllImport("libproto", EntryPoint = "Proto_RidingAloneData_SchemaData_set_schema_type", CallingConvention = CallingConvention.Cdecl)] public static extern void set_schema_type(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_RidingAloneData_SchemaData_get_schema_type", CallingConvention = CallingConvention.Cdecl)] public static extern int get_schema_type(IntPtr obj);
-			[DllImport("libproto", EntryPoint = "Proto_RidingAloneData_SchemaData_set_finish_level", CallingConvention = CallingConvention.Cdecl)] public static extern void set_finish_level(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_RidingAloneData_SchemaData_get_finish_level", CallingConvention = CallingConvention.Cdecl)] public static extern int get_finish_level(IntPtr obj);
-			[DllImport("libproto", EntryPoint = "Proto_RidingAloneData_SchemaData_set_use_time", CallingConvention = CallingConvention.Cdecl)] public static extern void set_use_time(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_RidingAloneData_SchemaData_get_use_time", CallingConvention = CallingConvention.Cdecl)] public static extern int get_use_time(IntPtr obj);
 		}
 	}
 	public class RoomEscapeData
 	{
-		[DllImport("libproto", EntryPoint = "Proto_RoomEscapeData_set_finish_level", CallingConvention = CallingConvention.Cdecl)] public static extern void set_finish_level(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_RoomEscapeData_get_finish_level", CallingConvention = CallingConvention.Cdecl)] public static extern int get_finish_level(IntPtr obj);
 	}
 	public class RoomEscapeRank
 	{
 		[DllImport("libproto", EntryPoint = "Proto_RoomEscapeRank_size_rank_info", CallingConvention = CallingConvention.Cdecl)] public static extern int rank_info_size(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_RoomEscapeRank_add_rank_info", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr add_rank_info(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_RoomEscapeRank_get_rank_info", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_rank_info(IntPtr obj, int index);
 	}
 	public class Purchase
 	{
-		[DllImport("libproto", EntryPoint = "Proto_Purchase_set_index", CallingConvention = CallingConvention.Cdecl)] public static extern void set_index(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_Purchase_get_index", CallingConvention = CallingConvention.Cdecl)] public static extern int get_index(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_Purchase_set_count", CallingConvention = CallingConvention.Cdecl)] public static extern void set_count(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_Purchase_get_count", CallingConvention = CallingConvention.Cdecl)] public static extern int get_count(IntPtr obj);
 	}
 }

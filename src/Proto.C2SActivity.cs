@@ -4,22 +4,6 @@ public partial class Proto
 {
 public partial class C2SActivity
 {
-	/// <summary>
-	/// The outer activity message: subid says which activity part it carries, and the part with
-	/// field number subid holds the data. Create and Free pair as in the nested classes.
-	/// </summary>
-	[DllImport("libproto", EntryPoint = "create_Proto_C2SActivity", CallingConvention = CallingConvention.Cdecl)]
-	public static extern IntPtr Create();
-	[DllImport("libproto", EntryPoint = "free_Proto_C2SActivity", CallingConvention = CallingConvention.Cdecl)]
-	public static extern void Free(IntPtr obj);
-	[DllImport("libproto", EntryPoint = "clear_Proto_C2SActivity", CallingConvention = CallingConvention.Cdecl)]
-	public static extern void Clear(IntPtr obj);
-	[DllImport("libproto", EntryPoint = "copyfrom_Proto_C2SActivity", CallingConvention = CallingConvention.Cdecl)]
-	public static extern void CopyFrom(IntPtr obj, IntPtr from);
-	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_parse_from_buf", CallingConvention = CallingConvention.Cdecl)]
-	public static extern int Parse(IntPtr obj, IntPtr buf, int size);
-	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_serialize_to_buf", CallingConvention = CallingConvention.Cdecl)]
-	public static extern int Serialize(IntPtr obj, IntPtr buf, int size);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_subid", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_subid(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_set_subid", CallingConvention = CallingConvention.Cdecl)]
@@ -61,8 +45,6 @@ public partial class C2SActivity
 	public static extern IntPtr get_world_boss(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_online_hook", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_online_hook(IntPtr obj);
-	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_online_hook", CallingConvention = CallingConvention.Cdecl)]
-	public static extern IntPtr get_online_hook(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_riding_alone", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_riding_alone(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_riding_alone", CallingConvention = CallingConvention.Cdecl)]
@@ -73,8 +55,6 @@ public partial class C2SActivity
 	public static extern IntPtr get_question(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_bloody_battle", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_bloody_battle(IntPtr obj);
-	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_bloody_battle", CallingConvention = CallingConvention.Cdecl)]
-	public static extern IntPtr get_bloody_battle(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_boat_arrow", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_boat_arrow(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_boat_arrow", CallingConvention = CallingConvention.Cdecl)]
@@ -97,28 +77,16 @@ public partial class C2SActivity
 	public static extern IntPtr get_group_fete(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_soul_temple", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_soul_temple(IntPtr obj);
-	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_soul_temple", CallingConvention = CallingConvention.Cdecl)]
-	public static extern IntPtr get_soul_temple(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_open_server_gift", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_open_server_gift(IntPtr obj);
-	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_open_server_gift", CallingConvention = CallingConvention.Cdecl)]
-	public static extern IntPtr get_open_server_gift(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_limit_time_levelup", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_limit_time_levelup(IntPtr obj);
-	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_limit_time_levelup", CallingConvention = CallingConvention.Cdecl)]
-	public static extern IntPtr get_limit_time_levelup(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_limit_time_fightval", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_limit_time_fightval(IntPtr obj);
-	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_limit_time_fightval", CallingConvention = CallingConvention.Cdecl)]
-	public static extern IntPtr get_limit_time_fightval(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_limit_time_gift", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_limit_time_gift(IntPtr obj);
-	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_limit_time_gift", CallingConvention = CallingConvention.Cdecl)]
-	public static extern IntPtr get_limit_time_gift(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_money_tree", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_money_tree(IntPtr obj);
-	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_money_tree", CallingConvention = CallingConvention.Cdecl)]
-	public static extern IntPtr get_money_tree(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_provender", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_provender(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_provender", CallingConvention = CallingConvention.Cdecl)]
@@ -137,24 +105,16 @@ public partial class C2SActivity
 	public static extern IntPtr get_group_territory(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_limit_time_levelrank", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_limit_time_levelrank(IntPtr obj);
-	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_limit_time_levelrank", CallingConvention = CallingConvention.Cdecl)]
-	public static extern IntPtr get_limit_time_levelrank(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_lucklybag", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_lucklybag(IntPtr obj);
-	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_lucklybag", CallingConvention = CallingConvention.Cdecl)]
-	public static extern IntPtr get_lucklybag(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_cost_amount", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_cost_amount(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_cost_amount", CallingConvention = CallingConvention.Cdecl)]
 	public static extern IntPtr get_cost_amount(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_pay_amount", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_pay_amount(IntPtr obj);
-	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_pay_amount", CallingConvention = CallingConvention.Cdecl)]
-	public static extern IntPtr get_pay_amount(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_first_pay", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_first_pay(IntPtr obj);
-	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_first_pay", CallingConvention = CallingConvention.Cdecl)]
-	public static extern IntPtr get_first_pay(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_online_gift", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_online_gift(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_online_gift", CallingConvention = CallingConvention.Cdecl)]
@@ -233,8 +193,6 @@ public partial class C2SActivity
 	public static extern IntPtr get_time_limit_item_exchange(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_costamount_cash", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_costamount_cash(IntPtr obj);
-	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_costamount_cash", CallingConvention = CallingConvention.Cdecl)]
-	public static extern IntPtr get_costamount_cash(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_tl_pay_amount_n1", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_tl_pay_amount_n1(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_tl_pay_amount_n1", CallingConvention = CallingConvention.Cdecl)]
@@ -249,8 +207,6 @@ public partial class C2SActivity
 	public static extern IntPtr get_cross_3v3(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_cross_enter", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_cross_enter(IntPtr obj);
-	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_cross_enter", CallingConvention = CallingConvention.Cdecl)]
-	public static extern IntPtr get_cross_enter(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_monthcard_presented", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_monthcard_presented(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_monthcard_presented", CallingConvention = CallingConvention.Cdecl)]
@@ -273,16 +229,12 @@ public partial class C2SActivity
 	public static extern IntPtr get_luck_redenvelope(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_tl_payback_integral", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_tl_payback_integral(IntPtr obj);
-	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_tl_payback_integral", CallingConvention = CallingConvention.Cdecl)]
-	public static extern IntPtr get_tl_payback_integral(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_room_escape", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_room_escape(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_room_escape", CallingConvention = CallingConvention.Cdecl)]
 	public static extern IntPtr get_room_escape(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_bless_temple", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_bless_temple(IntPtr obj);
-	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_bless_temple", CallingConvention = CallingConvention.Cdecl)]
-	public static extern IntPtr get_bless_temple(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_has_free_treasure", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int _has_free_treasure(IntPtr obj);
 	[DllImport("libproto", EntryPoint = "Proto_C2SActivity_get_free_treasure", CallingConvention = CallingConvention.Cdecl)]

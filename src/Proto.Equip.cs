@@ -10,22 +10,14 @@ public partial class Proto
 	/// </summary>
 	public class ItemInfo
 	{
-		[DllImport("libproto", EntryPoint = "Proto_ItemInfo_set_sn", CallingConvention = CallingConvention.Cdecl)] public static extern void set_sn(IntPtr obj, long val);
 		[DllImport("libproto", EntryPoint = "Proto_ItemInfo_get_sn", CallingConvention = CallingConvention.Cdecl)] public static extern long get_sn(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_ItemInfo_set_refid", CallingConvention = CallingConvention.Cdecl)] public static extern void set_refid(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_ItemInfo_get_refid", CallingConvention = CallingConvention.Cdecl)] public static extern int get_refid(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_ItemInfo_set_count", CallingConvention = CallingConvention.Cdecl)] public static extern void set_count(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_ItemInfo_get_count", CallingConvention = CallingConvention.Cdecl)] public static extern int get_count(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_ItemInfo_set_quality", CallingConvention = CallingConvention.Cdecl)] public static extern void set_quality(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_ItemInfo_get_quality", CallingConvention = CallingConvention.Cdecl)] public static extern int get_quality(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_ItemInfo_set_stars", CallingConvention = CallingConvention.Cdecl)] public static extern void set_stars(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_ItemInfo_get_stars", CallingConvention = CallingConvention.Cdecl)] public static extern int get_stars(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_ItemInfo_size_random_attribute", CallingConvention = CallingConvention.Cdecl)] public static extern int random_attribute_size(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_ItemInfo_add_random_attribute", CallingConvention = CallingConvention.Cdecl)] public static extern void add_random_attribute(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_ItemInfo_get_random_attribute", CallingConvention = CallingConvention.Cdecl)] public static extern int get_random_attribute(IntPtr obj, int index);
-		[DllImport("libproto", EntryPoint = "Proto_ItemInfo_set_flag", CallingConvention = CallingConvention.Cdecl)] public static extern void set_flag(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_ItemInfo_get_flag", CallingConvention = CallingConvention.Cdecl)] public static extern int get_flag(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_ItemInfo_set_lucky", CallingConvention = CallingConvention.Cdecl)] public static extern void set_lucky(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_ItemInfo_get_lucky", CallingConvention = CallingConvention.Cdecl)] public static extern int get_lucky(IntPtr obj);
 	}
 	/// <summary>
@@ -33,9 +25,7 @@ public partial class Proto
 	/// </summary>
 	public class ItemSlot
 	{
-		[DllImport("libproto", EntryPoint = "Proto_ItemSlot_set_bag_type", CallingConvention = CallingConvention.Cdecl)] public static extern void set_bag_type(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_ItemSlot_get_bag_type", CallingConvention = CallingConvention.Cdecl)] public static extern int get_bag_type(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_ItemSlot_set_index", CallingConvention = CallingConvention.Cdecl)] public static extern void set_index(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_ItemSlot_get_index", CallingConvention = CallingConvention.Cdecl)] public static extern int get_index(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_ItemSlot_has_item", CallingConvention = CallingConvention.Cdecl)] private static extern int _has_item(IntPtr obj);
 		public static bool has_item(IntPtr obj) { return _has_item(obj) == 1; }
@@ -46,10 +36,8 @@ public partial class Proto
 	/// </summary>
 	public class BagInfo
 	{
-		[DllImport("libproto", EntryPoint = "Proto_BagInfo_set_size", CallingConvention = CallingConvention.Cdecl)] public static extern void set_size(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_BagInfo_get_size", CallingConvention = CallingConvention.Cdecl)] public static extern int get_size(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_BagInfo_size_slot", CallingConvention = CallingConvention.Cdecl)] public static extern int slot_size(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_BagInfo_add_slot", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr add_slot(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_BagInfo_get_slot", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_slot(IntPtr obj, int index);
 	}
 	/// <summary>
@@ -57,9 +45,7 @@ public partial class Proto
 	/// </summary>
 	public class BaseProperty
 	{
-		[DllImport("libproto", EntryPoint = "Proto_BaseProperty_set_type", CallingConvention = CallingConvention.Cdecl)] public static extern void set_type(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_BaseProperty_get_type", CallingConvention = CallingConvention.Cdecl)] public static extern int get_type(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_BaseProperty_set_value", CallingConvention = CallingConvention.Cdecl)] public static extern void set_value(IntPtr obj, long val);
 		[DllImport("libproto", EntryPoint = "Proto_BaseProperty_get_value", CallingConvention = CallingConvention.Cdecl)] public static extern long get_value(IntPtr obj);
 	}
 	/// <summary>
@@ -67,7 +53,6 @@ public partial class Proto
 	/// </summary>
 	public class ItemEffect
 	{
-		[DllImport("libproto", EntryPoint = "Proto_ItemEffect_set_code", CallingConvention = CallingConvention.Cdecl)] public static extern void set_code(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_ItemEffect_get_code", CallingConvention = CallingConvention.Cdecl)] public static extern int get_code(IntPtr obj);
 	}
 	/// <summary>
@@ -76,12 +61,8 @@ public partial class Proto
 	public class EquipEnchance
 	{
 		[DllImport("libproto", EntryPoint = "Proto_EquipEnchance_set_index", CallingConvention = CallingConvention.Cdecl)] public static extern void set_index(IntPtr obj, int val);
-		[DllImport("libproto", EntryPoint = "Proto_EquipEnchance_get_index", CallingConvention = CallingConvention.Cdecl)] public static extern int get_index(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_EquipEnchance_set_bag_type", CallingConvention = CallingConvention.Cdecl)] public static extern void set_bag_type(IntPtr obj, int val);
-		[DllImport("libproto", EntryPoint = "Proto_EquipEnchance_get_bag_type", CallingConvention = CallingConvention.Cdecl)] public static extern int get_bag_type(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_EquipEnchance_size_item_index", CallingConvention = CallingConvention.Cdecl)] public static extern int item_index_size(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_EquipEnchance_add_item_index", CallingConvention = CallingConvention.Cdecl)] public static extern void add_item_index(IntPtr obj, int val);
-		[DllImport("libproto", EntryPoint = "Proto_EquipEnchance_get_item_index", CallingConvention = CallingConvention.Cdecl)] public static extern int get_item_index(IntPtr obj, int index);
 	}
 	/// <summary>
 	/// Reroll the random properties of the equipment in slot index of bag bag_type, spending the bag slots cost_index.
@@ -89,12 +70,8 @@ public partial class Proto
 	public class EquipRandomProperty
 	{
 		[DllImport("libproto", EntryPoint = "Proto_EquipRandomProperty_set_index", CallingConvention = CallingConvention.Cdecl)] public static extern void set_index(IntPtr obj, int val);
-		[DllImport("libproto", EntryPoint = "Proto_EquipRandomProperty_get_index", CallingConvention = CallingConvention.Cdecl)] public static extern int get_index(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_EquipRandomProperty_set_bag_type", CallingConvention = CallingConvention.Cdecl)] public static extern void set_bag_type(IntPtr obj, int val);
-		[DllImport("libproto", EntryPoint = "Proto_EquipRandomProperty_get_bag_type", CallingConvention = CallingConvention.Cdecl)] public static extern int get_bag_type(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_EquipRandomProperty_size_cost_index", CallingConvention = CallingConvention.Cdecl)] public static extern int cost_index_size(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_EquipRandomProperty_add_cost_index", CallingConvention = CallingConvention.Cdecl)] public static extern void add_cost_index(IntPtr obj, int val);
-		[DllImport("libproto", EntryPoint = "Proto_EquipRandomProperty_get_cost_index", CallingConvention = CallingConvention.Cdecl)] public static extern int get_cost_index(IntPtr obj, int index);
 	}
 	/// <summary>
 	/// Keep the last reroll of the equipment in slot index of bag bag_type.
@@ -102,9 +79,7 @@ public partial class Proto
 	public class ConfirmEquipRandomProperty
 	{
 		[DllImport("libproto", EntryPoint = "Proto_ConfirmEquipRandomProperty_set_index", CallingConvention = CallingConvention.Cdecl)] public static extern void set_index(IntPtr obj, int val);
-		[DllImport("libproto", EntryPoint = "Proto_ConfirmEquipRandomProperty_get_index", CallingConvention = CallingConvention.Cdecl)] public static extern int get_index(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_ConfirmEquipRandomProperty_set_bag_type", CallingConvention = CallingConvention.Cdecl)] public static extern void set_bag_type(IntPtr obj, int val);
-		[DllImport("libproto", EntryPoint = "Proto_ConfirmEquipRandomProperty_get_bag_type", CallingConvention = CallingConvention.Cdecl)] public static extern int get_bag_type(IntPtr obj);
 	}
 	/// <summary>
 	/// Raise the quality of the equipment in slot index of bag bag_type, spending the bag slots item_index.
@@ -112,24 +87,17 @@ public partial class Proto
 	public class EquipQualityLevelUp
 	{
 		[DllImport("libproto", EntryPoint = "Proto_EquipQualityLevelUp_set_index", CallingConvention = CallingConvention.Cdecl)] public static extern void set_index(IntPtr obj, int val);
-		[DllImport("libproto", EntryPoint = "Proto_EquipQualityLevelUp_get_index", CallingConvention = CallingConvention.Cdecl)] public static extern int get_index(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_EquipQualityLevelUp_set_bag_type", CallingConvention = CallingConvention.Cdecl)] public static extern void set_bag_type(IntPtr obj, int val);
-		[DllImport("libproto", EntryPoint = "Proto_EquipQualityLevelUp_get_bag_type", CallingConvention = CallingConvention.Cdecl)] public static extern int get_bag_type(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_EquipQualityLevelUp_size_item_index", CallingConvention = CallingConvention.Cdecl)] public static extern int item_index_size(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_EquipQualityLevelUp_add_item_index", CallingConvention = CallingConvention.Cdecl)] public static extern void add_item_index(IntPtr obj, int val);
-		[DllImport("libproto", EntryPoint = "Proto_EquipQualityLevelUp_get_item_index", CallingConvention = CallingConvention.Cdecl)] public static extern int get_item_index(IntPtr obj, int index);
 	}
 	/// <summary>
 	/// The new roll of the equipment in slot index of bag bag_type, not yet kept.
 	/// </summary>
 	public class EquipRandomResult
 	{
-		[DllImport("libproto", EntryPoint = "Proto_EquipRandomResult_set_index", CallingConvention = CallingConvention.Cdecl)] public static extern void set_index(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_EquipRandomResult_get_index", CallingConvention = CallingConvention.Cdecl)] public static extern int get_index(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_EquipRandomResult_set_bag_type", CallingConvention = CallingConvention.Cdecl)] public static extern void set_bag_type(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_EquipRandomResult_get_bag_type", CallingConvention = CallingConvention.Cdecl)] public static extern int get_bag_type(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_EquipRandomResult_size_value", CallingConvention = CallingConvention.Cdecl)] public static extern int value_size(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_EquipRandomResult_add_value", CallingConvention = CallingConvention.Cdecl)] public static extern void add_value(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_EquipRandomResult_get_value", CallingConvention = CallingConvention.Cdecl)] public static extern int get_value(IntPtr obj, int index);
 	}
 	/// <summary>
@@ -147,7 +115,6 @@ public partial class Proto
 	public class BagUseItem
 	{
 		[DllImport("libproto", EntryPoint = "Proto_BagUseItem_set_index", CallingConvention = CallingConvention.Cdecl)] public static extern void set_index(IntPtr obj, int val);
-		[DllImport("libproto", EntryPoint = "Proto_BagUseItem_get_index", CallingConvention = CallingConvention.Cdecl)] public static extern int get_index(IntPtr obj);
 	}
 	/// <summary>
 	/// Buy count of the shop goods store_id.
@@ -155,8 +122,6 @@ public partial class Proto
 	public class BuyStoreItem
 	{
 		[DllImport("libproto", EntryPoint = "Proto_BuyStoreItem_set_store_id", CallingConvention = CallingConvention.Cdecl)] public static extern void set_store_id(IntPtr obj, int val);
-		[DllImport("libproto", EntryPoint = "Proto_BuyStoreItem_get_store_id", CallingConvention = CallingConvention.Cdecl)] public static extern int get_store_id(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_BuyStoreItem_set_count", CallingConvention = CallingConvention.Cdecl)] public static extern void set_count(IntPtr obj, int val);
-		[DllImport("libproto", EntryPoint = "Proto_BuyStoreItem_get_count", CallingConvention = CallingConvention.Cdecl)] public static extern int get_count(IntPtr obj);
 	}
 }

@@ -10,24 +10,15 @@ public partial class Proto
 	/// </summary>
 	public class RelationMem
 	{
-		[DllImport("libproto", EntryPoint = "Proto_RelationMem_set_sn", CallingConvention = CallingConvention.Cdecl)] public static extern void set_sn(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_RelationMem_get_sn", CallingConvention = CallingConvention.Cdecl)] public static extern int get_sn(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_RelationMem_set_name", CallingConvention = CallingConvention.Cdecl)] public static extern void set_name(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string val);
 		[DllImport("libproto", EntryPoint = "Proto_RelationMem_get_name", CallingConvention = CallingConvention.Cdecl)] private static extern IntPtr _get_name(IntPtr obj, ref int len);
 		public static string get_name(IntPtr obj) { int len = 0; IntPtr p = _get_name(obj, ref len); byte[] b = new byte[len]; Marshal.Copy(p, b, 0, len); return System.Text.Encoding.UTF8.GetString(b); }
-		[DllImport("libproto", EntryPoint = "Proto_RelationMem_set_level", CallingConvention = CallingConvention.Cdecl)] public static extern void set_level(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_RelationMem_get_level", CallingConvention = CallingConvention.Cdecl)] public static extern int get_level(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_RelationMem_set_online", CallingConvention = CallingConvention.Cdecl)] private static extern void _set_online(IntPtr obj, int val);
-		public static void set_online(IntPtr obj, bool val) { _set_online(obj, val ? 1 : 0); }
 		[DllImport("libproto", EntryPoint = "Proto_RelationMem_get_online", CallingConvention = CallingConvention.Cdecl)] private static extern int _get_online(IntPtr obj);
 		public static bool get_online(IntPtr obj) { return _get_online(obj) == 1; }
-		[DllImport("libproto", EntryPoint = "Proto_RelationMem_set_camp", CallingConvention = CallingConvention.Cdecl)] public static extern void set_camp(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_RelationMem_get_camp", CallingConvention = CallingConvention.Cdecl)] public static extern int get_camp(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_RelationMem_set_occupation", CallingConvention = CallingConvention.Cdecl)] public static extern void set_occupation(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_RelationMem_get_occupation", CallingConvention = CallingConvention.Cdecl)] public static extern int get_occupation(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_RelationMem_set_fight_value", CallingConvention = CallingConvention.Cdecl)] public static extern void set_fight_value(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_RelationMem_get_fight_value", CallingConvention = CallingConvention.Cdecl)] public static extern int get_fight_value(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_RelationMem_set_relation", CallingConvention = CallingConvention.Cdecl)] public static extern void set_relation(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_RelationMem_get_relation", CallingConvention = CallingConvention.Cdecl)] public static extern int get_relation(IntPtr obj);
 	}
 	/// <summary>
@@ -36,7 +27,6 @@ public partial class Proto
 	public class RelationList
 	{
 		[DllImport("libproto", EntryPoint = "Proto_RelationList_size_mem", CallingConvention = CallingConvention.Cdecl)] public static extern int mem_size(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_RelationList_add_mem", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr add_mem(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_RelationList_get_mem", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_mem(IntPtr obj, int index);
 	}
 	/// <summary>
@@ -45,12 +35,8 @@ public partial class Proto
 	public class AddRelation
 	{
 		[DllImport("libproto", EntryPoint = "Proto_AddRelation_set_sn", CallingConvention = CallingConvention.Cdecl)] public static extern void set_sn(IntPtr obj, int val);
-		[DllImport("libproto", EntryPoint = "Proto_AddRelation_get_sn", CallingConvention = CallingConvention.Cdecl)] public static extern int get_sn(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_AddRelation_set_name", CallingConvention = CallingConvention.Cdecl)] public static extern void set_name(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string val);
-		[DllImport("libproto", EntryPoint = "Proto_AddRelation_get_name", CallingConvention = CallingConvention.Cdecl)] private static extern IntPtr _get_name(IntPtr obj, ref int len);
-		public static string get_name(IntPtr obj) { int len = 0; IntPtr p = _get_name(obj, ref len); byte[] b = new byte[len]; Marshal.Copy(p, b, 0, len); return System.Text.Encoding.UTF8.GetString(b); }
 		[DllImport("libproto", EntryPoint = "Proto_AddRelation_set_relation", CallingConvention = CallingConvention.Cdecl)] public static extern void set_relation(IntPtr obj, int val);
-		[DllImport("libproto", EntryPoint = "Proto_AddRelation_get_relation", CallingConvention = CallingConvention.Cdecl)] public static extern int get_relation(IntPtr obj);
 	}
 	/// <summary>
 	/// Remove a relation.
@@ -58,9 +44,7 @@ public partial class Proto
 	public class RemoveRelation
 	{
 		[DllImport("libproto", EntryPoint = "Proto_RemoveRelation_set_sn", CallingConvention = CallingConvention.Cdecl)] public static extern void set_sn(IntPtr obj, int val);
-		[DllImport("libproto", EntryPoint = "Proto_RemoveRelation_get_sn", CallingConvention = CallingConvention.Cdecl)] public static extern int get_sn(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_RemoveRelation_set_relation", CallingConvention = CallingConvention.Cdecl)] public static extern void set_relation(IntPtr obj, int val);
-		[DllImport("libproto", EntryPoint = "Proto_RemoveRelation_get_relation", CallingConvention = CallingConvention.Cdecl)] public static extern int get_relation(IntPtr obj);
 	}
 	/// <summary>
 	/// Find a player by name.
@@ -68,20 +52,14 @@ public partial class Proto
 	public class FindPlayer
 	{
 		[DllImport("libproto", EntryPoint = "Proto_FindPlayer_set_name", CallingConvention = CallingConvention.Cdecl)] public static extern void set_name(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string val);
-		[DllImport("libproto", EntryPoint = "Proto_FindPlayer_get_name", CallingConvention = CallingConvention.Cdecl)] private static extern IntPtr _get_name(IntPtr obj, ref int len);
-		public static string get_name(IntPtr obj) { int len = 0; IntPtr p = _get_name(obj, ref len); byte[] b = new byte[len]; Marshal.Copy(p, b, 0, len); return System.Text.Encoding.UTF8.GetString(b); }
 	}
 	/// <summary>
 	/// Whether a player of that name was found, and who.
 	/// </summary>
 	public class FindPlayerResult
 	{
-		[DllImport("libproto", EntryPoint = "Proto_FindPlayerResult_set_found", CallingConvention = CallingConvention.Cdecl)] private static extern void _set_found(IntPtr obj, int val);
-		public static void set_found(IntPtr obj, bool val) { _set_found(obj, val ? 1 : 0); }
 		[DllImport("libproto", EntryPoint = "Proto_FindPlayerResult_get_found", CallingConvention = CallingConvention.Cdecl)] private static extern int _get_found(IntPtr obj);
 		public static bool get_found(IntPtr obj) { return _get_found(obj) == 1; }
-		[DllImport("libproto", EntryPoint = "Proto_FindPlayerResult_has_mem", CallingConvention = CallingConvention.Cdecl)] private static extern int _has_mem(IntPtr obj);
-		public static bool has_mem(IntPtr obj) { return _has_mem(obj) == 1; }
 		[DllImport("libproto", EntryPoint = "Proto_FindPlayerResult_get_mem", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_mem(IntPtr obj);
 	}
 	/// <summary>
@@ -90,7 +68,6 @@ public partial class Proto
 	public class QueryPlayerInfo
 	{
 		[DllImport("libproto", EntryPoint = "Proto_QueryPlayerInfo_set_sn", CallingConvention = CallingConvention.Cdecl)] public static extern void set_sn(IntPtr obj, int val);
-		[DllImport("libproto", EntryPoint = "Proto_QueryPlayerInfo_get_sn", CallingConvention = CallingConvention.Cdecl)] public static extern int get_sn(IntPtr obj);
 	}
 	/// <summary>
 	/// The server's answer: that player's companions (a SoulArray).
@@ -105,17 +82,13 @@ public partial class Proto
 	public class TrumpetChat
 	{
 		[DllImport("libproto", EntryPoint = "Proto_TrumpetChat_set_text", CallingConvention = CallingConvention.Cdecl)] public static extern void set_text(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string val);
-		[DllImport("libproto", EntryPoint = "Proto_TrumpetChat_get_text", CallingConvention = CallingConvention.Cdecl)] private static extern IntPtr _get_text(IntPtr obj, ref int len);
-		public static string get_text(IntPtr obj) { int len = 0; IntPtr p = _get_text(obj, ref len); byte[] b = new byte[len]; Marshal.Copy(p, b, 0, len); return System.Text.Encoding.UTF8.GetString(b); }
 	}
 	/// <summary>
 	/// Goods of a shop and how many the player may still buy.
 	/// </summary>
 	public class StoreCount
 	{
-		[DllImport("libproto", EntryPoint = "Proto_StoreCount_set_store_id", CallingConvention = CallingConvention.Cdecl)] public static extern void set_store_id(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_StoreCount_get_store_id", CallingConvention = CallingConvention.Cdecl)] public static extern int get_store_id(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_StoreCount_set_current_count", CallingConvention = CallingConvention.Cdecl)] public static extern void set_current_count(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_StoreCount_get_current_count", CallingConvention = CallingConvention.Cdecl)] public static extern int get_current_count(IntPtr obj);
 	}
 	/// <summary>
@@ -123,16 +96,11 @@ public partial class Proto
 	/// </summary>
 	public class MysteryShop
 	{
-		[DllImport("libproto", EntryPoint = "Proto_MysteryShop_set_open", CallingConvention = CallingConvention.Cdecl)] private static extern void _set_open(IntPtr obj, int val);
-		public static void set_open(IntPtr obj, bool val) { _set_open(obj, val ? 1 : 0); }
 		[DllImport("libproto", EntryPoint = "Proto_MysteryShop_get_open", CallingConvention = CallingConvention.Cdecl)] private static extern int _get_open(IntPtr obj);
 		public static bool get_open(IntPtr obj) { return _get_open(obj) == 1; }
 		[DllImport("libproto", EntryPoint = "Proto_MysteryShop_size_goods", CallingConvention = CallingConvention.Cdecl)] public static extern int goods_size(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_MysteryShop_add_goods", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr add_goods(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_MysteryShop_get_goods", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_goods(IntPtr obj, int index);
-		[DllImport("libproto", EntryPoint = "Proto_MysteryShop_set_close_left", CallingConvention = CallingConvention.Cdecl)] public static extern void set_close_left(IntPtr obj, uint val);
 		[DllImport("libproto", EntryPoint = "Proto_MysteryShop_get_close_left", CallingConvention = CallingConvention.Cdecl)] public static extern uint get_close_left(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_MysteryShop_set_next_open_left", CallingConvention = CallingConvention.Cdecl)] public static extern void set_next_open_left(IntPtr obj, uint val);
 		[DllImport("libproto", EntryPoint = "Proto_MysteryShop_get_next_open_left", CallingConvention = CallingConvention.Cdecl)] public static extern uint get_next_open_left(IntPtr obj);
 	}
 	/// <summary>
@@ -140,9 +108,7 @@ public partial class Proto
 	/// </summary>
 	public class LootStore
 	{
-		[DllImport("libproto", EntryPoint = "Proto_LootStore_set_store_id", CallingConvention = CallingConvention.Cdecl)] public static extern void set_store_id(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_LootStore_get_store_id", CallingConvention = CallingConvention.Cdecl)] public static extern int get_store_id(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_LootStore_set_current_count", CallingConvention = CallingConvention.Cdecl)] public static extern void set_current_count(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_LootStore_get_current_count", CallingConvention = CallingConvention.Cdecl)] public static extern int get_current_count(IntPtr obj);
 	}
 }

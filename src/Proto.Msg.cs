@@ -102,10 +102,6 @@ public partial class Msg {
     /// </summary>
     [DllImport("libproto", EntryPoint="create_Proto_Msg", CallingConvention=CallingConvention.Cdecl)]public static extern IntPtr Create(Id id);
     [DllImport("libproto", EntryPoint="free_Proto_Msg", CallingConvention=CallingConvention.Cdecl)]public static extern void Free(IntPtr obj);
-    /// <summary>
-    /// The records made by Create and not yet freed.
-    /// </summary>
-    [DllImport("libproto", EntryPoint="Proto_Msg_live", CallingConvention=CallingConvention.Cdecl)]public static extern int Live();
     [DllImport("libproto", EntryPoint="Proto_Msg_parse_from_buf", CallingConvention=CallingConvention.Cdecl)]public static extern int Parse(IntPtr obj, byte[] buf, int size);
     [DllImport("libproto", EntryPoint="Proto_Msg_byte_size", CallingConvention=CallingConvention.Cdecl)]public static extern int ByteSize(IntPtr obj);
     [DllImport("libproto", EntryPoint="Proto_Msg_serialize_to_buf", CallingConvention=CallingConvention.Cdecl)]public static extern int Serialize(IntPtr obj, [Out] byte[] buf, int size);

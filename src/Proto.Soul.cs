@@ -11,21 +11,13 @@ public partial class Proto
 	/// </summary>
 	public class SoulProperty
 	{
-		[DllImport("libproto", EntryPoint = "Proto_SoulProperty_set_max_hp", CallingConvention = CallingConvention.Cdecl)] public static extern void set_max_hp(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_SoulProperty_get_max_hp", CallingConvention = CallingConvention.Cdecl)] public static extern int get_max_hp(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_SoulProperty_set_normal_atk", CallingConvention = CallingConvention.Cdecl)] public static extern void set_normal_atk(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_SoulProperty_get_normal_atk", CallingConvention = CallingConvention.Cdecl)] public static extern int get_normal_atk(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_SoulProperty_set_normal_def", CallingConvention = CallingConvention.Cdecl)] public static extern void set_normal_def(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_SoulProperty_get_normal_def", CallingConvention = CallingConvention.Cdecl)] public static extern int get_normal_def(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_SoulProperty_set_hit_value", CallingConvention = CallingConvention.Cdecl)] public static extern void set_hit_value(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_SoulProperty_get_hit_value", CallingConvention = CallingConvention.Cdecl)] public static extern int get_hit_value(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_SoulProperty_set_dodge_value", CallingConvention = CallingConvention.Cdecl)] public static extern void set_dodge_value(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_SoulProperty_get_dodge_value", CallingConvention = CallingConvention.Cdecl)] public static extern int get_dodge_value(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_SoulProperty_set_crit_value", CallingConvention = CallingConvention.Cdecl)] public static extern void set_crit_value(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_SoulProperty_get_crit_value", CallingConvention = CallingConvention.Cdecl)] public static extern int get_crit_value(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_SoulProperty_set_critavoid_value", CallingConvention = CallingConvention.Cdecl)] public static extern void set_critavoid_value(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_SoulProperty_get_critavoid_value", CallingConvention = CallingConvention.Cdecl)] public static extern int get_critavoid_value(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_SoulProperty_set_turn_time", CallingConvention = CallingConvention.Cdecl)] public static extern void set_turn_time(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_SoulProperty_get_turn_time", CallingConvention = CallingConvention.Cdecl)] public static extern int get_turn_time(IntPtr obj);
 	}
 	/// <summary>
@@ -33,21 +25,14 @@ public partial class Proto
 	/// </summary>
 	public class SoulData
 	{
-		[DllImport("libproto", EntryPoint = "Proto_SoulData_set_index", CallingConvention = CallingConvention.Cdecl)] public static extern void set_index(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_SoulData_get_index", CallingConvention = CallingConvention.Cdecl)] public static extern int get_index(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_SoulData_set_ref_id", CallingConvention = CallingConvention.Cdecl)] public static extern void set_ref_id(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_SoulData_get_ref_id", CallingConvention = CallingConvention.Cdecl)] public static extern int get_ref_id(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_SoulData_set_level", CallingConvention = CallingConvention.Cdecl)] public static extern void set_level(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_SoulData_get_level", CallingConvention = CallingConvention.Cdecl)] public static extern int get_level(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_SoulData_set_step", CallingConvention = CallingConvention.Cdecl)] public static extern void set_step(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_SoulData_get_step", CallingConvention = CallingConvention.Cdecl)] public static extern int get_step(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_SoulData_set_practice_level", CallingConvention = CallingConvention.Cdecl)] public static extern void set_practice_level(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_SoulData_get_practice_level", CallingConvention = CallingConvention.Cdecl)] public static extern int get_practice_level(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_SoulData_set_fight_value", CallingConvention = CallingConvention.Cdecl)] public static extern void set_fight_value(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_SoulData_get_fight_value", CallingConvention = CallingConvention.Cdecl)] public static extern int get_fight_value(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_SoulData_get_property", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_property(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_SoulData_size_equip", CallingConvention = CallingConvention.Cdecl)] public static extern int equip_size(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_SoulData_add_equip", CallingConvention = CallingConvention.Cdecl)] public static extern void add_equip(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_SoulData_get_equip", CallingConvention = CallingConvention.Cdecl)] public static extern int get_equip(IntPtr obj, int index);
 	}
 	/// <summary>
@@ -55,11 +40,8 @@ public partial class Proto
 	/// </summary>
 	public class Deploy
 	{
-		[DllImport("libproto", EntryPoint = "Proto_Deploy_set_pos", CallingConvention = CallingConvention.Cdecl)] public static extern void set_pos(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_Deploy_get_pos", CallingConvention = CallingConvention.Cdecl)] public static extern int get_pos(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_Deploy_set_level", CallingConvention = CallingConvention.Cdecl)] public static extern void set_level(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_Deploy_get_level", CallingConvention = CallingConvention.Cdecl)] public static extern int get_level(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_Deploy_set_spirit", CallingConvention = CallingConvention.Cdecl)] public static extern void set_spirit(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_Deploy_get_spirit", CallingConvention = CallingConvention.Cdecl)] public static extern int get_spirit(IntPtr obj);
 	}
 	/// <summary>
@@ -68,12 +50,9 @@ public partial class Proto
 	public class SoulArray
 	{
 		[DllImport("libproto", EntryPoint = "Proto_SoulArray_size_soul", CallingConvention = CallingConvention.Cdecl)] public static extern int soul_size(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_SoulArray_add_soul", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr add_soul(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_SoulArray_get_soul", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_soul(IntPtr obj, int index);
-		[DllImport("libproto", EntryPoint = "Proto_SoulArray_set_main_soul", CallingConvention = CallingConvention.Cdecl)] public static extern void set_main_soul(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_SoulArray_get_main_soul", CallingConvention = CallingConvention.Cdecl)] public static extern int get_main_soul(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_SoulArray_size_deploy", CallingConvention = CallingConvention.Cdecl)] public static extern int deploy_size(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_SoulArray_add_deploy", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr add_deploy(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_SoulArray_get_deploy", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_deploy(IntPtr obj, int index);
 	}
 	/// <summary>
@@ -81,9 +60,7 @@ public partial class Proto
 	/// </summary>
 	public class TurnSoul
 	{
-		[DllImport("libproto", EntryPoint = "Proto_TurnSoul_set_in_soul", CallingConvention = CallingConvention.Cdecl)] public static extern void set_in_soul(IntPtr obj, bool val);
 		[DllImport("libproto", EntryPoint = "Proto_TurnSoul_get_in_soul", CallingConvention = CallingConvention.Cdecl)] public static extern bool get_in_soul(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_TurnSoul_set_cd", CallingConvention = CallingConvention.Cdecl)] public static extern void set_cd(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_TurnSoul_get_cd", CallingConvention = CallingConvention.Cdecl)] public static extern int get_cd(IntPtr obj);
 	}
 	/// <summary>
@@ -92,9 +69,7 @@ public partial class Proto
 	public class EvolutionSoul
 	{
 		[DllImport("libproto", EntryPoint = "Proto_EvolutionSoul_set_ref_id", CallingConvention = CallingConvention.Cdecl)] public static extern void set_ref_id(IntPtr obj, int val);
-		[DllImport("libproto", EntryPoint = "Proto_EvolutionSoul_get_ref_id", CallingConvention = CallingConvention.Cdecl)] public static extern int get_ref_id(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_EvolutionSoul_set_index", CallingConvention = CallingConvention.Cdecl)] public static extern void set_index(IntPtr obj, int val);
-		[DllImport("libproto", EntryPoint = "Proto_EvolutionSoul_get_index", CallingConvention = CallingConvention.Cdecl)] public static extern int get_index(IntPtr obj);
 	}
 	/// <summary>
 	/// 战魂穿装备 (index: the bag index) or, with put_off, takes gear off (index: the gear index).
@@ -102,10 +77,7 @@ public partial class Proto
 	public class SoulEquip
 	{
 		[DllImport("libproto", EntryPoint = "Proto_SoulEquip_set_soul_index", CallingConvention = CallingConvention.Cdecl)] public static extern void set_soul_index(IntPtr obj, int val);
-		[DllImport("libproto", EntryPoint = "Proto_SoulEquip_get_soul_index", CallingConvention = CallingConvention.Cdecl)] public static extern int get_soul_index(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_SoulEquip_set_index", CallingConvention = CallingConvention.Cdecl)] public static extern void set_index(IntPtr obj, int val);
-		[DllImport("libproto", EntryPoint = "Proto_SoulEquip_get_index", CallingConvention = CallingConvention.Cdecl)] public static extern int get_index(IntPtr obj);
 		[DllImport("libproto", EntryPoint = "Proto_SoulEquip_set_put_off", CallingConvention = CallingConvention.Cdecl)] public static extern void set_put_off(IntPtr obj, bool val);
-		[DllImport("libproto", EntryPoint = "Proto_SoulEquip_get_put_off", CallingConvention = CallingConvention.Cdecl)] public static extern bool get_put_off(IntPtr obj);
 	}
 }

@@ -9,11 +9,8 @@ public partial class Proto
 	/// </summary>
 	public class Stars
 	{
-		[DllImport("libproto", EntryPoint = "Proto_Stars_set_type_id", CallingConvention = CallingConvention.Cdecl)] public static extern void set_type_id(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_Stars_get_type_id", CallingConvention = CallingConvention.Cdecl)] public static extern int get_type_id(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_Stars_set_level", CallingConvention = CallingConvention.Cdecl)] public static extern void set_level(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_Stars_get_level", CallingConvention = CallingConvention.Cdecl)] public static extern int get_level(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_Stars_set_exp", CallingConvention = CallingConvention.Cdecl)] public static extern void set_exp(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_Stars_get_exp", CallingConvention = CallingConvention.Cdecl)] public static extern int get_exp(IntPtr obj);
 	}
 }

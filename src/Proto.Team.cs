@@ -11,24 +11,15 @@ public partial class Proto
 		/// </summary>
 		public class MemberInfo
 		{
-			[DllImport("libproto", EntryPoint = "Proto_Team_MemberInfo_set_sn", CallingConvention = CallingConvention.Cdecl)] public static extern void set_sn(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_Team_MemberInfo_get_sn", CallingConvention = CallingConvention.Cdecl)] public static extern int get_sn(IntPtr obj);
-			[DllImport("libproto", EntryPoint = "Proto_Team_MemberInfo_set_name", CallingConvention = CallingConvention.Cdecl)] public static extern void set_name(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string str);
 			[DllImport("libproto", EntryPoint = "Proto_Team_MemberInfo_get_name", CallingConvention = CallingConvention.Cdecl)] private static extern IntPtr _get_name(IntPtr obj, ref int len);
 			public static string get_name(IntPtr obj) { int len = 0; IntPtr ptr = _get_name(obj, ref len); return utf8(ptr, len); }
-			[DllImport("libproto", EntryPoint = "Proto_Team_MemberInfo_set_occupation", CallingConvention = CallingConvention.Cdecl)] public static extern void set_occupation(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_Team_MemberInfo_get_occupation", CallingConvention = CallingConvention.Cdecl)] public static extern int get_occupation(IntPtr obj);
-			[DllImport("libproto", EntryPoint = "Proto_Team_MemberInfo_set_camp", CallingConvention = CallingConvention.Cdecl)] public static extern void set_camp(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_Team_MemberInfo_get_camp", CallingConvention = CallingConvention.Cdecl)] public static extern int get_camp(IntPtr obj);
-			[DllImport("libproto", EntryPoint = "Proto_Team_MemberInfo_set_level", CallingConvention = CallingConvention.Cdecl)] public static extern void set_level(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_Team_MemberInfo_get_level", CallingConvention = CallingConvention.Cdecl)] public static extern int get_level(IntPtr obj);
-			[DllImport("libproto", EntryPoint = "Proto_Team_MemberInfo_set_hp", CallingConvention = CallingConvention.Cdecl)] public static extern void set_hp(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_Team_MemberInfo_get_hp", CallingConvention = CallingConvention.Cdecl)] public static extern int get_hp(IntPtr obj);
-			[DllImport("libproto", EntryPoint = "Proto_Team_MemberInfo_set_maxhp", CallingConvention = CallingConvention.Cdecl)] public static extern void set_maxhp(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_Team_MemberInfo_get_maxhp", CallingConvention = CallingConvention.Cdecl)] public static extern int get_maxhp(IntPtr obj);
-			[DllImport("libproto", EntryPoint = "Proto_Team_MemberInfo_set_x", CallingConvention = CallingConvention.Cdecl)] public static extern void set_x(IntPtr obj, float val);
 			[DllImport("libproto", EntryPoint = "Proto_Team_MemberInfo_get_x", CallingConvention = CallingConvention.Cdecl)] public static extern float get_x(IntPtr obj);
-			[DllImport("libproto", EntryPoint = "Proto_Team_MemberInfo_set_y", CallingConvention = CallingConvention.Cdecl)] public static extern void set_y(IntPtr obj, float val);
 			[DllImport("libproto", EntryPoint = "Proto_Team_MemberInfo_get_y", CallingConvention = CallingConvention.Cdecl)] public static extern float get_y(IntPtr obj);
 		}
 		/// <summary>
@@ -36,17 +27,11 @@ public partial class Proto
 		/// </summary>
 		public class MemberCurrentInfo
 		{
-			[DllImport("libproto", EntryPoint = "Proto_Team_MemberCurrentInfo_set_sn", CallingConvention = CallingConvention.Cdecl)] public static extern void set_sn(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_Team_MemberCurrentInfo_get_sn", CallingConvention = CallingConvention.Cdecl)] public static extern int get_sn(IntPtr obj);
-			[DllImport("libproto", EntryPoint = "Proto_Team_MemberCurrentInfo_set_hp", CallingConvention = CallingConvention.Cdecl)] public static extern void set_hp(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_Team_MemberCurrentInfo_get_hp", CallingConvention = CallingConvention.Cdecl)] public static extern int get_hp(IntPtr obj);
-			[DllImport("libproto", EntryPoint = "Proto_Team_MemberCurrentInfo_set_maxhp", CallingConvention = CallingConvention.Cdecl)] public static extern void set_maxhp(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_Team_MemberCurrentInfo_get_maxhp", CallingConvention = CallingConvention.Cdecl)] public static extern int get_maxhp(IntPtr obj);
-			[DllImport("libproto", EntryPoint = "Proto_Team_MemberCurrentInfo_set_level", CallingConvention = CallingConvention.Cdecl)] public static extern void set_level(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_Team_MemberCurrentInfo_get_level", CallingConvention = CallingConvention.Cdecl)] public static extern int get_level(IntPtr obj);
-			[DllImport("libproto", EntryPoint = "Proto_Team_MemberCurrentInfo_set_x", CallingConvention = CallingConvention.Cdecl)] public static extern void set_x(IntPtr obj, float val);
 			[DllImport("libproto", EntryPoint = "Proto_Team_MemberCurrentInfo_get_x", CallingConvention = CallingConvention.Cdecl)] public static extern float get_x(IntPtr obj);
-			[DllImport("libproto", EntryPoint = "Proto_Team_MemberCurrentInfo_set_y", CallingConvention = CallingConvention.Cdecl)] public static extern void set_y(IntPtr obj, float val);
 			[DllImport("libproto", EntryPoint = "Proto_Team_MemberCurrentInfo_get_y", CallingConvention = CallingConvention.Cdecl)] public static extern float get_y(IntPtr obj);
 		}
 	}

@@ -22,7 +22,7 @@ REC(Buff) I32(Buff, refid) I32(Buff, tick) I32(Buff, level) I32(Buff, castersn) 
 REC(BuffArray) RMSG(BuffArray, buff)
 REC(Name) STR(Name, name)
 REC(Notice) STR(Notice, notice)
-REC(Index) I32(Index, index)
+I32(Index, index)
 
 // Toy.proto
 REC(ToyArray) RI32(ToyArray, index) RMSG(ToyArray, toy)
@@ -63,14 +63,13 @@ REC(CampSwitchRequest) RI32(CampSwitchRequest, player_sn) RI32(CampSwitchRequest
 
 // Treasury.proto
 REC(TreasuryMessage) ENUM(TreasuryMessage, type) MSG(TreasuryMessage, details)
-REC(TreasuryMessage_Details)
 STR(TreasuryMessage_Details, name) I32(TreasuryMessage_Details, map_id) I32(TreasuryMessage_Details, item_id)
 I32(TreasuryMessage_Details, monster_id) I32(TreasuryMessage_Details, quest_id)
 I32(TreasuryMessage_Details, dungeon_map_id) I32(TreasuryMessage_Details, func_id)
 I32(TreasuryMessage_Details, func_param)
 
 // NPCChat.proto
-REC(NPCChat_RefList) I32(NPCChat_RefList, npc_sn) I32(NPCChat_RefList, currency_type)
+I32(NPCChat_RefList, npc_sn) I32(NPCChat_RefList, currency_type)
 REC(NPCChat_TradeResult)
 ENUM(NPCChat_TradeResult, type) I32(NPCChat_TradeResult, item_id) I32(NPCChat_TradeResult, count)
 I32(NPCChat_TradeResult, amount)

@@ -5,10 +5,10 @@
 
 #define F32(N, f) VAL(N, f, float)
 
-REC(Stars) I32(Stars, type_id) I32(Stars, level) I32(Stars, exp)
-REC(Team_MemberInfo) I32(Team_MemberInfo, sn) STR(Team_MemberInfo, name) I32(Team_MemberInfo, occupation)
+I32(Stars, type_id) I32(Stars, level) I32(Stars, exp)
+I32(Team_MemberInfo, sn) STR(Team_MemberInfo, name) I32(Team_MemberInfo, occupation)
 I32(Team_MemberInfo, camp) I32(Team_MemberInfo, level) I32(Team_MemberInfo, hp) I32(Team_MemberInfo, maxhp)
 F32(Team_MemberInfo, x) F32(Team_MemberInfo, y)
-REC(Team_MemberCurrentInfo) I32(Team_MemberCurrentInfo, sn) I32(Team_MemberCurrentInfo, hp)
+I32(Team_MemberCurrentInfo, sn) I32(Team_MemberCurrentInfo, hp)
 I32(Team_MemberCurrentInfo, maxhp) I32(Team_MemberCurrentInfo, level) F32(Team_MemberCurrentInfo, x)
 F32(Team_MemberCurrentInfo, y)

@@ -4,33 +4,25 @@
 
 #define F32(N, f) VAL(N, f, float)
 
-REC(Device)
 STR(Device, app_key) STR(Device, imei) STR(Device, os) STR(Device, brand) STR(Device, product) STR(Device, cpu)
 STR(Device, resolution) STR(Device, memory) STR(Device, imsi) STR(Device, carrier) STR(Device, network)
 STR(Device, ad_id) I32(Device, pay_channel)
 
-REC(ClientVersion)
 I32(ClientVersion, major) I32(ClientVersion, minor) I32(ClientVersion, build) I32(ClientVersion, revision)
 
-REC(LoginToServer)
 STR(LoginToServer, account) STR(LoginToServer, password) STR(LoginToServer, ext_params)
 MSG(LoginToServer, client_version) STR(LoginToServer, nick_name) MSG(LoginToServer, device)
 EXPORT int Proto_LoginToServer_size_token(void *o) { return PTR(LoginToServer)->token_size(); }
 EXPORT void Proto_LoginToServer_add_token(void *o, const char16_t *s) { PTR(LoginToServer)->add_token(utf8(s)); }
 
-REC(LoginToCrossServer)
 STR(LoginToCrossServer, account) I32(LoginToCrossServer, player_sn) STR(LoginToCrossServer, validate_key)
 MSG(LoginToCrossServer, device)
 
-REC(LoginResult)
 STR(LoginResult, account) STR(LoginResult, name) I32(LoginResult, level) STR(LoginResult, ip)
 I32(LoginResult, camp) I32(LoginResult, vip_level) I32(LoginResult, map) F32(LoginResult, x) F32(LoginResult, z)
 RMSG(LoginResult, quest_complete)
-REC(LoginResult_QuestCount)
 I32(LoginResult_QuestCount, quest) I32(LoginResult_QuestCount, count)
 
-REC(FuncOpen)
 RI32(FuncOpen, func)
 
-REC(CrossServer)
 STR(CrossServer, account) I32(CrossServer, player_sn) STR(CrossServer, key) STR(CrossServer, address) I32(CrossServer, port)

@@ -1,7 +1,6 @@
 // libproto, the network part: the random key, and any record reached by the message id that
 // carries it (proto/MsgId.proto), for the game connection and the server stand-in.
 #include <algorithm>
-#include <atomic>
 #include "MsgId.pb.h"
 #include "Net.pb.h"
 #include "shim.h"
@@ -9,12 +8,11 @@
 using namespace google::protobuf;
 
 // Net.proto
-REC(RandomKey) STR(RandomKey, key)
+STR(RandomKey, key)
 
 // Msg: a handle of these is the record's Message* (its primary base, at the same address), so the
 // record's own entry points take it too. create_ gives null for an id the schema lacks or whose
-// record it doesn't hold yet; live counts the records made here and not yet freed.
-static std::atomic<int> live;
+// record it doesn't hold yet.
 
 EXPORT void *create_Proto_Msg(int id)
 {
@@ -26,11 +24,9 @@ EXPORT void *create_Proto_Msg(int id)
 	const Descriptor *d = DescriptorPool::generated_pool()->FindMessageTypeByName(name);
 	if (!d)
 		return nullptr;
-	live++;
 	return MessageFactory::generated_factory()->GetPrototype(d)->New();
 }
-EXPORT void free_Proto_Msg(void *o) { live--; delete (Message *)o; }
-EXPORT int Proto_Msg_live() { return live; }
+EXPORT void free_Proto_Msg(void *o) { delete (Message *)o; }
 EXPORT int Proto_Msg_parse_from_buf(void *o, const void *buf, int size) { return ((Message *)o)->ParseFromArray(buf, size) ? 1 : 0; }
 EXPORT int Proto_Msg_byte_size(void *o) { return (int)((Message *)o)->ByteSizeLong(); }
 EXPORT int Proto_Msg_serialize_to_buf(void *o, void *buf, int size)

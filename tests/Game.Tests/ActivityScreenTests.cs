@@ -94,7 +94,7 @@ public class ActivityScreenTests : SceneTest, IDisposable
 	{
 		(me.Name, me.Level, me.FightValue, me.Occupation) = ("赵云", 50, 1234, 1);
 		me.actEnterCounts[5] = 2;
-		Act(SubActivity.ONLINE_ARENA, A.get_online_arena_update, p => { OnlineArena.set_win_count(p, 7); OnlineArena.set_fail_count(p, 2); });
+		Act(SubActivity.ONLINE_ARENA, A.get_online_arena_update, p => { Records.OnlineArena.set_win_count(p, 7); Records.OnlineArena.set_fail_count(p, 2); });
 		Assert.Null(ActivityUIOpener.Open(5));
 		Assert.Equal(new[] { 3 }, SentSubids());
 
@@ -114,12 +114,12 @@ public class ActivityScreenTests : SceneTest, IDisposable
 		Engine.Run(1.2f);
 		Act(SubActivity.ONLINE_ARENA_MATCH_RESULT, A.get_online_arena_match_result, p =>
 		{
-			A.MatchResult.set_success(p, true);
-			A.MatchResult.set_name(p, "貂蝉");
-			A.MatchResult.set_occupation(p, 2);
-			A.MatchResult.set_level(p, 48);
-			A.MatchResult.set_total_count(p, 4);
-			A.MatchResult.set_win_count(p, 3);
+			Records.C2SActivity.MatchResult.set_success(p, true);
+			Records.C2SActivity.MatchResult.set_name(p, "貂蝉");
+			Records.C2SActivity.MatchResult.set_occupation(p, 2);
+			Records.C2SActivity.MatchResult.set_level(p, 48);
+			Records.C2SActivity.MatchResult.set_total_count(p, 4);
+			Records.C2SActivity.MatchResult.set_win_count(p, 3);
 		});
 		Engine.Run(2f);
 		Assert.Equal(100f, bf.targetHeadThree.transform.localPosition.y);
@@ -147,7 +147,7 @@ public class ActivityScreenTests : SceneTest, IDisposable
 		bf.gameObject.SetActive(true);
 		bf.ButtonSearch.SendMessage("OnClick");
 		Assert.Equal(new[] { 3 }, SentSubids());
-		Act(SubActivity.ONLINE_ARENA_MATCH_RESULT, A.get_online_arena_match_result, p => A.MatchResult.set_name(p, "x"));
+		Act(SubActivity.ONLINE_ARENA_MATCH_RESULT, A.get_online_arena_match_result, p => Records.C2SActivity.MatchResult.set_name(p, "x"));
 		Assert.Equal(Text(ErrorCodes.BATTLEFIELD_MATCH_FAILED), prompt());
 		Assert.Equal((false, true, true, "???"), (bf.slotObject.activeSelf, bf.emptyHead.gameObject.activeSelf, button.isEnabled, bf.targetName.text));
 		bf.OnClose();
@@ -231,12 +231,12 @@ public class ActivityScreenTests : SceneTest, IDisposable
 
 	static void Contestant(IntPtr list, int rank, string name, int sn, int camp)
 	{
-		IntPtr c = ImperialContestRank.add_rank_info(list);
-		ImperialContestInfo.set_rank(c, rank);
-		ImperialContestInfo.set_player_name(c, name);
-		ImperialContestInfo.set_player_sn(c, sn);
-		ImperialContestInfo.set_player_camp(c, camp);
-		ImperialContestInfo.set_score(c, 100 - rank);
+		IntPtr c = Records.ImperialContestRank.add_rank_info(list);
+		Records.ImperialContestInfo.set_rank(c, rank);
+		Records.ImperialContestInfo.set_player_name(c, name);
+		Records.ImperialContestInfo.set_player_sn(c, sn);
+		Records.ImperialContestInfo.set_player_camp(c, camp);
+		Records.ImperialContestInfo.set_score(c, 100 - rank);
 	}
 
 	[Fact]
@@ -245,7 +245,7 @@ public class ActivityScreenTests : SceneTest, IDisposable
 		me.Sn = 8;
 		Action<SubContest, Func<IntPtr, IntPtr>> contest = (sub, part) => Act(SubActivity.IMPERIAL_CONTEST, A.get_imperial_contest, p =>
 		{
-			A.ImperialContest.set_subid(p, (int)sub);
+			Records.C2SActivity.ImperialContest.set_subid(p, (int)sub);
 			IntPtr list = part(p);
 			Contestant(list, 2, "张辽", 8, 1);
 			Contestant(list, 1, "吕布", 9, 2);
@@ -290,20 +290,20 @@ public class ActivityScreenTests : SceneTest, IDisposable
 		Assert.All(ui.MoneyLabels, l => Assert.Equal("500", l.text));
 		ui.SendMessage("OnSwitchWu");
 		var sent = Sent().Single();
-		Assert.Equal((Proto.Msg.Id.SwitchCampCheck, (int)HeroFaction.HF_WU), (sent.id, Proto.SwitchCampCheck.get_camp(sent.r)));
+		Assert.Equal((Proto.Msg.Id.SwitchCampCheck, (int)HeroFaction.HF_WU), (sent.id, Records.SwitchCampCheck.get_camp(sent.r)));
 		Assert.True(ui.gameObject.activeSelf);
 	}
 
 	static void Page(IntPtr content, string name, int type, params int[] items)
 	{
-		IntPtr p = HolidayActivityContent.add_page(content);
-		HolidayActivityContent.Page.set_name(p, name);
-		HolidayActivityContent.Page.set_content(p, name + "的内容");
-		HolidayActivityContent.Page.set_activity_type(p, type);
+		IntPtr p = Records.HolidayActivityContent.add_page(content);
+		Records.HolidayActivityContent.Page.set_name(p, name);
+		Records.HolidayActivityContent.Page.set_content(p, name + "的内容");
+		Records.HolidayActivityContent.Page.set_activity_type(p, type);
 		for (int i = 0; i < items.Length; i += 2)
 		{
-			HolidayActivityContent.Page.add_item(p, items[i]);
-			HolidayActivityContent.Page.add_count(p, items[i + 1]);
+			Records.HolidayActivityContent.Page.add_item(p, items[i]);
+			Records.HolidayActivityContent.Page.add_count(p, items[i + 1]);
 		}
 	}
 

@@ -117,7 +117,7 @@ public class ActivityTests : SceneTest, IDisposable
 		foreach (int b in bits)
 			words[b / 32] |= 1 << (b % 32);
 		foreach (int w in words)
-			Proto.IntArray.add_value(intArray, w);
+			Records.IntArray.add_value(intArray, w);
 	}
 
 	// The names of ActivityData's events (or static delegate fields) in the order they fire.
@@ -228,9 +228,9 @@ public class ActivityTests : SceneTest, IDisposable
 
 	static IntPtr Contestant(IntPtr list, int rank, string name)
 	{
-		IntPtr c = ImperialContestRank.add_rank_info(list);
-		ImperialContestInfo.set_rank(c, rank);
-		ImperialContestInfo.set_player_name(c, name);
+		IntPtr c = Records.ImperialContestRank.add_rank_info(list);
+		Records.ImperialContestInfo.set_rank(c, rank);
+		Records.ImperialContestInfo.set_player_name(c, name);
 		return c;
 	}
 
@@ -238,9 +238,9 @@ public class ActivityTests : SceneTest, IDisposable
 	public void ImperialContestListsSortByRankAndFixturesRefreshInPlace()
 	{
 		var fired = Fired("OnContestSummaryResult", "OnContestDailyResult", "OnContestFixturesResult", "OnContestMyScoreChanged", "OnContestTryoutRemainTime");
-		var contest = Part(SubActivity.IMPERIAL_CONTEST, A.get_imperial_contest, A.ImperialContest.set_subid);
+		var contest = Part(SubActivity.IMPERIAL_CONTEST, A.get_imperial_contest, Records.C2SActivity.ImperialContest.set_subid);
 		ad.mContestSummaryDailyKemp = new ContestPlayerData();
-		contest(SubContest.S2C_SUMARRY_RESP, p => ImperialContestInfo.set_player_name(A.ImperialContest.Summary.get_week_champion(A.ImperialContest.get_summary_resp(p)), "吕布"));
+		contest(SubContest.S2C_SUMARRY_RESP, p => Records.ImperialContestInfo.set_player_name(A.ImperialContest.Summary.get_week_champion(A.ImperialContest.get_summary_resp(p)), "吕布"));
 		Assert.Null(ad.mContestSummaryDailyKemp);
 		Assert.Equal("吕布", ad.mContestSummaryWeekKemp.player_name);
 		contest(SubContest.S2C_DAILY_MEDAL_RESP, p =>
@@ -255,16 +255,16 @@ public class ActivityTests : SceneTest, IDisposable
 		contest(SubContest.S2C_KNOCKOUT_RANK_RESP, p =>
 		{
 			IntPtr c = Contestant(A.ImperialContest.get_knockout_rank_resp(p), 2, "貂蝉");
-			ImperialContestInfo.set_score(c, 7);
-			ImperialContestInfo.set_occupation(c, 3);
+			Records.ImperialContestInfo.set_score(c, 7);
+			Records.ImperialContestInfo.set_occupation(c, 3);
 			Contestant(A.ImperialContest.get_knockout_rank_resp(p), 17, "x");
 		});
 		ContestPlayerData slot = ad.mContestFixturesData[1];
 		contest(SubContest.S2C_KNOCKOUT_RANK_RESP, p =>
 		{
 			IntPtr c = Contestant(A.ImperialContest.get_knockout_rank_resp(p), 2, "小乔");
-			ImperialContestInfo.set_occupation(c, 5);
-			ImperialContestInfo.set_round(c, 2);
+			Records.ImperialContestInfo.set_occupation(c, 5);
+			Records.ImperialContestInfo.set_round(c, 2);
 		});
 		Assert.Same(slot, ad.mContestFixturesData[1]);
 		Assert.Equal(("小乔", 7, 2, 3), (slot.player_name, slot.score, slot.round, slot.player_occ));
@@ -273,7 +273,7 @@ public class ActivityTests : SceneTest, IDisposable
 		int remain = 0;
 		Action<int> onRemain = t => remain = t;
 		ActivityData.OnContestTryoutRemainTime += onRemain;
-		contest(SubContest.S2C_MY_SCORE, p => A.ImperialContest.MyScore.set_score(A.ImperialContest.get_my_tryout_score(p), 42));
+		contest(SubContest.S2C_MY_SCORE, p => Records.C2SActivity.ImperialContest.MyScore.set_score(A.ImperialContest.get_my_tryout_score(p), 42));
 		contest(SubContest.S2C_TRYOUT_REMAIN_TIME, p => Proto.Index.set_index(A.ImperialContest.get_tryout_remain_time(p), 90));
 		ActivityData.OnContestTryoutRemainTime -= onRemain;
 		Assert.Equal((42, 90), (ad.mContestScore, remain));
@@ -286,27 +286,27 @@ public class ActivityTests : SceneTest, IDisposable
 	{
 		var fired = Fired("OnMatchResult", "OnKingRefenceWaveChange", "OnKingDefence", "OnKingDefenceShopItemCdStart", "OnOfflineArenaInfoResult", "OnOfflineArenaRankResult");
 		// a count the message lacks keeps its value
-		Act(SubActivity.ONLINE_ARENA, A.get_online_arena_update, p => OnlineArena.set_win_count(p, 5));
-		Act(SubActivity.ONLINE_ARENA, A.get_online_arena_update, p => OnlineArena.set_fail_count(p, 2));
+		Act(SubActivity.ONLINE_ARENA, A.get_online_arena_update, p => Records.OnlineArena.set_win_count(p, 5));
+		Act(SubActivity.ONLINE_ARENA, A.get_online_arena_update, p => Records.OnlineArena.set_fail_count(p, 2));
 		BattleFieldData bf = ad.mBattleFieldData;
 		Assert.Equal((5, 2, 0), (bf.BattleFieldWinCount, bf.BattleFieldFailCount, bf.BattleFieldDrawCount));
 		// a failed match leaves the opponent as it was
-		Act(SubActivity.ONLINE_ARENA_MATCH_RESULT, A.get_online_arena_match_result, p => A.MatchResult.set_name(p, "x"));
+		Act(SubActivity.ONLINE_ARENA_MATCH_RESULT, A.get_online_arena_match_result, p => Records.C2SActivity.MatchResult.set_name(p, "x"));
 		Assert.Null(ad.mBattleFieldMatchData.Name);
 		Act(SubActivity.ONLINE_ARENA_MATCH_RESULT, A.get_online_arena_match_result, p =>
 		{
-			A.MatchResult.set_success(p, true);
-			A.MatchResult.set_name(p, "貂蝉");
-			A.MatchResult.set_win_count(p, 9);
+			Records.C2SActivity.MatchResult.set_success(p, true);
+			Records.C2SActivity.MatchResult.set_name(p, "貂蝉");
+			Records.C2SActivity.MatchResult.set_win_count(p, 9);
 		});
 		Assert.Equal(("貂蝉", 9), (ad.mBattleFieldMatchData.Name, ad.mBattleFieldMatchData.WinCount));
 
-		var king = Part(SubActivity.KING_DEFENCE, A.get_king_defence, A.KingDefence.set_subid);
-		king(SubKingDefence.INFO, p => { A.KingDefence.Info.set_wave_count(A.KingDefence.get_info(p), 1); A.KingDefence.Info.set_king_hp(A.KingDefence.get_info(p), 80); });
-		king(SubKingDefence.INFO, p => { A.KingDefence.Info.set_wave_count(A.KingDefence.get_info(p), 1); A.KingDefence.Info.set_enemy_count(A.KingDefence.get_info(p), 4); });
+		var king = Part(SubActivity.KING_DEFENCE, A.get_king_defence, Records.C2SActivity.KingDefence.set_subid);
+		king(SubKingDefence.INFO, p => { Records.C2SActivity.KingDefence.Info.set_wave_count(A.KingDefence.get_info(p), 1); Records.C2SActivity.KingDefence.Info.set_king_hp(A.KingDefence.get_info(p), 80); });
+		king(SubKingDefence.INFO, p => { Records.C2SActivity.KingDefence.Info.set_wave_count(A.KingDefence.get_info(p), 1); Records.C2SActivity.KingDefence.Info.set_enemy_count(A.KingDefence.get_info(p), 4); });
 		Assert.Equal((1, 4, 80), (ad.mKingDefeceData.mWaveCount, ad.mKingDefeceData.mEnemyCount, ad.mKingDefeceData.mKingHp));
 		// an item's cooldown (store 1: 60 s) runs from its start
-		king(SubKingDefence.SET_ITEM_CD, p => A.KingDefence.SetUseItemCD.set_index(A.KingDefence.get_set_item_cd(p), 1));
+		king(SubKingDefence.SET_ITEM_CD, p => Records.C2SActivity.KingDefence.SetUseItemCD.set_index(A.KingDefence.get_set_item_cd(p), 1));
 		Engine.Tick(59f);
 		ad.RefreshShopItemCDData();
 		Assert.True(ad.mShopItemCdData.ContainsKey(1));
@@ -317,13 +317,13 @@ public class ActivityTests : SceneTest, IDisposable
 		// offline arena: the match list sorts by rank, highest first; the top list clears only itself
 		Action<SubOfflineArena, Func<IntPtr, IntPtr>, int[]> arena = (sub, details, ranks) => Act(SubActivity.OFFLINE_ARENA, A.get_offline_arena, p =>
 		{
-			A.OfflineArenaMsg.set_subid(p, (int)sub);
+			Records.C2SActivity.OfflineArenaMsg.set_subid(p, (int)sub);
 			IntPtr d = details(p);
 			if (sub == SubOfflineArena.S2C_INFO)
-				A.OfflineArenaMsg.Details.set_rank(d, 12);
+				Records.C2SActivity.OfflineArenaMsg.Details.set_rank(d, 12);
 			foreach (int r in ranks)
-				OfflineArena.RankInfo.set_rank(A.OfflineArenaMsg.Details.add_rank_list(d), r);
-			OfflineArena.FightRecord.set_name(A.OfflineArenaMsg.Details.add_records(d), "战报" + sub);
+				Records.OfflineArena.RankInfo.set_rank(Records.C2SActivity.OfflineArenaMsg.Details.add_rank_list(d), r);
+			Records.OfflineArena.FightRecord.set_name(Records.C2SActivity.OfflineArenaMsg.Details.add_records(d), "战报" + sub);
 		});
 		arena(SubOfflineArena.S2C_INFO, A.OfflineArenaMsg.get_info, new[] { 3, 9, 5 });
 		arena(SubOfflineArena.S2C_TOP_RANK, A.OfflineArenaMsg.get_top_rank, new[] { 1 });
@@ -381,32 +381,32 @@ public class ActivityTests : SceneTest, IDisposable
 		var seen = new List<(int, int, int)>();
 		ActivityData.OnWorldBossDelegate onBoss = d => seen.Add((d.mWorldBossHp, d.mWorldBossMaxHp, d.mMyScore));
 		ActivityData.OnWorldBoss += onBoss;
-		var boss = Part(SubActivity.WORLD_BOSS, A.get_world_boss, A.WorldBoss.set_subid);
+		var boss = Part(SubActivity.WORLD_BOSS, A.get_world_boss, Records.C2SActivity.WorldBoss.set_subid);
 		boss(SubWorldBoss.S2C_BOSS_HP, p => A.WorldBoss.get_influence(p));
-		boss(SubWorldBoss.S2C_BOSS_HP, p => A.WorldBoss.Influence.set_current(A.WorldBoss.get_influence(p), 300000));
-		boss(SubWorldBoss.S2C_BOSS_HP, p => A.WorldBoss.Influence.set_current(A.WorldBoss.get_influence(p), 1200000));
+		boss(SubWorldBoss.S2C_BOSS_HP, p => Records.C2SActivity.WorldBoss.Influence.set_current(A.WorldBoss.get_influence(p), 300000));
+		boss(SubWorldBoss.S2C_BOSS_HP, p => Records.C2SActivity.WorldBoss.Influence.set_current(A.WorldBoss.get_influence(p), 1200000));
 		boss(SubWorldBoss.S2C_MY_SCORE, p => A.WorldBoss.get_myscore(p));
-		boss(SubWorldBoss.S2C_MY_SCORE, p => A.WorldBoss.MyScore.set_score(A.WorldBoss.get_myscore(p), 55));
+		boss(SubWorldBoss.S2C_MY_SCORE, p => Records.C2SActivity.WorldBoss.MyScore.set_score(A.WorldBoss.get_myscore(p), 55));
 		ActivityData.OnWorldBoss -= onBoss;
 		Assert.Equal(new[] { (700000, 1000000, -1), (0, 1000000, -1), (-1, -1, -1), (-1, -1, 55) }, seen);
 
 		boss(SubWorldBoss.S2C_OPEN_RANK_LIST, p =>
 		{
 			foreach (string name in new[] { "刘备", "曹操" })
-				A.WorldBoss.RankInfo.set_player_name(A.WorldBoss.Ranklist.add_info(A.WorldBoss.get_ranklist(p)), name);
+				Records.C2SActivity.WorldBoss.RankInfo.set_player_name(Records.C2SActivity.WorldBoss.Ranklist.add_info(A.WorldBoss.get_ranklist(p)), name);
 		});
 		Assert.Equal(new[] { "刘备", "曹操" }, WorldBossRankListUI.preItems.Select(i => i.name));
 		boss(SubWorldBoss.S2C_BOSS_KILLED, p => { });
 		Assert.Equal(Text(ErrorCodes.ACTIVE_FINISHED), GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text);
-		boss(SubWorldBoss.S2C_PLAYER_AWARD, p => A.WorldBoss.PlayerAward.set_type(A.WorldBoss.get_player_award(p), A.WorldBoss.PlayerAward.AwardType.EndAward));
+		boss(SubWorldBoss.S2C_PLAYER_AWARD, p => Records.C2SActivity.WorldBoss.PlayerAward.set_type(A.WorldBoss.get_player_award(p), A.WorldBoss.PlayerAward.AwardType.EndAward));
 		Assert.Equal(Text(ErrorCodes.NOT_IN_RANK100), LastChat);
 		boss(SubWorldBoss.S2C_PLAYER_AWARD, p =>
 		{
-			A.WorldBoss.PlayerAward.set_type(A.WorldBoss.get_player_award(p), A.WorldBoss.PlayerAward.AwardType.EndAward);
-			A.WorldBoss.PlayerAward.set_rank(A.WorldBoss.get_player_award(p), 3);
+			Records.C2SActivity.WorldBoss.PlayerAward.set_type(A.WorldBoss.get_player_award(p), A.WorldBoss.PlayerAward.AwardType.EndAward);
+			Records.C2SActivity.WorldBoss.PlayerAward.set_rank(A.WorldBoss.get_player_award(p), 3);
 		});
 		Assert.Equal(string.Format(Text(ErrorCodes.IN_RANK_N), 3), LastChat);
-		boss(SubWorldBoss.S2C_PLAYER_AWARD, p => A.WorldBoss.PlayerAward.set_type(A.WorldBoss.get_player_award(p), A.WorldBoss.PlayerAward.AwardType.KillLeader));
+		boss(SubWorldBoss.S2C_PLAYER_AWARD, p => Records.C2SActivity.WorldBoss.PlayerAward.set_type(A.WorldBoss.get_player_award(p), A.WorldBoss.PlayerAward.AwardType.KillLeader));
 		Assert.Equal(Text(ErrorCodes.KICK_HEADER), LastChat);
 	}
 
@@ -414,12 +414,12 @@ public class ActivityTests : SceneTest, IDisposable
 	public void GuildTerritoryOwnersFlagAndTopGroups()
 	{
 		var fired = Fired("OnGroupTerritoryInfo", "OnGroupTerritoryFlagInfo", "OnGroupTerritoryOccupy", "OnGroupTerritoryThreeRank");
-		var terr = Part(SubActivity.GROUP_TERRITORY, A.get_group_territory, A.GroupTerritory.set_subid);
+		var terr = Part(SubActivity.GROUP_TERRITORY, A.get_group_territory, Records.C2SActivity.GroupTerritory.set_subid);
 		terr(SubGroupTerritory.S2C_TERR_INFO_RESP, p =>
 		{
-			IntPtr t = A.GroupTerritory.TerritoryInfoList.add_info(A.GroupTerritory.get_terrs_info_resp(p));
-			A.GroupTerritory.TerritoryInfo.set_terr_id(t, 3);
-			A.GroupTerritory.TerritoryInfo.set_group_leader(t, "刘备");
+			IntPtr t = Records.C2SActivity.GroupTerritory.TerritoryInfoList.add_info(A.GroupTerritory.get_terrs_info_resp(p));
+			Records.C2SActivity.GroupTerritory.TerritoryInfo.set_terr_id(t, 3);
+			Records.C2SActivity.GroupTerritory.TerritoryInfo.set_group_leader(t, "刘备");
 		});
 		Assert.Equal("刘备", ad.GetTerritoryInfo(3).GroupLeader);
 		Assert.Null(ad.GetTerritoryInfo(4));
@@ -427,31 +427,31 @@ public class ActivityTests : SceneTest, IDisposable
 		// the server says whether the award was taken
 		terr(SubGroupTerritory.S2C_RESET_AWARD_FLAG, p => Proto.Boolean.set_value(A.GroupTerritory.get_reset_award_flag(p), false));
 		Assert.True(ad.CanGetTerritoryAward);
-		Deliver(Proto.Msg.Id.ExtData, e => GroupTerritoryData.set_got_award_flag(ExtData.get_group_territory(e), true));
+		Deliver(Proto.Msg.Id.ExtData, e => Records.GroupTerritoryData.set_got_award_flag(ExtData.get_group_territory(e), true));
 		Assert.False(ad.CanGetTerritoryAward);
 		Deliver(Proto.Msg.Id.ExtData, e => { });
 		Assert.False(ad.CanGetTerritoryAward);
 
-		terr(SubGroupTerritory.S2C_FLAG_INFO, p => A.GroupTerritory.FlagInfo.set_total_hp(A.GroupTerritory.get_flag_info(p), 100));
+		terr(SubGroupTerritory.S2C_FLAG_INFO, p => Records.C2SActivity.GroupTerritory.FlagInfo.set_total_hp(A.GroupTerritory.get_flag_info(p), 100));
 		terr(SubGroupTerritory.S2C_FLAG_INFO, p =>
 		{
-			A.GroupTerritory.FlagInfo.set_cur_hp(A.GroupTerritory.get_flag_info(p), 50);
-			A.GroupTerritory.FlagInfo.set_group_name(A.GroupTerritory.get_flag_info(p), "魏");
+			Records.C2SActivity.GroupTerritory.FlagInfo.set_cur_hp(A.GroupTerritory.get_flag_info(p), 50);
+			Records.C2SActivity.GroupTerritory.FlagInfo.set_group_name(A.GroupTerritory.get_flag_info(p), "魏");
 		});
 		Assert.Equal((50, 100, "魏"), (ad.TerritoryFlagHp, ad.TerritoryFlagMaxHp, ad.CurrentTerritoryOccupyName));
 		Action<int[]> groups = ranks => terr(SubGroupTerritory.S2C_GROUP_SCORE_LIST, p =>
 		{
 			foreach (int r in ranks)
 			{
-				IntPtr g = A.GroupTerritory.GroupScoreList.add_groups(A.GroupTerritory.get_group_score(p));
-				A.GroupTerritory.GroupScore.set_rank(g, r);
-				A.GroupTerritory.GroupScore.set_damage(g, r * 100);
+				IntPtr g = Records.C2SActivity.GroupTerritory.GroupScoreList.add_groups(A.GroupTerritory.get_group_score(p));
+				Records.C2SActivity.GroupTerritory.GroupScore.set_rank(g, r);
+				Records.C2SActivity.GroupTerritory.GroupScore.set_damage(g, r * 100);
 			}
 		});
 		groups(new[] { 1, 2 });
 		groups(new[] { 2, 5 });
 		Assert.Equal(new int?[] { null, 200, null, null }, ad.TerritoryTopThree.Select(t => t?.Score));
-		terr(SubGroupTerritory.S2C_RESULT, p => A.GroupTerritory.ActResult.set_rank(A.GroupTerritory.get_result(p), 2));
+		terr(SubGroupTerritory.S2C_RESULT, p => Records.C2SActivity.GroupTerritory.ActResult.set_rank(A.GroupTerritory.get_result(p), 2));
 		Assert.Equal(2, ad.TerritoryRank);
 		Assert.Equal(new[] { "OnGroupTerritoryInfo", "OnGroupTerritoryFlagInfo", "OnGroupTerritoryFlagInfo", "OnGroupTerritoryOccupy",
 			"OnGroupTerritoryThreeRank", "OnGroupTerritoryThreeRank" }, fired);
@@ -461,30 +461,30 @@ public class ActivityTests : SceneTest, IDisposable
 	public void WarlordsCampsScoresAndTheirChatLines()
 	{
 		var fired = Fired("OnWarlordOpenResponed", "OnWarlordRankResponed", "OnWarlordScoreChanged", "OnWarlordComboCountChanged");
-		var war = Part(SubActivity.WARLORDS, A.get_warlords, A.Warlords.set_subid);
+		var war = Part(SubActivity.WARLORDS, A.get_warlords, Records.C2SActivity.Warlords.set_subid);
 		war(SubWarlords.S2C_OPEN_ACT_RESP, p =>
 		{
 			IntPtr info = A.Warlords.get_open_act_resp(p);
-			A.Warlords.BattleInfo.set_camp(info, 1);
-			A.Warlords.CampTotalScore.set_zhuhoujun(A.Warlords.BattleInfo.get_score(info), 20);
+			Records.C2SActivity.Warlords.BattleInfo.set_camp(info, 1);
+			Records.C2SActivity.Warlords.CampTotalScore.set_zhuhoujun(A.Warlords.BattleInfo.get_score(info), 20);
 			Mask(A.Warlords.BattleInfo.get_player_count(info), 0, 33);
 		});
 		Assert.Equal((1, 0, 20), (ad.WarlordCamp, ad.ScroeOfDongZhuo, ad.ScoreOfZhuHou));
 		Assert.Equal(new[] { 1, 2 }, ad.WarlordPlayerCount);
-		war(SubWarlords.S2C_ENTER_RESP, p => A.Warlords.BattleCamp.set_camp(A.Warlords.get_enter_resp(p), 2));
+		war(SubWarlords.S2C_ENTER_RESP, p => Records.C2SActivity.Warlords.BattleCamp.set_camp(A.Warlords.get_enter_resp(p), 2));
 		Assert.True(ad.IsNeedPromptWarlordCamp);
-		war(SubWarlords.S2C_QUERY_RANK_RESP, p => A.Warlords.RankInfo.set_combo_count(A.Warlords.Ranklist.add_info(A.Warlords.get_query_rank_resp(p)), 6));
-		war(SubWarlords.S2C_MYSCORE, p => A.Warlords.MyScore.set_score(A.Warlords.get_myscore(p), 9));
-		war(SubWarlords.S2C_COMBO_COUNT, p => A.Warlords.Combo.set_count(A.Warlords.get_combo_count(p), 4));
+		war(SubWarlords.S2C_QUERY_RANK_RESP, p => Records.C2SActivity.Warlords.RankInfo.set_combo_count(Records.C2SActivity.Warlords.Ranklist.add_info(A.Warlords.get_query_rank_resp(p)), 6));
+		war(SubWarlords.S2C_MYSCORE, p => Records.C2SActivity.Warlords.MyScore.set_score(A.Warlords.get_myscore(p), 9));
+		war(SubWarlords.S2C_COMBO_COUNT, p => Records.C2SActivity.Warlords.Combo.set_count(A.Warlords.get_combo_count(p), 4));
 		Assert.Equal((2, 6, 9, 4), (ad.WarlordCamp, ad.WarlordRanksData.Single().EvenCut, ad.ScoreOfMine, ad.WarlordComboCount));
 
 		// rank 0 is not announced; the field's name comes from the map
 		World.currentMap = new MapReference { ID = 402 };
 		war(SubWarlords.S2C_PLAYER_RANK, p => A.Warlords.get_player_rank(p));
 		Assert.Empty(Chat.Instance.systemMsgs);
-		war(SubWarlords.S2C_PLAYER_RANK, p => A.Warlords.PlayerRank.set_rank(A.Warlords.get_player_rank(p), 3));
+		war(SubWarlords.S2C_PLAYER_RANK, p => Records.C2SActivity.Warlords.PlayerRank.set_rank(A.Warlords.get_player_rank(p), 3));
 		Assert.Equal(string.Format(Text(ErrorCodes.WARLORD_FINISH_RANK_PROMPT), Text(ErrorCodes.WARLORD_FIELD_MIDDLE), 3), LastChat);
-		war(SubWarlords.S2C_KILL_BOSS, p => RefID.set_refid(A.Warlords.get_monster_id(p), 1001));
+		war(SubWarlords.S2C_KILL_BOSS, p => Records.RefID.set_refid(A.Warlords.get_monster_id(p), 1001));
 		Assert.Equal(string.Format(Text(ErrorCodes.WARLORD_KILL_BOSS), "黄巾力士"), LastChat);
 		Assert.Equal(new[] { "OnWarlordOpenResponed", "OnWarlordRankResponed", "OnWarlordScoreChanged", "OnWarlordComboCountChanged" }, fired);
 	}
@@ -493,41 +493,41 @@ public class ActivityTests : SceneTest, IDisposable
 	public void RidingAloneAresTowerAndRoomEscapeProgress()
 	{
 		var fired = Fired("OnRidingAloneRank", "OnAresTowerRank", "OnAresTowerUpdate", "OnRoomEscapeRankEvent", "OnRoomEscapeLevelEvent");
-		var riding = Part(SubActivity.RIDING_ALONE, A.get_riding_alone, A.RidingAlone.set_subid);
-		riding(SubRidingAlone.QUERY_RESULT, p => RidingRankInfo.set_name(A.RidingAlone.QueryRankInfoResult.add_rank_info(A.RidingAlone.get_query_result(p)), "赵云"));
+		var riding = Part(SubActivity.RIDING_ALONE, A.get_riding_alone, Records.C2SActivity.RidingAlone.set_subid);
+		riding(SubRidingAlone.QUERY_RESULT, p => Records.RidingRankInfo.set_name(Records.C2SActivity.RidingAlone.QueryRankInfoResult.add_rank_info(A.RidingAlone.get_query_result(p)), "赵云"));
 		Assert.Equal("赵云", ad.GetRidingAloneRankList().Single().name);
 		foreach (int type in new[] { 1, 4 })
-			riding(SubRidingAlone.SELF_RESULT, p => { A.RidingAlone.SelfRankInfoResult.set_type(A.RidingAlone.get_self_result(p), type); A.RidingAlone.SelfRankInfoResult.set_rank(A.RidingAlone.get_self_result(p), 7); });
+			riding(SubRidingAlone.SELF_RESULT, p => { Records.C2SActivity.RidingAlone.SelfRankInfoResult.set_type(A.RidingAlone.get_self_result(p), type); Records.C2SActivity.RidingAlone.SelfRankInfoResult.set_rank(A.RidingAlone.get_self_result(p), 7); });
 		Assert.Equal(7, ad.GetRidingAloneChallengeData(1).rank);
 		// a difficulty opens once the one before is finished to its last level (10, 10, 15, 20)
-		riding(SubRidingAlone.QUERY_UPDATE, p => RidingAloneData.SchemaData.set_finish_level(A.RidingAlone.get_update_data(p), 10));
+		riding(SubRidingAlone.QUERY_UPDATE, p => Records.RidingAloneData.SchemaData.set_finish_level(A.RidingAlone.get_update_data(p), 10));
 		Deliver(Proto.Msg.Id.ExtData, e =>
 		{
-			IntPtr d = RidingAloneData.add_datas(ExtData.get_riding_alone_data(e));
-			RidingAloneData.SchemaData.set_schema_type(d, 1);
-			RidingAloneData.SchemaData.set_finish_level(d, 9);
+			IntPtr d = Records.RidingAloneData.add_datas(ExtData.get_riding_alone_data(e));
+			Records.RidingAloneData.SchemaData.set_schema_type(d, 1);
+			Records.RidingAloneData.SchemaData.set_finish_level(d, 9);
 		});
 		Assert.True(ad.CanEnterDungeon(0) && ad.CanEnterDungeon(1));
 		Assert.False(ad.CanEnterDungeon(2));
 
-		var tower = Part(SubActivity.MARS_TOWER, A.get_mars_tower, A.MarsTower.set_subid);
-		tower(SubRidingAlone.QUERY_RESP, p => MarsTowerInfo.set_finish_level(MarsTowerRank.add_rank_info(A.MarsTower.get_query_resp(p)), 30));
+		var tower = Part(SubActivity.MARS_TOWER, A.get_mars_tower, Records.C2SActivity.MarsTower.set_subid);
+		tower(SubRidingAlone.QUERY_RESP, p => Records.MarsTowerInfo.set_finish_level(Records.MarsTowerRank.add_rank_info(A.MarsTower.get_query_resp(p)), 30));
 		tower(SubRidingAlone.QUERY_SELF_RESP, p => Proto.Index.set_index(A.MarsTower.get_query_self_resp(p), 4));
-		tower(SubRidingAlone.UPDATE, p => MarsTowerData.set_use_time(A.MarsTower.get_update(p), 95));
+		tower(SubRidingAlone.UPDATE, p => Records.MarsTowerData.set_use_time(A.MarsTower.get_update(p), 95));
 		Assert.Equal(30, ad.GetAresTowerRankList().Single().finish_level);
 		Assert.Equal((4, 95), (ad.GetAresTowerChanllengeData().rank, ad.GetAresTowerChanllengeData().use_time));
 
 		Assert.Equal(RELevelStatus.FIGHTING, ad.GetRoomEscapeLevelStatus(1));
 		Act(SubActivity.ROOM_ESCAPE, A.get_room_escape, p =>
 		{
-			A.RoomEscape.set_subid(p, (int)SubRoomEscape.LEVEL_UPDATE);
-			RoomEscapeData.set_finish_level(A.RoomEscape.get_update(p), 3);
+			Records.C2SActivity.RoomEscape.set_subid(p, (int)SubRoomEscape.LEVEL_UPDATE);
+			Records.RoomEscapeData.set_finish_level(A.RoomEscape.get_update(p), 3);
 		});
 		Assert.Equal(new[] { RELevelStatus.HOLD, RELevelStatus.FIGHTING, RELevelStatus.NOT_OPEN }, new[] { 3, 4, 5 }.Select(ad.GetRoomEscapeLevelStatus));
 		Act(SubActivity.ROOM_ESCAPE, A.get_room_escape, p =>
 		{
-			A.RoomEscape.set_subid(p, (int)SubRoomEscape.QUERY_RESULT);
-			MarsTowerInfo.set_use_time(RoomEscapeRank.add_rank_info(A.RoomEscape.get_query_resp(p)), 60);
+			Records.C2SActivity.RoomEscape.set_subid(p, (int)SubRoomEscape.QUERY_RESULT);
+			Records.MarsTowerInfo.set_use_time(Records.RoomEscapeRank.add_rank_info(A.RoomEscape.get_query_resp(p)), 60);
 		});
 		Assert.Equal(60, ad.roomEscapeRankData.rankList.Single().use_time);
 		// (the login data also tells the tower and the escape screens)
@@ -542,8 +542,8 @@ public class ActivityTests : SceneTest, IDisposable
 		foreach (var type in new[] { A.GroupPray.Type.pray_data, A.GroupPray.Type.pray_date })
 			Act(SubActivity.GROUP_PRAY, A.get_group_pray, p =>
 			{
-				A.GroupPray.set_type(p, type);
-				A.GroupPray.PrayData.set_count(A.GroupPray.get_data(p), (int)type + 1);
+				Records.C2SActivity.GroupPray.set_type(p, type);
+				Records.C2SActivity.GroupPray.PrayData.set_count(A.GroupPray.get_data(p), (int)type + 1);
 			});
 		Assert.Equal(3, me.Pray_Count);
 
@@ -553,11 +553,11 @@ public class ActivityTests : SceneTest, IDisposable
 		ActivityData.OnReceivedGroupFeteData += onFete;
 		Act(SubActivity.GROUP_FETE, A.get_group_fete, p =>
 		{
-			A.GroupFete.set_subid(p, (int)SubGroupFete.S2C_IKON_INFO);
+			Records.C2SActivity.GroupFete.set_subid(p, (int)SubGroupFete.S2C_IKON_INFO);
 			IntPtr ikon = A.GroupFete.get_ikon_info(p);
-			ActGroupFeteData.IkonInfo.set_level(ikon, 3);
+			Records.ActGroupFeteData.IkonInfo.set_level(ikon, 3);
 			foreach (int age in new[] { 7300, -4000 })
-				ActGroupFeteData.HistoryInfo.set_timestamp(ActGroupFeteData.HistoryAction.add_info(ActGroupFeteData.IkonInfo.get_history_act(ikon)), (int)Global.TimeTick - age);
+				Records.ActGroupFeteData.HistoryInfo.set_timestamp(Records.ActGroupFeteData.HistoryAction.add_info(ActGroupFeteData.IkonInfo.get_history_act(ikon)), (int)Global.TimeTick - age);
 		});
 		ActivityData.OnReceivedGroupFeteData -= onFete;
 		Assert.Equal(3, ad.mGroupFeteData.ikonLevel);
@@ -566,35 +566,35 @@ public class ActivityTests : SceneTest, IDisposable
 		ActivityData.OnReceivedResetData = (next, current) => counts = (next, current);
 		Act(SubActivity.GROUP_FETE, A.get_group_fete, p =>
 		{
-			A.GroupFete.set_subid(p, (int)SubGroupFete.S2C_RESET_COUNT);
-			Proto.GroupFeteData.set_gfd_next_fete_count(A.GroupFete.get_reset_count(p), 2);
-			Proto.GroupFeteData.set_gfd_fete_count(A.GroupFete.get_reset_count(p), 1);
+			Records.C2SActivity.GroupFete.set_subid(p, (int)SubGroupFete.S2C_RESET_COUNT);
+			Records.GroupFeteData.set_gfd_next_fete_count(A.GroupFete.get_reset_count(p), 2);
+			Records.GroupFeteData.set_gfd_fete_count(A.GroupFete.get_reset_count(p), 1);
 		});
 		ActivityData.OnReceivedResetData = null;
 		Assert.Equal((2, 1), counts);
 
 		Act(SubActivity.GROUP_TREE, A.get_group_tree, p =>
 		{
-			A.GroupTree.set_subid(p, (int)SubGroupTree.C2S_UPDATE_TREE_INFO);
-			A.GroupTree.UpdateTreeInfo.set_next_water_time(A.GroupTree.get_update_tree_info(p), 4000000000);
-			A.GroupTree.UpdateTreeInfo.set_tree_level(A.GroupTree.get_update_tree_info(p), 4);
+			Records.C2SActivity.GroupTree.set_subid(p, (int)SubGroupTree.C2S_UPDATE_TREE_INFO);
+			Records.C2SActivity.GroupTree.UpdateTreeInfo.set_next_water_time(A.GroupTree.get_update_tree_info(p), 4000000000);
+			Records.C2SActivity.GroupTree.UpdateTreeInfo.set_tree_level(A.GroupTree.get_update_tree_info(p), 4);
 		});
 		Assert.Equal((4000000000u, 4, 0), (ad.group_tree_water_next_time, ad.group_tree_level, ad.group_tree_exp));
 
 		// gather counts go to the slots of the config's items (7001-7003); others are dropped
 		Act(SubActivity.GROUP_DUNGEON, A.get_group_dungeon, p =>
 		{
-			A.GroupDungeon.set_subid(p, (int)SubGroupDungeon.S2C_GATHE_INFO);
+			Records.C2SActivity.GroupDungeon.set_subid(p, (int)SubGroupDungeon.S2C_GATHE_INFO);
 			IntPtr g = A.GroupDungeon.get_gathe_info(p);
 			foreach (int id in new[] { 7002, 9999 })
 			{
-				A.GroupDungeon.GatheInfo.add_gathe_id(g, id);
-				A.GroupDungeon.GatheInfo.add_gathe_count(g, 5);
+				Records.C2SActivity.GroupDungeon.GatheInfo.add_gathe_id(g, id);
+				Records.C2SActivity.GroupDungeon.GatheInfo.add_gathe_count(g, 5);
 			}
 		});
 		Act(SubActivity.GROUP_DUNGEON, A.get_group_dungeon, p =>
 		{
-			A.GroupDungeon.set_subid(p, (int)SubGroupDungeon.S2C_KILL_COUNT);
+			Records.C2SActivity.GroupDungeon.set_subid(p, (int)SubGroupDungeon.S2C_KILL_COUNT);
 			Proto.Index.set_index(A.GroupDungeon.get_kill_count(p), 8);
 		});
 		Assert.Equal(new[] { 0, 5, 0 }, ad.mGroupDungeonData);
@@ -695,12 +695,12 @@ public class ActivityTests : SceneTest, IDisposable
 		var fired = Fired("OnEventLuckyWheelAwardIndex", "OnEventLuckyWheelData", "OnMazeFindGemChangeEvent", "OnQuestionRequest", "OnQuestionDayChange",
 			"OnFreeTreasureUpdateData", "OnFreeTreasureRankInfo", "OnSlideBottleEvent", "OnStartBorrowArrowEvent");
 		// lucky wheel: the award index whatever the subid
-		Act(SubActivity.LUCKY_WHEEL, A.get_lucky_wheel, p => { A.LuckyWheel.set_subid(p, 9); A.LuckyWheel.set_award_index(p, 4); });
+		Act(SubActivity.LUCKY_WHEEL, A.get_lucky_wheel, p => { A.LuckyWheel.set_subid(p, 9); Records.C2SActivity.LuckyWheel.set_award_index(p, 4); });
 		Act(SubActivity.LUCKY_WHEEL, A.get_lucky_wheel, p =>
 		{
 			A.LuckyWheel.set_subid(p, (int)SubLuckyWheel.RANK_DATA);
-			A.LuckyWheel.RankData.set_score(A.LuckyWheel.get_rank_data(p), 70);
-			LuckyWheelRankInfo.set_name(LuckyWheelRankList.add_rank_info(A.LuckyWheel.RankData.get_rank_list(A.LuckyWheel.get_rank_data(p))), "孙权");
+			Records.C2SActivity.LuckyWheel.RankData.set_score(A.LuckyWheel.get_rank_data(p), 70);
+			Records.LuckyWheelRankInfo.set_name(Records.LuckyWheelRankList.add_rank_info(A.LuckyWheel.RankData.get_rank_list(A.LuckyWheel.get_rank_data(p))), "孙权");
 		});
 		Assert.Equal((4, 70, "孙权"), (ad.LuckyWheelAwardIndex, ad.LuckyWheelScore, ad.LuckyWheelListData.Single().Name));
 
@@ -709,20 +709,20 @@ public class ActivityTests : SceneTest, IDisposable
 		ActivityData.MazeFindGemDelegate onMaze = (from, step) => steps.Add((from, step));
 		ActivityData.OnMazeFindGemEvent += onMaze;
 		me.MazePosIndex = 12;
-		Act(SubActivity.MAZE_FIND_GEM, A.get_mazefindgem, p => { A.MazeFindGem.Info.set_step(A.MazeFindGem.get_info(p), 5); A.MazeFindGem.Info.set_payreward_count(A.MazeFindGem.get_info(p), 2); });
+		Act(SubActivity.MAZE_FIND_GEM, A.get_mazefindgem, p => { Records.C2SActivity.MazeFindGem.Info.set_step(A.MazeFindGem.get_info(p), 5); Records.C2SActivity.MazeFindGem.Info.set_payreward_count(A.MazeFindGem.get_info(p), 2); });
 		Act(SubActivity.MAZE_FIND_GEM, A.get_mazefindgem, p => A.MazeFindGem.get_info(p));
 		ActivityData.OnMazeFindGemEvent -= onMaze;
 		Assert.Equal(new[] { (12, 5) }, steps);
 		Assert.Equal((3, 2), (me.MazePosIndex, me.MazePayRewardCount));
 
 		// question: a skipped question counts as right, no answer as wrong; without a listener the answer is reset
-		var question = Part(SubActivity.QUESTION, A.get_question, A.Question.set_subid);
+		var question = Part(SubActivity.QUESTION, A.get_question, Records.C2SActivity.Question.set_subid);
 		question(SubActivity.QUESTION_REQ_RESP, p => A.Question.get_question_resp(p));
 		question(SubActivity.QUESTION_REQ_RESP, p => Proto.Index.set_index(A.Question.get_question_resp(p), 7));
 		Action<int> answer = right => question(SubActivity.QUESTION_ANSWER_RESP, p =>
 		{
-			A.Question.Answer.set_answer_index(A.Question.get_begin_question_resp(p), right);
-			A.Question.Answer.set_total_money(A.Question.get_begin_question_resp(p), 100);
+			Records.C2SActivity.Question.Answer.set_answer_index(A.Question.get_begin_question_resp(p), right);
+			Records.C2SActivity.Question.Answer.set_total_money(A.Question.get_begin_question_resp(p), 100);
 		});
 		me.QuestionAnswerId = 2;
 		answer(2);
@@ -740,20 +740,20 @@ public class ActivityTests : SceneTest, IDisposable
 			question(SubActivity.QUESTION_DAY_CHANGE_RESP, p => Proto.Boolean.set_value(A.Question.get_day_change_resp(p), newDay));
 		Assert.Equal((0, 0), (me.QuestionRightCount, me.QuestionCurCount));
 
-		Act(SubActivity.FREE_TREASURE, A.get_free_treasure, p => { A.FreeTreasure.set_subid(p, (int)SubFreeTreasure.S2C_UPDATE); A.FreeTreasure.UpdateData.set_glod_box_count(A.FreeTreasure.get_update(p), 3); });
+		Act(SubActivity.FREE_TREASURE, A.get_free_treasure, p => { Records.C2SActivity.FreeTreasure.set_subid(p, (int)SubFreeTreasure.S2C_UPDATE); Records.C2SActivity.FreeTreasure.UpdateData.set_glod_box_count(A.FreeTreasure.get_update(p), 3); });
 		Assert.Equal(3, ActivityData.freeTreasureData.updateData.gold_box_count);
-		Act(SubActivity.FREE_TREASURE, A.get_free_treasure, p => { A.FreeTreasure.set_subid(p, (int)SubFreeTreasure.S2C_LOAD_RANK); A.FreeTreasure.RankInfo.set_box_count(A.FreeTreasure.RankList.add_info(A.FreeTreasure.get_load_rank_list(p)), 8); });
+		Act(SubActivity.FREE_TREASURE, A.get_free_treasure, p => { Records.C2SActivity.FreeTreasure.set_subid(p, (int)SubFreeTreasure.S2C_LOAD_RANK); Records.C2SActivity.FreeTreasure.RankInfo.set_box_count(Records.C2SActivity.FreeTreasure.RankList.add_info(A.FreeTreasure.get_load_rank_list(p)), 8); });
 		Assert.Equal(8, ActivityData.freeTreasureData.rankList.Single().box_count);
 
 		// the slide bottle's subid is its part's; the borrowed arrows' start; the purchase tiers
-		Act(SubActivity.SLIDE_BOTTLE, A.get_palace_treasure, p => A.PalaceTreasure.set_subid(p, (int)SubTreasure.S2C_DRAW_AWARD));
+		Act(SubActivity.SLIDE_BOTTLE, A.get_palace_treasure, p => Records.C2SActivity.PalaceTreasure.set_subid(p, (int)SubTreasure.S2C_DRAW_AWARD));
 		Act(SubActivity.BORROW_ARROW, A.get_boat_arrow, p => A.BoatArrow.set_subid(p, (int)SubActivity.NEW_ARROWS_REQ_RESP));
 		Assert.False(ad.TLPurchaseCanPurchase());
-		Act(SubActivity.TL_PURCHASE, A.get_tl_purchase, p => { A.TLPurchase.set_subid(p, (int)SubTLPurchase.S2C_TL_PURCHASE); Purchase.set_index(A.TLPurchase.get_data(p), 1); });
+		Act(SubActivity.TL_PURCHASE, A.get_tl_purchase, p => { Records.C2SActivity.TLPurchase.set_subid(p, (int)SubTLPurchase.S2C_TL_PURCHASE); Records.Purchase.set_index(A.TLPurchase.get_data(p), 1); });
 		Assert.False(ad.TLPurchaseCanPurchase());
-		Act(SubActivity.TL_PURCHASE, A.get_tl_purchase, p => { A.TLPurchase.set_subid(p, (int)SubTLPurchase.S2C_TL_PURCHASE); Purchase.set_count(A.TLPurchase.get_data(p), 1); });
+		Act(SubActivity.TL_PURCHASE, A.get_tl_purchase, p => { Records.C2SActivity.TLPurchase.set_subid(p, (int)SubTLPurchase.S2C_TL_PURCHASE); Records.Purchase.set_count(A.TLPurchase.get_data(p), 1); });
 		Assert.True(ad.TLPurchaseCanPurchase());
-		Act(SubActivity.MONTHCARD_PRE, A.get_monthcard_presented, p => A.MonthCardPresented.set_player_name(p, "大乔"));
+		Act(SubActivity.MONTHCARD_PRE, A.get_monthcard_presented, p => Records.C2SActivity.MonthCardPresented.set_player_name(p, "大乔"));
 		Assert.Equal("为大乔赠送月卡失败", LastChat);
 		Assert.Equal(new[] { "OnEventLuckyWheelAwardIndex", "OnEventLuckyWheelData", "OnMazeFindGemChangeEvent", "OnQuestionRequest", "OnQuestionDayChange",
 			"OnFreeTreasureUpdateData", "OnFreeTreasureRankInfo", "OnSlideBottleEvent", "OnStartBorrowArrowEvent" }, fired);

@@ -109,8 +109,8 @@ public class AssetTests : SceneTest
 		FromServer(() => GameObject.Find("GameMessgeUI"), (Proto.Msg.Id.TreasuryMessage, r =>
 		{
 			Proto.TreasuryMessage.set_type(r, Proto.TreasuryMessage.Type.dungeon);
-			Proto.TreasuryMessage.Details.set_name(Proto.TreasuryMessage.get_details(r), "张飞");
-			Proto.TreasuryMessage.Details.set_map_id(Proto.TreasuryMessage.get_details(r), 101);
+			Records.TreasuryMessage.Details.set_name(Proto.TreasuryMessage.get_details(r), "张飞");
+			Records.TreasuryMessage.Details.set_map_id(Proto.TreasuryMessage.get_details(r), 101);
 		}));
 		GameMessgeUI ui = GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>();
 		Assert.Equal("张飞挖宝时误入了洛阳", ui.rollLabel.text);
@@ -137,8 +137,8 @@ public class AssetTests : SceneTest
 	public void AStarRecordIsReadAndItsFightValueTakesItsLevelsFactor()
 	{
 		FromServer(() => MainPlayer.Instance.stars.Count > 0,
-			(Proto.Msg.Id.Stars, r => { Proto.Stars.set_type_id(r, 8); Proto.Stars.set_level(r, 1); }),
-			(Proto.Msg.Id.Stars, r => { Proto.Stars.set_type_id(r, 2); Proto.Stars.set_level(r, 2); Proto.Stars.set_exp(r, 30); }));
+			(Proto.Msg.Id.Stars, r => { Records.Stars.set_type_id(r, 8); Records.Stars.set_level(r, 1); }),
+			(Proto.Msg.Id.Stars, r => { Records.Stars.set_type_id(r, 2); Records.Stars.set_level(r, 2); Records.Stars.set_exp(r, 30); }));
 		ClientStars star = MainPlayer.Instance.stars.Values.Single();
 		Assert.Equal((2, 2, 30), (star.Ref, (int)star.level, star.exp));
 		// star_pojun[2] is 12000 ten-thousandths of 2000000
@@ -153,25 +153,25 @@ public class AssetTests : SceneTest
 		FromServer(() => MainPlayer.Instance.teamMembers.Count > 0 && MainPlayer.Instance.teamMembers[5].Hp == 500,
 			(Proto.Msg.Id.Team_MemberInfo, r =>
 			{
-				Proto.Team.MemberInfo.set_sn(r, 5);
-				Proto.Team.MemberInfo.set_name(r, "关羽");
-				Proto.Team.MemberInfo.set_occupation(r, 1);
-				Proto.Team.MemberInfo.set_camp(r, 2);
-				Proto.Team.MemberInfo.set_level(r, 30);
-				Proto.Team.MemberInfo.set_hp(r, 800);
-				Proto.Team.MemberInfo.set_maxhp(r, 1000);
-				Proto.Team.MemberInfo.set_x(r, 1.5f);
-				Proto.Team.MemberInfo.set_y(r, 2.5f);
+				Records.Team.MemberInfo.set_sn(r, 5);
+				Records.Team.MemberInfo.set_name(r, "关羽");
+				Records.Team.MemberInfo.set_occupation(r, 1);
+				Records.Team.MemberInfo.set_camp(r, 2);
+				Records.Team.MemberInfo.set_level(r, 30);
+				Records.Team.MemberInfo.set_hp(r, 800);
+				Records.Team.MemberInfo.set_maxhp(r, 1000);
+				Records.Team.MemberInfo.set_x(r, 1.5f);
+				Records.Team.MemberInfo.set_y(r, 2.5f);
 			}),
-			(Proto.Msg.Id.Team_MemberCurrentInfo, r => { Proto.Team.MemberCurrentInfo.set_sn(r, 6); Proto.Team.MemberCurrentInfo.set_hp(r, 1); }),
+			(Proto.Msg.Id.Team_MemberCurrentInfo, r => { Records.Team.MemberCurrentInfo.set_sn(r, 6); Records.Team.MemberCurrentInfo.set_hp(r, 1); }),
 			(Proto.Msg.Id.Team_MemberCurrentInfo, r =>
 			{
-				Proto.Team.MemberCurrentInfo.set_sn(r, 5);
-				Proto.Team.MemberCurrentInfo.set_hp(r, 500);
-				Proto.Team.MemberCurrentInfo.set_maxhp(r, 1200);
-				Proto.Team.MemberCurrentInfo.set_level(r, 31);
-				Proto.Team.MemberCurrentInfo.set_x(r, 3f);
-				Proto.Team.MemberCurrentInfo.set_y(r, 4f);
+				Records.Team.MemberCurrentInfo.set_sn(r, 5);
+				Records.Team.MemberCurrentInfo.set_hp(r, 500);
+				Records.Team.MemberCurrentInfo.set_maxhp(r, 1200);
+				Records.Team.MemberCurrentInfo.set_level(r, 31);
+				Records.Team.MemberCurrentInfo.set_x(r, 3f);
+				Records.Team.MemberCurrentInfo.set_y(r, 4f);
 			}));
 		TeamMember m = MainPlayer.Instance.teamMembers.Values.Single();
 		Assert.Equal((5, "关羽", 1, 2, false), (m.Sn, m.Name, m.Occupation, m.Camp, m.online));

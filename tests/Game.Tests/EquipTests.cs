@@ -34,14 +34,14 @@ public class EquipTests : SceneTest, IDisposable
 		// 身上: the armour (sn 7); 背包: a necklace, fashion, reroll and forge stones, a sword, enhance stones
 		Send(Proto.Msg.Id.BagInfo, r =>
 		{
-			Proto.BagInfo.set_size(r, 10);
-			Slot(Proto.BagInfo.add_slot(r), 1, Body, 7, 1001, 1, 0, 0x01000005, 0x05000008);
-			Slot(Proto.BagInfo.add_slot(r), 0, 0, 8, 1003, 1, 0);
-			Slot(Proto.BagInfo.add_slot(r), 0, 1, 9, 1004, 1, 0);
-			Slot(Proto.BagInfo.add_slot(r), 0, Stone, 10, 2001, 3, 0);
-			Slot(Proto.BagInfo.add_slot(r), 0, 4, 11, 1002, 1, 0);
-			Slot(Proto.BagInfo.add_slot(r), 0, 5, 12, 2002, 3, 0);
-			Slot(Proto.BagInfo.add_slot(r), 0, 6, 13, 2003, 2, 0);
+			Records.BagInfo.set_size(r, 10);
+			Slot(Records.BagInfo.add_slot(r), 1, Body, 7, 1001, 1, 0, 0x01000005, 0x05000008);
+			Slot(Records.BagInfo.add_slot(r), 0, 0, 8, 1003, 1, 0);
+			Slot(Records.BagInfo.add_slot(r), 0, 1, 9, 1004, 1, 0);
+			Slot(Records.BagInfo.add_slot(r), 0, Stone, 10, 2001, 3, 0);
+			Slot(Records.BagInfo.add_slot(r), 0, 4, 11, 1002, 1, 0);
+			Slot(Records.BagInfo.add_slot(r), 0, 5, 12, 2002, 3, 0);
+			Slot(Records.BagInfo.add_slot(r), 0, 6, 13, 2003, 2, 0);
 		});
 		TickUntil(() => MainPlayer.Instance.Bag.Length == 10);
 	}
@@ -57,17 +57,17 @@ public class EquipTests : SceneTest, IDisposable
 
 	static void Slot(IntPtr slot, int bag, int index, long sn, int refid, int countOrQuality, int stars, params int[] random)
 	{
-		Proto.ItemSlot.set_bag_type(slot, bag);
-		Proto.ItemSlot.set_index(slot, index);
+		Records.ItemSlot.set_bag_type(slot, bag);
+		Records.ItemSlot.set_index(slot, index);
 		IntPtr item = Proto.ItemSlot.get_item(slot);
-		Proto.ItemInfo.set_sn(item, sn);
-		Proto.ItemInfo.set_refid(item, refid);
+		Records.ItemInfo.set_sn(item, sn);
+		Records.ItemInfo.set_refid(item, refid);
 		if (refid < 2000)
-			Proto.ItemInfo.set_quality(item, countOrQuality);
-		Proto.ItemInfo.set_count(item, refid < 2000 ? 1 : countOrQuality);
-		Proto.ItemInfo.set_stars(item, stars);
+			Records.ItemInfo.set_quality(item, countOrQuality);
+		Records.ItemInfo.set_count(item, refid < 2000 ? 1 : countOrQuality);
+		Records.ItemInfo.set_stars(item, stars);
 		foreach (int v in random)
-			Proto.ItemInfo.add_random_attribute(item, v);
+			Records.ItemInfo.add_random_attribute(item, v);
 	}
 
 	void Send(Proto.Msg.Id id, Action<IntPtr> fill)
@@ -165,7 +165,7 @@ public class EquipTests : SceneTest, IDisposable
 		FuncOpenDefine.openFuncs.Add(100);
 		// the armour, the necklace, the fashion and the sword go
 		foreach (var (bag, index) in new[] { (1, Body), (0, 0), (0, 1), (0, 4) })
-			Send(Proto.Msg.Id.ItemSlot, r => { Proto.ItemSlot.set_bag_type(r, bag); Proto.ItemSlot.set_index(r, index); });
+			Send(Proto.Msg.Id.ItemSlot, r => { Records.ItemSlot.set_bag_type(r, bag); Records.ItemSlot.set_index(r, index); });
 		TickUntil(() => !MainPlayer.Instance.HasEquipBodyOrBag());
 		Assert.Null(EquipEnchanceMainUI.OpenEquipEnchance());
 		Assert.Equal("没有可以操作的装备", Prompt());
@@ -212,9 +212,9 @@ public class EquipTests : SceneTest, IDisposable
 		Assert.Equal("90%", panel.SuccessRate.text);
 
 		panel.SendMessage("OnLevelUp");
-		Assert.Equal("3 1 [6]", Received(Proto.Msg.Id.EquipEnchance, r => Op(Proto.EquipEnchance.get_index(r), Proto.EquipEnchance.get_bag_type(r),
-			r, Proto.EquipEnchance.item_index_size, Proto.EquipEnchance.get_item_index)));
-		Send(Proto.Msg.Id.ItemEffect, r => Proto.ItemEffect.set_code(r, ErrorCodes.ENCH_ENCH_EQUIP_SUCCESS1));
+		Assert.Equal("3 1 [6]", Received(Proto.Msg.Id.EquipEnchance, r => Op(Records.EquipEnchance.get_index(r), Records.EquipEnchance.get_bag_type(r),
+			r, Records.EquipEnchance.item_index_size, Records.EquipEnchance.get_item_index)));
+		Send(Proto.Msg.Id.ItemEffect, r => Records.ItemEffect.set_code(r, ErrorCodes.ENCH_ENCH_EQUIP_SUCCESS1));
 		Send(Proto.Msg.Id.ItemSlot, r => Slot(r, 1, Body, 7, 1001, 1, 1, 0x01000005, 0x05000008));
 		TickUntil(() => ui.itemList[0].nameLabel.text == "玄铁战甲+1");
 		Assert.True(Prompted(ui, "强化成功"));
@@ -226,7 +226,7 @@ public class EquipTests : SceneTest, IDisposable
 		Send(Proto.Msg.Id.ItemSlot, r => Slot(r, 0, 6, 13, 2003, 1, 0));
 		TickUntil(() => panel.NeedItem.text == "强化石x2(1)");
 		Assert.Equal(Color.red, panel.NeedItem.color);
-		Send(Proto.Msg.Id.BaseProperty, r => { Proto.BaseProperty.set_type(r, (int)enumProperty.money); Proto.BaseProperty.set_value(r, 100); });
+		Send(Proto.Msg.Id.BaseProperty, r => { Records.BaseProperty.set_type(r, (int)enumProperty.money); Records.BaseProperty.set_value(r, 100); });
 		TickUntil(() => panel.NeedYin.text == "1600(100)");
 		Assert.Equal(Color.red, panel.NeedYin.color);
 	}
@@ -259,8 +259,8 @@ public class EquipTests : SceneTest, IDisposable
 		{
 			ConvertResult.set_bag_type(r, 1);
 			ConvertResult.set_index(r, Body);
-			Proto.ItemInfo.set_sn(Proto.EquipConvertResult.get_item(r), 7);
-			Proto.ItemInfo.set_refid(Proto.EquipConvertResult.get_item(r), 1001);
+			Records.ItemInfo.set_sn(Proto.EquipConvertResult.get_item(r), 7);
+			Records.ItemInfo.set_refid(Proto.EquipConvertResult.get_item(r), 1001);
 		});
 		TickUntil(() => Prompted(ui, "转换成功"));
 		Assert.True(ui.itemConverEffect.gameObject.activeSelf && ui.itemConverEffectTop.gameObject.activeSelf);
@@ -268,18 +268,18 @@ public class EquipTests : SceneTest, IDisposable
 
 	string RerollRequest()
 	{
-		return Received(Proto.Msg.Id.EquipRandomProperty, r => Op(Proto.EquipRandomProperty.get_index(r), Proto.EquipRandomProperty.get_bag_type(r),
-			r, Proto.EquipRandomProperty.cost_index_size, Proto.EquipRandomProperty.get_cost_index));
+		return Received(Proto.Msg.Id.EquipRandomProperty, r => Op(Records.EquipRandomProperty.get_index(r), Records.EquipRandomProperty.get_bag_type(r),
+			r, Records.EquipRandomProperty.cost_index_size, Records.EquipRandomProperty.get_cost_index));
 	}
 
 	void Rolled(int index, params int[] values)
 	{
 		Send(Proto.Msg.Id.EquipRandomResult, r =>
 		{
-			Proto.EquipRandomResult.set_index(r, index);
-			Proto.EquipRandomResult.set_bag_type(r, 1);
+			Records.EquipRandomResult.set_index(r, index);
+			Records.EquipRandomResult.set_bag_type(r, 1);
 			foreach (int v in values)
-				Proto.EquipRandomResult.add_value(r, v);
+				Records.EquipRandomResult.add_value(r, v);
 		});
 	}
 
@@ -316,7 +316,7 @@ public class EquipTests : SceneTest, IDisposable
 		Assert.True(ui.itemList[0].Selected);
 
 		panel.SendMessage("OnConfirmRanomAttr");
-		Assert.Equal("3 1", Received(Proto.Msg.Id.ConfirmEquipRandomProperty, r => Proto.ConfirmEquipRandomProperty.get_index(r) + " " + Proto.ConfirmEquipRandomProperty.get_bag_type(r)));
+		Assert.Equal("3 1", Received(Proto.Msg.Id.ConfirmEquipRandomProperty, r => Records.ConfirmEquipRandomProperty.get_index(r) + " " + Records.ConfirmEquipRandomProperty.get_bag_type(r)));
 	}
 
 	[Fact]
@@ -399,8 +399,8 @@ public class EquipTests : SceneTest, IDisposable
 
 	string QualityRequest()
 	{
-		return Received(Proto.Msg.Id.EquipQualityLevelUp, r => Op(Proto.EquipQualityLevelUp.get_index(r), Proto.EquipQualityLevelUp.get_bag_type(r),
-			r, Proto.EquipQualityLevelUp.item_index_size, Proto.EquipQualityLevelUp.get_item_index));
+		return Received(Proto.Msg.Id.EquipQualityLevelUp, r => Op(Records.EquipQualityLevelUp.get_index(r), Records.EquipQualityLevelUp.get_bag_type(r),
+			r, Records.EquipQualityLevelUp.item_index_size, Records.EquipQualityLevelUp.get_item_index));
 	}
 
 	[Fact]
@@ -465,10 +465,10 @@ public class EquipTests : SceneTest, IDisposable
 	{
 		Send(Proto.Msg.Id.MysteryShop, r =>
 		{
-			Proto.MysteryShop.set_open(r, true);
-			IntPtr goods = Proto.MysteryShop.add_goods(r);
-			Proto.StoreCount.set_store_id(goods, 102);
-			Proto.StoreCount.set_current_count(goods, left);
+			Records.MysteryShop.set_open(r, true);
+			IntPtr goods = Records.MysteryShop.add_goods(r);
+			Records.StoreCount.set_store_id(goods, 102);
+			Records.StoreCount.set_current_count(goods, left);
 		});
 		TickUntil(() => GameObject.Find("MysteryShopUI") != null);
 		Engine.Tick();
@@ -480,7 +480,7 @@ public class EquipTests : SceneTest, IDisposable
 
 	void Left(int count)
 	{
-		Send(Proto.Msg.Id.LootStore, r => { Proto.LootStore.set_store_id(r, 102); Proto.LootStore.set_current_count(r, count); });
+		Send(Proto.Msg.Id.LootStore, r => { Records.LootStore.set_store_id(r, 102); Records.LootStore.set_current_count(r, count); });
 		TickUntil(() => MainPlayer.Instance.GetStoreRef(102).current_count == count);
 	}
 
@@ -502,7 +502,7 @@ public class EquipTests : SceneTest, IDisposable
 		// 85% of 90, rounded up
 		Assert.Equal("77", tip.VipSaclePriceLabel.text);
 		tip.buy();
-		Assert.Equal("102 3", Received(Proto.Msg.Id.BuyStoreItem, r => Proto.BuyStoreItem.get_store_id(r) + " " + Proto.BuyStoreItem.get_count(r)));
+		Assert.Equal("102 3", Received(Proto.Msg.Id.BuyStoreItem, r => Records.BuyStoreItem.get_store_id(r) + " " + Records.BuyStoreItem.get_count(r)));
 		Assert.False(tip.gameObject.activeSelf);
 	}
 

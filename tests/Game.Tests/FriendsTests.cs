@@ -96,14 +96,14 @@ public class FriendsTests : SceneTest, IDisposable
 
 	static void Mem(IntPtr m, int sn, string name, int level, bool online, int relation = 1)
 	{
-		Proto.RelationMem.set_sn(m, sn);
-		Proto.RelationMem.set_name(m, name);
-		Proto.RelationMem.set_level(m, level);
-		Proto.RelationMem.set_online(m, online);
-		Proto.RelationMem.set_camp(m, 1);
-		Proto.RelationMem.set_occupation(m, 1);
-		Proto.RelationMem.set_fight_value(m, 1234);
-		Proto.RelationMem.set_relation(m, relation);
+		Records.RelationMem.set_sn(m, sn);
+		Records.RelationMem.set_name(m, name);
+		Records.RelationMem.set_level(m, level);
+		Records.RelationMem.set_online(m, online);
+		Records.RelationMem.set_camp(m, 1);
+		Records.RelationMem.set_occupation(m, 1);
+		Records.RelationMem.set_fight_value(m, 1234);
+		Records.RelationMem.set_relation(m, relation);
 	}
 
 	void Bag(params (int refid, int count)[] items)
@@ -111,15 +111,15 @@ public class FriendsTests : SceneTest, IDisposable
 		MainPlayer.Instance.Bag = new ClientItem[0];
 		Send(Proto.Msg.Id.BagInfo, r =>
 		{
-			Proto.BagInfo.set_size(r, 10);
+			Records.BagInfo.set_size(r, 10);
 			for (int i = 0; i < items.Length; i++)
 			{
-				IntPtr slot = Proto.BagInfo.add_slot(r);
-				Proto.ItemSlot.set_index(slot, i);
+				IntPtr slot = Records.BagInfo.add_slot(r);
+				Records.ItemSlot.set_index(slot, i);
 				IntPtr item = Proto.ItemSlot.get_item(slot);
-				Proto.ItemInfo.set_sn(item, 100 + i);
-				Proto.ItemInfo.set_refid(item, items[i].refid);
-				Proto.ItemInfo.set_count(item, items[i].count);
+				Records.ItemInfo.set_sn(item, 100 + i);
+				Records.ItemInfo.set_refid(item, items[i].refid);
+				Records.ItemInfo.set_count(item, items[i].count);
 			}
 		});
 		TickUntil(() => MainPlayer.Instance.Bag.Length == 10);
@@ -135,10 +135,10 @@ public class FriendsTests : SceneTest, IDisposable
 		Received(Proto.Msg.Id.GetRelationList, r => { });
 		Send(Proto.Msg.Id.RelationList, r =>
 		{
-			Mem(Proto.RelationList.add_mem(r), 1, "甲", 40, false);
-			Mem(Proto.RelationList.add_mem(r), 2, "乙", 25, true);
-			Mem(Proto.RelationList.add_mem(r), 3, "丙", 30, true);
-			Mem(Proto.RelationList.add_mem(r), 4, "丁", 50, true, 128);
+			Mem(Records.RelationList.add_mem(r), 1, "甲", 40, false);
+			Mem(Records.RelationList.add_mem(r), 2, "乙", 25, true);
+			Mem(Records.RelationList.add_mem(r), 3, "丙", 30, true);
+			Mem(Records.RelationList.add_mem(r), 4, "丁", 50, true, 128);
 		});
 		TickUntil(() => MainPlayer.Instance.Friends.Count == 3);
 		var rows = Pool<UIFriendListItem>(ui, "relationList_");
@@ -176,7 +176,7 @@ public class FriendsTests : SceneTest, IDisposable
 		dlg.SendMessage("OnAddFriend");
 		Assert.True(NothingSent());
 
-		Send(Proto.Msg.Id.FindPlayerResult, r => { Proto.FindPlayerResult.set_found(r, true); Mem(Proto.FindPlayerResult.get_mem(r), 2, "乙", 30, true); });
+		Send(Proto.Msg.Id.FindPlayerResult, r => { Records.FindPlayerResult.set_found(r, true); Mem(Proto.FindPlayerResult.get_mem(r), 2, "乙", 30, true); });
 		TickUntil(() => dlg.ShowFindPlayer.activeSelf);
 		Assert.False(dlg.ShowNotFindPlayer.gameObject.activeSelf);
 		Assert.Equal(new[] { "乙", "魏国", RoleOccupation.ToString(1), "30" + ErrorCodes.GetText(ErrorCodes.COMMON_LEVEL), ErrorCodes.GetText(ErrorCodes.RELATION_ONLINE) },
@@ -195,15 +195,15 @@ public class FriendsTests : SceneTest, IDisposable
 			Thread.Sleep(10);
 		Send(Proto.Msg.Id.MysteryShop, r =>
 		{
-			Proto.MysteryShop.set_open(r, true);
+			Records.MysteryShop.set_open(r, true);
 			for (int id = 101; id <= 110; id++)
 			{
-				IntPtr goods = Proto.MysteryShop.add_goods(r);
-				Proto.StoreCount.set_store_id(goods, id);
-				Proto.StoreCount.set_current_count(goods, 5);
+				IntPtr goods = Records.MysteryShop.add_goods(r);
+				Records.StoreCount.set_store_id(goods, id);
+				Records.StoreCount.set_current_count(goods, 5);
 			}
-			Proto.MysteryShop.set_close_left(r, 3725);
-			Proto.MysteryShop.set_next_open_left(r, 90000);
+			Records.MysteryShop.set_close_left(r, 3725);
+			Records.MysteryShop.set_next_open_left(r, 90000);
 		});
 		TickUntil(() => GameObject.Find("MysteryShopUI") != null && GameObject.Find("MysteryShopUI").activeSelf);
 		Engine.Tick();
@@ -219,9 +219,9 @@ public class FriendsTests : SceneTest, IDisposable
 		Assert.Equal("01:02:05", ui.closeTimeLabel.text);
 		Assert.Equal("25:00:00", ui.nextRefreshTimeLabel.text);
 
-		Send(Proto.Msg.Id.LootStore, r => { Proto.LootStore.set_store_id(r, 102); Proto.LootStore.set_current_count(r, 2); });
+		Send(Proto.Msg.Id.LootStore, r => { Records.LootStore.set_store_id(r, 102); Records.LootStore.set_current_count(r, 2); });
 		TickUntil(() => items[2].countLabel.text == "2");
-		Send(Proto.Msg.Id.MysteryShop, r => Proto.MysteryShop.set_open(r, false));
+		Send(Proto.Msg.Id.MysteryShop, r => Records.MysteryShop.set_open(r, false));
 		TickUntil(() => !ui.gameObject.activeSelf);
 	}
 
@@ -241,19 +241,19 @@ public class FriendsTests : SceneTest, IDisposable
 		Assert.Equal(ErrorCodes.GetText(ErrorCodes.COMMON_ASK_RECHARGE), Prompt());
 		Assert.True(NothingSent());
 
-		Send(Proto.Msg.Id.BaseProperty, r => { Proto.BaseProperty.set_type(r, (int)ClientBaseProperty.AMOUNT); Proto.BaseProperty.set_value(r, 600); });
+		Send(Proto.Msg.Id.BaseProperty, r => { Records.BaseProperty.set_type(r, (int)ClientBaseProperty.AMOUNT); Records.BaseProperty.set_value(r, 600); });
 		TickUntil(() => MainPlayer.Instance.amount == 600);
 		ui.SendMessage("OnBuyClick");
 		GameObject.Find("CommonMsgBoxUI").SendMessage("OnFirstClick");
 		Received(Proto.Msg.Id.C2SActivity, r => { Proto.C2SActivity.set_subid(r, (int)SubActivity.LEVEL_FUND); Proto.C2SActivity.LevelFund.set_buy(Proto.C2SActivity.get_level_fund(r), 1); });
 
-		Send(Proto.Msg.Id.BaseProperty, r => { Proto.BaseProperty.set_type(r, (int)ClientBaseProperty.LEVEL_FUND_TYPE); Proto.BaseProperty.set_value(r, 1); });
+		Send(Proto.Msg.Id.BaseProperty, r => { Records.BaseProperty.set_type(r, (int)ClientBaseProperty.LEVEL_FUND_TYPE); Records.BaseProperty.set_value(r, 1); });
 		TickUntil(() => ui.btnAward.activeSelf);
 		Assert.False(ui.btnBuy.activeSelf);
 		Assert.Equal(ErrorCodes.GetTextFormat(ErrorCodes.LEVEL_FUND_BUY_SUCCESS, "1阶"), Prompt());
 		ui.SendMessage("OnBuyClick");
 		Received(Proto.Msg.Id.C2SActivity, r => { Proto.C2SActivity.set_subid(r, (int)SubActivity.LEVEL_FUND); Proto.C2SActivity.LevelFund.get_award(Proto.C2SActivity.get_level_fund(r)); });
-		Send(Proto.Msg.Id.C2SActivity, r => { Proto.C2SActivity.set_subid(r, (int)SubActivity.LEVEL_FUND); Proto.IntArray.add_value(Proto.C2SActivity.LevelFund.get_result(Proto.C2SActivity.get_level_fund(r)), 2); });
+		Send(Proto.Msg.Id.C2SActivity, r => { Proto.C2SActivity.set_subid(r, (int)SubActivity.LEVEL_FUND); Records.IntArray.add_value(Proto.C2SActivity.LevelFund.get_result(Proto.C2SActivity.get_level_fund(r)), 2); });
 		TickUntil(() => rows[0].stateSprite.spriteName == "yilingqu");
 		Assert.Equal(new[] { "yilingqu", "kelingqu", "dengjibuzu" }, rows.Select(r => r.stateSprite.spriteName));
 	}
@@ -337,9 +337,9 @@ public class FriendsTests : SceneTest, IDisposable
 		XYCoroutineEngine.Load();
 		Send(Proto.Msg.Id.HolidayActivityContent, r =>
 		{
-			IntPtr page = Proto.HolidayActivityContent.add_page(r);
-			Proto.HolidayActivityContent.Page.add_item(page, 5001);
-			Proto.HolidayActivityContent.Page.add_count(page, 3);
+			IntPtr page = Records.HolidayActivityContent.add_page(r);
+			Records.HolidayActivityContent.Page.add_item(page, 5001);
+			Records.HolidayActivityContent.Page.add_count(page, 3);
 		});
 		TickUntil(() => GameObject.Find("HolidayActivityPanelUI") != null);
 		GameObject.Find("HolidayActivityPanelUI").SendMessage("OnRewardIconClick1");
@@ -360,7 +360,7 @@ public class FriendsTests : SceneTest, IDisposable
 		sub.input_.text = "乙";
 		sub.SendMessage("OnLookPlayerInfo");
 		Received(Proto.Msg.Id.FindPlayer, r => Proto.FindPlayer.set_name(r, "乙"));
-		Send(Proto.Msg.Id.FindPlayerResult, r => { Proto.FindPlayerResult.set_found(r, true); Mem(Proto.FindPlayerResult.get_mem(r), 2, "乙", 30, true); });
+		Send(Proto.Msg.Id.FindPlayerResult, r => { Records.FindPlayerResult.set_found(r, true); Mem(Proto.FindPlayerResult.get_mem(r), 2, "乙", 30, true); });
 		TickUntil(() => server.Available > 0);
 		Received(Proto.Msg.Id.QueryPlayerInfo, r => Proto.QueryPlayerInfo.set_sn(r, 2));
 		Send(Proto.Msg.Id.QueryPlayerInfoResult, r =>
@@ -368,11 +368,11 @@ public class FriendsTests : SceneTest, IDisposable
 			IntPtr souls = Proto.QueryPlayerInfoResult.get_souls(r);
 			foreach (var (index, id, fight) in new[] { (1, 3, 300), (3, 2, 2500) })
 			{
-				IntPtr s = Proto.SoulArray.add_soul(souls);
-				Proto.SoulData.set_index(s, index);
-				Proto.SoulData.set_ref_id(s, id);
-				Proto.SoulData.set_fight_value(s, fight);
-				Proto.SoulProperty.set_normal_atk(Proto.SoulData.get_property(s), fight / 10);
+				IntPtr s = Records.SoulArray.add_soul(souls);
+				Records.SoulData.set_index(s, index);
+				Records.SoulData.set_ref_id(s, id);
+				Records.SoulData.set_fight_value(s, fight);
+				Records.SoulProperty.set_normal_atk(Proto.SoulData.get_property(s), fight / 10);
 			}
 		});
 		TickUntil(() => GameObject.Find("SoulBaseUI") != null);

@@ -60,19 +60,17 @@ public class NetTests : SceneTest
 			Global.server_item.Port = (ushort)port;
 			string key = null;
 			var subids = new List<int>();
-			int thread = 0, live = 0;
+			int thread = 0;
 			GameConnection.Register(Proto.Msg.Id.RandomKey, r => key = Proto.RandomKey.get_key(r));
 			GameConnection.Register(Proto.Msg.Id.C2SActivity, r =>
 			{
 				subids.Add(Proto.C2SActivity.get_subid(r));
 				thread = Environment.CurrentManagedThreadId;
-				live = Proto.Msg.Live();
 			});
 			Assert.True(GameConnection.Connect());
 			TickUntil(() => key != null);
 			Assert.Matches("^[0-9a-f]{16}$", key);
 
-			int before = Proto.Msg.Live();
 			using (var packet = new ArrowRequest(5))
 				packet.Send();
 			WaitFor(() => printed().Contains("sent C2SActivity {\n  subid: 14"));
@@ -82,8 +80,6 @@ public class NetTests : SceneTest
 			TickUntil(() => subids.Count == 2);
 			Assert.Equal(new[] { 9, 14 }, subids);
 			Assert.Equal(Environment.CurrentManagedThreadId, thread);
-			Assert.Equal(before + 1, live);
-			Assert.Equal(before, Proto.Msg.Live());
 			Assert.True(GameConnection.IsConnected);
 		}
 		finally

@@ -60,26 +60,26 @@ public class SoulTests : SceneTest, IDisposable
 
 	static IntPtr Fill(IntPtr r, int main, int[][] souls, params int[][] deploys)
 	{
-		Proto.SoulArray.set_main_soul(r, main);
+		Records.SoulArray.set_main_soul(r, main);
 		foreach (int[] s in souls)
 		{
-			IntPtr d = Proto.SoulArray.add_soul(r);
-			Proto.SoulData.set_index(d, s[0]);
-			Proto.SoulData.set_ref_id(d, s[1]);
-			Proto.SoulData.set_level(d, s[2]);
-			Proto.SoulData.set_step(d, s[3]);
-			Proto.SoulData.set_practice_level(d, s[4]);
-			Proto.SoulData.set_fight_value(d, s[5]);
-			Proto.SoulProperty.set_max_hp(Proto.SoulData.get_property(d), 100 * s[2]);
+			IntPtr d = Records.SoulArray.add_soul(r);
+			Records.SoulData.set_index(d, s[0]);
+			Records.SoulData.set_ref_id(d, s[1]);
+			Records.SoulData.set_level(d, s[2]);
+			Records.SoulData.set_step(d, s[3]);
+			Records.SoulData.set_practice_level(d, s[4]);
+			Records.SoulData.set_fight_value(d, s[5]);
+			Records.SoulProperty.set_max_hp(Proto.SoulData.get_property(d), 100 * s[2]);
 			if (s.Length > 6)
-				Proto.SoulData.add_equip(d, s[6]);
+				Records.SoulData.add_equip(d, s[6]);
 		}
 		foreach (int[] p in deploys)
 		{
-			IntPtr d = Proto.SoulArray.add_deploy(r);
-			Proto.Deploy.set_pos(d, p[0]);
-			Proto.Deploy.set_level(d, p[1]);
-			Proto.Deploy.set_spirit(d, p[2]);
+			IntPtr d = Records.SoulArray.add_deploy(r);
+			Records.Deploy.set_pos(d, p[0]);
+			Records.Deploy.set_level(d, p[1]);
+			Records.Deploy.set_spirit(d, p[2]);
 		}
 		return r;
 	}
@@ -102,8 +102,8 @@ public class SoulTests : SceneTest, IDisposable
 	static void TurnSoul(bool inSoul, int cd)
 	{
 		IntPtr r = Proto.Msg.Create(Proto.Msg.Id.TurnSoul);
-		Proto.TurnSoul.set_in_soul(r, inSoul);
-		Proto.TurnSoul.set_cd(r, cd);
+		Records.TurnSoul.set_in_soul(r, inSoul);
+		Records.TurnSoul.set_cd(r, cd);
 		Handle(r, MainPlayer.Instance.OnTurnSoul);
 	}
 
@@ -231,7 +231,7 @@ public class SoulTests : SceneTest, IDisposable
 		Connect();
 		card.OnOperate();
 		IntPtr r = Received(Proto.Msg.Id.SoulEquip);
-		Assert.Equal(new object[] { 0, 4, false }, new object[] { Proto.SoulEquip.get_soul_index(r), Proto.SoulEquip.get_index(r), Proto.SoulEquip.get_put_off(r) });
+		Assert.Equal(new object[] { 0, 4, false }, new object[] { Records.SoulEquip.get_soul_index(r), Records.SoulEquip.get_index(r), Records.SoulEquip.get_put_off(r) });
 		Proto.Msg.Free(r);
 
 		card.setInfo(new ClientItem { refid = 7000, reference = new ItemReference { Name = "皮甲", IconFile = "Item/pijia" } }, 1, true);
@@ -240,7 +240,7 @@ public class SoulTests : SceneTest, IDisposable
 		Assert.Equal(ErrorCodes.GetText(ErrorCodes.MAGIC_WEAPON_PUTOFF), card.OperateLabel.text);
 		card.OnOperate();
 		r = Received(Proto.Msg.Id.SoulEquip);
-		Assert.True(Proto.SoulEquip.get_put_off(r));
+		Assert.True(Records.SoulEquip.get_put_off(r));
 		Proto.Msg.Free(r);
 	}
 
@@ -260,8 +260,8 @@ public class SoulTests : SceneTest, IDisposable
 		Connect();
 		window.Items[1].SendMessage("OnHandleEvolution");
 		IntPtr r = Received(Proto.Msg.Id.EvolutionSoul);
-		Assert.Equal(102, Proto.EvolutionSoul.get_ref_id(r));
-		Assert.Equal(2, Proto.EvolutionSoul.get_index(r));
+		Assert.Equal(102, Records.EvolutionSoul.get_ref_id(r));
+		Assert.Equal(2, Records.EvolutionSoul.get_index(r));
 		Proto.Msg.Free(r);
 	}
 
