@@ -63,13 +63,20 @@ namespace UnityEngine
 					FieldInfo f = Field(owner, name);
 					object old = f.GetValue(owner);
 					f.SetValue(owner, Value(root, f.FieldType, value));
-					// a placeholder that the view replaces goes
-					if (old is Object o && o && o != f.GetValue(owner) && Go(o).placeholder)
-						Engine.DestroyNow(Go(o));
+					// a placeholder that the view replaces goes (a field's, or an array's or List's slot's)
+					var kept = Objects(f.GetValue(owner)).ToList();
+					foreach (Object o in Objects(old))
+						if (o && Go(o).placeholder && !kept.Contains(o))
+							Engine.DestroyNow(Go(o));
 				}
 		}
 
 		static GameObject Go(Object o) { return o as GameObject ?? ((Component)o).gameObject; }
+
+		static IEnumerable<Object> Objects(object v)
+		{
+			return v is Object o ? new[] { o } : v is IEnumerable e && !(v is string) ? e.OfType<Object>() : Enumerable.Empty<Object>();
+		}
 
 		static FieldInfo Field(Component c, string name)
 		{
