@@ -459,15 +459,6 @@ public class MainPlayer
 		return guideFlags.Contains(flag);
 	}
 
-	public float GetTotalSoulFightValue()
-	{
-		float total = 0;
-		foreach (Soul soul in souls)
-			if (soul != null)
-				total += soul.FightValue;
-		return total;
-	}
-
 	public void SendTurnSoul()
 	{
 		using (MsgPacket.TurnSoul packet = new MsgPacket.TurnSoul())

@@ -40,6 +40,15 @@ public class QueryPlayer
 		mainSoul_ = Soul.ReadArray(obj, souls_);
 	}
 
+	public float GetTotalSoulFightValue()
+	{
+		float total = 0;
+		foreach (Soul soul in souls_)
+			if (soul != null)
+				total += soul.FightValue;
+		return total;
+	}
+
 	// 战魂转盘 (the carousel that shows the companions)
 	SoulBaseUI soulBaseUI_;
 

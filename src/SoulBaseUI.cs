@@ -94,7 +94,7 @@ public class SoulBaseUI : MonoBehaviour
     //更新主人物总属性
     protected virtual void UpdateMainSoulDate()
     {
-        float fight = MainPlayer.Instance.GetTotalSoulFightValue();
+        float fight = QueryPlayer.GetInstance().GetTotalSoulFightValue();
         // A zero total shows an empty label instead of "0".
         soulfacemainsoulFight.text = fight != 0 ? ((int)fight).ToString() : string.Empty;
     }

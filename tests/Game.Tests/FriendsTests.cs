@@ -308,7 +308,7 @@ public class FriendsTests : LoopbackTest
 		});
 		TickUntil(() => GameObject.Find("SoulBaseUI") != null);
 		var carousel = GameObject.Find("SoulBaseUI").GetComponent<SoulBaseUI>();
-		Assert.Equal(("张飞", ErrorCodes.GetTextFormat(ErrorCodes.COMMON_PROPERTY_ATT_LABEL, 30)), (carousel.selectsoulname.text, carousel.selectatt.text));
+		Assert.Equal(("2800", "张飞", ErrorCodes.GetTextFormat(ErrorCodes.COMMON_PROPERTY_ATT_LABEL, 30)), (carousel.soulfacemainsoulFight.text, carousel.selectsoulname.text, carousel.selectatt.text));
 		Assert.Equal(new[] { true, false, false, false, false }, Array.ConvertAll(carousel.soulstars, s => s.color == UIManager.color_1));
 	}
 }

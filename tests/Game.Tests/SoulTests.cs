@@ -77,10 +77,8 @@ public class SoulTests : LoopbackTest
 	[Fact]
 	public void CarouselShowsTheFrontCompanionAndTurnsToTheNext()
 	{
-		Handle(Souls(2, three), MainPlayer.Instance.OnSoulArray);
 		var ui = Query(2, three);
 
-		// the total is the main player's (更新主人物总属性)
 		Assert.Equal("4000", ui.soulfacemainsoulFight.text);
 		Assert.Equal("赵云", ui.selectsoulname.text);
 		Assert.Equal(ErrorCodes.GetText(ErrorCodes.SOUL_VICE_SOUL), ui.selectsoultype.text);
