@@ -182,7 +182,7 @@ public class AssetLoader : MonoBehaviour
     /// Loads bone, mesh, textures and active effects one after another, waiting for each before
     /// starting the next.
     /// </summary>
-    private IEnumerator AsyncLoadModel(G9ZModel.Model mi)
+    private IEnumerator AsyncLoadModel(Model mi)
     {
         yield return null;
 

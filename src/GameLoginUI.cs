@@ -13,12 +13,22 @@ public class GameLoginUI : MonoBehaviour
 	/// <summary>The account and password typed in, for a login without a platform.</summary>
 	public string account = string.Empty;
 	public string password = string.Empty;
+	/// <summary>The home server, while the player is on the cross server.</summary>
+	static ServerItem home;
 
 	void Awake()
 	{
 		instance_ = this;
 		if (Global.server_item == null)
 			Global.server_item = ServerItem.LoadList()[0];
+	}
+
+	// 回到登录界面: the player has left the cross server, the login goes to the home server again
+	void OnEnable()
+	{
+		if (Global.IsCrossing)
+			Global.server_item = home;
+		Global.IsCrossing = false;
 	}
 
 	/// <summary>选服: the player goes into the chosen server.</summary>
@@ -69,6 +79,8 @@ public class GameLoginUI : MonoBehaviour
 		Global.cross.account = Proto.CrossServer.get_account(record);
 		Global.cross.player_sn = Proto.CrossServer.get_player_sn(record);
 		Global.cross.key = Proto.CrossServer.get_key(record);
+		if (!Global.IsCrossing)
+			home = Global.server_item;
 		Global.server_item = new ServerItem { Address = Proto.CrossServer.get_address(record), Port = (ushort)Proto.CrossServer.get_port(record) };
 		Global.IsCrossing = true;
 		LoginToServer();

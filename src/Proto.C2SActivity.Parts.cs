@@ -243,8 +243,8 @@ public partial class C2SActivity
 		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_GroupFete_get_reset_count", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_reset_count(IntPtr obj);
 	}
 	/// <summary>
-	/// Escort records; ActivityData.OnEscortForage, which would read them, is empty. The requests
-	/// (EscortForageCarMsg) set subid N and the part of field N.
+	/// Escort records, which ActivityData.OnEscortForage reads. The requests (EscortForageCarMsg)
+	/// set subid N and the part of field N.
 	/// </summary>
 	public class Provender
 	{

@@ -27,7 +27,6 @@ namespace UnityEngine
 		public void SendMessage(string methodName, object value) { gameObject_.SendMessage(methodName, value); }
 		public void SendMessage(string methodName, SendMessageOptions options) { gameObject_.SendMessage(methodName, options); }
 		public void SendMessage(string methodName, object value, SendMessageOptions options) { gameObject_.SendMessage(methodName, value, options); }
-		public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { gameObject_.BroadcastMessage(methodName, value, options); }
 	}
 
 	public class Transform : Component, IEnumerable

@@ -112,13 +112,6 @@ namespace UnityEngine
 				Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
 
-		public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-		{
-			SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
-			foreach (Transform child in transform.children.ToArray())
-				child.gameObject.BroadcastMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
-		}
-
 		/// <summary>Finds an active object by name, or by path "a/b" from a root object.</summary>
 		public static GameObject Find(string name)
 		{

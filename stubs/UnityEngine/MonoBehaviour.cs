@@ -22,9 +22,6 @@ namespace UnityEngine
 			var m = Engine.Find(GetType(), methodName, value);
 			return StartCoroutine((IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value }));
 		}
-		public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
-		public void StopCoroutine(IEnumerator routine) { foreach (Coroutine co in coroutines) if (co.routine == routine) co.done = true; }
-		public void StopCoroutine(string methodName) { foreach (Coroutine co in coroutines) if (co.method == methodName) co.done = true; }
 		public void StopAllCoroutines()
 		{
 			foreach (Coroutine co in coroutines)
@@ -57,8 +54,6 @@ namespace UnityEngine
 	public sealed class Coroutine : YieldInstruction
 	{
 		internal readonly MonoBehaviour owner;
-		internal readonly IEnumerator routine;
-		internal readonly string method;
 		readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
 		internal bool done;
 		object waiting;
@@ -69,11 +64,6 @@ namespace UnityEngine
 		internal Coroutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			this.owner = owner;
-			this.routine = routine;
-			method = routine.GetType().Name;
-			int lt = method.IndexOf('<'), gt = method.IndexOf('>');
-			if (lt >= 0 && gt > lt)
-				method = method.Substring(lt + 1, gt - lt - 1);
 			stack.Push(routine);
 		}
 

@@ -104,9 +104,8 @@ public class ActivityScreenTests : LoopbackTest
 		me.actEnterCounts[5] = 5;
 		var bf = ((GameObject)Object.Instantiate(Resources.Load("UI/Window/Battlefield"))).GetComponent<Battlefield>();
 		UIImageButton button = bf.ButtonSearch.GetComponent<UIImageButton>();
-		Func<string> prompt = () => GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text;
 		bf.ButtonSearch.SendMessage("OnClick");
-		Assert.Equal(Text(ErrorCodes.OFFLINE_ARENA_NO_COUNT), prompt());
+		Assert.Equal(Text(ErrorCodes.OFFLINE_ARENA_NO_COUNT), Prompt());
 		Assert.False(bf.slotObject.activeSelf);
 		Assert.Empty(SentSubids());
 
@@ -116,7 +115,7 @@ public class ActivityScreenTests : LoopbackTest
 		bf.ButtonSearch.SendMessage("OnClick");
 		Assert.Equal(new[] { 3 }, SentSubids());
 		Act(SubActivity.ONLINE_ARENA_MATCH_RESULT, A.get_online_arena_match_result, p => Records.C2SActivity.MatchResult.set_name(p, "x"));
-		Assert.Equal(Text(ErrorCodes.BATTLEFIELD_MATCH_FAILED), prompt());
+		Assert.Equal(Text(ErrorCodes.BATTLEFIELD_MATCH_FAILED), Prompt());
 		Assert.Equal((false, true, true, "???"), (bf.slotObject.activeSelf, bf.emptyHead.gameObject.activeSelf, button.isEnabled, bf.targetName.text));
 		bf.OnClose();
 		Assert.Empty(SentSubids());

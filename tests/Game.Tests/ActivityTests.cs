@@ -337,7 +337,7 @@ public class ActivityTests : ServerTest
 		});
 		Assert.Equal(new[] { "刘备", "曹操" }, WorldBossRankListUI.preItems.Select(i => i.name));
 		boss(SubWorldBoss.S2C_BOSS_KILLED, p => { });
-		Assert.Equal(Text(ErrorCodes.ACTIVE_FINISHED), GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text);
+		Assert.Equal(Text(ErrorCodes.ACTIVE_FINISHED), Prompt());
 		boss(SubWorldBoss.S2C_PLAYER_AWARD, p => Records.C2SActivity.WorldBoss.PlayerAward.set_type(A.WorldBoss.get_player_award(p), A.WorldBoss.PlayerAward.AwardType.EndAward));
 		Assert.Equal(Text(ErrorCodes.NOT_IN_RANK100), LastChat);
 		boss(SubWorldBoss.S2C_PLAYER_AWARD, p =>
@@ -789,7 +789,7 @@ public class ActivityTests : ServerTest
 		// an expired cart goes, and another is asked for
 		answer("subid: 15 overdue { index: 22 }");
 		Assert.Equal(new[] { 21 }, carts());
-		Assert.Equal(Text(ErrorCodes.PROVENDER_OVERDUE), GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text);
+		Assert.Equal(Text(ErrorCodes.PROVENDER_OVERDUE), Prompt());
 		TickUntil(() => Regex.Matches(Printed, "append_req").Count == 2);
 
 		// the player picks cart 21 on the road, asks about it and intercepts it

@@ -4,18 +4,6 @@ using Xunit;
 public class ConfigTests : SceneTest
 {
 	[Fact]
-	public void TheStartLoadsTheConfigAndItsSectionsAreRead()
-	{
-		Global.LoadConfig();
-		Assert.Equal(3001, Global.config.horn_config.cost_item_id);
-		Assert.True(Global.config.special_system_open.Horn);
-		Assert.False(Global.config.special_system_open.GiftCard);
-		Assert.Equal("挖宝得到了任务：寻宝之路", string.Format(Global.config.client_strings.TreasuryAccepQuest, Global.quest_mgr.GetReference(2).Name));
-		// a section the file leaves out keeps the constructor's default, with null arrays
-		Assert.Null(Global.config.payawards_config.award);
-	}
-
-	[Fact]
 	public void TitlesExpireAtTheirTickUnlessPermanent()
 	{
 		Title title = Title.Create(7, 100);

@@ -192,21 +192,14 @@ public class EquipTests : LoopbackTest
 		Assert.True(NothingSent());
 	}
 
-	// the convert result's setters: the client only reads this record
-	static class ConvertResult
-	{
-		[DllImport("libproto", EntryPoint = "Proto_EquipConvertResult_set_bag_type", CallingConvention = CallingConvention.Cdecl)] public static extern void set_bag_type(IntPtr obj, int val);
-		[DllImport("libproto", EntryPoint = "Proto_EquipConvertResult_set_index", CallingConvention = CallingConvention.Cdecl)] public static extern void set_index(IntPtr obj, int val);
-	}
-
 	[Fact]
 	public void TheServersConvertResultShowsTheForgesConvertPrompt()
 	{
 		EquipEnchanceMainUI ui = OpenForge();
 		Send(Proto.Msg.Id.EquipConvertResult, r =>
 		{
-			ConvertResult.set_bag_type(r, 1);
-			ConvertResult.set_index(r, Body);
+			Records.EquipConvertResult.set_bag_type(r, 1);
+			Records.EquipConvertResult.set_index(r, Body);
 			Records.ItemInfo.set_sn(Proto.EquipConvertResult.get_item(r), 7);
 			Records.ItemInfo.set_refid(Proto.EquipConvertResult.get_item(r), 1001);
 		});

@@ -119,7 +119,6 @@ public class FriendsTests : LoopbackTest
 	[Fact]
 	public void MysteryShopOpensOnItsUpdateSortedAndPagedWithCountdownsAndClosesOnItsEvent()
 	{
-		MysteryShopUI.Initialize();
 		// the countdowns are read in the second the record arrives (the table loaded before)
 		Global.store_mgr.GetReference(101);
 		while (DateTime.UtcNow.Millisecond > 300)

@@ -59,7 +59,7 @@ public class PayTests : ServerTest
 			UnityPlayerActivity.payAnswersPaid = false;
 		}
 		Assert.Equal(2, UnityPlayerActivity.payRequests.Count);
-		Assert.Equal("充值成功", GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text);
+		Assert.Equal("充值成功", Prompt());
 	}
 
 	[Fact]

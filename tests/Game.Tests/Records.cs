@@ -134,16 +134,6 @@ public static class Records
 	}
 	public static class C2SActivity
 	{
-		[DllImport("libproto", EntryPoint = "create_Proto_C2SActivity", CallingConvention = CallingConvention.Cdecl)]
-		public static extern IntPtr Create();
-		[DllImport("libproto", EntryPoint = "free_Proto_C2SActivity", CallingConvention = CallingConvention.Cdecl)]
-		public static extern void Free(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "clear_Proto_C2SActivity", CallingConvention = CallingConvention.Cdecl)]
-		public static extern void Clear(IntPtr obj);
-		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_parse_from_buf", CallingConvention = CallingConvention.Cdecl)]
-		public static extern int Parse(IntPtr obj, IntPtr buf, int size);
-		[DllImport("libproto", EntryPoint = "Proto_C2SActivity_serialize_to_buf", CallingConvention = CallingConvention.Cdecl)]
-		public static extern int Serialize(IntPtr obj, IntPtr buf, int size);
 		public static class KingDefence
 		{
 			[DllImport("libproto", EntryPoint = "Proto_C2SActivity_KingDefence_set_subid", CallingConvention = CallingConvention.Cdecl)] public static extern void set_subid(IntPtr obj, int val);
@@ -383,6 +373,11 @@ public static class Records
 		{
 			[DllImport("libproto", EntryPoint = "Proto_C2SActivity_TLPurchase_set_subid", CallingConvention = CallingConvention.Cdecl)] public static extern void set_subid(IntPtr obj, int val);
 		}
+	}
+	public static class EquipConvertResult
+	{
+		[DllImport("libproto", EntryPoint = "Proto_EquipConvertResult_set_bag_type", CallingConvention = CallingConvention.Cdecl)] public static extern void set_bag_type(IntPtr obj, int val);
+		[DllImport("libproto", EntryPoint = "Proto_EquipConvertResult_set_index", CallingConvention = CallingConvention.Cdecl)] public static extern void set_index(IntPtr obj, int val);
 	}
 	public static class ItemInfo
 	{

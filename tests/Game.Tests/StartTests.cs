@@ -23,7 +23,6 @@ public abstract class ServerTest : LoopbackTest
 	{
 		Environment.SetEnvironmentVariable("GAME_DATA_PATH", data);
 		GameManager.isInGame = false;
-		Global.IsCrossing = false;
 	}
 
 	public override void Dispose()
@@ -34,7 +33,6 @@ public abstract class ServerTest : LoopbackTest
 		Engine.Reset();
 		FuncOpenDefine.openFuncs.Clear();
 		FuncOpenDefine.openQuests.Clear();
-		Global.IsCrossing = false;
 		Environment.SetEnvironmentVariable("GAME_DATA_PATH", null);
 		Environment.SetEnvironmentVariable("GAME_ASSET_URL", null);
 		Directory.Delete(data, true);
@@ -249,5 +247,13 @@ public class StartTests : ServerTest
 		AssertPrinted("recv LoginToCrossServer {\n  account: \"cx\"\n  player_sn: 42\n  validate_key: \"vk\"\n  device {\n");
 		SettingUI.OpenSettingUI().SendMessage("GotoRoleSence");
 		Assert.Equal(ErrorCodes.GetText(ErrorCodes.COMMON_CROSS_OPERATE_DENY), Prompt());
+
+		// return to login: the platform logs in again for the home server, which gets LoginToServer
+		SettingUI.OpenSettingUI().SendMessage("GotoLogin");
+		GameObject.Find("CommonMsgBoxUI").SendMessage("OnFirstClick");
+		TickUntil(() => Logins == 2);
+		Assert.Equal(1, Global.server_id);
+		SettingUI.OpenSettingUI().SendMessage("GotoRoleSence");
+		Assert.Equal(ErrorCodes.GetText(ErrorCodes.SIGN_IS_RETURN_ROLE), GameObject.Find("CommonMsgBoxUI").GetComponent<CommonMsgBoxUI>().contentLabel.text);
 	}
 }

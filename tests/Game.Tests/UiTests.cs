@@ -151,26 +151,6 @@ public class PageUIGridTests : SceneTest
 		Assert.Equal(new Vector3(800, -400, 0), grid.backGroundBoxCollider.center);
 		Assert.Equal(1, grid.PageByIndex(16));
 	}
-
-	[Fact]
-	public void ScrollPanelTurnsThePagesOfTheGridsList()
-	{
-		var grid = new GameObject("grid").AddComponent<PageUIGrid>();
-		for (int i = 0; i < 33; i++)
-			grid.AddChild(new GameObject("item" + i).transform);
-		var panel = new GameObject("panel").AddComponent<UIPageScrollPanel>();
-		var pages = new List<int>();
-		panel.OnPageIndexChange += pages.Add;
-
-		panel.PageCount = grid.ListTotalPage();
-		panel.ReSet();
-		Assert.True(panel.isFirstPage);
-		panel.SetPage(grid.PageByIndex(32));
-		Assert.True(panel.isLastPage);
-		panel.forwardPage();
-		Assert.Equal(new[] { 0, 2, 1 }, pages);
-		Assert.Equal(-panel.pageWidth, panel.transform.localPosition.x);
-	}
 }
 
 public class CommonRankItemTests : SceneTest
