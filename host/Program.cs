@@ -37,7 +37,8 @@ public static class Program
 
 	/// <summary>
 	/// The first scene: the launcher's object, its panels hidden until the launcher shows them, and its
-	/// label obbUrl holding the asset server's URL: $GAME_ASSET_URL, else http://127.0.0.1:9702.
+	/// label obbUrl holding the asset server's URL: $GAME_ASSET_URL, else http://127.0.0.1:9702; and
+	/// the main camera.
 	/// </summary>
 	public static void FirstScene()
 	{
@@ -46,6 +47,7 @@ public static class Program
 		launcher.obbProgress.gameObject.SetActive(false);
 		launcher.panelObbPrompt.SetActive(false);
 		launcher.loadParent_.SetActive(false);
+		new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
 	}
 
 	/// <summary>Delivers one line; false when it asks the host to stop.</summary>

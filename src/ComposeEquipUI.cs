@@ -20,6 +20,14 @@ public class ComposeEquipUI : MonoBehaviour
 		EquipEnchanceMainUI.OpenComposeEquipUI();
 	}
 
+	void OnEnable()
+	{
+		ClientItem item;
+		int type, index;
+		if (EquipEnchanceMainUI.instance_.GetEquipSelect(out item, out type, out index))
+			SetEquipInfo(item, type, index);
+	}
+
 	public void SetEquipInfo(ClientItem item, int type, int index)
 	{
 		cur_item = item;

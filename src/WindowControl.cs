@@ -4,7 +4,7 @@ using UnityEngine;
 
 /// <summary>
 /// 窗口管理: opens the windows by id. Each id names a window prefab; the first open makes the
-/// window from it and later opens show that same window again (one window an id). A window closes
+/// window from it and later opens show that same window afresh (one window an id). A window closes
 /// by hiding itself and is kept for the next open.
 /// </summary>
 public class WindowControl : MonoBehaviour
@@ -68,6 +68,8 @@ public class WindowControl : MonoBehaviour
 			wnd.name = name;
 			windows[id] = wnd;
 		}
+		else
+			wnd.SetActive(false);	// an open window is shown afresh: its OnEnable runs again
 		wnd.SetActive(true);
 		return wnd;
 	}

@@ -1,6 +1,6 @@
 // Stands in for NGUI's UICheckbox: the checked state, the starting state applied at Start, a click
 // toggling it, and the message functionName(isChecked) sent to eventReceiver (this object when none)
-// on each change after Start. Nothing is drawn.
+// on each change after Start; the boxes of one radioButtonRoot are a radio group. Nothing is drawn.
 using UnityEngine;
 
 public class UICheckbox : MonoBehaviour
@@ -10,6 +10,9 @@ public class UICheckbox : MonoBehaviour
 	// Object, not GameObject: the engine stand-in fills null GameObject fields with blank children,
 	// and a checkbox without a receiver speaks to its own object.
 	[SerializeField] Object mReceiver;
+	// Object too: the root of the radio group; checking one of its boxes unchecks the others, and a
+	// checked one stays checked
+	public Object radioButtonRoot;
 	[SerializeField] bool mChecked;
 	bool mStarted;
 
@@ -21,17 +24,27 @@ public class UICheckbox : MonoBehaviour
 		get { return mChecked; }
 		set
 		{
-			if (!mStarted)
-			{
-				startsChecked = mChecked = value;
-				return;
-			}
-			if (mChecked == value)
-				return;
-			mChecked = value;
-			if (!string.IsNullOrEmpty(functionName))
-				eventReceiver.SendMessage(functionName, mChecked, SendMessageOptions.DontRequireReceiver);
+			if (!radioButtonRoot || value || !mStarted)
+				Set(value);
 		}
+	}
+
+	void Set(bool value)
+	{
+		if (!mStarted)
+		{
+			startsChecked = mChecked = value;
+			return;
+		}
+		if (mChecked == value)
+			return;
+		if (value && radioButtonRoot)
+			foreach (UICheckbox box in ((GameObject)radioButtonRoot).GetComponentsInChildren<UICheckbox>(true))
+				if (box != this && box.radioButtonRoot == radioButtonRoot)
+					box.Set(false);
+		mChecked = value;
+		if (!string.IsNullOrEmpty(functionName))
+			eventReceiver.SendMessage(functionName, mChecked, SendMessageOptions.DontRequireReceiver);
 	}
 
 	void Start()

@@ -100,7 +100,19 @@ namespace UnityEngine
 				hasWait = false;
 				waiting = null;
 				IEnumerator top = stack.Peek();
-				if (!top.MoveNext())
+				bool more;
+				try
+				{
+					more = top.MoveNext();
+				}
+				catch (Exception e)
+				{
+					// the engine logs it and ends this coroutine only
+					Debug.LogException(e);
+					done = true;
+					return false;
+				}
+				if (!more)
 				{
 					stack.Pop();
 					if (stack.Count == 0)

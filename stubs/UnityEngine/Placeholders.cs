@@ -1,7 +1,8 @@
 // Stand-in for what a scene or prefab would hold: no scenes are written, so a new MonoBehaviour gets
 // a blank child object for each serialized Component or GameObject field that is still null, and
 // for each empty slot of such an array or List (ArraySize slots when the code does not size it).
-// A collider field gets the owner's own collider (so a grid never lays its placeholder out as an item).
+// A single collider field gets the owner's own collider (so a grid never lays its placeholder out as an
+// item); an array's slots never do.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -50,7 +51,7 @@ namespace UnityEngine
 						f.SetValue(mb, l);
 					}
 					else if (Fillable(ft) && !(f.GetValue(mb) is Object v && v))
-						f.SetValue(mb, Make(mb, f.Name, ft));
+						f.SetValue(mb, typeof(Collider).IsAssignableFrom(ft) ? mb.GetComponent(ft) ?? mb.gameObject.AddComponent(ft) : Make(mb, f.Name, ft));
 				}
 			}
 			finally
@@ -69,8 +70,6 @@ namespace UnityEngine
 
 		static Object Make(MonoBehaviour owner, string name, Type t)
 		{
-			if (typeof(Collider).IsAssignableFrom(t) && owner.GetComponent(t) == null)
-				return owner.gameObject.AddComponent(t);
 			var go = new GameObject(name, owner.gameObject.isAsset) { placeholder = true };
 			go.transform.AttachTo(owner.transform);
 			if (t == typeof(GameObject))

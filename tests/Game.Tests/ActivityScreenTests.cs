@@ -223,6 +223,7 @@ public class ActivityScreenTests : LoopbackTest
 		ContestRankItem[] items = Enumerable.Range(0, rows.childCount).Select(i => rows.GetChild(i).GetComponent<ContestRankItem>()).ToArray();
 		Assert.Equal(new[] { ("1", "吕布", "99", "youjianhengchangtiaodekuang"), ("2", "张辽", "98", "btn3_up") },
 			items.Select(r => (r.rank_.text, r.Name_.text, r.record_.text, r.BackgroundSprite.spriteName)));
+		Assert.Equal(new[] { Vector3.zero, new Vector3(0, -200, 0) }, items.Select(r => r.transform.localPosition));
 		// a row without a name keeps what it shows
 		items[0].setItemValue("5", null, "0", false);
 		Assert.Equal("吕布", items[0].Name_.text);

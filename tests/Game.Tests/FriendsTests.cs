@@ -74,6 +74,11 @@ public class FriendsTests : LoopbackTest
 		TickUntil(() => MainPlayer.Instance.Friends.Count == 3);
 		var rows = Pool<UIFriendListItem>(ui, "relationList_");
 		Assert.Equal(new[] { "丙", "乙", "甲" }, rows.Select(row => row.nameLabel.text));
+		// the rows are the grid's, each in its own cell; the template stays hidden
+		Engine.Tick();
+		Assert.All(rows, row => Assert.Same(ui.listGrid_.transform, row.transform.parent));
+		Assert.Equal(3, rows.Select(row => row.transform.localPosition).Distinct().Count());
+		Assert.False(ui.listItemObj_.gameObject.activeSelf);
 		Assert.Equal(string.Format(ErrorCodes.GetText(ErrorCodes.RELATION_FRIEND_NUMBER), 3), ui.friendNumLabel_.text);
 
 		rows[1].SendMessage("OnClick");
@@ -142,16 +147,31 @@ public class FriendsTests : LoopbackTest
 		var items = Pool<ShopItem>(ui, "shopItems");
 		Assert.Equal(new[] { 104, 106, 102, 108, 101, 110, 105, 109, 103, 107 }, items.Select(i => i.storeId));
 		Assert.Equal(2, ui.pageScrollPanel.PageCount);
+		// the goods are the paged grid's, each in its own cell; the grid counts the shop's pages
+		Assert.All(items, i => Assert.Same(ui.shopList.transform, i.transform.parent));
+		Assert.Equal(10, items.Select(i => i.transform.localPosition).Distinct().Count());
+		Assert.Equal(2, ui.shopList.GetComponent<PropGrid>().totalPage);
 		Assert.False(ui.leftMoveBtn.gameObject.activeSelf);
 		Assert.True(ui.rightMoveBtn.gameObject.activeSelf);
 		ui.RightScroll();
 		Assert.True(ui.leftMoveBtn.gameObject.activeSelf);
 		Assert.False(ui.rightMoveBtn.gameObject.activeSelf);
+		// the next page shows the tenth goods in its first cell
+		Assert.Equal(Vector3.zero, items[9].transform.localPosition + ui.pageScrollPanel.transform.localPosition);
 		Assert.Equal("01:02:05", ui.closeTimeLabel.text);
 		Assert.Equal("25:00:00", ui.nextRefreshTimeLabel.text);
 
 		Send(Proto.Msg.Id.LootStore, r => { Records.LootStore.set_store_id(r, 102); Records.LootStore.set_current_count(r, 2); });
 		TickUntil(() => items[2].countLabel.text == "2");
+		// new goods while the shop is open
+		Send(Proto.Msg.Id.MysteryShop, r =>
+		{
+			Records.MysteryShop.set_open(r, true);
+			foreach (int id in new[] { 101, 103 })
+				Records.StoreCount.set_store_id(Records.MysteryShop.add_goods(r), id);
+		});
+		TickUntil(() => !items[2].gameObject.activeSelf);
+		Assert.Equal(new[] { 101, 103 }, items.Where(i => i.gameObject.activeSelf).Select(i => i.storeId));
 		Send(Proto.Msg.Id.MysteryShop, r => Records.MysteryShop.set_open(r, false));
 		TickUntil(() => !ui.gameObject.activeSelf);
 	}
@@ -165,6 +185,13 @@ public class FriendsTests : LoopbackTest
 		var ui = GameObject.Find("LevelFundUI").GetComponent<LevelFundUI>();
 		var rows = Pool<FundAwardItem>(ui, "fundAwardItemList");
 		Assert.Equal(new[] { "kelingqu", "kelingqu", "dengjibuzu" }, rows.Select(r => r.stateSprite.spriteName));
+		// the tier and award rows are their grids', each in its own cell; the templates stay hidden
+		Engine.Tick();
+		var tiers = Pool<FundItem>(ui, "fundItemList");
+		Assert.All(tiers, t => Assert.Same(ui.fundUIGrid.transform, t.transform.parent));
+		Assert.All(rows, r => Assert.Same(ui.fundAwardUIGrid.transform, r.transform.parent));
+		Assert.Equal((tiers.Count, 3), (tiers.Select(t => t.transform.localPosition).Distinct().Count(), rows.Select(r => r.transform.localPosition).Distinct().Count()));
+		Assert.False(ui.fundItemTpl.gameObject.activeSelf || ui.fundAwardItemTp.gameObject.activeSelf);
 		Assert.Equal("1000", ui.totalGoldLabel.text);
 		Assert.Equal(ErrorCodes.GetTextFormat(ErrorCodes.LEVEL_FUND_PROMPT2_LABEL, 10), ui.prompt2Label.text);
 		Assert.Equal(ui.totalGoldLabel.transform.localPosition.x + 120, ui.goldSprite.transform.localPosition.x);

@@ -29,7 +29,6 @@ public class SettingTests : LoopbackTest
 	{
 		GameManager.CreateAudio();
 		GameObject music = GameObject.FindGameObjectWithTag("music");
-		new GameObject("camera") { tag = "MainCamera" }.AddComponent<Camera>();
 
 		GameObject wnd = SettingUI.OpenSettingUI();
 		Assert.Same(wnd, WindowControl.ShowWindowWithCheckCoExist(36, true, true, true));
@@ -38,6 +37,8 @@ public class SettingTests : LoopbackTest
 		Assert.Equal(0.6f, ui.sound.sliderValue);
 		Assert.True(ui.QualityLevelCkeck[1].isChecked);
 		Engine.Tick();
+		// the scene's main camera, as the start makes it (no frame runs after: its launcher downloads nothing)
+		Program.FirstScene();
 
 		ui.musiccheck.SendMessage("OnClick");
 		Assert.True(Setting.Pause);
@@ -46,7 +47,13 @@ public class SettingTests : LoopbackTest
 		ui.sound.sliderValue = 0.25f;
 		ui.HidePlay.SendMessage("OnClick");
 		Assert.True(RoleObject.allPlayersHidden);
-		wnd.SendMessage("SetQualityLevelLow", true);
+		// the quality boxes: one checked at a time, each setting the quality
+		ui.QualityLevelCkeck[2].SendMessage("OnClick");
+		Assert.Equal((2, -2049), (Setting.QualityLevel, Camera.mainCamera.cullingMask));
+		ui.QualityLevelCkeck[1].SendMessage("OnClick");
+		Assert.Equal(1, Setting.QualityLevel);
+		ui.QualityLevelCkeck[0].SendMessage("OnClick");
+		Assert.Equal(new[] { true, false, false }, Array.ConvertAll(ui.QualityLevelCkeck, box => box.isChecked));
 		Assert.Equal(-34817, Camera.mainCamera.cullingMask);
 		Assert.Equal(1, RoleObject.optimizedRoleCount);
 		wnd.SendMessage("Close");
