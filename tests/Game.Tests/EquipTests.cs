@@ -147,6 +147,27 @@ public class EquipTests : LoopbackTest
 
 		ui.itemList[1].SendMessage("OnClick");
 		Assert.Equal("青锋剑", ui.qualityLevelUpUI.EquipName.text);
+
+		// opened again on the compose tab, with the armour and 17 swords: the compose panel shows the
+		// selection; the cells are the paged grid's, and the next page shows the 17th in its first cell
+		ui.SendMessage("OnCloseBtnClick");
+		Send(Proto.Msg.Id.BagInfo, r =>
+		{
+			Records.BagInfo.set_size(r, 20);
+			Slot(Records.BagInfo.add_slot(r), 1, Body, 7, 1001, 1, 0);
+			for (int i = 0; i < 17; i++)
+				Slot(Records.BagInfo.add_slot(r), 0, i, 20 + i, 1002, 1, 0);
+		});
+		TickUntil(() => MainPlayer.Instance.Bag.Length == 20);
+		EquipEnchanceMainUI.OpenComposeEquipUI();
+		Engine.Tick();
+		Assert.Equal("玄铁战甲", ui.composeEquipUI.EquipName.text);
+		var cells = ui.itemList.Where(c => c.gameObject.activeSelf).ToList();
+		Assert.All(cells, c => Assert.Same(ui.pageUIGrid.transform, c.transform.parent));
+		Assert.Equal(18, cells.Select(c => c.transform.localPosition).Distinct().Count());
+		Assert.False(ui.itemTemplate.gameObject.activeSelf);
+		ui.SendMessage("OnClickNext");
+		Assert.Equal(Vector3.zero, cells[16].transform.localPosition + ui.scrollPanel.transform.localPosition);
 	}
 
 	[Fact]

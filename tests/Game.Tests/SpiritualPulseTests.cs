@@ -198,10 +198,12 @@ public class SpiritualPulseTests : ServerTest
 	public void CraftingListsTheRecipesShowsTheCostAndSendsTheChosenOneWhenTheBagAndMoneyAllowIt()
 	{
 		Open("BaseProperty { type: 4 value: 600 }\n" + Pulse, 0, 4002, 3);
-		// the crafting tab opens its panel in place of the info
+		// past the other tabs, the crafting tab (clicked twice) opens its panel in place of the info and alone reads checked
 		Engine.Tick();
-		view.CheckBoxs[2].SendMessage("OnClick");
+		foreach (int tab in new[] { 1, 3, 2, 2 })
+			view.CheckBoxs[tab].SendMessage("OnClick");
 		Assert.Equal((false, true), (view.InfoView.activeSelf, view.RefinedView.activeSelf));
+		Assert.Equal(new[] { false, false, true, false }, view.CheckBoxs.Select(box => box.isChecked));
 
 		SpiritualPulseRefinedItem[] recipes = view.RefinedContainer.GetComponentsInChildren<SpiritualPulseRefinedItem>();
 		Assert.Equal(2, recipes.Length);

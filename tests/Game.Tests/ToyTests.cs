@@ -77,6 +77,17 @@ public class ToyTests : LoopbackTest
 		Assert.Equal("赤焰狐", ToyUI.Instance_.CurrentToy.name);
 		Assert.False(info.ButtonRight.activeSelf);
 		Assert.False(ToyUI.Instance_.levelupView.gameObject.activeSelf);
+
+		// each tab opens its page and alone reads checked
+		Engine.Tick();
+		ToyUI hub = ToyUI.Instance_;
+		MonoBehaviour[] pages = { info, hub.levelupView, hub.skillView, hub.admixView, hub.preview, hub.tacticalMain };
+		foreach (int tab in new[] { 1, 2, 3, 4, 5, 0 })
+		{
+			hub.CheckBoxes[tab].SendMessage("OnClick");
+			Assert.Equal(pages.Select((page, i) => i == tab), pages.Select(page => page.gameObject.activeSelf));
+			Assert.Equal(pages.Select((page, i) => i == tab), hub.CheckBoxes.Select(box => box.isChecked));
+		}
 	}
 
 	[Fact]
@@ -148,7 +159,8 @@ public class ToyTests : LoopbackTest
 		Bag(5101, 5103, 7101);
 		Connect();
 		ToyUI.OpenInfoView();
-		ToyUI.Instance_.SendMessage("OnHandleSkillView");
+		Engine.Tick();
+		ToyUI.Instance_.CheckBoxes[2].SendMessage("OnClick");
 		ToySkillView view = ToyUI.Instance_.skillView;
 		Assert.True(view.SkillInfoObject.activeSelf);
 		Assert.Equal(new[] { "烈焰", "Lv1", "群体", "敌方", "2秒", "对敌人造成100点火焰伤害" },
@@ -157,9 +169,8 @@ public class ToyTests : LoopbackTest
 		Assert.False(view.SkillSprites[1].gameObject.activeSelf);
 
 		// the second slot is empty: the skill books of the bag
-		view.SkillBoxes[0].isChecked = false;
-		view.SkillBoxes[1].isChecked = true;
-		view.SendMessage("setRightView");
+		Engine.Tick();
+		view.SkillBoxes[1].SendMessage("OnClick");
 		Assert.True(view.LearnSkillObject.activeSelf);
 		Assert.Equal(2, view.SkillContanter.transform.GetChildCount());
 		Assert.False(view.ButtonLearn.isEnabled);
@@ -176,16 +187,18 @@ public class ToyTests : LoopbackTest
 		IntPtr update = Proto.C2SToy.UpdateToySkills.Create();
 		AddSkill(Proto.C2SToy.UpdateToySkills.get_skills(update), 0, 101);
 		AddSkill(Proto.C2SToy.UpdateToySkills.get_skills(update), 1, 103);
+		AddSkill(Proto.C2SToy.UpdateToySkills.get_skills(update), 2, 104);
 		MainPlayer.Instance.OnUpdateToySkills(update);
 		Proto.C2SToy.UpdateToySkills.Free(update);
 		Assert.Equal("宠物领悟了新技能", Prompt());
 		Assert.Equal("jianjia", view.SkillSprites[1].spriteName);
 		Assert.Equal("坚甲", view.InfoName.text);
+		view.SkillBoxes[2].SendMessage("OnClick");
+		Assert.Equal("疾风", view.InfoName.text);
+		Assert.Equal(new[] { false, false, true }, view.SkillBoxes.Select(box => box.isChecked));
 
 		// forgetting gives back the skill pills of the level
-		view.SkillBoxes[1].isChecked = false;
-		view.SkillBoxes[0].isChecked = true;
-		view.SendMessage("setRightView");
+		view.SkillBoxes[0].SendMessage("OnClick");
 		view.SendMessage("OnHandleForget");
 		CommonMsgBoxUI box = GameObject.Find("CommonMsgBoxUI").GetComponent<CommonMsgBoxUI>();
 		Assert.Equal(new[] { "遗忘技能", "遗忘烈焰（1级）将返还技能丹 X2，确定遗忘吗？" }, Texts(box.titleLabel, box.contentLabel));
@@ -204,7 +217,8 @@ public class ToyTests : LoopbackTest
 		Connect();
 		ToyUI.OpenInfoView();
 		ToyPreView view = ToyUI.Instance_.preview;
-		ToyUI.Instance_.SendMessage("OnHandlePreview");
+		Engine.Tick();
+		ToyUI.Instance_.CheckBoxes[4].SendMessage("OnClick");
 		Assert.Equal(3, view.ToyContainer.transform.GetChildCount());
 		Assert.True(view.ToyContainer.transform.GetChild(0).GetComponent<UICheckbox>().isChecked);
 		Assert.Equal(new[] { "赤焰狐", "[00ff00]绿色[-]", "[B9774B]生命[-]:15000", "碎片：12/30" }, Texts(view.NameLabel, view.QualityLabel, view.PropertyLabel[0], view.PieceLabel));
@@ -280,7 +294,8 @@ public class ToyTests : LoopbackTest
 		MainPlayer.Instance.Money = 250;
 		Connect();
 		ToyUI.OpenInfoView();
-		ToyUI.Instance_.SendMessage("OnHandleDeploy");
+		Engine.Tick();
+		ToyUI.Instance_.CheckBoxes[5].SendMessage("OnClick");
 		ToyTacticalMain formation = ToyUI.Instance_.tacticalMain;
 		Assert.Equal(new[] { "一阶", "二阶", "十二阶", "75级开启", "80级开启" }, Texts(formation.steps));
 		Assert.Equal((Color)UIManager.color_9, formation.steps[3].color);
