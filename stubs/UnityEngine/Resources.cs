@@ -40,12 +40,12 @@ namespace UnityEngine
 			return t != null && t.Namespace == null && typeof(MonoBehaviour).IsAssignableFrom(t) ? t : null;
 		}
 
-		/// <summary>A component type by name: the game's, NGUI's or the engine's; one of another namespace by its full name (Client.TipControl).</summary>
+		/// <summary>A component type by name: the game's or NGUI's; one of another namespace by its full name (Client.TipControl).</summary>
 		internal static Type FindType(string name)
 		{
 			return AppDomain.CurrentDomain.GetAssemblies()
 				.SelectMany(a => { try { return a.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(x => x != null).ToArray(); } })
-				.FirstOrDefault(t => (t.FullName == name || t.Name == name && (t.Namespace == null || t.Namespace == "UnityEngine")) && typeof(Component).IsAssignableFrom(t) && !t.IsAbstract);
+				.FirstOrDefault(t => t.FullName == name && typeof(Component).IsAssignableFrom(t) && !t.IsAbstract);
 		}
 	}
 

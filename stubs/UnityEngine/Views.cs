@@ -129,8 +129,6 @@ namespace UnityEngine
 					return go;
 				return go.GetComponent(type) ?? throw new Exception(root.name + ": " + v + " has no " + type.Name);
 			}
-			if (type.IsEnum)
-				return Enum.Parse(type, v);
 			return Convert.ChangeType(v, type, CultureInfo.InvariantCulture);
 		}
 
