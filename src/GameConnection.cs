@@ -31,6 +31,7 @@ public class GameConnection : MonoBehaviour
 		Announce.Register();
 		MainPlayer.RegisterToys();
 		MainPlayer.RegisterSouls();
+		Register(Proto.Msg.Id.FuncOpen, FuncOpenDefine.OnFuncOpen);
 	}
 
 	TcpClient client;

@@ -33,7 +33,6 @@ public class GameLoginUI : MonoBehaviour
 	{
 		GameConnection.Register(Proto.Msg.Id.RandomKey, OnRandomKey);
 		GameConnection.Register(Proto.Msg.Id.LoginResult, OnLoginResult);
-		GameConnection.Register(Proto.Msg.Id.FuncOpen, FuncOpenDefine.OnFuncOpen);
 		GameConnection.Register(Proto.Msg.Id.CrossServer, OnCrossServer);
 		if (!GameConnection.Connect())
 			LOG.TraceRed("server {0} can't be reached", Global.server_name);
@@ -57,6 +56,15 @@ public class GameLoginUI : MonoBehaviour
 		MainPlayer.Instance.X = Proto.LoginResult.get_x(record);
 		MainPlayer.Instance.Z = Proto.LoginResult.get_z(record);
 		MainPlayer.Instance.ReadQuestCompleteCounts(record);
+		MainPlayer.Instance.Sn = Proto.LoginResult.get_player_sn(record);
+		MainPlayer.Instance.FightValue = Proto.LoginResult.get_fight_value(record);
+		MainPlayer.Instance.Occupation = Proto.LoginResult.get_occupation(record);
+		MainPlayer.Instance.ReadEnterCounts(record);
+		MainPlayer.Instance.monthCardBuyDay = Proto.LoginResult.get_month_card_buy_day(record);
+		MainPlayer.Instance.TLAccumulatePay = Proto.LoginResult.get_tl_accumulate_pay(record);
+		MainPlayer.Instance.TLAccumulatePayN1 = Proto.LoginResult.get_tl_accumulate_pay_n1(record);
+		MainPlayer.Instance.vipDiscountOpen = Proto.LoginResult.get_vip_discount_open(record);
+		MainPlayer.Instance.ibAmountVipSale = Proto.LoginResult.get_ib_amount_vip_sale(record);
 		FuncOpenDefine.OnEnterGame();
 		GameManager.isInGame = true;
 		gameObject.SetActive(false);

@@ -1225,6 +1225,23 @@ public class MainPlayer
 		data.ReadTLLoginGift(ext);
 	}
 
+	/// <summary>今天的进入次数 from the login answer: act_enter (activity id -> count), provender_enter (ProvenderCountID -> count).</summary>
+	public void ReadEnterCounts(IntPtr login)
+	{
+		actEnterCounts.Clear();
+		provenderEnterCounts.Clear();
+		for (int i = 0; i < Proto.LoginResult.size_act_enter(login); i++)
+		{
+			IntPtr count = Proto.LoginResult.get_act_enter(login, i);
+			actEnterCounts[Proto.LoginResult.EnterCount.get_id(count)] = Proto.LoginResult.EnterCount.get_count(count);
+		}
+		for (int i = 0; i < Proto.LoginResult.size_provender_enter(login); i++)
+		{
+			IntPtr count = Proto.LoginResult.get_provender_enter(login, i);
+			provenderEnterCounts[Proto.LoginResult.EnterCount.get_id(count)] = Proto.LoginResult.EnterCount.get_count(count);
+		}
+	}
+
 	public int GetActEnterCount(int activityId)
 	{
 		int count;

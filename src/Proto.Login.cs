@@ -58,7 +58,20 @@ public partial class LoginResult {
     [DllImport("libproto", EntryPoint="Proto_LoginResult_get_z", CallingConvention=CallingConvention.Cdecl)]public static extern float get_z(IntPtr obj);
     [DllImport("libproto", EntryPoint="Proto_LoginResult_size_quest_complete", CallingConvention=CallingConvention.Cdecl)]public static extern int size_quest_complete(IntPtr obj);
     [DllImport("libproto", EntryPoint="Proto_LoginResult_get_quest_complete", CallingConvention=CallingConvention.Cdecl)]public static extern IntPtr get_quest_complete(IntPtr obj, int index);
+    [DllImport("libproto", EntryPoint="Proto_LoginResult_get_player_sn", CallingConvention=CallingConvention.Cdecl)]public static extern int get_player_sn(IntPtr obj);
+    [DllImport("libproto", EntryPoint="Proto_LoginResult_get_fight_value", CallingConvention=CallingConvention.Cdecl)]public static extern int get_fight_value(IntPtr obj);
+    [DllImport("libproto", EntryPoint="Proto_LoginResult_get_occupation", CallingConvention=CallingConvention.Cdecl)]public static extern int get_occupation(IntPtr obj);
+    [DllImport("libproto", EntryPoint="Proto_LoginResult_size_act_enter", CallingConvention=CallingConvention.Cdecl)]public static extern int size_act_enter(IntPtr obj);
+    [DllImport("libproto", EntryPoint="Proto_LoginResult_get_act_enter", CallingConvention=CallingConvention.Cdecl)]public static extern IntPtr get_act_enter(IntPtr obj, int index);
+    [DllImport("libproto", EntryPoint="Proto_LoginResult_size_provender_enter", CallingConvention=CallingConvention.Cdecl)]public static extern int size_provender_enter(IntPtr obj);
+    [DllImport("libproto", EntryPoint="Proto_LoginResult_get_provender_enter", CallingConvention=CallingConvention.Cdecl)]public static extern IntPtr get_provender_enter(IntPtr obj, int index);
+    [DllImport("libproto", EntryPoint="Proto_LoginResult_get_month_card_buy_day", CallingConvention=CallingConvention.Cdecl)]public static extern long get_month_card_buy_day(IntPtr obj);
+    [DllImport("libproto", EntryPoint="Proto_LoginResult_get_tl_accumulate_pay", CallingConvention=CallingConvention.Cdecl)]public static extern int get_tl_accumulate_pay(IntPtr obj);
+    [DllImport("libproto", EntryPoint="Proto_LoginResult_get_tl_accumulate_pay_n1", CallingConvention=CallingConvention.Cdecl)]public static extern int get_tl_accumulate_pay_n1(IntPtr obj);
+    [DllImport("libproto", EntryPoint="Proto_LoginResult_get_vip_discount_open", CallingConvention=CallingConvention.Cdecl)]private static extern int _get_vip_discount_open(IntPtr obj);
+    [DllImport("libproto", EntryPoint="Proto_LoginResult_get_ib_amount_vip_sale", CallingConvention=CallingConvention.Cdecl)]public static extern int get_ib_amount_vip_sale(IntPtr obj);
     public static String get_account(IntPtr obj) { int len = 0; return Str(_get_account(obj, ref len), len); }
+    public static bool get_vip_discount_open(IntPtr obj) { return _get_vip_discount_open(obj) == 1; }
     public static String get_name(IntPtr obj) { int len = 0; return Str(_get_name(obj, ref len), len); }
     public static String get_ip(IntPtr obj) { int len = 0; return Str(_get_ip(obj, ref len), len); }
 
@@ -71,6 +84,11 @@ public partial class LoginResult {
     public partial class QuestCount {
         [DllImport("libproto", EntryPoint="Proto_LoginResult_QuestCount_get_quest", CallingConvention=CallingConvention.Cdecl)]public static extern int get_quest(IntPtr obj);
         [DllImport("libproto", EntryPoint="Proto_LoginResult_QuestCount_get_count", CallingConvention=CallingConvention.Cdecl)]public static extern int get_count(IntPtr obj);
+    }
+
+    public partial class EnterCount {
+        [DllImport("libproto", EntryPoint="Proto_LoginResult_EnterCount_get_id", CallingConvention=CallingConvention.Cdecl)]public static extern int get_id(IntPtr obj);
+        [DllImport("libproto", EntryPoint="Proto_LoginResult_EnterCount_get_count", CallingConvention=CallingConvention.Cdecl)]public static extern int get_count(IntPtr obj);
     }
 }
 

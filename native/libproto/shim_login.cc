@@ -22,6 +22,10 @@ STR(LoginResult, account) STR(LoginResult, name) I32(LoginResult, level) STR(Log
 I32(LoginResult, camp) I32(LoginResult, vip_level) I32(LoginResult, map) F32(LoginResult, x) F32(LoginResult, z)
 RMSG(LoginResult, quest_complete)
 I32(LoginResult_QuestCount, quest) I32(LoginResult_QuestCount, count)
+I32(LoginResult, player_sn) I32(LoginResult, fight_value) I32(LoginResult, occupation)
+RMSG(LoginResult, act_enter) RMSG(LoginResult, provender_enter) I32(LoginResult_EnterCount, id) I32(LoginResult_EnterCount, count)
+I64(LoginResult, month_card_buy_day) I32(LoginResult, tl_accumulate_pay) I32(LoginResult, tl_accumulate_pay_n1)
+BOOL(LoginResult, vip_discount_open) I32(LoginResult, ib_amount_vip_sale)
 
 RI32(FuncOpen, func)
 

@@ -15,16 +15,29 @@ public class ActivityScreenTests : LoopbackTest
 {
 	readonly List<IntPtr> records = new List<IntPtr>();
 	readonly ActivityData ad;
-	readonly MainPlayer me;
 
 	public ActivityScreenTests()
 	{
 		Global.LoadConfig();
 		XYCoroutineEngine.Load();
 		ActivityData.Clear();
-		MainPlayer.Instance = me = new MainPlayer();
 		ad = ActivityData.Instance;
+		Login(r => Player(r, 2));
 		Connect();
+	}
+
+	// The login answer: 赵云 (number 8, level 50, fight value 1234, occupation 1), so often on the battlefield today, on map.
+	static void Player(IntPtr login, int battlefieldEntries, int map = 0)
+	{
+		Records.LoginResult.set_name(login, "赵云");
+		Records.LoginResult.set_player_sn(login, 8);
+		Records.LoginResult.set_level(login, 50);
+		Records.LoginResult.set_fight_value(login, 1234);
+		Records.LoginResult.set_occupation(login, 1);
+		Records.LoginResult.set_map(login, map);
+		IntPtr entries = Records.LoginResult.add_act_enter(login);
+		Records.LoginResult.EnterCount.set_id(entries, 5);
+		Records.LoginResult.EnterCount.set_count(entries, battlefieldEntries);
 	}
 
 	public override void Dispose()
@@ -60,8 +73,6 @@ public class ActivityScreenTests : LoopbackTest
 	[Fact]
 	public void BattlefieldMatchStopsTheReelOnTheOpponentAndShowsBothScores()
 	{
-		(me.Name, me.Level, me.FightValue, me.Occupation) = ("赵云", 50, 1234, 1);
-		me.actEnterCounts[5] = 2;
 		Act(SubActivity.ONLINE_ARENA, A.get_online_arena_update, p => { Records.OnlineArena.set_win_count(p, 7); Records.OnlineArena.set_fail_count(p, 2); });
 		Assert.Null(ActivityUIOpener.Open(5));
 		Assert.Equal(new[] { 3 }, SentSubids());
@@ -101,7 +112,7 @@ public class ActivityScreenTests : LoopbackTest
 	[Fact]
 	public void BattlefieldPromptsWithoutFreeEntriesAndSearchesAgainAfterAFailedMatch()
 	{
-		me.actEnterCounts[5] = 5;
+		Login(r => Player(r, 5));
 		var bf = ((GameObject)Object.Instantiate(Resources.Load("UI/Window/Battlefield"))).GetComponent<Battlefield>();
 		UIImageButton button = bf.ButtonSearch.GetComponent<UIImageButton>();
 		Func<string> prompt = () => GameObject.Find("GameMessgeUI").GetComponent<GameMessgeUI>().promptLabel.text;
@@ -110,7 +121,7 @@ public class ActivityScreenTests : LoopbackTest
 		Assert.False(bf.slotObject.activeSelf);
 		Assert.Empty(SentSubids());
 
-		me.actEnterCounts[5] = 1;
+		Login(r => Player(r, 1));
 		bf.gameObject.SetActive(false);
 		bf.gameObject.SetActive(true);
 		bf.ButtonSearch.SendMessage("OnClick");
@@ -184,9 +195,9 @@ public class ActivityScreenTests : LoopbackTest
 	[Fact]
 	public void PersonalScoreShowsOnlyOnTheEventMapsWithScoreAndTime()
 	{
-		World.currentMap = new MapReference { ID = 101 };
+		Login(r => Player(r, 2, 101));
 		Assert.False(((GameObject)Object.Instantiate(Resources.Load("UI/PersonalScore"))).activeSelf);
-		World.currentMap = new MapReference { ID = 301 };
+		Login(r => Player(r, 2, 301));
 		var hud = ((GameObject)Object.Instantiate(Resources.Load("UI/PersonalScore"))).GetComponent<PersonalScore>();
 		Assert.True(hud.gameObject.activeSelf);
 		Assert.Equal("00:00", hud.lblTime.text);
@@ -210,7 +221,6 @@ public class ActivityScreenTests : LoopbackTest
 	[Fact]
 	public void ContestRankOpensWithItsRows()
 	{
-		me.Sn = 8;
 		Action<SubContest, Func<IntPtr, IntPtr>> contest = (sub, part) => Act(SubActivity.IMPERIAL_CONTEST, A.get_imperial_contest, p =>
 		{
 			Records.C2SActivity.ImperialContest.set_subid(p, (int)sub);

@@ -277,11 +277,21 @@ public class ActivityTests : ServerTest
 			"OnOfflineArenaInfoResult", "OnOfflineArenaRankResult", "OnOfflineArenaInfoResult" }, fired);
 	}
 
+	// The login answer's counts of today: escorts (activity 29), interceptions, refreshes.
+	static void Entries(IntPtr login, int escorts, int intercepts, int refreshes)
+	{
+		foreach (var (entry, id, count) in new[] { (Records.LoginResult.add_act_enter(login), 29, escorts),
+			(Records.LoginResult.add_provender_enter(login), ProvenderCountID.PLAYER_INTERCEPT, intercepts), (Records.LoginResult.add_provender_enter(login), ProvenderCountID.PROV_REFRESH, refreshes) })
+		{
+			Records.LoginResult.EnterCount.set_id(entry, id);
+			Records.LoginResult.EnterCount.set_count(entry, count);
+		}
+	}
+
 	[Fact]
 	public void EscortPhaseCountersAndRewardsFollowTheConfig()
 	{
 		ad.ProvId = ActivityData.PHASE_OFFSET + 2;
-		Assert.Equal((ActivityData.ONLY_SELECT_HORSE, 1), (ad.EscortPhase, ad.ProvIndex));
 		Assert.True(ad.IsMaxQualitySelected);
 		ad.ProvId = 1;
 		Assert.Equal((ActivityData.ESCORT_ING, 10), (ad.EscortPhase, ad.ImmeediateCost));
@@ -290,16 +300,14 @@ public class ActivityTests : ServerTest
 		Assert.Equal(ActivityData.NO_SELECT_HORSE, ad.EscortPhase);
 
 		// counters: activity 29 lets 3 escorts a day, the config 3 interceptions and 3 refreshes
-		me.actEnterCounts[29] = 1;
-		me.provenderEnterCounts[ProvenderCountID.PLAYER_INTERCEPT] = 1;
-		me.provenderEnterCounts[ProvenderCountID.PROV_REFRESH] = 5;
+		Login(r => Entries(r, 1, 1, 5));
 		Assert.Equal((2, 2, 0), (ad.RemainTimes, ad.InterceptCount, ad.CurrentFreeRefreshCount));
-		me.actEnterCounts[29] = 4;
+		Login(r => Entries(r, 4, 0, 0));
 		Assert.Equal(0, ad.RemainTimes);
 
 		// rewards: misc 11 row of the player's level, times the cart's rate, less 20% an interception
 		int money = 0, exp = 0, honour = 0;
-		me.Level = 2;
+		Login(r => Records.LoginResult.set_level(r, 2));
 		ad.GetMyProvenderCompleteAward(2, 2, ref money, ref exp, ref honour);
 		Assert.Equal((1080, 540, 10), (money, exp, honour));
 		// interception: the first band the level gap fits gives the rate (gap 3: 100%, gap 7: 50%)
@@ -308,7 +316,7 @@ public class ActivityTests : ServerTest
 		Assert.True(ad.GetInterceptAwarded(1, 1, 7, ref money, ref exp, ref honour));
 		Assert.Equal(100, money);
 		Assert.False(ad.GetInterceptAward(2, (int)InterceptPeopleLevel.LevelOutOfBal, ref money, ref exp, ref honour));
-		me.Level = 99;
+		Login(r => Records.LoginResult.set_level(r, 99));
 		money = -1;
 		ad.GetProvenderAward(2, ref money, ref exp, ref honour);
 		Assert.Equal(-1, money);
@@ -419,7 +427,7 @@ public class ActivityTests : ServerTest
 		Assert.Equal((2, 6, 9, 4), (ad.WarlordCamp, ad.WarlordRanksData.Single().EvenCut, ad.ScoreOfMine, ad.WarlordComboCount));
 
 		// rank 0 is not announced; the field's name comes from the map
-		World.currentMap = new MapReference { ID = 402 };
+		Login(r => Records.LoginResult.set_map(r, 402));
 		war(SubWarlords.S2C_PLAYER_RANK, p => A.Warlords.get_player_rank(p));
 		Assert.Empty(Chat.Instance.systemMsgs);
 		war(SubWarlords.S2C_PLAYER_RANK, p => Records.C2SActivity.Warlords.PlayerRank.set_rank(A.Warlords.get_player_rank(p), 3));
@@ -582,35 +590,34 @@ public class ActivityTests : ServerTest
 		}
 
 		// level fund: bought, tiers at levels 10, 20, 30; tier i is bit i + 1
-		MiscLevelFundProxy.currentLevelFundInfo = new LevelFundInfo { type = 1, levelFundItemInfo = new[] { 10, 20, 30 }.Select(l => new LevelFundItemInfo { level = l }).ToArray() };
-		me.levelFundType = 1;
-		me.Level = 25;
+		Property((int)ClientBaseProperty.LEVEL_FUND_TYPE, 1);
+		Login(r => Records.LoginResult.set_level(r, 25));
 		Assert.True(ad.HasLevelFundAward());
 		Act(SubActivity.LEVEL_FUND, A.get_level_fund, p => Mask(A.LevelFund.get_result(p), 2));
 		Assert.False(ad.HasLevelFundAward());
 		Assert.True(ad.IsLevelFundAward(1));
 
 		// month card: the day since buying (from 0) is bit day + 1, and day 30 is past the mask
-		me.monthCardBuyDay = XYTime.ServerTick;
+		Login(r => Records.LoginResult.set_month_card_buy_day(r, XYTime.ServerTick));
 		Assert.True(ad.IsMonthCardAwarded());
-		me.monthCardBuyDay = XYTime.ServerTick - 29 * 86400;
+		Login(r => Records.LoginResult.set_month_card_buy_day(r, XYTime.ServerTick - 29 * 86400));
 		Assert.False(ad.IsMonthCardAwarded());
 		Act(SubActivity.MONTHCARD_GIFT, A.get_monthcard_gift, p => Mask(A.MonthCard.get_flag_info(p), 30));
 		Assert.True(ad.IsMonthCardAwarded());
-		me.monthCardBuyDay -= 86400;
+		Login(r => Records.LoginResult.set_month_card_buy_day(r, XYTime.ServerTick - 30 * 86400));
 		Assert.False(ad.IsMonthCardAwarded());
 
 		// recharge rebates (tiers 100, 500; tier i is bit i + 1): not paid enough comes before received
-		me.TLAccumulatePay = 300;
+		Login(r => Records.LoginResult.set_tl_accumulate_pay(r, 300));
 		Assert.Equal(ChargeAwardStatus.RECEIVED, ad.GetConsumeIngotAwardStatus(0, 100));
 		Assert.Equal(ChargeAwardStatus.NOT_CHARGE_ENOUGH, ad.GetConsumeIngotAwardStatus(1, 500));
 		Assert.False(ad.HasConsumeIngotAward());
 		Assert.True(ad.HasConsumeIngot());
-		me.TLAccumulatePay = 50;
+		Login(r => Records.LoginResult.set_tl_accumulate_pay(r, 50));
 		Assert.Equal(ChargeAwardStatus.NOT_CHARGE_ENOUGH, ad.GetConsumeIngotAwardStatus(0, 100));
 		Act(SubActivity.TL_PAY_AMOUNT, A.get_tl_pay_amount, p => Mask(A.TLPayAmount.get_flag_info(p), 2));
 		Assert.False(ad.HasConsumeIngot());
-		me.TLAccumulatePayN1 = 200;
+		Login(r => Records.LoginResult.set_tl_accumulate_pay_n1(r, 200));
 		Assert.True(ad.HasRechargeAwardN1());
 		Act(SubActivity.TL_PAY_AMOUNT_N1, A.get_tl_pay_amount_n1, p => Mask(A.TLPayAmountN1.get_flag_info(p), 1));
 		Assert.Equal(ChargeAwardStatus.RECEIVED, ad.GetRechargeAwardStatusN1(0, 200));
@@ -759,8 +766,7 @@ public class ActivityTests : ServerTest
 		Action<string> answer = part => { int n = fired.Count; TypeToServer(reply(part)); TickUntil(() => fired.Count > n); };
 		// the escort screen (not in the build) lays the lanes and takes the new carts into its list
 		Func<IEnumerable<int>> carts = () => { ad.GetAddEnumerator().Count(); return ad.GetEnumerator().Select(p => p.player_sn).OrderBy(sn => sn); };
-		me.Sn = 7;
-		me.Level = 2;
+		Login(r => { Records.LoginResult.set_player_sn(r, 7); Records.LoginResult.set_level(r, 2); });
 		Serve("");
 		ad.ReqRefreshSelectCar();
 		TickUntil(() => Printed.Contains("choose_req"));

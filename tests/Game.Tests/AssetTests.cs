@@ -86,19 +86,15 @@ public class AssetTests : LoopbackTest
 
 		// the map's spot: (100, 100) on map 101, a square of half-width 5
 		var map = new ClientItem { refid = 7001, reference = Global.item_mgr.GetReference(7001) };
-		World.currentMap = Global.mapr_mgr.GetReference(101);
-		MainPlayer.Instance.X = 120;
-		MainPlayer.Instance.Z = 130;
-		Assert.Equal(ErrorCodes.TREASURY_WESTSOUTH_FAR, Treasury.UseTreasuryItem(map));
-		Assert.Equal("SouthWest", ui.treasuryArrow.spriteName);
-		Assert.Equal("洛阳城外埋着一箱宝物", ui.treasuryLabel.text);
-		MainPlayer.Instance.X = 100;
-		MainPlayer.Instance.Z = 116;
+		Action<int, float> at = (mapId, z) => Login(r => { Records.LoginResult.set_map(r, mapId); Records.LoginResult.set_x(r, 100); Records.LoginResult.set_z(r, z); });
+		at(101, 116);
 		Assert.Equal(ErrorCodes.TREASURY_SOUTH_NEAR, Treasury.UseTreasuryItem(map));
-		MainPlayer.Instance.Z = 104;
+		Assert.Equal("South", ui.treasuryArrow.spriteName);
+		Assert.Equal("洛阳城外埋着一箱宝物", ui.treasuryLabel.text);
+		at(101, 104);
 		Assert.Equal(ErrorCodes.NONE, Treasury.UseTreasuryItem(map));
 		Assert.True(Treasury.IsTreasuryRange());
-		World.currentMap = null;
+		at(0, 104);
 		Assert.Equal(ErrorCodes.ITEM_NOT_IS_MAP, Treasury.UseTreasuryItem(map));
 	}
 

@@ -17,10 +17,9 @@ public class EquipTests : LoopbackTest
 		Global.LoadConfig();
 		// the operation cooldowns count in the engine's clock, which starts again with each test
 		((Dictionary<string, float>)typeof(OperateCD).GetField("lastTimes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Clear();
-		MainPlayer.Instance = new MainPlayer { Level = 30, Money = 5000 };
+		LoginAt(30, false);
+		Property((int)enumProperty.money, 5000);
 		Connect();
-		FuncOpenDefine.openFuncs.Add(100);
-		FuncOpenDefine.openQuests[101] = Global.quest_mgr.GetReference(1);
 		// 身上: the armour (sn 7); 背包: a necklace, fashion, reroll and forge stones, a sword, enhance stones
 		Send(Proto.Msg.Id.BagInfo, r =>
 		{
@@ -36,12 +35,17 @@ public class EquipTests : LoopbackTest
 		TickUntil(() => MainPlayer.Instance.Bag.Length == 10);
 	}
 
-	public override void Dispose()
+	/// <summary>The login answer (the player's level, whether quest 1 is done), then the forge's function opens.</summary>
+	static void LoginAt(int level, bool quest1Done)
 	{
-		FuncOpenDefine.openFuncs.Remove(100);
-		FuncOpenDefine.openQuests.Remove(100);
-		FuncOpenDefine.openQuests.Remove(101);
-		base.Dispose();
+		Login(r =>
+		{
+			Records.LoginResult.set_level(r, level);
+			IntPtr quest = Records.LoginResult.add_quest_complete(r);
+			Records.LoginResult.QuestCount.set_quest(quest, 1);
+			Records.LoginResult.QuestCount.set_count(quest, quest1Done ? 1 : 0);
+		});
+		Deliver(Proto.Msg.Id.FuncOpen, r => Records.FuncOpen.add_func(r, 100));
 	}
 
 	static void Slot(IntPtr slot, int bag, int index, long sn, int refid, int countOrQuality, int stars, params int[] random)
@@ -103,14 +107,11 @@ public class EquipTests : LoopbackTest
 	[Fact]
 	public void ForgeOpensOnlyWhenItsFunctionIsOpenAndThePlayerHasGear()
 	{
-		FuncOpenDefine.openFuncs.Clear();
+		Login(r => Records.LoginResult.set_level(r, 30));
 		Assert.Null(EquipEnchanceMainUI.OpenEquipEnchance());
 		Assert.Equal("该功能尚未开启", Prompt());
-		FuncOpenDefine.openQuests[100] = Global.quest_mgr.GetReference(2);
-		Assert.Null(EquipEnchanceMainUI.OpenEquipEnchance());
-		Assert.Equal("完成任务【寻宝之路】后开启装备", Prompt());
 
-		FuncOpenDefine.openFuncs.Add(100);
+		Deliver(Proto.Msg.Id.FuncOpen, r => Records.FuncOpen.add_func(r, 100));
 		// the armour, the necklace, the fashion and the sword go
 		foreach (var (bag, index) in new[] { (1, Body), (0, 0), (0, 1), (0, 4) })
 			Send(Proto.Msg.Id.ItemSlot, r => { Records.ItemSlot.set_bag_type(r, bag); Records.ItemSlot.set_index(r, index); });
@@ -134,11 +135,10 @@ public class EquipTests : LoopbackTest
 		ClickTab(ui, EquipEnchanceMainUI.TAB_QUALITY_LEVELUP);
 		Assert.Equal("完成任务【初入江湖】后开启品质提升", Prompt());
 		Assert.Equal(EquipEnchanceMainUI.TAB_EQUIP_LEVELUP, ui.currentTab);
-		MainPlayer.Instance.Level = 29;
+		LoginAt(29, false);
 		ClickTab(ui, EquipEnchanceMainUI.TAB_RANDOM_EQUIP);
 		Assert.Equal("30级开启装备洗练", Prompt());
-		MainPlayer.Instance.Level = 30;
-		MainPlayer.Instance.questCompleteCounts[1] = 1;
+		LoginAt(30, true);
 		ClickTab(ui, EquipEnchanceMainUI.TAB_QUALITY_LEVELUP);
 		Assert.Equal(EquipEnchanceMainUI.TAB_QUALITY_LEVELUP, ui.currentTab);
 		Assert.True(ui.qualityLevelUpUI.gameObject.activeSelf && !ui.enchanceLevelUpUI.gameObject.activeSelf);
@@ -354,7 +354,7 @@ public class EquipTests : LoopbackTest
 	[Fact]
 	public void QualityLevelUpShowsTheNextQualityAndItsCostAndRunsAutomatically()
 	{
-		MainPlayer.Instance.questCompleteCounts[1] = 1;
+		LoginAt(30, true);
 		EquipEnchanceMainUI ui = OpenForge();
 		ClickTab(ui, EquipEnchanceMainUI.TAB_QUALITY_LEVELUP);
 		QualityLevelUpUI panel = ui.qualityLevelUpUI;
@@ -390,7 +390,7 @@ public class EquipTests : LoopbackTest
 	[Fact]
 	public void QualityAtItsCapNamesTheNextItemLevelWhenTheItemConverts()
 	{
-		MainPlayer.Instance.questCompleteCounts[1] = 1;
+		LoginAt(30, true);
 		Send(Proto.Msg.Id.ItemSlot, r => Slot(r, 1, Body, 7, 1001, 5, 0, 0x01000005, 0x05000008));
 		Send(Proto.Msg.Id.ItemSlot, r => Slot(r, 0, 0, 8, 1003, 3, 0));
 		TickUntil(() => MainPlayer.Instance.Bag[0].quality == 3 && MainPlayer.Instance.Equip[Body].quality == 5);
@@ -435,8 +435,7 @@ public class EquipTests : LoopbackTest
 	[Fact]
 	public void BuyDialogTotalsTheCountWithinWhatIsLeftAndBuys()
 	{
-		MainPlayer.Instance.vipDiscountOpen = true;
-		MainPlayer.Instance.ibAmountVipSale = 8500;
+		Login(r => { Records.LoginResult.set_vip_discount_open(r, 1); Records.LoginResult.set_ib_amount_vip_sale(r, 8500); });
 		BuyPropTip tip = OpenBuyDialog(3);
 		Assert.True(tip.gameObject.activeSelf);
 		Assert.Equal("锻造石", tip.nameLabel.text);

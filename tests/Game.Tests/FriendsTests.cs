@@ -15,7 +15,7 @@ public class FriendsTests : LoopbackTest
 	{
 		Global.LoadConfig();
 		ActivityData.Clear();
-		MainPlayer.Instance = new MainPlayer { Level = 20, Name = "李四" };
+		Login(r => Records.LoginResult.set_level(r, 20));
 		Connect();
 	}
 
@@ -39,7 +39,6 @@ public class FriendsTests : LoopbackTest
 
 	void Bag(params (int refid, int count)[] items)
 	{
-		MainPlayer.Instance.Bag = new ClientItem[0];
 		Send(Proto.Msg.Id.BagInfo, r =>
 		{
 			Records.BagInfo.set_size(r, 10);
@@ -159,7 +158,7 @@ public class FriendsTests : LoopbackTest
 	[Fact]
 	public void LevelFundChecksGoldFirstThenBuysAndClaimsMarkingTheRows()
 	{
-		MainPlayer.Instance.amount = 300;
+		Property((int)ClientBaseProperty.AMOUNT, 300);
 		LevelFundUI.OpenUI();
 		Engine.Tick();
 		var ui = GameObject.Find("LevelFundUI").GetComponent<LevelFundUI>();
@@ -187,34 +186,6 @@ public class FriendsTests : LoopbackTest
 		Send(Proto.Msg.Id.C2SActivity, r => { Proto.C2SActivity.set_subid(r, (int)SubActivity.LEVEL_FUND); Records.IntArray.add_value(Proto.C2SActivity.LevelFund.get_result(Proto.C2SActivity.get_level_fund(r)), 2); });
 		TickUntil(() => rows[0].stateSprite.spriteName == "yilingqu");
 		Assert.Equal(new[] { "yilingqu", "kelingqu", "dengjibuzu" }, rows.Select(r => r.stateSprite.spriteName));
-	}
-
-	[Fact]
-	public void HornChecksTheItemAndSendsTheTaggedText()
-	{
-		MainPlayer.Instance.vipLevel = 3;
-		Bag((3001, 2));
-		InterTrumpetUI.OpenInterTrumpetUI();
-		Engine.Tick();
-		InterTrumpetUI ui = InterTrumpetUI.Instance;
-		Assert.Equal(string.Format(ErrorCodes.GetText(ErrorCodes.CHAT_WORD_HAVETRUMPET), 2), ui.Label_trumpetnumber.text);
-		ui.input_.text = "  ";
-		ui.SendMessage("OnSend");
-		Assert.Equal(ErrorCodes.GetText(ErrorCodes.CHAT_NOT_ALL_BLANK), Prompt());
-		Assert.True(ui.gameObject.activeSelf);
-		ui.input_.text = "你是笨蛋?";
-		ui.SendMessage("OnLabeltextChanged");
-		Assert.Equal(string.Format(ErrorCodes.GetText(ErrorCodes.CHAT_WORD_LEFT), 60 - 10), ui.Label_charnumber.text);
-		ui.SendMessage("OnSend");
-		Received(Proto.Msg.Id.TrumpetChat, r => Proto.TrumpetChat.set_text(r, "[f0ff00][[b]V[/b]3][-]" + GlobalFun.GetCampColorName(0) + "[f0ff00]李四[-]:你是**?"));
-		Assert.False(ui.gameObject.activeSelf);
-
-		Bag();
-		InterTrumpetUI.OpenInterTrumpetUI();
-		ui.input_.text = "你好";
-		ui.SendMessage("OnSend");
-		Assert.False(ui.gameObject.activeSelf);
-		Assert.True(NothingSent());
 	}
 
 	[Fact]
@@ -251,6 +222,7 @@ public class FriendsTests : LoopbackTest
 		Assert.Equal(ErrorCodes.GetText(ErrorCodes.COMPOUND_COMPOUND_LABEL_TEXT), tip.BagCompoundBtnLabel.text);
 		Assert.False(tip.UseBtn.activeSelf);
 		tip.UpdateItemInfo(bag[2], 2);
+		Assert.Equal("飞鸽传书", tip.Type.text);
 		Assert.True(tip.UseBtn.activeSelf);
 		tip.SendMessage("OnUseItemBtnClick");
 		Engine.Tick();

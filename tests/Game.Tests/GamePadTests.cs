@@ -21,16 +21,14 @@ public class GamePadTests : SceneTest, System.IDisposable
 	// the HUD the game makes when the player enters the world
 	public GamePadTests()
 	{
-		MainPlayer.Instance.OperateOpenGame();
+		Login(r => { });
 		face = MianFaceUI.instance_;
 		skills = MainFaceSkillCtrlIcon.Instance;
 		funcBt = Watch(MainFaceFuncBt.Instance.target);
-		World.currentMap = null;
 	}
 
 	public void Dispose()
 	{
-		World.currentMap = null;
 		NewGamePadKeyAHandle.GetInstance().KeyAFuncList.Clear();
 	}
 
@@ -55,7 +53,7 @@ public class GamePadTests : SceneTest, System.IDisposable
 		Assert.Equal(new[] { "click" }, skillR2);
 		Assert.Equal(new[] { "click" }, funcBt);
 
-		World.currentMap = new MapReference { MapType = MapReference.CITY };
+		Login(r => Records.LoginResult.set_map(r, 101));
 		platform.SendMessage("OnKeyUp", "{\"keyCode\":102,\"id\":1}");
 		Assert.Equal(new[] { "click" }, quest);
 
@@ -80,7 +78,7 @@ public class GamePadTests : SceneTest, System.IDisposable
 
 		NewGamePadHandle.OnKeyUp((int)com.dorsaro.mivoro.PadKeyEvent.KEYCODE_BUTTON_A); // outside a city
 		Assert.Equal(new[] { "click" }, funcBt);
-		World.currentMap = new MapReference { MapType = MapReference.CITY };
+		Login(r => Records.LoginResult.set_map(r, 101));
 		NewGamePadHandle.OnKeyUp((int)com.dorsaro.mivoro.PadKeyEvent.KEYCODE_BUTTON_A);
 		pad.RemoveKeyAFuncHandle(second);
 		NewGamePadHandle.OnKeyUp((int)com.dorsaro.mivoro.PadKeyEvent.KEYCODE_BUTTON_A);

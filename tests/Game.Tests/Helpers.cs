@@ -65,6 +65,24 @@ public abstract class SceneTest
 		dispatch.Invoke(null, new object[] { id, Record(id, fill) });
 	}
 
+	/// <summary>The login answer filled by fill, through the login window the game makes, whose login registers its
+	/// handler (on port 0, where no server answers, so a test names its server and connects after its first login).</summary>
+	protected static void Login(Action<IntPtr> fill)
+	{
+		if (GameLoginUI.instance_ == null)
+		{
+			Global.server_item = new ServerItem { Address = "127.0.0.1" };
+			new GameObject("GameLoginUI").AddComponent<GameLoginUI>().LoginToServer();
+		}
+		Deliver(Proto.Msg.Id.LoginResult, fill);
+	}
+
+	/// <summary>The server's change of the player's property (BaseProperty) of type.</summary>
+	protected static void Property(int type, long value)
+	{
+		Deliver(Proto.Msg.Id.BaseProperty, r => { Records.BaseProperty.set_type(r, type); Records.BaseProperty.set_value(r, value); });
+	}
+
 	/// <summary>C2SActivity of subid with its part (part(record)) filled by fill.</summary>
 	protected static void Act(SubActivity subid, Func<IntPtr, IntPtr> part, Action<IntPtr> fill)
 	{

@@ -18,12 +18,17 @@ public class PayTests : ServerTest
 	/// <summary>The statistics receiver stand-in, which GAME_STATS_URL names.</summary>
 	void StatsReceiver(GameStatisticsPlatform statistics)
 	{
+		Login(r => Player(r, "acc", 12));
 		string port = Serve("stubs/StatsReceiver/statsreceiver.py", "0", @"listening on port (\d+)");
 		Environment.SetEnvironmentVariable("GAME_STATS_URL", "http://127.0.0.1:" + port);
 		SetGamePL("StatisticsPlatform", statistics);
 		Global.server_item = ServerItem.LoadList()[0];
-		MainPlayer.Instance.Account = "acc";
-		MainPlayer.Instance.Level = 12;
+	}
+
+	static void Player(IntPtr login, string account, int level)
+	{
+		Records.LoginResult.set_account(login, account);
+		Records.LoginResult.set_level(login, level);
 	}
 
 	[Fact]
@@ -31,11 +36,10 @@ public class PayTests : ServerTest
 	{
 		string scenario = Path.Combine(data, "order.txt");
 		File.WriteAllText(scenario, "StartOrder { order_id: 9001 amount: 650 }\n");
+		Login(r => { Player(r, "acc", 0); Records.LoginResult.set_name(r, "玩家一"); });
 		GameServer("-scenario " + scenario + " -login RequestOrder");
 		Global.LoadConfig();
 		GamePL.OnInit(ok => { });
-		MainPlayer.Instance.Account = "acc";
-		MainPlayer.Instance.Name = "玩家一";
 		UnityPlayerActivity.payRequests.Clear();
 		Assert.True(GameConnection.Connect());
 
@@ -117,10 +121,10 @@ public class PayTests : ServerTest
 		GamePL.StatisticsHeartBeat();	// 311.7: not yet
 		Engine.Tick(0.6f);
 		GamePL.StatisticsHeartBeat();	// 312.3: sent; the next at 612
-		MainPlayer.Instance.Account = null;
+		MainPlayer.Instance = new MainPlayer();	// before a login: no account
 		Engine.Tick(300f);
 		GamePL.StatisticsHeartBeat();	// 612.3: no account, nothing sent, the next at 912
-		MainPlayer.Instance.Account = "acc";
+		Login(r => Player(r, "acc", 12));
 		GamePL.StatisticsHeartBeat();
 		TickUntil(() => beats() == 2);
 		Thread.Sleep(300);

@@ -403,6 +403,40 @@ public static class Records
 		[DllImport("libproto", EntryPoint = "Proto_BagInfo_set_size", CallingConvention = CallingConvention.Cdecl)] public static extern void set_size(IntPtr obj, int val);
 		[DllImport("libproto", EntryPoint = "Proto_BagInfo_add_slot", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr add_slot(IntPtr obj);
 	}
+	public static class LoginResult
+	{
+		[DllImport("libproto", EntryPoint = "Proto_LoginResult_set_account", CallingConvention = CallingConvention.Cdecl)] public static extern void set_account(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string str);
+		[DllImport("libproto", EntryPoint = "Proto_LoginResult_set_name", CallingConvention = CallingConvention.Cdecl)] public static extern void set_name(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string str);
+		[DllImport("libproto", EntryPoint = "Proto_LoginResult_set_level", CallingConvention = CallingConvention.Cdecl)] public static extern void set_level(IntPtr obj, int val);
+		[DllImport("libproto", EntryPoint = "Proto_LoginResult_set_map", CallingConvention = CallingConvention.Cdecl)] public static extern void set_map(IntPtr obj, int val);
+		[DllImport("libproto", EntryPoint = "Proto_LoginResult_set_x", CallingConvention = CallingConvention.Cdecl)] public static extern void set_x(IntPtr obj, float val);
+		[DllImport("libproto", EntryPoint = "Proto_LoginResult_set_z", CallingConvention = CallingConvention.Cdecl)] public static extern void set_z(IntPtr obj, float val);
+		[DllImport("libproto", EntryPoint = "Proto_LoginResult_add_quest_complete", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr add_quest_complete(IntPtr obj);
+		[DllImport("libproto", EntryPoint = "Proto_LoginResult_set_player_sn", CallingConvention = CallingConvention.Cdecl)] public static extern void set_player_sn(IntPtr obj, int val);
+		[DllImport("libproto", EntryPoint = "Proto_LoginResult_set_fight_value", CallingConvention = CallingConvention.Cdecl)] public static extern void set_fight_value(IntPtr obj, int val);
+		[DllImport("libproto", EntryPoint = "Proto_LoginResult_set_occupation", CallingConvention = CallingConvention.Cdecl)] public static extern void set_occupation(IntPtr obj, int val);
+		[DllImport("libproto", EntryPoint = "Proto_LoginResult_add_act_enter", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr add_act_enter(IntPtr obj);
+		[DllImport("libproto", EntryPoint = "Proto_LoginResult_add_provender_enter", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr add_provender_enter(IntPtr obj);
+		[DllImport("libproto", EntryPoint = "Proto_LoginResult_set_month_card_buy_day", CallingConvention = CallingConvention.Cdecl)] public static extern void set_month_card_buy_day(IntPtr obj, long val);
+		[DllImport("libproto", EntryPoint = "Proto_LoginResult_set_tl_accumulate_pay", CallingConvention = CallingConvention.Cdecl)] public static extern void set_tl_accumulate_pay(IntPtr obj, int val);
+		[DllImport("libproto", EntryPoint = "Proto_LoginResult_set_tl_accumulate_pay_n1", CallingConvention = CallingConvention.Cdecl)] public static extern void set_tl_accumulate_pay_n1(IntPtr obj, int val);
+		[DllImport("libproto", EntryPoint = "Proto_LoginResult_set_vip_discount_open", CallingConvention = CallingConvention.Cdecl)] public static extern void set_vip_discount_open(IntPtr obj, int val);
+		[DllImport("libproto", EntryPoint = "Proto_LoginResult_set_ib_amount_vip_sale", CallingConvention = CallingConvention.Cdecl)] public static extern void set_ib_amount_vip_sale(IntPtr obj, int val);
+		public static class QuestCount
+		{
+			[DllImport("libproto", EntryPoint = "Proto_LoginResult_QuestCount_set_quest", CallingConvention = CallingConvention.Cdecl)] public static extern void set_quest(IntPtr obj, int val);
+			[DllImport("libproto", EntryPoint = "Proto_LoginResult_QuestCount_set_count", CallingConvention = CallingConvention.Cdecl)] public static extern void set_count(IntPtr obj, int val);
+		}
+		public static class EnterCount
+		{
+			[DllImport("libproto", EntryPoint = "Proto_LoginResult_EnterCount_set_id", CallingConvention = CallingConvention.Cdecl)] public static extern void set_id(IntPtr obj, int val);
+			[DllImport("libproto", EntryPoint = "Proto_LoginResult_EnterCount_set_count", CallingConvention = CallingConvention.Cdecl)] public static extern void set_count(IntPtr obj, int val);
+		}
+	}
+	public static class FuncOpen
+	{
+		[DllImport("libproto", EntryPoint = "Proto_FuncOpen_add_func", CallingConvention = CallingConvention.Cdecl)] public static extern void add_func(IntPtr obj, int val);
+	}
 	public static class BaseProperty
 	{
 		[DllImport("libproto", EntryPoint = "Proto_BaseProperty_set_type", CallingConvention = CallingConvention.Cdecl)] public static extern void set_type(IntPtr obj, int val);

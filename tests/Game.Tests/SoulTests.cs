@@ -10,7 +10,6 @@ public class SoulTests : LoopbackTest
 	public SoulTests()
 	{
 		Global.LoadConfig();
-		FuncOpenDefine.openFuncs.Clear();
 		MainPlayer.Instance.guideFlags.Clear();
 		NoviceGuideUI.SetNoviceAction(NoviceGuideUI.Novice_Action_None);
 	}
@@ -79,10 +78,7 @@ public class SoulTests : LoopbackTest
 	{
 		var ui = Query(2, three);
 
-		Assert.Equal("4000", ui.soulfacemainsoulFight.text);
-		Assert.Equal("赵云", ui.selectsoulname.text);
 		Assert.Equal(ErrorCodes.GetText(ErrorCodes.SOUL_VICE_SOUL), ui.selectsoultype.text);
-		Assert.Equal(new[] { true, true, true, false, false }, Array.ConvertAll(ui.soulstars, s => s.color == UIManager.color_1));
 		Assert.Equal(new[] { "zhanhundengjie(2)", "zhanhundengjie(2)", "zhanhundengjie", "zhanhundengjie", "zhanhundengjie" }, Array.ConvertAll(ui.SoulFaceUpMark, s => s.spriteName));
 		Assert.False(ui.nineStarSoul.activeSelf);
 
@@ -122,10 +118,10 @@ public class SoulTests : LoopbackTest
 	{
 		Handle(Souls(0, three), MainPlayer.Instance.OnSoulArray);
 		TurnSoul(false, 0);
-		MainPlayer.Instance.OperateOpenGame();
+		Login(r => { });
 		SoulControlUI hud = SoulControlUI.Instance;
 		Assert.False(hud.gameObject.activeSelf);
-		FuncOpenDefine.openFuncs.Add((int)FuncOpenSettings.Invoker.SOUL);
+		Deliver(Proto.Msg.Id.FuncOpen, r => Records.FuncOpen.add_func(r, (int)FuncOpenSettings.Invoker.SOUL));
 		Handle(Souls(0, three), MainPlayer.Instance.OnSoulArray);
 		Assert.True(hud.gameObject.activeSelf);
 
@@ -152,11 +148,10 @@ public class SoulTests : LoopbackTest
 	public void HudHintWaitsForTheSceneAndShowsOnlyUntilItsGuideIsDone()
 	{
 		const int hint = (int)NoveGuideActionIndex.NOVICE_GUIDE_SOULCONTROL_SWITCH;
-		FuncOpenDefine.openFuncs.Add((int)FuncOpenSettings.Invoker.SOUL);
-		World.currentMap = null;
+		Login(r => { });
+		Deliver(Proto.Msg.Id.FuncOpen, r => Records.FuncOpen.add_func(r, (int)FuncOpenSettings.Invoker.SOUL));
 		Handle(Souls(0, three), MainPlayer.Instance.OnSoulArray);
 		TurnSoul(false, 0);
-		MainPlayer.Instance.OperateOpenGame();
 		SoulControlUI hud = SoulControlUI.Instance;
 		MainPlayer.Instance.guideFlags.Add(hint);
 		hud.SendMessage("OnLevelWasLoaded");

@@ -20,7 +20,6 @@ public class SpiritualPulseTests : ServerTest
 		if (Global.config == null || Global.config.spiritual_pulse.Infos == null)
 			Global.LoadConfig();
 		MainPlayer.Instance = new MainPlayer();
-		FuncOpenDefine.openFuncs.Add(146);
 	}
 
 	int Requests
@@ -37,6 +36,7 @@ public class SpiritualPulseTests : ServerTest
 		File.WriteAllText(scenario, "BagInfo { size: 6 " + slots + "}\n" + blocks);
 		GameServer("-scenario " + scenario + " -login C2SExtData");
 		Assert.True(GameConnection.Connect());
+		Deliver(Proto.Msg.Id.FuncOpen, r => Records.FuncOpen.add_func(r, 146));
 
 		SpiritualPulseView.OpenView();
 		TickUntil(() => SpiritualPulseView.Instance != null);
@@ -83,7 +83,7 @@ public class SpiritualPulseTests : ServerTest
 	[Fact]
 	public void TheScreenStaysShutUntilItsFunctionOpens()
 	{
-		FuncOpenDefine.openFuncs.Remove(146);
+		Login(r => { });
 		SpiritualPulseView.OpenLevelUpView();
 		Assert.Equal("灵脉将在60级开启", Prompt());
 		Assert.Null(SpiritualPulseView.Instance);
@@ -150,8 +150,7 @@ public class SpiritualPulseTests : ServerTest
 	[Fact]
 	public void WashShowsTheCostSendsTheRequestWhenTheIngotsCoverItAndTheAnswerShowsTheNewQuality()
 	{
-		Open(Pulse);
-		MainPlayer.Instance.amount = 5;
+		Open("BaseProperty { type: 3 value: 5 }\n" + Pulse);
 		SpiritualPulseView.OpenLevelUpView();
 
 		Assert.Equal("10", view.LevelUpMoneyLabel.text);
@@ -159,7 +158,7 @@ public class SpiritualPulseTests : ServerTest
 		Assert.Equal("元宝不足，请先充值", Prompt());
 		AssertNoneSent(0);
 
-		MainPlayer.Instance.amount = 10;
+		Answer("BaseProperty { type: 3 value: 10 }", () => MainPlayer.Instance.amount == 10);
 		Click("OnHandleWash");
 		AssertPrinted("recv C2SSpiritualPulse {\n  op: WASHING\n}");
 		// 5050 in ten-thousandths shows as a whole 50 percent
@@ -179,8 +178,7 @@ public class SpiritualPulseTests : ServerTest
 		Global.edition_type = 2;
 		try
 		{
-			Open(Pulse);
-			MainPlayer.Instance.amount = 10;
+			Open("BaseProperty { type: 3 value: 10 }\n" + Pulse);
 			SpiritualPulseView.OpenLevelUpView();
 			Click("OnHandleWash");
 			AssertNoneSent(0);

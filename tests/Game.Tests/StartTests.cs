@@ -32,8 +32,6 @@ public abstract class ServerTest : LoopbackTest
 		foreach (Process p in servers)
 			p.Kill();
 		Engine.Reset();
-		FuncOpenDefine.openFuncs.Clear();
-		FuncOpenDefine.openQuests.Clear();
 		Global.IsCrossing = false;
 		Environment.SetEnvironmentVariable("GAME_DATA_PATH", null);
 		Environment.SetEnvironmentVariable("GAME_ASSET_URL", null);
@@ -220,7 +218,7 @@ public class StartTests : ServerTest
 	}
 
 	[Fact]
-	public void TheLoginAnswerGivesTheHudAndTheHornsTagsAndTheTreasureHintsPlace()
+	public void TheLoginAnswerGivesTheHudTheHornsTagsTheTreasureHintsPlaceAndTheDailyCounts()
 	{
 		GameServer("-scenario " + Scenario);
 		ObbInPlace();
@@ -236,6 +234,15 @@ public class StartTests : ServerTest
 		AssertPrinted("[f0ff00][[b]V[/b]3][-]" + GlobalFun.GetCampColorName(1) + "[f0ff00]玩家一[-]:hi");
 		// the map at (100, 100) on map 101: the player is at (120, 130)
 		Assert.Equal(ErrorCodes.TREASURY_WESTSOUTH_FAR, Treasury.UseTreasuryItem(MainPlayer.Instance.Bag[2]));
+
+		// the battlefield: the player's fight value and head, 3 of 5 free entries left
+		var bf = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/Window/Battlefield"))).GetComponent<Battlefield>();
+		TickUntil(() => bf.selfHead.mainTexture != null);
+		Assert.Equal(("战斗力:5200", "shachangdianjiang_tianji"), (bf.selfFightValue.text, bf.selfHead.mainTexture.name));
+		Assert.Equal(string.Format(ErrorCodes.GetText(ErrorCodes.DUNGEON_FREE_JOIN_TIME), 3, 5), bf.freeCountLabel.text);
+		// the escort: 2 of 3 escorts, interceptions and free refreshes left
+		ActivityData ad = ActivityData.Instance;
+		Assert.Equal((2, 2, 2), (ad.RemainTimes, ad.InterceptCount, ad.CurrentFreeRefreshCount));
 	}
 
 	[Fact]

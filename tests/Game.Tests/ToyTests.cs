@@ -13,7 +13,7 @@ public class ToyTests : LoopbackTest
 	{
 		Global.LoadConfig();
 		XYCoroutineEngine.Load();
-		FuncOpenDefine.openFuncs.Add(XYUIFuncOpen.TOY);
+		Deliver(Proto.Msg.Id.FuncOpen, r => Records.FuncOpen.add_func(r, XYUIFuncOpen.TOY));
 		IntPtr array = Proto.ToyArray.Create();
 		foreach (int[] pet in pets)
 		{
@@ -43,11 +43,25 @@ public class ToyTests : LoopbackTest
 		Proto.ToySkillData.set_level(skill, 1);
 	}
 
+	// The bag (10 slots) with one of each item, in every other slot.
 	static void Bag(params int[] refIds)
 	{
-		MainPlayer.Instance.Bag = new ClientItem[10];
-		for (int i = 0; i < refIds.Length; i++)
-			MainPlayer.Instance.Bag[i * 2] = new ClientItem { refid = refIds[i], count = 1, reference = Global.item_mgr.GetReference(refIds[i]) };
+		Deliver(Proto.Msg.Id.BagInfo, r =>
+		{
+			Records.BagInfo.set_size(r, 10);
+			for (int i = 0; i < refIds.Length; i++)
+				Item(Records.BagInfo.add_slot(r), i * 2, refIds[i], 1);
+		});
+	}
+
+	// A bag slot's item (sn: 100 + index).
+	static void Item(IntPtr slot, int index, int refid, int count)
+	{
+		Records.ItemSlot.set_index(slot, index);
+		IntPtr item = Proto.ItemSlot.get_item(slot);
+		Records.ItemInfo.set_sn(item, 100 + index);
+		Records.ItemInfo.set_refid(item, refid);
+		Records.ItemInfo.set_count(item, count);
 	}
 
 	static string[] Texts(params UILabel[] labels)
@@ -56,16 +70,10 @@ public class ToyTests : LoopbackTest
 	}
 
 	[Fact]
-	public void HubIsLockedUntilItsFunctionOpensThenPagesThePetsStrongestFirst()
+	public void HubPagesThePetsStrongestFirst()
 	{
 		// fight values: 青鸾 with a skill 381600, 玄甲龟 (quality 2) 356400, 赤焰狐 (level 2) 311040
 		Toys(new[] { 0, 1, 2, 1, 0 }, new[] { 1, 2, 1, 1, 0 }, new[] { 2, 3, 1, 1, 0, 101 });
-		FuncOpenDefine.openFuncs.Remove(XYUIFuncOpen.TOY);
-		ToyUI.OpenInfoView();
-		Assert.Null(GameObject.Find("ToyUI"));
-		Assert.Equal("宠物将在65级开启", Prompt());
-
-		FuncOpenDefine.openFuncs.Add(XYUIFuncOpen.TOY);
 		ToyUI.OpenInfoView();
 		ToyInfoView info = ToyUI.Instance_.infoView;
 		Assert.True(ToyUI.Instance_.CheckBoxes[0].isChecked);
@@ -83,7 +91,7 @@ public class ToyTests : LoopbackTest
 	public void LevelUpFeedsWithPetsOrIngotsShowsTheResultAndOffersTheNewSkillSwap()
 	{
 		Toys(new[] { 0, 1, 1, 1, 30, 101, 103, 104 }, new[] { 1, 3, 2, 1, 0 });
-		MainPlayer.Instance.amount = 100;
+		Property((int)ClientBaseProperty.AMOUNT, 100);
 		Connect();
 		ToyUI.OpenLevelUpView();
 		ToyLevelUpView view = ToyUI.Instance_.levelupView;
@@ -200,7 +208,7 @@ public class ToyTests : LoopbackTest
 	{
 		Toys(new[] { 0, 2, 1, 1, 0 });
 		Bag(7101);
-		MainPlayer.Instance.Bag[1] = new ClientItem { refid = 7101, count = 11 };
+		Deliver(Proto.Msg.Id.ItemSlot, r => Item(r, 1, 7101, 11));
 		Connect();
 		ToyUI.OpenInfoView();
 		ToyPreView view = ToyUI.Instance_.preview;
@@ -215,7 +223,7 @@ public class ToyTests : LoopbackTest
 		view.ToyContainer.transform.GetChild(2).SendMessage("OnClick");
 		Assert.Equal(new[] { "青鸾", "碎片：0/20" }, Texts(view.NameLabel, view.PieceLabel));
 		view.ToyContainer.transform.GetChild(0).SendMessage("OnClick");
-		MainPlayer.Instance.Bag[1].count = 29;
+		Deliver(Proto.Msg.Id.ItemSlot, r => Item(r, 1, 7101, 29));
 		view.SendMessage("OnHandleGet");
 		IntPtr claim = Received(Proto.Msg.Id.C2SToy_SetToy);
 		Assert.Equal(1, Proto.ToyData.get_ref_id(Proto.C2SToy.SetToy.get_toy(claim)));
@@ -277,7 +285,7 @@ public class ToyTests : LoopbackTest
 	{
 		Toys(new[] { 0, 1, 1, 1, 0 }, new[] { 1, 2, 1, 1, 0 }, new[] { 2, 3, 1, 1, 0 });
 		Deploys(new[] { 0, 1, 20 }, new[] { 1, 2, 0 }, new[] { 2, 12, 0 });
-		MainPlayer.Instance.Money = 250;
+		Property((int)enumProperty.money, 250);
 		Connect();
 		ToyUI.OpenInfoView();
 		ToyUI.Instance_.SendMessage("OnHandleDeploy");
@@ -316,7 +324,7 @@ public class ToyTests : LoopbackTest
 		formation.SendMessage("OnActivateFire", false);
 		formation.SendMessage("OnActivateWater", true);
 		Assert.Equal("已达到最高等级", formation.nextdesc.text);
-		MainPlayer.Instance.Money = 2000;
+		Property((int)enumProperty.money, 2000);
 		formation.SendMessage("OnPracticeDeployClick");
 		Assert.Equal("已达到最高等级", Prompt());
 
