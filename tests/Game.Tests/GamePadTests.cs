@@ -17,14 +17,12 @@ public class GamePadTests : SceneTest, System.IDisposable
 	// the HUD the game makes when the player enters the world
 	public GamePadTests()
 	{
-		MainPlayer.Instance.OperateOpenGame();
+		Login(r => { });
 		face = MianFaceUI.instance_;
-		World.currentMap = null;
 	}
 
 	public void Dispose()
 	{
-		World.currentMap = null;
 		NewGamePadKeyAHandle.GetInstance().KeyAFuncList.Clear();
 	}
 
@@ -57,7 +55,7 @@ public class GamePadTests : SceneTest, System.IDisposable
 
 		NewGamePadHandle.OnKeyUp((int)com.dorsaro.mivoro.PadKeyEvent.KEYCODE_BUTTON_A); // outside a city: the function button
 		Assert.Empty(log);
-		World.currentMap = new MapReference { MapType = MapReference.CITY };
+		Login(r => Records.LoginResult.set_map(r, 101));
 		NewGamePadHandle.OnKeyUp((int)com.dorsaro.mivoro.PadKeyEvent.KEYCODE_BUTTON_A);
 		pad.RemoveKeyAFuncHandle(second);
 		NewGamePadHandle.OnKeyUp((int)com.dorsaro.mivoro.PadKeyEvent.KEYCODE_BUTTON_A);
