@@ -1228,18 +1228,15 @@ public class MainPlayer
 	/// <summary>今天的进入次数 from the login answer: act_enter (activity id -> count), provender_enter (ProvenderCountID -> count).</summary>
 	public void ReadEnterCounts(IntPtr login)
 	{
-		actEnterCounts.Clear();
-		provenderEnterCounts.Clear();
-		for (int i = 0; i < Proto.LoginResult.size_act_enter(login); i++)
-		{
-			IntPtr count = Proto.LoginResult.get_act_enter(login, i);
-			actEnterCounts[Proto.LoginResult.EnterCount.get_id(count)] = Proto.LoginResult.EnterCount.get_count(count);
-		}
-		for (int i = 0; i < Proto.LoginResult.size_provender_enter(login); i++)
-		{
-			IntPtr count = Proto.LoginResult.get_provender_enter(login, i);
-			provenderEnterCounts[Proto.LoginResult.EnterCount.get_id(count)] = Proto.LoginResult.EnterCount.get_count(count);
-		}
+		ReadEnterCounts(actEnterCounts, Proto.LoginResult.size_act_enter(login), i => Proto.LoginResult.get_act_enter(login, i));
+		ReadEnterCounts(provenderEnterCounts, Proto.LoginResult.size_provender_enter(login), i => Proto.LoginResult.get_provender_enter(login, i));
+	}
+
+	static void ReadEnterCounts(Dictionary<int, int> counts, int size, Func<int, IntPtr> get)
+	{
+		counts.Clear();
+		for (int i = 0; i < size; i++)
+			counts[Proto.LoginResult.EnterCount.get_id(get(i))] = Proto.LoginResult.EnterCount.get_count(get(i));
 	}
 
 	public int GetActEnterCount(int activityId)
