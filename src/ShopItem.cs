@@ -35,6 +35,6 @@ public class ShopItem : MonoBehaviour
 
 	void OnClick()
 	{
-		buyPropTip.SetUI(storeRef_.Price, storeId, storeRef_.ItemID, storeRef_.limited_count > 0 ? storeRef_.current_count : 9999, false, null);
+		buyPropTip.SetUI(storeRef_.Price, storeId, storeRef_.ItemID, storeRef_.limited_count > 0 ? storeRef_.limited_count : 9999, false, null);
 	}
 }

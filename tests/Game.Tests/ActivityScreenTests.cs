@@ -80,7 +80,7 @@ public class ActivityScreenTests : LoopbackTest
 		var bf = ((GameObject)Object.Instantiate(Resources.Load("UI/Window/Battlefield"))).GetComponent<Battlefield>();
 		Engine.Run(0.1f);
 		Assert.Equal(("赵云", "lv50", string.Format(Text(ErrorCodes.BATTLEFIELD_PROGRESS), 9, 7, 77)), (bf.selfName.text, bf.selfLevel.text, bf.selfWinning.text));
-		Assert.Equal(string.Format(Text(ErrorCodes.DUNGEON_FREE_JOIN_TIME), 3, 5), bf.freeCountLabel.text);
+		Assert.Equal((string.Format(Text(ErrorCodes.DUNGEON_FREE_JOIN_TIME), 3, 5), "战斗力:1234"), (bf.freeCountLabel.text, bf.selfFightValue.text));
 		Assert.Equal("shachangdianjiang_yueling", bf.selfHead.mainTexture.name);
 		Assert.Equal("shachangdianjiang_wuji", bf.targetHeadFour.mainTexture.name);
 

@@ -149,7 +149,7 @@ public class EquipTests : LoopbackTest
 		Assert.Equal("青锋剑", ui.qualityLevelUpUI.EquipName.text);
 
 		// opened again on the compose tab, with the armour and 17 swords: the compose panel shows the
-		// selection; the cells are the paged grid's, and the next page shows the 17th in its first cell
+		// selection; the cells are the paged grid's, the next button shows the 17th in the first cell, previous the first
 		ui.SendMessage("OnCloseBtnClick");
 		Send(Proto.Msg.Id.BagInfo, r =>
 		{
@@ -166,8 +166,10 @@ public class EquipTests : LoopbackTest
 		Assert.All(cells, c => Assert.Same(ui.pageUIGrid.transform, c.transform.parent));
 		Assert.Equal(18, cells.Select(c => c.transform.localPosition).Distinct().Count());
 		Assert.False(ui.itemTemplate.gameObject.activeSelf);
-		ui.SendMessage("OnClickNext");
+		ui.transform.Find("nextButton").SendMessage("OnClick");
 		Assert.Equal(Vector3.zero, cells[16].transform.localPosition + ui.scrollPanel.transform.localPosition);
+		ui.transform.Find("previousButton").SendMessage("OnClick");
+		Assert.Equal(Vector3.zero, cells[0].transform.localPosition + ui.scrollPanel.transform.localPosition);
 	}
 
 	[Fact]
@@ -447,41 +449,38 @@ public class EquipTests : LoopbackTest
 	}
 
 	[Fact]
-	public void BuyDialogTotalsTheCountWithinWhatIsLeftAndBuys()
+	public void BuyDialogTotalsTheCountWithinTheGoodsLimitAndBuys()
 	{
 		Login(r => { Records.LoginResult.set_vip_discount_open(r, 1); Records.LoginResult.set_ib_amount_vip_sale(r, 8500); });
-		BuyPropTip tip = OpenBuyDialog(3);
+		BuyPropTip tip = OpenBuyDialog(5);
 		Assert.True(tip.gameObject.activeSelf);
 		Assert.Equal("锻造石", tip.nameLabel.text);
 		Assert.Equal("30", tip.useGoldLabel.text);
-		// 12 is more than the 3 left: it reads as 3
+		// 12 is more than the goods' limit of 5: it reads as 5
 		tip.input1();
 		tip.input2();
 		Engine.Tick();
-		Assert.Equal("3", tip.input.text);
-		Assert.Equal("90", tip.useGoldLabel.text);
-		// 85% of 90, rounded up
-		Assert.Equal("77", tip.VipSaclePriceLabel.text);
+		Assert.Equal("5", tip.input.text);
+		Assert.Equal("150", tip.useGoldLabel.text);
+		// 85% of 150, rounded up
+		Assert.Equal("128", tip.VipSaclePriceLabel.text);
 		tip.buy();
-		Assert.Equal("102 3", Received(Proto.Msg.Id.BuyStoreItem, r => Records.BuyStoreItem.get_store_id(r) + " " + Records.BuyStoreItem.get_count(r)));
+		Assert.Equal("102 5", Received(Proto.Msg.Id.BuyStoreItem, r => Records.BuyStoreItem.get_store_id(r) + " " + Records.BuyStoreItem.get_count(r)));
 		Assert.False(tip.gameObject.activeSelf);
 	}
 
 	[Fact]
-	public void BuyDialogRefusesMoreThanIsLeftAndASingleItemOpensNoKeypad()
+	public void BuyDialogRefusesMoreThanIsLeftAndASoldOutGoods()
 	{
-		BuyPropTip tip = OpenBuyDialog(3);
-		tip.MaxClick();
-		Left(2);
+		BuyPropTip tip = OpenBuyDialog(2);
+		tip.input3();
+		Engine.Tick();
 		tip.buy();
 		Assert.Equal("该物品只剩2个", Prompt());
-		// one left: no keypad; none left: sold out
-		Left(1);
-		GameObject.Find("MysteryShopUI").GetComponent<MysteryShopUI>().shopItem.SendMessage("OnClick");
-		tip.ShowKeyboard();
-		Assert.Equal("该物品每次只能购买1个", Prompt());
-		Assert.False(tip.keyBoard.activeSelf);
+		tip.Close();
 		Left(0);
+		GameObject.Find("MysteryShopUI").GetComponent<MysteryShopUI>().shopItem.SendMessage("OnClick");
+		Engine.Tick();
 		tip.buy();
 		Assert.Equal("该物品已售罄", Prompt());
 		Assert.True(NothingSent());

@@ -73,10 +73,12 @@ public class FriendsTests : LoopbackTest
 		TickUntil(() => MainPlayer.Instance.Friends.Count == 3);
 		var rows = Pool<UIFriendListItem>(ui, "relationList_");
 		Assert.Equal(new[] { "丙", "乙", "甲" }, rows.Select(row => row.nameLabel.text));
-		// the rows are the grid's, each in its own cell; the template stays hidden
+		// the template stays hidden; the rows are the grid's under the draggable panel, one under another
 		Engine.Tick();
 		Assert.All(rows, row => Assert.Same(ui.listGrid_.transform, row.transform.parent));
-		Assert.Equal(3, rows.Select(row => row.transform.localPosition).Distinct().Count());
+		Assert.Same(ui.friendPanel_.transform, ui.listGrid_.transform.parent);
+		Assert.Equal(3, rows.Select(row => row.transform.localPosition.y).Distinct().Count());
+		Assert.Single(rows.Select(row => row.transform.localPosition.x).Distinct());
 		Assert.False(ui.listItemObj_.gameObject.activeSelf);
 		Assert.Equal(string.Format(ErrorCodes.GetText(ErrorCodes.RELATION_FRIEND_NUMBER), 3), ui.friendNumLabel_.text);
 
@@ -151,11 +153,13 @@ public class FriendsTests : LoopbackTest
 		Assert.Equal(2, ui.shopList.GetComponent<PropGrid>().totalPage);
 		Assert.False(ui.leftMoveBtn.gameObject.activeSelf);
 		Assert.True(ui.rightMoveBtn.gameObject.activeSelf);
-		ui.RightScroll();
+		ui.rightMoveBtn.SendMessage("OnClick");
 		Assert.True(ui.leftMoveBtn.gameObject.activeSelf);
 		Assert.False(ui.rightMoveBtn.gameObject.activeSelf);
-		// the next page shows the tenth goods in its first cell
+		// the next page shows the tenth goods in its first cell, the previous one the first goods
 		Assert.Equal(Vector3.zero, items[9].transform.localPosition + ui.pageScrollPanel.transform.localPosition);
+		ui.leftMoveBtn.SendMessage("OnClick");
+		Assert.Equal(Vector3.zero, items[0].transform.localPosition + ui.pageScrollPanel.transform.localPosition);
 		Assert.Equal("01:02:05", ui.closeTimeLabel.text);
 		Assert.Equal("25:00:00", ui.nextRefreshTimeLabel.text);
 

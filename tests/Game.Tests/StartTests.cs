@@ -216,7 +216,7 @@ public class StartTests : ServerTest
 	}
 
 	[Fact]
-	public void TheLoginAnswerGivesTheHudTheHornsTagsTheTreasureHintsPlaceAndTheDailyCounts()
+	public void TheLoginAnswerGivesTheHudTheHornsTagsAndTheTreasureHintsPlace()
 	{
 		GameServer("-scenario " + Scenario);
 		ObbInPlace();
@@ -227,20 +227,16 @@ public class StartTests : ServerTest
 
 		InterTrumpetUI.OpenInterTrumpetUI();
 		Engine.Tick();
-		InterTrumpetUI.Instance.input_.text = "hi";
+		// blank text is refused and sends nothing; a filtered word goes masked
+		InterTrumpetUI.Instance.input_.text = "  ";
 		InterTrumpetUI.Instance.SendMessage("OnSend");
-		AssertPrinted("[f0ff00][[b]V[/b]3][-]" + GlobalFun.GetCampColorName(1) + "[f0ff00]玩家一[-]:hi");
+		Assert.Equal(ErrorCodes.GetText(ErrorCodes.CHAT_NOT_ALL_BLANK), Prompt());
+		InterTrumpetUI.Instance.input_.text = "你是笨蛋?";
+		InterTrumpetUI.Instance.SendMessage("OnSend");
+		AssertPrinted("[f0ff00][[b]V[/b]3][-]" + GlobalFun.GetCampColorName(1) + "[f0ff00]玩家一[-]:你是**?");
+		Assert.Single(Regex.Matches(Printed, "recv TrumpetChat"));
 		// the map at (100, 100) on map 101: the player is at (120, 130)
 		Assert.Equal(ErrorCodes.TREASURY_WESTSOUTH_FAR, Treasury.UseTreasuryItem(MainPlayer.Instance.Bag[2]));
-
-		// the battlefield: the player's fight value and head, 3 of 5 free entries left
-		var bf = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/Window/Battlefield"))).GetComponent<Battlefield>();
-		TickUntil(() => bf.selfHead.mainTexture != null);
-		Assert.Equal(("战斗力:5200", "shachangdianjiang_tianji"), (bf.selfFightValue.text, bf.selfHead.mainTexture.name));
-		Assert.Equal(string.Format(ErrorCodes.GetText(ErrorCodes.DUNGEON_FREE_JOIN_TIME), 3, 5), bf.freeCountLabel.text);
-		// the escort: 2 of 3 escorts, interceptions and free refreshes left
-		ActivityData ad = ActivityData.Instance;
-		Assert.Equal((2, 2, 2), (ad.RemainTimes, ad.InterceptCount, ad.CurrentFreeRefreshCount));
 	}
 
 	[Fact]

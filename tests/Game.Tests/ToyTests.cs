@@ -152,8 +152,9 @@ public class ToyTests : LoopbackTest
 		Assert.Equal("为主人回复生命", swap.DescLabel.text);
 		Assert.Equal(new[] { "lieyan", "jianjia", "jifeng" }, Array.ConvertAll(swap.skillSprites, s => s.spriteName));
 		Assert.True(swap.skillCheckBox[0].isChecked);
-		swap.skillCheckBox[0].isChecked = false;
-		swap.skillCheckBox[2].isChecked = true;
+		Engine.Tick();
+		swap.skillCheckBox[2].SendMessage("OnClick");
+		Assert.Equal(new[] { false, false, true }, swap.skillCheckBox.Select(box => box.isChecked));
 		swap.SendMessage("OnChangeSkill");
 		IntPtr change = Received(Proto.Msg.Id.C2SToy_ToySkillDeleteWhenLearn);
 		Assert.Equal(new[] { 0, 2 }, new[] { Proto.C2SToy.ToySkillDeleteWhenLearn.get_toy_index(change), Proto.C2SToy.ToySkillDeleteWhenLearn.get_toy_skill_index(change) });
@@ -234,9 +235,14 @@ public class ToyTests : LoopbackTest
 		view.SendMessage("OnHandleGet");
 		Assert.True(NothingSent());
 
+		// one row checked at a time: the chosen one
+		Engine.Tick();
+		Func<bool[]> rows = () => Enumerable.Range(0, 3).Select(i => view.ToyContainer.transform.GetChild(i).GetComponent<UICheckbox>().isChecked).ToArray();
 		view.ToyContainer.transform.GetChild(2).SendMessage("OnClick");
 		Assert.Equal(new[] { "青鸾", "碎片：0/20" }, Texts(view.NameLabel, view.PieceLabel));
+		Assert.Equal(new[] { false, false, true }, rows());
 		view.ToyContainer.transform.GetChild(0).SendMessage("OnClick");
+		Assert.Equal(new[] { true, false, false }, rows());
 		Deliver(Proto.Msg.Id.ItemSlot, r => Item(r, 1, 7101, 29));
 		view.SendMessage("OnHandleGet");
 		IntPtr claim = Received(Proto.Msg.Id.C2SToy_SetToy);
