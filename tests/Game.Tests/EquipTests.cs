@@ -80,7 +80,7 @@ public class EquipTests : LoopbackTest
 
 	static void Answer(CommonMsgBoxUI.ClickType click)
 	{
-		GameObject.Find("CommonMsgBoxUI").SendMessage(click == CommonMsgBoxUI.ClickType.First ? "OnFirstClick" : "OnSecondClick");
+		GameObject.Find(click == CommonMsgBoxUI.ClickType.First ? "CommonMsgBoxUI/firstButton" : "CommonMsgBoxUI/secondButton").SendMessage("OnClick");
 		Engine.Tick();
 	}
 
@@ -150,7 +150,7 @@ public class EquipTests : LoopbackTest
 
 		// opened again on the compose tab, with the armour and 17 swords: the compose panel shows the
 		// selection; the cells are the paged grid's, the next button shows the 17th in the first cell, previous the first
-		ui.SendMessage("OnCloseBtnClick");
+		ui.qualityLevelUpUI.closeBtn.SendMessage("OnClick");
 		Send(Proto.Msg.Id.BagInfo, r =>
 		{
 			Records.BagInfo.set_size(r, 20);
@@ -259,7 +259,7 @@ public class EquipTests : LoopbackTest
 		Assert.Equal("洗练石x1(3)", panel.NeedItem.text);
 		Assert.Equal("1000(5000)", panel.NeedYin.text);
 
-		panel.OnSureRandomEquip();
+		panel.RandomBtn.SendMessage("OnClick");
 		Assert.Equal("3 1 [2]", RerollRequest());
 		// a roll of the worn gear's other slot is not this item's
 		Rolled(4, 0x01000009);
@@ -279,7 +279,7 @@ public class EquipTests : LoopbackTest
 		Answer(CommonMsgBoxUI.ClickType.Second);
 		Assert.True(ui.itemList[0].Selected);
 
-		panel.SendMessage("OnConfirmRanomAttr");
+		panel.ReplaceAttriBtn.SendMessage("OnClick");
 		Assert.Equal("3 1", Received(Proto.Msg.Id.ConfirmEquipRandomProperty, r => Records.ConfirmEquipRandomProperty.get_index(r) + " " + Records.ConfirmEquipRandomProperty.get_bag_type(r)));
 	}
 
@@ -338,7 +338,7 @@ public class EquipTests : LoopbackTest
 		Assert.True(ui.itemList[0].Selected && ui.auto);
 		Assert.Equal("3 1 [2]", RerollRequest());
 
-		ui.SendMessage("OnCloseBtnClick");
+		ui.randomPropertyUI.CloseBtn.SendMessage("OnClick");
 		Assert.Equal("正在一键洗练，确定退出吗？", GameObject.Find("CommonMsgBoxUI").GetComponent<CommonMsgBoxUI>().contentLabel.text);
 		Answer(CommonMsgBoxUI.ClickType.First);
 		Assert.False(ui.gameObject.activeSelf);
@@ -382,7 +382,7 @@ public class EquipTests : LoopbackTest
 		Assert.Equal("锻造石x2(3)", panel.NeedItem.text);
 		Assert.Equal("1000(5000)", panel.NeedYin.text);
 
-		panel.SendMessage("OnQualityLevelUp");
+		panel.LevelUpBtn.SendMessage("OnClick");
 		Assert.Equal("3 1 [5]", QualityRequest());
 
 		// auto: a request, then one 0.8 s after each answer, until the stones run short
@@ -416,7 +416,7 @@ public class EquipTests : LoopbackTest
 		// the necklace's last quality is 3, and it converts to the fourth item level
 		ui.itemList[2].SendMessage("OnClick");
 		Assert.Equal("装备达到4阶后才能继续提升品质", ui.qualityLevelUpUI.limitLabel.text);
-		ui.qualityLevelUpUI.SendMessage("OnQualityLevelUp");
+		ui.qualityLevelUpUI.LevelUpBtn.SendMessage("OnClick");
 		Assert.Equal("装备达到4阶后才能继续提升品质", Prompt());
 		Assert.True(NothingSent());
 	}

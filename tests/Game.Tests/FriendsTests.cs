@@ -89,7 +89,7 @@ public class FriendsTests : LoopbackTest
 		Received(Proto.Msg.Id.RemoveRelation, r => { Proto.RemoveRelation.set_sn(r, 2); Proto.RemoveRelation.set_relation(r, 1); });
 		Assert.False(sub.activeSelf);
 
-		ui.OnBlackFriend();
+		ui.blackButton_.SendMessage("OnClick");
 		Assert.Equal(new[] { true, false, false }, rows.Select(row => row.gameObject.activeSelf));
 		Assert.Equal(string.Format(ErrorCodes.GetText(ErrorCodes.RELATION_BLACK_NUMBER), 1), ui.friendNumLabel_.text);
 		rows[0].SendMessage("OnClick");
@@ -197,25 +197,30 @@ public class FriendsTests : LoopbackTest
 		Assert.Equal("1000", ui.totalGoldLabel.text);
 		Assert.Equal(ErrorCodes.GetTextFormat(ErrorCodes.LEVEL_FUND_PROMPT2_LABEL, 10), ui.prompt2Label.text);
 		Assert.Equal(ui.totalGoldLabel.transform.localPosition.x + 120, ui.goldSprite.transform.localPosition.x);
-		ui.SendMessage("OnBuyClick");
+		ui.btnBuy.SendMessage("OnClick");
 		Assert.Equal(ErrorCodes.GetText(ErrorCodes.COMMON_ASK_RECHARGE), Prompt());
 		Assert.True(NothingSent());
 
 		Send(Proto.Msg.Id.BaseProperty, r => { Records.BaseProperty.set_type(r, (int)ClientBaseProperty.AMOUNT); Records.BaseProperty.set_value(r, 600); });
 		TickUntil(() => MainPlayer.Instance.amount == 600);
-		ui.SendMessage("OnBuyClick");
-		GameObject.Find("CommonMsgBoxUI").SendMessage("OnFirstClick");
+		ui.btnBuy.SendMessage("OnClick");
+		GameObject.Find("CommonMsgBoxUI/firstButton").SendMessage("OnClick");
 		Received(Proto.Msg.Id.C2SActivity, r => { Proto.C2SActivity.set_subid(r, (int)SubActivity.LEVEL_FUND); Proto.C2SActivity.LevelFund.set_buy(Proto.C2SActivity.get_level_fund(r), 1); });
 
 		Send(Proto.Msg.Id.BaseProperty, r => { Records.BaseProperty.set_type(r, (int)ClientBaseProperty.LEVEL_FUND_TYPE); Records.BaseProperty.set_value(r, 1); });
 		TickUntil(() => ui.btnAward.activeSelf);
 		Assert.False(ui.btnBuy.activeSelf);
 		Assert.Equal(ErrorCodes.GetTextFormat(ErrorCodes.LEVEL_FUND_BUY_SUCCESS, "1阶"), Prompt());
-		ui.SendMessage("OnBuyClick");
+		// the award button takes the claims, enabled while one can be claimed
+		Assert.True(ui.btnAward.GetComponent<UIImageButton>().isEnabled);
+		ui.btnAward.SendMessage("OnClick");
 		Received(Proto.Msg.Id.C2SActivity, r => { Proto.C2SActivity.set_subid(r, (int)SubActivity.LEVEL_FUND); Proto.C2SActivity.LevelFund.get_award(Proto.C2SActivity.get_level_fund(r)); });
 		Send(Proto.Msg.Id.C2SActivity, r => { Proto.C2SActivity.set_subid(r, (int)SubActivity.LEVEL_FUND); Records.IntArray.add_value(Proto.C2SActivity.LevelFund.get_result(Proto.C2SActivity.get_level_fund(r)), 2); });
 		TickUntil(() => rows[0].stateSprite.spriteName == "yilingqu");
 		Assert.Equal(new[] { "yilingqu", "kelingqu", "dengjibuzu" }, rows.Select(r => r.stateSprite.spriteName));
+		Send(Proto.Msg.Id.C2SActivity, r => { Proto.C2SActivity.set_subid(r, (int)SubActivity.LEVEL_FUND); Records.IntArray.add_value(Proto.C2SActivity.LevelFund.get_result(Proto.C2SActivity.get_level_fund(r)), 6); });
+		TickUntil(() => rows[1].stateSprite.spriteName == "yilingqu");
+		Assert.False(ui.btnAward.GetComponent<UIImageButton>().isEnabled);
 	}
 
 	[Fact]
@@ -254,12 +259,12 @@ public class FriendsTests : LoopbackTest
 		tip.UpdateItemInfo(bag[2], 2);
 		Assert.Equal("飞鸽传书", tip.Type.text);
 		Assert.True(tip.UseBtn.activeSelf);
-		tip.SendMessage("OnUseItemBtnClick");
+		tip.UseBtn.SendMessage("OnClick");
 		Engine.Tick();
 		Assert.True(InterTrumpetUI.Instance.gameObject.activeSelf);
 		Assert.True(NothingSent());
 		tip.UpdateItemInfo(bag[3], 3);
-		tip.SendMessage("OnUseItemBtnClick");
+		tip.UseBtn.SendMessage("OnClick");
 		Received(Proto.Msg.Id.BagUseItem, r => Proto.BagUseItem.set_index(r, 3));
 		Assert.False(tip.gameObject.activeSelf);
 	}
@@ -275,7 +280,7 @@ public class FriendsTests : LoopbackTest
 			Records.HolidayActivityContent.Page.add_count(page, 3);
 		});
 		TickUntil(() => GameObject.Find("HolidayActivityPanelUI") != null);
-		GameObject.Find("HolidayActivityPanelUI").SendMessage("OnRewardIconClick1");
+		GameObject.Find("HolidayActivityPanelUI/ItemObj0").SendMessage("OnClick");
 		var tip = GameObject.Find("ItemTipUI").GetComponent<ItemTipUI>();
 		Assert.Equal(("战旗", "3", false), (tip.Name.text, tip.Count.text, tip.FuncBtns.activeSelf));
 		tip.SendMessage("OnCloseBtnClick");
@@ -288,7 +293,7 @@ public class FriendsTests : LoopbackTest
 		var ui = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/FriendsUI"))).GetComponent<FriendsUI>();
 		Engine.Tick();
 		Received(Proto.Msg.Id.GetRelationList, r => { });
-		ui.SendMessage("OnLookUP");
+		ui.lookupButton_.SendMessage("OnClick");
 		var sub = ui.commonWnd_.GetComponent<FriendSubwndMgr>();
 		sub.input_.text = "乙";
 		sub.SendMessage("OnLookPlayerInfo");

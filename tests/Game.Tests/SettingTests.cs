@@ -78,7 +78,7 @@ public class SettingTests : LoopbackTest
 		CommonMsgBoxUI box = GameObject.Find("CommonMsgBoxUI").GetComponent<CommonMsgBoxUI>();
 		Assert.Equal(ErrorCodes.GetText(ErrorCodes.GAME_SETTING), box.titleLabel.text);
 		Assert.Equal(ErrorCodes.GetText(ErrorCodes.SIGN_IS_RETURN_LOGIN), box.contentLabel.text);
-		box.SendMessage("OnSecondClick");
+		box.secondButton.SendMessage("OnClick");
 		Engine.Tick();
 		Assert.Null(GameObject.Find("CommonMsgBoxUI"));
 

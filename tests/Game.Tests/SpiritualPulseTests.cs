@@ -76,7 +76,7 @@ public class SpiritualPulseTests : ServerTest
 	// The box's first button; the box is gone at the end of the frame.
 	static void Confirm()
 	{
-		Box.SendMessage("OnFirstClick");
+		Box.transform.Find("firstButton").SendMessage("OnClick");
 		Engine.Tick();
 	}
 
@@ -251,7 +251,7 @@ public class SpiritualPulseTests : ServerTest
 		Assert.Equal("[B9774B]攻击[-]:5[00ff00]↑5", view.TakeProperty[1].text);
 		Assert.True(view.TakeButton.isEnabled && view.TakeQuickButton.isEnabled && view.TakeChangeBackButton.isEnabled);
 		Assert.True(view.TakeItem[0].SelectFrame.activeSelf);
-		Click("OnHandleTake");
+		view.TakeButton.SendMessage("OnClick");
 		AssertPrinted("recv C2SSpiritualPulse {\n  op: EAT\n  index: 2\n}");
 
 		Answer("SpiritualPulse { add_property { max_hp: 80 atk: 10 } normal_count: 2 special { need_info: 4201 count: 2 } }",
@@ -263,7 +263,7 @@ public class SpiritualPulseTests : ServerTest
 		view.TakeItem[1].SendMessage("OnClick");
 		Assert.Equal("[B9774B]火攻[-]:0[00ff00]↑20", view.TakeProperty[9].text);
 		Assert.False(view.TakeChangeBackButton.isEnabled);
-		Click("OnHandleQuickTake");
+		view.TakeQuickButton.SendMessage("OnClick");
 		AssertPrinted("recv C2SSpiritualPulse {\n  op: QUICK_EAT\n  index: 4\n}");
 
 		// the info tab sums the step's base at the wash's rate and the new medicines
@@ -290,14 +290,14 @@ public class SpiritualPulseTests : ServerTest
 		Open(Pulse, 1, 4102, 2);
 		SpiritualPulseView.OpenTakeView();
 
-		Click("OnHandlePutBack");
+		view.TakePutBackButton.SendMessage("OnClick");
 		// the normal medicine by its quality's row, each special one by its own
 		Assert.Equal("归元将返还灵草x1、灵脉石x4，确定吗？", Box.contentLabel.text);
 		Confirm();
 		AssertPrinted("recv C2SSpiritualPulse {\n  op: GUIYUAN\n}");
 
 		view.TakeItem[0].SendMessage("OnClick");
-		Click("OnHandleChangeBack");
+		view.TakeChangeBackButton.SendMessage("OnClick");
 		Assert.Equal("回炉后丹药将变为材料，确定吗？灵草x4", Box.contentLabel.text);
 		Confirm();
 		AssertPrinted("recv C2SSpiritualPulse {\n  op: HUILU\n  index: 1\n}");
@@ -305,7 +305,7 @@ public class SpiritualPulseTests : ServerTest
 
 		// nothing taken: nothing to give back
 		Answer("SpiritualPulse { add_property { } }", () => MainPlayer.Instance.SpiritualCount() == 0);
-		Click("OnHandlePutBack");
+		view.TakePutBackButton.SendMessage("OnClick");
 		Assert.Equal("还没有服用任何丹药", Prompt());
 	}
 

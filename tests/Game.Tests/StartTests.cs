@@ -253,7 +253,7 @@ public class StartTests : ServerTest
 
 		// return to login: the platform logs in again for the home server, which gets LoginToServer
 		SettingUI.OpenSettingUI().SendMessage("GotoLogin");
-		GameObject.Find("CommonMsgBoxUI").SendMessage("OnFirstClick");
+		GameObject.Find("CommonMsgBoxUI/firstButton").SendMessage("OnClick");
 		TickUntil(() => Logins == 2);
 		Assert.Equal(1, Global.server_id);
 		SettingUI.OpenSettingUI().SendMessage("GotoRoleSence");

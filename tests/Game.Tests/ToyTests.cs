@@ -79,8 +79,8 @@ public class ToyTests : LoopbackTest
 		Assert.True(ToyUI.Instance_.CheckBoxes[0].isChecked);
 		Assert.Equal(new[] { "青鸾", "1/3", "381600" }, Texts(info.NameLabel, info.PageLabel, info.FightLabel));
 		Assert.False(info.ButtonLeft.activeSelf);
-		info.SendMessage("OnHandleRight");
-		info.SendMessage("OnHandleRight");
+		info.ButtonRight.SendMessage("OnClick");
+		info.ButtonRight.SendMessage("OnClick");
 		Assert.Equal(new[] { "赤焰狐", "3/3", "2", "311040" }, Texts(info.NameLabel, info.PageLabel, info.LevelLabel, info.FightLabel));
 		Assert.Equal("赤焰狐", ToyUI.Instance_.CurrentToy.name);
 		Assert.False(info.ButtonRight.activeSelf);
@@ -109,21 +109,21 @@ public class ToyTests : LoopbackTest
 		Assert.Equal(new[] { "赤焰狐", "1/2", "1", "10", "[B9774B]生命[-]:2000" }, Texts(view.NameLabel, view.PageLabel, view.LevelLable, view.MoneyLabel, view.PropertyLabel[0]));
 		Assert.True(view.ButtonFeed.isEnabled);
 
-		view.SendMessage("OnHandleAmountFeed");
+		view.ButtonAmountFeed.SendMessage("OnClick");
 		IntPtr feed = Received(Proto.Msg.Id.C2SToy_FeedToyResult);
 		Assert.Equal(0, Proto.C2SToy.FeedToyResult.get_toy_index(feed));
 		Assert.Equal(0, Proto.C2SToy.FeedToyResult.metrail_toy_indexs_size(feed));
 
 		// the feed window: 青鸾 (level 2) yields 100 + 50 exp; with the 30 stored that makes level 2
 		ToyCardWindow card = ToyUI.Instance_.cardWindow;
-		view.SendMessage("OnHandleFeed");
+		view.ButtonFeed.SendMessage("OnClick");
 		Engine.Tick();
 		Transform material = card.MaterialContainer.transform.GetChild(0);
 		Assert.Equal("青鸾", material.GetComponent<UILabel>().text);
 		Assert.False(card.ButtonFeed.isEnabled);
 		material.GetComponent<UICheckbox>().isChecked = true;
 		Assert.Equal(new[] { "2", "150" }, Texts(card.LevelLabel, card.ExpLabel));
-		card.SendMessage("OnHandleFeed");
+		card.ButtonFeed.SendMessage("OnClick");
 		feed = Received(Proto.Msg.Id.C2SToy_FeedToyResult);
 		Assert.Equal(1, Proto.C2SToy.FeedToyResult.get_metrail_toy_indexs(feed, 0));
 
@@ -185,11 +185,11 @@ public class ToyTests : LoopbackTest
 		Assert.False(view.ButtonLearn.isEnabled);
 		view.SkillContanter.transform.GetChild(0).SendMessage("OnClick");
 		Assert.True(view.ButtonLearn.isEnabled);
-		view.SendMessage("OnLearnSkill");
+		view.ButtonLearn.SendMessage("OnClick");
 		Assert.Equal("宠物已经学会了这个技能", Prompt());
 		Assert.True(NothingSent());
 		view.SkillContanter.transform.GetChild(1).SendMessage("OnClick");
-		view.SendMessage("OnLearnSkill");
+		view.ButtonLearn.SendMessage("OnClick");
 		IntPtr learn = Received(Proto.Msg.Id.C2SToy_ToySkillIndex);
 		Assert.Equal(new[] { 0, 1, 103 }, new[] { Proto.C2SToy.ToySkillIndex.get_toy_index(learn), Proto.C2SToy.ToySkillIndex.get_toy_skill_index(learn), Proto.C2SToy.ToySkillIndex.get_toy_skill_id(learn) });
 
@@ -211,7 +211,7 @@ public class ToyTests : LoopbackTest
 		view.SendMessage("OnHandleForget");
 		CommonMsgBoxUI box = GameObject.Find("CommonMsgBoxUI").GetComponent<CommonMsgBoxUI>();
 		Assert.Equal(new[] { "遗忘技能", "遗忘烈焰（1级）将返还技能丹 X2，确定遗忘吗？" }, Texts(box.titleLabel, box.contentLabel));
-		box.SendMessage("OnFirstClick");
+		box.transform.Find("firstButton").SendMessage("OnClick");
 		IntPtr forget = Received(Proto.Msg.Id.C2SToy_ToySkillIndex);
 		Assert.Equal(0, Proto.C2SToy.ToySkillIndex.get_toy_skill_index(forget));
 		Assert.False(Proto.C2SToy.ToySkillIndex.has_toy_skill_id(forget));
@@ -328,7 +328,7 @@ public class ToyTests : LoopbackTest
 		formation.SendMessage("OnOneKeyPracticeDeployClick");
 		CommonMsgBoxUI box = GameObject.Find("CommonMsgBoxUI").GetComponent<CommonMsgBoxUI>();
 		Assert.Equal("花费100铜钱，金可提升2阶，确定吗？", box.contentLabel.text);
-		box.SendMessage("OnFirstClick");
+		box.transform.Find("firstButton").SendMessage("OnClick");
 		Assert.True(Proto.C2SToy.SetDeploy.get_onekey(Received(Proto.Msg.Id.C2SToy_SetDeploy)));
 
 		IntPtr result = Proto.Msg.Create(Proto.Msg.Id.C2SToy_SetDeploy);
