@@ -301,13 +301,15 @@ public class ActivityScreenTests : LoopbackTest
 		Assert.Equal(("春节", "春节的内容", "兑换"), (ui.NameLabel.text, ui.ContentLabel.text, ui.PageLabels[1].text));
 		Assert.Equal(("zhanqi", "3", "tongqiandai", ""), (ui.ItemIcon[0].spriteName, ui.ItemCountLabel[0].text, ui.ItemIcon[1].spriteName, ui.ItemCountLabel[1].text));
 		Assert.Equal(ItemReference.GetColorByQuality(4), ui.ItemFrameIcon[0].color);
-		Assert.Equal(new[] { true, true, false, false }, ui.ItemObj.Take(4).Select(o => o.activeSelf));
+		Assert.Equal(new[] { true, true, false, false }, ui.ItemObj.Select(o => o.activeSelf));
+		Assert.False(ui.ItemIcon[2].gameObject.activeInHierarchy || ui.ItemCountLabel[2].gameObject.activeInHierarchy);
 		Assert.False(ui.ActionBtns.activeSelf);
 
-		wnd.SendMessage("OnActivity2");
-		Assert.False(ui.RewardItemsObj.activeSelf);
+		ui.PageBtns[1].SendMessage("OnClick");
+		Assert.Equal(("兑换", "兑换的内容"), (ui.NameLabel.text, ui.ContentLabel.text));
+		Assert.False(ui.ItemIcon[0].gameObject.activeInHierarchy);
 		Assert.True(ui.ActionBtns.activeSelf);
-		wnd.SendMessage("OnActionBtnClick1");
+		ui.ActionBtns.SendMessage("OnClick");
 		Assert.True(GameObject.Find("LimitTimeExchangeItem").activeSelf);
 	}
 }

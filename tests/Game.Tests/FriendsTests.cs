@@ -62,6 +62,8 @@ public class FriendsTests : LoopbackTest
 		GameObject sub = ui.commonWnd_;
 		Engine.Tick();
 		Assert.False(sub.activeSelf);
+		// the first open shows the friends list: block list and look-up, no way back to the friends
+		Assert.Equal(new[] { true, true, false, true }, new[] { ui.friendPanel_.gameObject, ui.blackButton_.gameObject, ui.friendButton_.gameObject, ui.lookupButton_.gameObject }.Select(o => o.activeSelf));
 		Received(Proto.Msg.Id.GetRelationList, r => { });
 		Send(Proto.Msg.Id.RelationList, r =>
 		{
@@ -278,13 +280,17 @@ public class FriendsTests : LoopbackTest
 			IntPtr page = Records.HolidayActivityContent.add_page(r);
 			Records.HolidayActivityContent.Page.add_item(page, 5001);
 			Records.HolidayActivityContent.Page.add_count(page, 3);
+			Records.HolidayActivityContent.Page.add_item(page, 7002);
+			Records.HolidayActivityContent.Page.add_count(page, 1);
 		});
 		TickUntil(() => GameObject.Find("HolidayActivityPanelUI") != null);
-		GameObject.Find("HolidayActivityPanelUI/ItemObj0").SendMessage("OnClick");
+		GameObject.Find("HolidayActivityPanelUI/RewardItemsObj/ItemObj0").SendMessage("OnClick");
 		var tip = GameObject.Find("ItemTipUI").GetComponent<ItemTipUI>();
-		Assert.Equal(("战旗", "3", false), (tip.Name.text, tip.Count.text, tip.FuncBtns.activeSelf));
+		Assert.Equal(("战旗", "收集物", "3", false), (tip.Name.text, tip.Type.text, tip.Count.text, tip.UseBtn.activeInHierarchy));
 		tip.SendMessage("OnCloseBtnClick");
 		Assert.False(tip.gameObject.activeSelf);
+		GameObject.Find("HolidayActivityPanelUI/RewardItemsObj/ItemObj1").SendMessage("OnClick");
+		Assert.Equal(("青龙刀", "武器", true), (tip.Name.text, tip.Type.text, tip.gameObject.activeSelf));
 	}
 
 	[Fact]

@@ -95,6 +95,7 @@ public class SpiritualPulseTests : ServerTest
 		Open(Pulse);
 
 		Assert.True(view.InfoView.activeSelf);
+		Assert.False(view.TakeButton.gameObject.activeInHierarchy);
 		Assert.True(view.CheckBoxs[0].isChecked);
 		Assert.Equal("天璇 1级", view.InfoLevelLabel.text);
 		// layer 1 is reached past layer 0, and at its last level both its fires are lit

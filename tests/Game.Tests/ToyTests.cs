@@ -175,6 +175,7 @@ public class ToyTests : LoopbackTest
 		Assert.Equal(new[] { "烈焰", "Lv1", "群体", "敌方", "2秒", "对敌人造成100点火焰伤害" },
 			Texts(view.InfoName, view.InfoLevel, view.InfoType, view.InfoTarget, view.InfoCD, view.InfoDesc));
 		Assert.True(view.LevelUpButton.isEnabled);
+		Assert.False(view.ButtonLearn.gameObject.activeInHierarchy);
 		Assert.False(view.SkillSprites[1].gameObject.activeSelf);
 
 		// the second slot is empty: the skill books of the bag
@@ -205,6 +206,9 @@ public class ToyTests : LoopbackTest
 		view.SkillBoxes[2].SendMessage("OnClick");
 		Assert.Equal("疾风", view.InfoName.text);
 		Assert.Equal(new[] { false, false, true }, view.SkillBoxes.Select(box => box.isChecked));
+		// the level-up window of the third skill (level 1) shows its exp
+		view.LevelUpButton.SendMessage("OnClick");
+		Assert.Equal(new[] { "疾风", "0/200" }, Texts(ToyUI.Instance_.cardWindow.NameLabel, ToyUI.Instance_.cardWindow.ExpLabel));
 
 		// forgetting gives back the skill pills of the level
 		view.SkillBoxes[0].SendMessage("OnClick");
