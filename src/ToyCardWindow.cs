@@ -48,15 +48,16 @@ public class ToyCardWindow : MonoBehaviour
 		}
 		boxes_.Clear();
 		materials_.Clear();
+		toy_ = MainPlayer.Instance.GetToy(toy_.index);
 		if (skill_ != null)
 		{
+			skill_ = toy_.GetSkill(skill_.refid);
 			NameLabel.text = skill_.reference.Name;
 			LevelLabel.text = skill_.level.ToString();
 			ExpLabel.text = skill_.exp + "/" + skill_.NeedExp();
 			ButtonFeed.isEnabled = false;
 			return;
 		}
-		toy_ = MainPlayer.Instance.GetToy(toy_.index);
 		NameLabel.text = toy_.name;
 		for (int page = 0; page < MainPlayer.Instance.DisplayToysCount; page++)
 		{

@@ -35,12 +35,12 @@ public class ToyTests : LoopbackTest
 		Proto.ToyArray.Free(array);
 	}
 
-	static void AddSkill(IntPtr skills, int slot, int refId)
+	static void AddSkill(IntPtr skills, int slot, int refId, int level = 1)
 	{
 		Proto.ToySkillArray.add_index(skills, slot);
 		IntPtr skill = Proto.ToySkillArray.add_skill(skills);
 		Proto.ToySkillData.set_ref_id(skill, refId);
-		Proto.ToySkillData.set_level(skill, 1);
+		Proto.ToySkillData.set_level(skill, level);
 	}
 
 	// The bag (10 slots) with one of each item, in every other slot.
@@ -209,15 +209,23 @@ public class ToyTests : LoopbackTest
 		// the level-up window of the third skill (level 1) shows its exp
 		view.LevelUpButton.SendMessage("OnClick");
 		Assert.Equal(new[] { "疾风", "0/200" }, Texts(ToyUI.Instance_.cardWindow.NameLabel, ToyUI.Instance_.cardWindow.ExpLabel));
+		// the server raises it to level 2 while the window is open
+		Deliver(Proto.Msg.Id.C2SToy_UpdateToySkills, r =>
+		{
+			AddSkill(Proto.C2SToy.UpdateToySkills.get_skills(r), 0, 101);
+			AddSkill(Proto.C2SToy.UpdateToySkills.get_skills(r), 1, 103);
+			AddSkill(Proto.C2SToy.UpdateToySkills.get_skills(r), 2, 104, 2);
+		});
+		Assert.Equal(new[] { "疾风", "2", "0/300" }, Texts(ToyUI.Instance_.cardWindow.NameLabel, ToyUI.Instance_.cardWindow.LevelLabel, ToyUI.Instance_.cardWindow.ExpLabel));
 
 		// forgetting gives back the skill pills of the level
-		view.SkillBoxes[0].SendMessage("OnClick");
+		view.SkillBoxes[2].SendMessage("OnClick");
 		view.SendMessage("OnHandleForget");
 		CommonMsgBoxUI box = GameObject.Find("CommonMsgBoxUI").GetComponent<CommonMsgBoxUI>();
-		Assert.Equal(new[] { "遗忘技能", "遗忘烈焰（1级）将返还技能丹 X2，确定遗忘吗？" }, Texts(box.titleLabel, box.contentLabel));
+		Assert.Equal(new[] { "遗忘技能", "遗忘疾风（2级）将返还技能丹 X3，确定遗忘吗？" }, Texts(box.titleLabel, box.contentLabel));
 		box.transform.Find("firstButton").SendMessage("OnClick");
 		IntPtr forget = Received(Proto.Msg.Id.C2SToy_ToySkillIndex);
-		Assert.Equal(0, Proto.C2SToy.ToySkillIndex.get_toy_skill_index(forget));
+		Assert.Equal(2, Proto.C2SToy.ToySkillIndex.get_toy_skill_index(forget));
 		Assert.False(Proto.C2SToy.ToySkillIndex.has_toy_skill_id(forget));
 	}
 
