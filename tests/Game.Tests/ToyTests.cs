@@ -43,6 +43,17 @@ public class ToyTests : LoopbackTest
 		Proto.ToySkillData.set_level(skill, level);
 	}
 
+	// The first pet's skills from the server: 烈焰, 坚甲 and 疾风 at the given level.
+	static void Skills(int jifengLevel)
+	{
+		Deliver(Proto.Msg.Id.C2SToy_UpdateToySkills, r =>
+		{
+			AddSkill(Proto.C2SToy.UpdateToySkills.get_skills(r), 0, 101);
+			AddSkill(Proto.C2SToy.UpdateToySkills.get_skills(r), 1, 103);
+			AddSkill(Proto.C2SToy.UpdateToySkills.get_skills(r), 2, 104, jifengLevel);
+		});
+	}
+
 	// The bag (10 slots) with one of each item, in every other slot.
 	static void Bag(params int[] refIds)
 	{
@@ -194,12 +205,7 @@ public class ToyTests : LoopbackTest
 		IntPtr learn = Received(Proto.Msg.Id.C2SToy_ToySkillIndex);
 		Assert.Equal(new[] { 0, 1, 103 }, new[] { Proto.C2SToy.ToySkillIndex.get_toy_index(learn), Proto.C2SToy.ToySkillIndex.get_toy_skill_index(learn), Proto.C2SToy.ToySkillIndex.get_toy_skill_id(learn) });
 
-		IntPtr update = Proto.C2SToy.UpdateToySkills.Create();
-		AddSkill(Proto.C2SToy.UpdateToySkills.get_skills(update), 0, 101);
-		AddSkill(Proto.C2SToy.UpdateToySkills.get_skills(update), 1, 103);
-		AddSkill(Proto.C2SToy.UpdateToySkills.get_skills(update), 2, 104);
-		MainPlayer.Instance.OnUpdateToySkills(update);
-		Proto.C2SToy.UpdateToySkills.Free(update);
+		Skills(1);
 		Assert.Equal("宠物领悟了新技能", Prompt());
 		Assert.Equal("jianjia", view.SkillSprites[1].spriteName);
 		Assert.Equal("坚甲", view.InfoName.text);
@@ -210,12 +216,7 @@ public class ToyTests : LoopbackTest
 		view.LevelUpButton.SendMessage("OnClick");
 		Assert.Equal(new[] { "疾风", "0/200" }, Texts(ToyUI.Instance_.cardWindow.NameLabel, ToyUI.Instance_.cardWindow.ExpLabel));
 		// the server raises it to level 2 while the window is open
-		Deliver(Proto.Msg.Id.C2SToy_UpdateToySkills, r =>
-		{
-			AddSkill(Proto.C2SToy.UpdateToySkills.get_skills(r), 0, 101);
-			AddSkill(Proto.C2SToy.UpdateToySkills.get_skills(r), 1, 103);
-			AddSkill(Proto.C2SToy.UpdateToySkills.get_skills(r), 2, 104, 2);
-		});
+		Skills(2);
 		Assert.Equal(new[] { "疾风", "2", "0/300" }, Texts(ToyUI.Instance_.cardWindow.NameLabel, ToyUI.Instance_.cardWindow.LevelLabel, ToyUI.Instance_.cardWindow.ExpLabel));
 
 		// forgetting gives back the skill pills of the level
