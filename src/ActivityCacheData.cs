@@ -331,8 +331,6 @@ public class ContestPlayerData
         data.player_camp = ImperialContestInfo.get_player_camp(ptr);
         data.group_name = ImperialContestInfo.get_group_name(ptr);
         data.fight_val = ImperialContestInfo.get_fight_val(ptr);
-        // Rank and occupation are set here but not by SetProperty, so updating an existing entry
-        // keeps its earlier rank and occupation.
         data.rank = ImperialContestInfo.get_rank(ptr);
         data.player_occ = ImperialContestInfo.get_occupation(ptr);
         if (ImperialContestInfo.has_score(ptr))
@@ -361,6 +359,8 @@ public class ContestPlayerData
         player_camp = ImperialContestInfo.get_player_camp(ptr);
         group_name = ImperialContestInfo.get_group_name(ptr);
         fight_val = ImperialContestInfo.get_fight_val(ptr);
+        rank = ImperialContestInfo.get_rank(ptr);
+        player_occ = ImperialContestInfo.get_occupation(ptr);
         if (ImperialContestInfo.has_score(ptr))
         {
             score = ImperialContestInfo.get_score(ptr);

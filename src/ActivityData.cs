@@ -1793,6 +1793,9 @@ public class ActivityData
 	public void GetProvenderInterceptAward(int prov_id, ref int money, ref int exp, ref int honour)
 	{
 		ProvInfo pi = GetProvInfoByID(prov_id);
+		// No cart of that id: the award is left as it is.
+		if (pi == null)
+			return;
 		GetProvenderAward(prov_id, ref money, ref exp, ref honour);
 		GetInterceptedAward(prov_id, pi.intercept_count, ref money, ref exp, ref honour);
 	}

@@ -96,10 +96,14 @@ public class AssetLoader : MonoBehaviour
                 }
             }
 
-            // With no paths to load, UpdateEquip is never called from this path.
+            // With no paths to load, UpdateEquip is called at once, as UpdateEquip(cr, ...) does.
             if (EquipPath.Count > 0)
             {
                 yield return StartCoroutine(AsyncUpdateEquip(EquipPath, UpdateEquip));
+            }
+            else if (UpdateEquip != null)
+            {
+                UpdateEquip();
             }
         }
     }

@@ -1,5 +1,5 @@
 /// <summary>
-/// 角色属性 (continued): the property types of BaseProperty changes after PeProperty's.
+/// 角色属性 (continued): more property types of BaseProperty changes.
 /// </summary>
 public enum ClientBaseProperty
 {

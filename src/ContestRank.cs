@@ -53,11 +53,11 @@ public class ContestRank : MonoBehaviour, IUIEntry
 
 	public void OnClose()
 	{
-		// Destroys index 0 until none remain; this relies on NGUITools.Destroy detaching the child
-		// at once, otherwise the loop would not end.
-		while (RankInfoContainer.transform.GetChildCount() > 0)
+		// Destroys each row from the last one down, whether or not NGUITools.Destroy can detach it
+		// at once (it cannot while the window is being deactivated).
+		for (int i = RankInfoContainer.transform.GetChildCount() - 1; i >= 0; i--)
 		{
-			NGUITools.Destroy(RankInfoContainer.transform.GetChild(0).gameObject);
+			NGUITools.Destroy(RankInfoContainer.transform.GetChild(i).gameObject);
 		}
 		// Clearing the data here means the next open shows only freshly received results.
 		ActivityData.Instance.ClearContestRankData();

@@ -300,12 +300,16 @@ public class EquipEnchanceMainUI : MonoBehaviour
         }
         else
         {
-            // Only item A's IK3 is range-checked before indexing the order table; an out-of-range
-            // A sorts after B, while an out-of-range B with an in-range A would index past the
-            // table and throw. The table holds ten slots, so valid IK3 values are 0 to 9.
+            // An IK3 outside the order table (valid IK3 values are 0 to 9) sorts after every
+            // in-range one; two out-of-range items are equal.
+            bool outB = itemB.itemInfo.reference.IK3 < 0 || itemB.itemInfo.reference.IK3 >= bagSortOrder.Length;
             if (itemA.itemInfo.reference.IK3 < 0 || itemA.itemInfo.reference.IK3 >= bagSortOrder.Length)
             {
-                return 1;
+                return outB ? 0 : 1;
+            }
+            if (outB)
+            {
+                return -1;
             }
             if (bagSortOrder[itemA.itemInfo.reference.IK3] < bagSortOrder[itemB.itemInfo.reference.IK3])
             {

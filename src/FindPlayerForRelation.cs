@@ -79,13 +79,13 @@ public class FindPlayerForRelation : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// An empty name sends no request.
+	/// An empty name, or the prompt text SetDlgInfo left, sends no request.
 	/// </summary>
 	void OnFindPlayer()
 	{
 		string findName = InputLabel.text;
 		
-		if(findName != string.Empty)
+		if(findName != string.Empty && findName != ErrorCodes.GetText(ErrorCodes.RELATION_INPUT_PLAYER_NAME))
 		{
 			MainPlayer.Instance.FindPlayerInfo(findName);
 		}

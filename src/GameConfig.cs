@@ -188,7 +188,7 @@ public class GameConfig
         //帮派领地战
         group_territory = new GroupTerritoryBattleConfig();
 
-        limit_time_levelup = new LimitTimeLevelUpConfig();
+        limit_time_levelrank = new LimitTimeLevelRankCfg();
 
         //坐骑装备
         horse_equips = new HorseEquips();

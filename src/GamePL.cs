@@ -61,10 +61,13 @@ static class GamePL
 
     private static void OnSetupPlatfrom()
     {
-        // GetJavaClass returns null on failure, and the next call would then throw before the
-        // platform object is created.
+        // GetJavaClass returns null on failure; the notify service is then not started, and the
+        // platform object is still created.
         AndroidJavaObject java_class_o = GetJavaClass("com.gartara.util.GartaraNotifyService");
-        java_class_o.CallStatic("startService");
+        if (java_class_o != null)
+        {
+            java_class_o.CallStatic("startService");
+        }
 
 		platform = HeyShellUnity.CreateGameHeyShellObject();
     }

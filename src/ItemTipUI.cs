@@ -208,14 +208,14 @@ public class ItemTipUI : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// The buttons are reset to their defaults, then each display context turns on or hides its own
-	/// actions. In the bag, later checks can override earlier ones.
+	/// The Use button keeps what the item's CanUse set; the other buttons are reset to their
+	/// defaults, then each display context turns on or hides its own actions. In the bag, later
+	/// checks can override earlier ones.
 	/// </summary>
 	void SetUseType(string type)
 	{
 		if(CompoundBtn.activeSelf)
 			CompoundBtn.SetActive(false);
-		UseBtn.SetActive(true);
 		BagComoundBtn.SetActive(false);
 		BagExchangeBtn.SetActive (false);
 		if(type == "UseInBag")

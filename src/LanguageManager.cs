@@ -893,7 +893,8 @@ public class LanguageManager
             }
             else
             {
-                if (!string.IsNullOrEmpty(key) && !string.IsNullOrEmpty(value))
+                // The first occurrence of a key wins, as in OnErrorCodesFile.
+                if (!string.IsNullOrEmpty(key) && !string.IsNullOrEmpty(value) && !strdefTxtDic.ContainsKey(key))
                 {
                     strdefTxtDic.Add(key, value);
                 }

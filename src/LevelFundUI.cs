@@ -162,7 +162,7 @@ public class LevelFundUI : MonoBehaviour {
                 fundAwardItemList[i].gameObject.SetActive(false);
             }
 
-            float posX = fundAwardUIGrid.cellWidth * i;
+            float posX = fundAwardUIGrid.cellWidth * count;
             fundAwardUIGrid.AdjustBGCollider(posX);
             fundAwardUIGrid.repositionNow = true;
             totalGoldLabel.text = GlobalFun.ToArtWorld(totalGold);

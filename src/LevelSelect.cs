@@ -113,6 +113,11 @@ public class LevelSelect : MonoBehaviour
                 }
             }     
         }
+        else
+        {
+            // No expansion file off Android: the game starts at once.
+            StartCoroutine(LoadEditionType());
+        }
     }
 
     HttpFileDownloader http = new HttpFileDownloader(true);

@@ -87,7 +87,7 @@ public class MailListItems : MonoBehaviour
 			// before this one is shown.
 			if(readFlag)
 			{
-				if(mail_normal_Icon_.gameObject.activeInHierarchy)
+				if(mail_normal_Icon_.gameObject.activeSelf)
 				{
 					mail_normal_Icon_.gameObject.SetActive(false);
 				}
@@ -95,7 +95,7 @@ public class MailListItems : MonoBehaviour
 			}
 			else
 			{
-				if(mail_readed_Icon_.gameObject.activeInHierarchy)
+				if(mail_readed_Icon_.gameObject.activeSelf)
 				{
 					mail_readed_Icon_.gameObject.SetActive(false);
 				}

@@ -89,10 +89,9 @@ public class PageUIGrid : MonoBehaviour
 
         for (int i = 0; i < allCount; i++)
         {
-            // The page is worked out from the raw child index, but the positions below use
-            // itemIndex, which skips hidden children and "bg"; the two differ once a child is
-            // skipped.
-            int curPage = i / _countPerPage;
+            // The page and the position below both use itemIndex, which skips hidden children
+            // and "bg".
+            int curPage = itemIndex / _countPerPage;
             int pageStartX = maxPerRow * (int)cellWidth * curPage;  
 
 

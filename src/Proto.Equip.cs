@@ -41,7 +41,7 @@ public partial class Proto
 		[DllImport("libproto", EntryPoint = "Proto_BagInfo_get_slot", CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr get_slot(IntPtr obj, int index);
 	}
 	/// <summary>
-	/// A property of the player changed (type: enumProperty / PeProperty).
+	/// A property of the player changed (type: enumProperty / ClientBaseProperty).
 	/// </summary>
 	public class BaseProperty
 	{

@@ -69,14 +69,14 @@ public class QualityLevelUpUI : MonoBehaviour
     }
 
     /// <summary>
-    /// Registered only for BindingMoney in OnEnable, but the type is still checked before redrawing
-    /// the cost.
+    /// Registered only for money (铜钱, what the cost line shows) in OnEnable, but the type is still
+    /// checked before redrawing the cost.
     /// </summary>
     private void OnBasePropertyChanged(ClientRole role, int type, System.Object value)
     {
         if (!gameObject.activeInHierarchy) return;
 
-        if (type == (int)PeProperty.BindingMoney)
+        if (type == (int)enumProperty.money)
         {
             UpdateCostDisplay();
         }
@@ -95,7 +95,7 @@ public class QualityLevelUpUI : MonoBehaviour
 
         if (MainPlayer.Instance != null)
         {
-            MainPlayer.Instance.RegBasePropertyHandler(OnBasePropertyChanged, (int)PeProperty.BindingMoney);
+            MainPlayer.Instance.RegBasePropertyHandler(OnBasePropertyChanged, (int)enumProperty.money);
         }
         int index;
         ClientItem item;
@@ -135,8 +135,8 @@ public class QualityLevelUpUI : MonoBehaviour
     //如果开启了新手引导则显示
     private void DoNoviceEquipForge()
     {
-        // Picks the first list entry flagged isQualityLevelUp. If none is flagged, curItem stays
-        // null and the SelectItem call dereferences it.
+        // Picks the first list entry flagged isQualityLevelUp. If none is flagged, no item is
+        // selected and no arrow is shown.
         if (NoviceGuideUI.IsDoNoviceGuideAction((int)NoviceGuideAction.EquipQuality))
         {
             EnchanceItem curItem = null;
@@ -151,6 +151,10 @@ public class QualityLevelUpUI : MonoBehaviour
                     curItem = EquipEnchanceMainUI.instance_.GetItem(i);
                     break;
                 }
+            }
+            if (curItem == null)
+            {
+                return;
             }
             EquipEnchanceMainUI.instance_.SelectItem(curItem.clientItem, (bagitem) =>
             {
@@ -178,7 +182,7 @@ public class QualityLevelUpUI : MonoBehaviour
     {
         if (MainPlayer.Instance != null)
         {
-            MainPlayer.Instance.UnregBasePropertyHandler(OnBasePropertyChanged, (int)PeProperty.BindingMoney);
+            MainPlayer.Instance.UnregBasePropertyHandler(OnBasePropertyChanged, (int)enumProperty.money);
         }
         if(NoviceGuideUI.IsDoNoviceGuideAction((int)NoviceGuideAction.EquipQuality))
         {
@@ -356,7 +360,7 @@ public class QualityLevelUpUI : MonoBehaviour
         if (!bEnough)
         {
             ItemReference item = Global.item_mgr.GetReference(cost.ItemCostID);
-            if (item == null)
+            if (item != null)
             {
                 GameMessgeUI.ShowPrompt(ErrorCodes.COMMON_NOT_ENOUGH_MATERIAL, false, 0, 40, 1.5f);
                 return false;

@@ -468,7 +468,7 @@ public class RandomPropertyUI : MonoBehaviour
             if (!lackItem)
             {
                 ItemReference itemRef = Global.item_mgr.GetReference(cfg.ItemCostID);
-                if (itemRef == null)
+                if (itemRef != null)
                 {
                     GameMessgeUI.ShowPrompt(ErrorCodes.COMMON_NOT_ENOUGH_MATERIAL);
                 }
@@ -903,7 +903,7 @@ public class RandomPropertyUI : MonoBehaviour
             if (!lackItem)
             {
                 ItemReference itemRef = Global.item_mgr.GetReference(cfg.ItemCostID);
-                if (itemRef == null)
+                if (itemRef != null)
                 {
                     GameMessgeUI.ShowPrompt(ErrorCodes.COMMON_NOT_ENOUGH_MATERIAL);
                 }

@@ -34,12 +34,19 @@ public class SoulBaseUI : MonoBehaviour
     public GameObject nineStarSoul;
     public UILabel level;
 
+    bool inited_ = false;
+
     /// <summary>
-    /// Records each slot's starting position and scale so every refresh can put the carousel back
-    /// in place; it assumes Dragmodels holds seven non-null entries.
+    /// Records each slot's starting position and scale, once, so every refresh can put the
+    /// carousel back in place; it assumes Dragmodels holds seven non-null entries.
     /// </summary>
     protected virtual void Init()
     {
+        if (inited_)
+        {
+            return;
+        }
+        inited_ = true;
         for (int i = 0; i < 7; i++)
         {
             dragitempos[i] = Dragmodels[i].transform.localPosition;
@@ -51,7 +58,7 @@ public class SoulBaseUI : MonoBehaviour
     {
         gameObject.SetActive(true);
         // Init must run before UpdateDragSoulData, which restores slots from the recorded
-        // positions.
+        // positions; it records them on the first open only, before any turn.
         Init();
         UpdateDragSoulData();
         UpdateAllSoulFaceDates();

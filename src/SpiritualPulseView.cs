@@ -768,13 +768,13 @@ class SpiritualPulseView : MonoBehaviour, IUIEntry
 			UILabel label = go.GetComponent<UILabel>();
             if (label != null)
             {
+                // Tracked before it is filled, so the next rebuild destroys it even when its item
+                // is unknown and it stays unfilled.
+                TakeSpecialRecordList.Add(label);
                 ItemReference itemRef = Global.item_mgr.GetReference(cfg.need_info);
-                // For an unknown item, the label has already been created but is neither filled
-                // nor tracked, so the next rebuild will not destroy it.
                 if(itemRef == null)
                     return;
                 label.text = itemRef.Name + "      x" + cfg.count.ToString();
-                TakeSpecialRecordList.Add(label);
             }
 		});
 		TakeRecordContainer.Reposition();

@@ -318,7 +318,8 @@ public class Toy : IComparable<Toy>
 		get {
 			int fightValue = 0;
 			
-			if (this.level >= 0 && this.level < Global.config.fight_value_config.toy_level.Length
+			// A pet without a reference has no quality, so its level and star count for nothing.
+			if (this.prop != null && this.level >= 0 && this.level < Global.config.fight_value_config.toy_level.Length
 				&& this.starLevel >= 0 && this.starLevel < Global.config.fight_value_config.toy_star.Length
 				&& this.prop.Quality >= 0 && this.prop.Quality < Global.config.fight_value_config.toy_quality.Length) {
 				fightValue += (int)(144000L * Global.config.fight_value_config.toy_level [this.level] / 10000L
@@ -355,10 +356,10 @@ public class Toy : IComparable<Toy>
 		{
 			MyDebug.Log("宠物未配置，id为：" + refId);
 		}
-		// Without a custom name, the reference name is used.
+		// Without a custom name, the reference name is used (none for a pet without a reference).
 		if (Proto.ToyData.has_name (obj)) {
 			this.name = Proto.ToyData.get_name (obj);
-		} else {
+		} else if (prop != null) {
 			this.name = prop.Name;
 		}
 		for (int i = 0; i < 3; ++i) {

@@ -51,7 +51,8 @@ public class ToyTacticalMain : MonoBehaviour
     {
         if (BgTexture == null)
             return;
-        BgTexture.gameObject.SetActive(false);
+        // Shown only while the screen is, as OnEnable and OnDisable keep it.
+        BgTexture.gameObject.SetActive(gameObject.activeInHierarchy);
         BgTexture.mainTexture = res as Texture;
     }
 

@@ -103,7 +103,7 @@ public class ToyUI : MonoBehaviour
     /// </summary>
     private void LevelUpEffectLoad(object context, UnityEngine.Object res)
     {
-        if (null == gameObject || null == res)
+        if (null == this || null == res)
         {
             return;
         }
@@ -127,7 +127,7 @@ public class ToyUI : MonoBehaviour
     /// </summary>
     private void NewSkillEffectLoad(object context, UnityEngine.Object res)
     {
-        if (null == gameObject || null == res)
+        if (null == this || null == res)
         {
             return;
         }

@@ -17,14 +17,17 @@ public class Treasury
 		
 		// 藏宝点效果类型，以及引用ID等
 		IntPtr details = Proto.TreasuryMessage.get_details (obj);
-		// Each effect type shows a prompt or a chat line. Missing map or item references are
-		// skipped only where the code checks for null.
+		// Each effect type shows a prompt or a chat line. A message whose map, item, monster,
+		// quest or book has no reference shows nothing.
 		switch (type) {
 		case Proto.TreasuryMessage.Type.dungeon: //发现副本：XXX（副本名称）
 			{
 				string name = Proto.TreasuryMessage.Details.get_name (details);
 				int mapRefId = Proto.TreasuryMessage.Details.get_map_id (details);
 				MapReference refe = Global.mapr_mgr.GetReference (mapRefId);
+				if (refe == null) {
+					break;
+				}
 				GameMessgeUI.ShowPromptRoll (string.Format (Global.config.client_strings.TreasuryEnterDungeon, name, refe.Name), true);
 				break;
 			}
@@ -57,6 +60,9 @@ public class Treasury
 			{
 				int monsterId = Proto.TreasuryMessage.Details.get_monster_id (details);
 				RoleReference refenence = Global.role_mgr.GetReference (monsterId);
+				if (refenence == null) {
+					break;
+				}
 				GameMessgeUI.ShowPrompt (string.Format (Global.config.client_strings.TreasuryCallNormalMonstor, refenence.Name));
 				break;
 			}
@@ -93,11 +99,17 @@ public class Treasury
 					break;
 				case 30:
 					ItemReference item = Global.item_mgr.GetReference (funcparam);
+					if (item == null) {
+						break;
+					}
 					GameMessgeUI.ShowPrompt (string.Format (ErrorCodes.GetText(ErrorCodes.COMMON_REWARD) + ": {0}",
 					                                        ItemReference.GetColorByQulityEn (item.Quality, item.Name)));
 					break;
 				case 32:
 					SkyBookReference book = Global.skybook_mgr.GetReference (funcparam);
+					if (book == null) {
+						break;
+					}
 					GameMessgeUI.ShowPrompt (string.Format (ErrorCodes.GetText (ErrorCodes.COMMON_REWARD) + ": {0}",
 						ItemReference.GetColorByQulityEn(book.Quality,book.Name)));
 					break;
@@ -326,18 +338,18 @@ public class Treasury
 	//判断现在人的位置与藏宝方位和距离
 	private DirectOfRoleType getDirect (float curX, float curY, float tarX, float tarY)
 	{
-		// Positive ydis means the player has the larger Z. Only xdis from 0 to 1.5 counts as
-		// straight north or south; a small negative xdis falls through to a diagonal. For example,
-		// xdis 1 with ydis 5 gives South.
+		// Positive ydis means the player has the larger Z. An xdis within 1.5 either way counts as
+		// straight north or south, a ydis within 1.5 as straight east or west. For example, xdis 1
+		// or -1 with ydis 5 gives South.
 		float xdis = curX - tarX;
 		float ydis = curY - tarY;
 		
-		if (xdis >= 0f && xdis <= 1.5) {
+		if (Math.Abs (xdis) <= 1.5) {
 			if (ydis > 0)
 				return DirectOfRoleType.South;
 			else
 				return DirectOfRoleType.North;
-		} else if (ydis >= 0f && ydis <= 1.5) {
+		} else if (Math.Abs (ydis) <= 1.5) {
 			if (xdis > 0)
 				return DirectOfRoleType.West;
 			else

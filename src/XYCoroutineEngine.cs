@@ -54,8 +54,12 @@ public class XYCoroutineEngine : MonoBehaviour
 
     void OnDestroy()
     {
-        queue_.Clear();
-        queueOneByOne_.Clear();
+        // An engine that Load replaced leaves the queues to the new one.
+        if (instance_ == this)
+        {
+            lock (((ICollection)queue_).SyncRoot) { queue_.Clear(); }
+            lock (((ICollection)queueOneByOne_).SyncRoot) { queueOneByOne_.Clear(); }
+        }
         StopAllCoroutines();
         // Destroys everything still pending now instead of one per frame.
         while (unusedObjectList_.Count > 0)

@@ -190,8 +190,8 @@ public class ActivityTests : ServerTest
 		});
 		Assert.Equal(new[] { 1, 2, 3 }, ad.mContestDailyData.Select(c => c.rank));
 
-		// fixtures go to the slot of their rank (1-16); an update keeps the slot's object, its
-		// occupation and the optional fields it lacks
+		// fixtures go to the slot of their rank (1-16); an update keeps the slot's object and the
+		// optional fields it lacks, and takes the new player's occupation
 		contest(SubContest.S2C_KNOCKOUT_RANK_RESP, p =>
 		{
 			IntPtr c = Contestant(A.ImperialContest.get_knockout_rank_resp(p), 2, "貂蝉");
@@ -207,7 +207,7 @@ public class ActivityTests : ServerTest
 			Records.ImperialContestInfo.set_round(c, 2);
 		});
 		Assert.Same(slot, ad.mContestFixturesData[1]);
-		Assert.Equal(("小乔", 7, 2, 3), (slot.player_name, slot.score, slot.round, slot.player_occ));
+		Assert.Equal(("小乔", 7, 2, 5), (slot.player_name, slot.score, slot.round, slot.player_occ));
 		Assert.Equal(1, ad.mContestFixturesData.Count(c => c != null));
 
 		int remain = 0;

@@ -59,7 +59,7 @@ public class AssetTests : LoopbackTest
 	}
 
 	[Fact]
-	public void NoBoneIsLoadedForAMadeRoleObjectAndNothingToLoadCallsNoUpdate()
+	public void NoBoneIsLoadedForAMadeRoleObjectAndNothingToLoadCallsBackAtOnce()
 	{
 		XYCoroutineEngine.Load();
 		var calls = new List<string>();
@@ -69,12 +69,22 @@ public class AssetTests : LoopbackTest
 		loader.LoadAsset(new Role { ApprId = 8, Bone = "res/role/warrior.go" }, () => calls.Add("bone"), () => calls.Add("equip"));
 		loader.UpdateEquip(new ClientRole(0), () => calls.Add("update"));
 		Engine.Run(1);
-		Assert.Equal(new[] { "update", "bone" }, calls);
+		// a role with no look or equipment to load is ready once its bone is
+		Assert.Equal(new[] { "update", "bone", "equip" }, calls);
 	}
 
 	[Fact]
 	public void ADungeonRecordRollsItsHintAndAMapShowsTheWayAndHowFar()
 	{
+		// a dungeon, monster, reward item or book that has no reference shows nothing
+		foreach (var (type, set) in new (Proto.TreasuryMessage.Type, Action<IntPtr>)[] {
+			(Proto.TreasuryMessage.Type.dungeon, d => Records.TreasuryMessage.Details.set_map_id(d, 999)),
+			(Proto.TreasuryMessage.Type.monster, d => Records.TreasuryMessage.Details.set_monster_id(d, 999)),
+			(Proto.TreasuryMessage.Type.effect, d => { Records.TreasuryMessage.Details.set_func_id(d, 30); Records.TreasuryMessage.Details.set_func_param(d, 999); }),
+			(Proto.TreasuryMessage.Type.effect, d => { Records.TreasuryMessage.Details.set_func_id(d, 32); Records.TreasuryMessage.Details.set_func_param(d, 999); }) })
+			Deliver(Proto.Msg.Id.TreasuryMessage, r => { Proto.TreasuryMessage.set_type(r, type); set(Proto.TreasuryMessage.get_details(r)); });
+		Assert.Null(GameObject.Find("GameMessgeUI"));
+
 		FromServer(() => GameObject.Find("GameMessgeUI"), (Proto.Msg.Id.TreasuryMessage, r =>
 		{
 			Proto.TreasuryMessage.set_type(r, Proto.TreasuryMessage.Type.dungeon);

@@ -148,12 +148,14 @@ public class EquipTests : LoopbackTest
 		ui.itemList[1].SendMessage("OnClick");
 		Assert.Equal("青锋剑", ui.qualityLevelUpUI.EquipName.text);
 
-		// opened again on the compose tab, with the armour and 17 swords: the compose panel shows the
+		// opened again on the compose tab, with the armour, a worn soul weapon (kind 12, past the slot ranks:
+		// after the armour) and 17 swords: the compose panel shows the
 		// selection; the cells are the paged grid's, the next button shows the 17th in the first cell, previous the first
 		ui.qualityLevelUpUI.closeBtn.SendMessage("OnClick");
 		Send(Proto.Msg.Id.BagInfo, r =>
 		{
 			Records.BagInfo.set_size(r, 20);
+			Slot(Records.BagInfo.add_slot(r), 1, 1, 40, 6001, 1, 0);
 			Slot(Records.BagInfo.add_slot(r), 1, Body, 7, 1001, 1, 0);
 			for (int i = 0; i < 17; i++)
 				Slot(Records.BagInfo.add_slot(r), 0, i, 20 + i, 1002, 1, 0);
@@ -163,8 +165,9 @@ public class EquipTests : LoopbackTest
 		Engine.Tick();
 		Assert.Equal("玄铁战甲", ui.composeEquipUI.EquipName.text);
 		var cells = ui.itemList.Where(c => c.gameObject.activeSelf).ToList();
+		Assert.Equal(new[] { "玄铁战甲", "青釭剑", "青锋剑" }, cells.Take(3).Select(c => c.nameLabel.text));
 		Assert.All(cells, c => Assert.Same(ui.pageUIGrid.transform, c.transform.parent));
-		Assert.Equal(18, cells.Select(c => c.transform.localPosition).Distinct().Count());
+		Assert.Equal(19, cells.Select(c => c.transform.localPosition).Distinct().Count());
 		Assert.False(ui.itemTemplate.gameObject.activeSelf);
 		ui.transform.Find("nextButton").SendMessage("OnClick");
 		Assert.Equal(Vector3.zero, cells[16].transform.localPosition + ui.scrollPanel.transform.localPosition);

@@ -321,9 +321,11 @@ public class ToyTests : LoopbackTest
 		Property((int)enumProperty.money, 250);
 		Connect();
 		ToyUI.OpenInfoView();
-		Engine.Tick();
+		// pressed before the background has loaded: the background shows when it comes
 		ToyUI.Instance_.CheckBoxes[5].SendMessage("OnClick");
 		ToyTacticalMain formation = ToyUI.Instance_.tacticalMain;
+		TickUntil(() => formation.BgTexture.mainTexture != null);
+		Assert.True(formation.BgTexture.gameObject.activeSelf);
 		Assert.Equal(new[] { "一阶", "二阶", "十二阶", "75级开启", "80级开启" }, Texts(formation.steps));
 		Assert.Equal((Color)UIManager.color_9, formation.steps[3].color);
 		Assert.True(formation.colliders[2].enabled);
@@ -409,6 +411,10 @@ public class ToyTests : LoopbackTest
 		Assert.Equal(new[] { 3, 2, 1, 0 }, new[] { 0, 1, 2, 3 }.Select(page => MainPlayer.Instance.GetDisplayToy(page).index));
 		Assert.Equal(-1, MainPlayer.Instance.GetDisplayIndex(99));
 		Assert.Null(MainPlayer.Instance.GetDisplayToy(4));
+
+		// a pet of a row the table lacks, with no name of its own, loads with the others, after them
+		Toys(new[] { 0, 99, 1, 1, 0 }, new[] { 1, 1, 1, 1, 0 });
+		Assert.Equal(new[] { 1, 0 }, new[] { 0, 1 }.Select(page => MainPlayer.Instance.GetDisplayToy(page).index));
 	}
 
 	[Fact]
