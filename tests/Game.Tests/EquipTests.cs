@@ -148,9 +148,9 @@ public class EquipTests : LoopbackTest
 		ui.itemList[1].SendMessage("OnClick");
 		Assert.Equal("青锋剑", ui.qualityLevelUpUI.EquipName.text);
 
-		// opened again on the compose tab, with the armour, a worn soul weapon (kind 12, past the slot ranks:
-		// after the armour) and 17 swords: the compose panel shows the
-		// selection; the cells are the paged grid's, the next button shows the 17th in the first cell, previous the first
+		// opened again on the compose tab, with the armour, a worn soul weapon (kind 12, past the slot ranks,
+		// so after the armour) and 17 swords: the compose panel shows the selection; the cells are the paged
+		// grid's, the next button shows the 17th in the first cell, previous the first
 		ui.qualityLevelUpUI.closeBtn.SendMessage("OnClick");
 		Send(Proto.Msg.Id.BagInfo, r =>
 		{
