@@ -1116,7 +1116,7 @@ public class ActivityData
 		get
 		{
 			// The remaining free refreshes are also clamped at 0.
-			int refreshCount = MaxFreeRefreshCount - MainPlayer.Instance.GetProvenderEnterCount(3);
+			int refreshCount = MaxFreeRefreshCount - MainPlayer.Instance.GetProvenderEnterCount(ProvenderCountID.PROV_REFRESH);
 			if (refreshCount < 0)
 			{ refreshCount = 0; }
 			return refreshCount;
@@ -1133,7 +1133,7 @@ public class ActivityData
 	public int InterceptCount
 	{ 
 		get {
-			int used	= MainPlayer.Instance.GetProvenderEnterCount(2);
+			int used	= MainPlayer.Instance.GetProvenderEnterCount(ProvenderCountID.PLAYER_INTERCEPT);
 			int left = Global.config.provender.Player_Intercept - used;
 			return	left < 0 ? 0 : left;
 		}
@@ -1751,7 +1751,7 @@ public class ActivityData
 			return false;
 		// A level interval of 200 is the value OnIntercept treats as LevelOutOfBal, and no reward
 		// is computed for it.
-		if (level_interval == 200)
+		if (level_interval == (int)InterceptPeopleLevel.LevelOutOfBal)
 			return false;
 		if (pc.Intercept_Rate == null)
 			return false;
@@ -2064,7 +2064,7 @@ public class ActivityData
 		ProvenderInfoConfig pi = Instance.GetProvenderInfoConfig(prov_id);
 		ProvenderConfig pc = Global.config.provender;
 
-		if (level_interval == 200)
+		if (level_interval == (int)InterceptPeopleLevel.LevelOutOfBal)
 			return false;
 		if (pc == null || pc.Intercept_Rate == null)
 			return false;
@@ -2093,7 +2093,7 @@ public class ActivityData
 	}
 	bool GetAwardByLevel(int level, ref int money, ref int exp, ref int honour)
 	{
-		MiscReference m = Global.misc_mgr.GetMiscReference(11);
+		MiscReference m = Global.misc_mgr.GetMiscReference(MiscConfig.PROVENDER);
 		if (m == null)
 			return false;
 		if (m.misc_conf == null) 
