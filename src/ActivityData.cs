@@ -1435,8 +1435,7 @@ public class ActivityData
 	public int GetCompleteCD(ProvInfo provInfo)
 	{
 		// 护送时间不显示小数
-		int cd = (int)((long)provInfo.complete_time - GlobalFun.GetServerNowSecond());
-		return cd;
+		return (int)(provInfo.complete_time - GlobalFun.GetServerNowSecond());
 	}
 
 	/// <summary>
@@ -4178,7 +4177,7 @@ public class ActivityData
 		// A rank of 0 is not announced.
 		if (WarlordRank != 0)
 			Chat.AddChatSystemMsg(string.Format(ErrorCodes.GetText(ErrorCodes.WARLORD_FINISH_RANK_PROMPT),
-			                                              ErrorCodes.GetText(ErrorCodes.WARLORD_FIELD_LOW + (int)MiscWarlords.GetIndexByMapId(World.currentMap.ID)), WarlordRank));
+			                                              ErrorCodes.GetText(ErrorCodes.WARLORD_FIELD_LOW + MiscWarlords.GetIndexByMapId(World.currentMap.ID)), WarlordRank));
 	}
 
 	private void OnHandleCampTotalScore(IntPtr ptr)

@@ -56,7 +56,7 @@ public class BeheadedCamptureEndUI : MonoBehaviour,IUIEntry {
                     if (i < itemConfig.Count)
                     {
                         tf = Global.item_mgr.GetReference(itemConfig[i].item_ref);
-                        awards[i].SetItemInfor(tf, (int)itemConfig[i].count, false, false);
+                        awards[i].SetItemInfor(tf, itemConfig[i].count, false, false);
                     }
                     else
                     {

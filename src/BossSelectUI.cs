@@ -45,7 +45,7 @@ public class BossSelectUI : MonoBehaviour, IUIEntry
 
     public static GameObject OpenBossSelectWnd()
     {
-        return WindowControl.ShowWindowWithCheckCoExist((int)UIWindow.BOSSSELECTWND, true, true, true);
+        return WindowControl.ShowWindowWithCheckCoExist(UIWindow.BOSSSELECTWND, true, true, true);
     }
 
     public static void CloseBossSelectWnd()
