@@ -214,8 +214,7 @@ public class ActivityData
 			OnHandleOfflineArena(ptr);
 			break;
 		case (int)SubActivity.MAZE_FIND_GEM:
-			IntPtr mgPtr = C2SActivity.get_mazefindgem(ptr);
-			MazeFindGemProcess(mgPtr);
+			MazeFindGemProcess(C2SActivity.get_mazefindgem(ptr));
 			break;
 		case (int)SubActivity.RIDING_ALONE:
 			OnHandleRidingAlone(C2SActivity.get_riding_alone(ptr));
@@ -1329,8 +1328,7 @@ public class ActivityData
 	/// <param name="totalTime">Total time.</param>
 	public float GetRoadX(int cdtime, int totalTime)
 	{
-		float s = cdtime / (float)totalTime;
-		return GetRoadX(s);
+		return GetRoadX(cdtime / (float)totalTime);
 	}
 	#endregion
 
@@ -1340,8 +1338,7 @@ public class ActivityData
 	/// </summary>
 	public RoleReference GetRoleRefByID(int ID)
 	{
-		RoleReference ret = Global.role_mgr.GetReference(ID);
-		return ret;
+		return Global.role_mgr.GetReference(ID);
 	}
 	
 	/// <summary>
@@ -1563,8 +1560,7 @@ public class ActivityData
 		int[] yInfo = new int[MAX];
 		for (int i = 0; i < MAX; i++)
 		{
-			int a = SEP * i;
-			yInfo[i] = a;
+			yInfo[i] = SEP * i;
 		}
 		return yInfo;
 	}
@@ -1583,9 +1579,7 @@ public class ActivityData
 		for (int i = 0; i < n; i++)
 		{
 			// Random.Next excludes its upper bound, so the results are 0, 10, and so on up to 90.
-			int b = ro.Next(MIN, MAX);
-			int a = SEP * b;
-			yInfo[i] = a;
+			yInfo[i] = SEP * ro.Next(MIN, MAX);
 		}
 		return yInfo;
 	}
@@ -1596,8 +1590,7 @@ public class ActivityData
 	/// <returns>The road int y.</returns>
 	public int GetRoadIntY()
 	{
-		int[] yInfo = GetRoadY(1);
-		return yInfo[0];
+		return GetRoadY(1)[0];
 	}
 
 	/// <summary>
@@ -3488,9 +3481,7 @@ public class ActivityData
 		int giftIndex = GetOnlineGiftIndex();
 		// The gifts are finished once the next unclaimed index is above the number of configured
 		// gifts.
-		bool isEnd = giftIndex > MAX_ONLINE_GIFT;
-		
-		return isEnd;
+		return giftIndex > MAX_ONLINE_GIFT;
 	}
 
 	public int GetOnlineGiftIndex()
@@ -3986,8 +3977,7 @@ public class ActivityData
 	{
 		ActivityReference actRef = Global.activity_mgr.GetReference((int)ActivityEnum.UI_ACTIVITY_TYPE_LOGIN);
 		
-		DateTime bd = new DateTime(XYTime.ServerTime.Year, actRef.BeginMonth, actRef.BeginDay, 0, 0, 0);
-		return bd;
+		return new DateTime(XYTime.ServerTime.Year, actRef.BeginMonth, actRef.BeginDay, 0, 0, 0);
 	}
 	
 	public int GetLoginGiftCurDay()
@@ -4292,8 +4282,7 @@ public class ActivityData
 					
 				break;
 			case C2SActivity.WorldBoss.PlayerAward.AwardType.KillLeader:
-				string ktext = ErrorCodes.GetText(ErrorCodes.KICK_HEADER);
-				Chat.AddChatSystemMsg(ktext);
+				Chat.AddChatSystemMsg(ErrorCodes.GetText(ErrorCodes.KICK_HEADER));
 				break;
 				
 			}
