@@ -106,19 +106,19 @@ public class BeheadedCamptureData
         /// </summary>
         public bool IsWinnerOccup(int occup)
         {
-            OccupationItem t = GetOccupItem(occup);
-            if (t == null)
+            OccupationItem item = GetOccupItem(occup);
+            if (item == null)
             {
                 return false;
             }
             for (int i = 0; i < occupRank.Count; i++)
             {
-                if (t.occup == occupRank[i].occup)
+                if (item.occup == occupRank[i].occup)
                 {
                     continue;
                 }
 
-                if (t.score <= occupRank[i].score)
+                if (item.score <= occupRank[i].score)
                 {
                     return false;
                 }
