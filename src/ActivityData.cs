@@ -1098,9 +1098,9 @@ public class ActivityData
 		get{
 			ActivityReference activeInfo = Global.activity_mgr.GetReference(29);//limit_time_act_cycle.Act_Provender
 			if (activeInfo == null) return 0;
-			int langUsedTimes = MainPlayer.Instance.GetActEnterCount(activeInfo.ID);
+			int usedTimes = MainPlayer.Instance.GetActEnterCount(activeInfo.ID);
 			int maxProvenderTimes = activeInfo.FreeEnterCount;
-			int RemainTimes = maxProvenderTimes - langUsedTimes;
+			int RemainTimes = maxProvenderTimes - usedTimes;
 			// This is clamped at 0 so entering more times than the free count never shows a
 			// negative remainder.
 			return RemainTimes < 0 ? 0 : RemainTimes;
@@ -1203,12 +1203,12 @@ public class ActivityData
 			int selVal = 0;
 			int maxVal = 0;
 			ProvenderInfoConfig pic = null;
-			ProvenderInfoConfig[] keysp = Global.config.provender.Info;
-			if (keysp != null)
+			ProvenderInfoConfig[] infos = Global.config.provender.Info;
+			if (infos != null)
 			{
-				for (int i = 0; i < keysp.Length; ++i)
+				for (int i = 0; i < infos.Length; ++i)
 				{
-					pic = keysp[i];
+					pic = infos[i];
 					if (pic.ID == prov_id)
 					{
 						selVal = pic.Quality;
@@ -1347,14 +1347,14 @@ public class ActivityData
 	public ProvenderInfoConfig GetProvenderInfoConfig(int ID)
 	{
 		ProvenderInfoConfig ret = null;
-		ProvenderInfoConfig[] keysp = Global.config.provender.Info;
-		if (keysp != null)
+		ProvenderInfoConfig[] infos = Global.config.provender.Info;
+		if (infos != null)
 		{
-			for (int i =0; i < keysp.Length; ++i)
+			for (int i =0; i < infos.Length; ++i)
 			{
-				if (keysp[i].ID == ID)
+				if (infos[i].ID == ID)
 				{ 
-					ret = keysp[i];
+					ret = infos[i];
 				}
 			}
 		}
@@ -1381,12 +1381,12 @@ public class ActivityData
 	public int IndexToProvID(int index)
 	{
 		int ret = 0;
-		ProvenderInfoConfig[] keysp = Global.config.provender.Info;
-		if (keysp != null)
+		ProvenderInfoConfig[] infos = Global.config.provender.Info;
+		if (infos != null)
 		{
-			if (index < keysp.Length)
+			if (index < infos.Length)
 			{
-				ret = keysp[index].ID;
+				ret = infos[index].ID;
 			}
 		}
 		return ret;
@@ -1404,12 +1404,12 @@ public class ActivityData
 			ID -= PHASE_OFFSET;
 		}
 		int ret = -1;
-		ProvenderInfoConfig[] keysp = Global.config.provender.Info;
-		if (keysp != null)
+		ProvenderInfoConfig[] infos = Global.config.provender.Info;
+		if (infos != null)
 		{
-			for (int i = 0; i < keysp.Length; ++i)
+			for (int i = 0; i < infos.Length; ++i)
 			{
-				if (keysp[i].ID == ID)
+				if (infos[i].ID == ID)
 				{
 					ret = i;
 					break;
@@ -3014,11 +3014,11 @@ public class ActivityData
 		List<int> list = new List<int>();
 		// Expired keys are collected first because a Dictionary cannot be changed while it is
 		// being enumerated.
-		foreach (int keys in mShopItemCdData.Keys)
+		foreach (int key in mShopItemCdData.Keys)
 		{
-			if (MiscKingDefenceProxy.config.store[keys].CD + mShopItemCdData[keys] <= GameTimer.mtime)
+			if (MiscKingDefenceProxy.config.store[key].CD + mShopItemCdData[key] <= GameTimer.mtime)
 			{
-				list.Add(keys);
+				list.Add(key);
 			}
 		}
 		foreach (int key in list)
@@ -3130,12 +3130,12 @@ public class ActivityData
 
 	void OnTimeLimitItemExchange(IntPtr ptr)
 	{
-		IntPtr boostDataPtr = C2SActivity.TimeLimitItemExchange.get_exchange_result(ptr);
-		int itemIdxOrg = C2SActivity.TimeLimitItemExchange.ItemExchangeRequest.get_item_id(boostDataPtr);							//兑换前的道具ID
-		int itemIdxRes = C2SActivity.TimeLimitItemExchange.ItemExchangeRequest.get_result_item_id(boostDataPtr);					//兑换后的道具ID
+		IntPtr resultPtr = C2SActivity.TimeLimitItemExchange.get_exchange_result(ptr);
+		int itemId = C2SActivity.TimeLimitItemExchange.ItemExchangeRequest.get_item_id(resultPtr);							//兑换前的道具ID
+		int resultItemId = C2SActivity.TimeLimitItemExchange.ItemExchangeRequest.get_result_item_id(resultPtr);					//兑换后的道具ID
 		if (OnTimeLimitItemExchangeResult != null)
 		{
-			OnTimeLimitItemExchangeResult(itemIdxOrg, itemIdxRes);
+			OnTimeLimitItemExchangeResult(itemId, resultItemId);
 		}
 	}
 
@@ -4188,13 +4188,13 @@ public class ActivityData
 
 	public void OnWorldBossProto(IntPtr Ptr)
 	{
-		IntPtr kingdefence_ptr = C2SActivity.get_world_boss(Ptr);
-		int subid = C2SActivity.WorldBoss.get_subid(kingdefence_ptr);
+		IntPtr worldboss_ptr = C2SActivity.get_world_boss(Ptr);
+		int subid = C2SActivity.WorldBoss.get_subid(worldboss_ptr);
 
 		switch (subid)
 		{
 		case (int)SubWorldBoss.S2C_BOSS_HP:
-			IntPtr influencePtr = C2SActivity.WorldBoss.get_influence(kingdefence_ptr);
+			IntPtr influencePtr = C2SActivity.WorldBoss.get_influence(worldboss_ptr);
 			if(C2SActivity.WorldBoss.Influence.has_current(influencePtr))
 			{
 				int worldBossHp = C2SActivity.WorldBoss.Influence.get_current(influencePtr);
@@ -4219,7 +4219,7 @@ public class ActivityData
 		break;
 		case (int)SubWorldBoss.S2C_MY_SCORE:
 			
-			IntPtr myScorePtr = C2SActivity.WorldBoss.get_myscore(kingdefence_ptr);
+			IntPtr myScorePtr = C2SActivity.WorldBoss.get_myscore(worldboss_ptr);
 			// A score message clears all three fields to -1 before setting the score, so a later
 			// hp message is needed to show hp again.
 			mWorldBossData.mMyScore = -1;
@@ -4235,7 +4235,7 @@ public class ActivityData
 			break;
 		case (int)SubWorldBoss.S2C_OPEN_RANK_LIST:
 			LOG.Trace("收到打开排行消息:{0}", (int)SubWorldBoss.S2C_OPEN_RANK_LIST);
-			IntPtr rankListPtr = C2SActivity.WorldBoss.get_ranklist(kingdefence_ptr);
+			IntPtr rankListPtr = C2SActivity.WorldBoss.get_ranklist(worldboss_ptr);
 			int size = C2SActivity.WorldBoss.Ranklist.info_size(rankListPtr);
 			LOG.Trace("有{0}个数据", size);
 			IntPtr rankInfoPtr;
@@ -4260,13 +4260,13 @@ public class ActivityData
 			GameMessgeUI.ShowPrompt(ErrorCodes.ACTIVE_FINISHED, false); 
 			break;
 		case (int)SubWorldBoss.S2C_PLAYER_AWARD:
-			IntPtr einfoptr = C2SActivity.WorldBoss.get_player_award(kingdefence_ptr);
-			C2SActivity.WorldBoss.PlayerAward.AwardType atype = C2SActivity.WorldBoss.PlayerAward.get_type(einfoptr);
+			IntPtr awardPtr = C2SActivity.WorldBoss.get_player_award(worldboss_ptr);
+			C2SActivity.WorldBoss.PlayerAward.AwardType atype = C2SActivity.WorldBoss.PlayerAward.get_type(awardPtr);
 			switch(atype)
 			{
 			case C2SActivity.WorldBoss.PlayerAward.AwardType.EndAward:
 				
-				int rank = C2SActivity.WorldBoss.PlayerAward.get_rank(einfoptr);
+				int rank = C2SActivity.WorldBoss.PlayerAward.get_rank(awardPtr);
 				string etext = null;
 				// A rank of 0 means the player is outside the ranking, and a different message is
 				// shown.
