@@ -2462,7 +2462,7 @@ public class ActivityData
 			history.time = Proto.ActGroupFeteData.HistoryInfo.get_timestamp(historyPtr);
 			// The server timestamp is turned into whole hours before now. For example, a stamp
 			// 7200 seconds old gives 2. A stamp ahead of the local tick is clamped to 0.
-			history.time = (int)(((long)Global.TimeTick - history.time) / 3600L);
+			history.time = (int)((Global.TimeTick - history.time) / 3600L);
 			if (history.time < 0)
 				history.time = 0;
 			mGroupFeteHistory.Add(history);
