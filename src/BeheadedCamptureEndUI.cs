@@ -43,7 +43,7 @@ public class BeheadedCamptureEndUI : MonoBehaviour,IUIEntry {
 
         List<ItemConfig> itemConfig = data.endData.awards;
 
-        ItemReference tf;
+        ItemReference itemRef;
         ActivityReference actref = Global.activity_mgr.GetReference(76);
         if (actref != null)
         {
@@ -55,8 +55,8 @@ public class BeheadedCamptureEndUI : MonoBehaviour,IUIEntry {
                 {
                     if (i < itemConfig.Count)
                     {
-                        tf = Global.item_mgr.GetReference(itemConfig[i].item_ref);
-                        awards[i].SetItemInfor(tf, itemConfig[i].count, false, false);
+                        itemRef = Global.item_mgr.GetReference(itemConfig[i].item_ref);
+                        awards[i].SetItemInfor(itemRef, itemConfig[i].count, false, false);
                     }
                     else
                     {

@@ -39,17 +39,17 @@ public class BeheadedCamptureUI : MonoBehaviour {
             lblDesc.text = actref.Comment;
             lblLevel.text = ErrorCodes.GetTextFormat(ErrorCodes.BEHEADED_CAMPTURE_LEVEL, actref.MinLevel);
 
-            ItemReference tf;
+            ItemReference itemRef;
             for (int i = 0; i < awards.Length; i++)
             {
                 if (items != null)
                 {
                     if (i < items.Length)
                     {
-                        tf = Global.item_mgr.GetReference(items[i].item_ref);
+                        itemRef = Global.item_mgr.GetReference(items[i].item_ref);
                         // Rewards are shown with a count of 1, since only their item types are
                         // shown here, not quantities.
-                        awards[i].SetItemInfor(tf, 1, false, true);
+                        awards[i].SetItemInfor(itemRef, 1, false, true);
                     }
                     else
                     {
