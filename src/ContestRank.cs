@@ -33,7 +33,7 @@ public class ContestRank : MonoBehaviour, IUIEntry
 
 	public static void OpeContestRankView()
 	{
-		WindowControl.ShowWindowWithCheckCoExist((int)UIWindow.CONTESTRANKWND, true, true, true);
+		WindowControl.ShowWindowWithCheckCoExist(UIWindow.CONTESTRANKWND, true, true, true);
 	}
 
 	void Awake()
