@@ -335,8 +335,7 @@ static class GamePL
         try
         {
             AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-            AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");
-            return jo;
+            return jc.GetStatic<AndroidJavaObject>("currentActivity");
         }
         catch (Exception e)
         {
@@ -349,8 +348,7 @@ static class GamePL
     {
         try
         {
-            AndroidJavaClass jc = new AndroidJavaClass(className);
-            return jc;
+            return new AndroidJavaClass(className);
 
         }
         catch (Exception e)
@@ -375,7 +373,7 @@ static class GamePL
         string imei = string.Empty;
 
         AndroidJavaObject jo = GetJavaObject();
-        AndroidJavaObject manager = (AndroidJavaObject)jo.Call<AndroidJavaObject>("getSystemService", "phone");
+        AndroidJavaObject manager = jo.Call<AndroidJavaObject>("getSystemService", "phone");
         imei = manager.Call<string>("getDeviceId");
 
         if (string.IsNullOrEmpty(imei))
@@ -398,7 +396,7 @@ static class GamePL
         try
         {
             AndroidJavaObject jo = GetJavaObject();
-            AndroidJavaObject manager = (AndroidJavaObject)jo.Call<AndroidJavaObject>("getSystemService", "phone");
+            AndroidJavaObject manager = jo.Call<AndroidJavaObject>("getSystemService", "phone");
             return manager.Call<String>("getSubscriberId");
         }
         catch (Exception e)
@@ -417,7 +415,7 @@ static class GamePL
         try
         {
             AndroidJavaObject jo = GetJavaObject();
-            AndroidJavaObject manager = (AndroidJavaObject)jo.Call<AndroidJavaObject>("getSystemService", "phone");
+            AndroidJavaObject manager = jo.Call<AndroidJavaObject>("getSystemService", "phone");
             string imsi = manager.Call<String>("getSubscriberId");
             if (imsi.StartsWith("46000") || imsi.StartsWith("46002") || imsi.StartsWith("46007"))
             {
@@ -455,7 +453,7 @@ static class GamePL
         try
         {
             AndroidJavaObject jo = GetJavaObject();
-            AndroidJavaObject manager = (AndroidJavaObject)jo.Call<AndroidJavaObject>("getSystemService", "connectivity");
+            AndroidJavaObject manager = jo.Call<AndroidJavaObject>("getSystemService", "connectivity");
             AndroidJavaObject networkInfo = manager.Call<AndroidJavaObject>("getActiveNetworkInfo");
 
             if (networkInfo != null)
@@ -519,7 +517,7 @@ static class GamePL
     public static bool IsFastMobileNetwork()
     {
         AndroidJavaObject jo = GetJavaObject();
-        AndroidJavaObject manager = (AndroidJavaObject)jo.Call<AndroidJavaObject>("getSystemService", "phone");
+        AndroidJavaObject manager = jo.Call<AndroidJavaObject>("getSystemService", "phone");
         int networkType = manager.Call<int>("getNetworkType");
         switch (networkType)
         {
