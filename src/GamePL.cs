@@ -3,7 +3,6 @@ using System;
 using System.IO;
 using LitJson;
 using MsgPacket;
-using scg = global::System.Collections.Generic;
 
 /// <summary>
 /// Static bridge between game code and the Android host platform. Every call guards on a null
