@@ -302,9 +302,7 @@ class GameStatistics_Ghost : GameStatisticsPlatform
 
         public string GetArea()
         {
-            string area = "unknown";
-            area = GamePL.GetJavaClass("com.gartara.util.Content").CallStatic<string>("getCountry");
-            return area;
+            return GamePL.GetJavaClass("com.gartara.util.Content").CallStatic<string>("getCountry");
         }
     }
 
