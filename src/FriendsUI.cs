@@ -75,8 +75,7 @@ public class FriendsUI : MonoBehaviour
 		if(instance_ != null)
 		{
 			MainPlayer.RelationShipChanged += OnRelationShipChanged;
-			InterActive.CheckButtonType baseType  = InterActive.CheckButtonType.Friend;
-			InterActive.setTitle( baseType );
+			InterActive.setTitle( InterActive.CheckButtonType.Friend );
 			
 			if(!friendPanel_.gameObject.activeInHierarchy)
 			{
@@ -129,19 +128,17 @@ public class FriendsUI : MonoBehaviour
 	
     void makeFriendList(Dictionary<int, ClientRelationMem> directMem, ListTypes type)
 	{	
-		Dictionary<int, ClientRelationMem> tmp = directMem;
-
 		// Online players come first, then offline players, each sorted by level.
 		List<ClientRelationMem> onlinePlayerList = new List<ClientRelationMem>();
 		List<ClientRelationMem> offlinePlayerList = new List<ClientRelationMem>();
 		List<ClientRelationMem> totalList = new List<ClientRelationMem>();
 		
-		foreach( int key in tmp.Keys )
+		foreach( int key in directMem.Keys )
 		{
-			if(tmp[key].OnLine)
-				onlinePlayerList.Add( tmp[key] );
+			if(directMem[key].OnLine)
+				onlinePlayerList.Add( directMem[key] );
 			else
-				offlinePlayerList.Add( tmp[key] );
+				offlinePlayerList.Add( directMem[key] );
 		}
 		
 		onlinePlayerList.Sort(friendListSort);
