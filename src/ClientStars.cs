@@ -61,50 +61,43 @@ public class ClientStars
 		switch (this.Ref) {
 		case 1:
 			if (this.level >= 0 && this.level < Global.config.fight_value_config.star_tanlang.Length) {
-				float param = 2000000f * (Global.config.fight_value_config.star_tanlang [this.level] / 10000f);
-				fightValue += (int)param;
+				fightValue += (int)(2000000f * (Global.config.fight_value_config.star_tanlang [this.level] / 10000f));
 			} else
 				break;
 			break;
 		case 2:
 			if (this.level >= 0 && this.level < Global.config.fight_value_config.star_pojun.Length) {
-				float param = 2000000f * (Global.config.fight_value_config.star_pojun [this.level] / 10000f);
-				fightValue += (int)param;
+				fightValue += (int)(2000000f * (Global.config.fight_value_config.star_pojun [this.level] / 10000f));
 			} else
 				break;
 			break;
 		case 3:
 			if (this.level >= 0 && this.level < Global.config.fight_value_config.star_jidu.Length) {
-				float param = 2000000f * (Global.config.fight_value_config.star_jidu [this.level] / 10000f);
-				fightValue += (int)param;
+				fightValue += (int)(2000000f * (Global.config.fight_value_config.star_jidu [this.level] / 10000f));
 			} else
 				break;
 			break;
 		case 4:
 			if (this.level >= 0 && this.level < Global.config.fight_value_config.star_qisha.Length) {
-				float param = 2000000f * (Global.config.fight_value_config.star_qisha [this.level] / 10000f);
-				fightValue += (int)param;
+				fightValue += (int)(2000000f * (Global.config.fight_value_config.star_qisha [this.level] / 10000f));
 			} else
 				break;
 			break;
 		case 5:
 			if (this.level >= 0 && this.level < Global.config.fight_value_config.star_luohou.Length) {
-				float param = 2000000f * (Global.config.fight_value_config.star_luohou [this.level] / 10000f);
-				fightValue += (int)param;
+				fightValue += (int)(2000000f * (Global.config.fight_value_config.star_luohou [this.level] / 10000f));
 			} else
 				break;
 			break;
 		case 6:
 			if (this.level >= 0 && this.level < Global.config.fight_value_config.star_ziwei.Length) {
-				float param = 2000000f * (Global.config.fight_value_config.star_ziwei [this.level] / 10000f);
-				fightValue += (int)param;
+				fightValue += (int)(2000000f * (Global.config.fight_value_config.star_ziwei [this.level] / 10000f));
 			} else
 				break;
 			break;
 		case 7:
 			if (this.level >= 0 && this.level < Global.config.fight_value_config.star_lianzhen.Length) {
-				float param = 2000000f * (Global.config.fight_value_config.star_lianzhen [this.level] / 10000f);
-				fightValue += (int)param;
+				fightValue += (int)(2000000f * (Global.config.fight_value_config.star_lianzhen [this.level] / 10000f));
 			} else
 				break;
 			break;
