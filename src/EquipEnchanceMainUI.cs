@@ -216,25 +216,25 @@ public class EquipEnchanceMainUI : MonoBehaviour
             case TAB_EQUIP_LEVELUP:
                 break;
             case TAB_COMPOSE_EQUIP:
-                QuestReference openQuest1 = FuncOpenDefine.GetOpenQuest(102);
-                if(openQuest1!=null)
+                QuestReference composeOpenQuest = FuncOpenDefine.GetOpenQuest(102);
+                if(composeOpenQuest!=null)
                 {
-                    var completeCount = MainPlayer.Instance.GetQuestCompleteCount(openQuest1);
+                    var completeCount = MainPlayer.Instance.GetQuestCompleteCount(composeOpenQuest);
                     if (completeCount <= 0)
                     {
-                        GameMessgeUI.ShowPrompt(string.Format(ErrorCodes.GetText(ErrorCodes.EEUIP_COMBINE_QUEST_PROMPT),openQuest1.Name), false, SystemFontColor.ERROR_COLOR_ID, ConstDefineGM2.MIDDLE_FONT_SIZE, 1.5f);
+                        GameMessgeUI.ShowPrompt(string.Format(ErrorCodes.GetText(ErrorCodes.EEUIP_COMBINE_QUEST_PROMPT),composeOpenQuest.Name), false, SystemFontColor.ERROR_COLOR_ID, ConstDefineGM2.MIDDLE_FONT_SIZE, 1.5f);
                         checkBox.Cancel = true; 
                     }
                 }
                 break;
             case TAB_QUALITY_LEVELUP:
-                QuestReference openQuest = FuncOpenDefine.GetOpenQuest(101);
-                if (openQuest != null)
+                QuestReference qualityOpenQuest = FuncOpenDefine.GetOpenQuest(101);
+                if (qualityOpenQuest != null)
                 {
-                    var completeCount = MainPlayer.Instance.GetQuestCompleteCount(openQuest);
+                    var completeCount = MainPlayer.Instance.GetQuestCompleteCount(qualityOpenQuest);
                     if (completeCount <= 0)
                     {
-                        GameMessgeUI.ShowPrompt(string.Format(ErrorCodes.GetText(ErrorCodes.QUALITY_LEVEL_QUEST_PROMPT), openQuest.Name), false, SystemFontColor.ERROR_COLOR_ID, ConstDefineGM2.MIDDLE_FONT_SIZE, 1.5f);
+                        GameMessgeUI.ShowPrompt(string.Format(ErrorCodes.GetText(ErrorCodes.QUALITY_LEVEL_QUEST_PROMPT), qualityOpenQuest.Name), false, SystemFontColor.ERROR_COLOR_ID, ConstDefineGM2.MIDDLE_FONT_SIZE, 1.5f);
                         checkBox.Cancel = true;  
                     }  
                 } 
