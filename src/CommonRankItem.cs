@@ -52,44 +52,44 @@ public class CommonRankItem : MonoBehaviour
     /// Applies one shared color to all six columns; omitted columns show "-". Labels that are not
     /// assigned are skipped.
     /// </summary>
-    public void Set(COLOR clr, System.String _1 = "-", System.String _2 = "-",
-           System.String _3 = "-", System.String _4 = "-", System.String _5 = "-", System.String _6 = "-")
+    public void Set(COLOR clr, System.String text1 = "-", System.String text2 = "-",
+           System.String text3 = "-", System.String text4 = "-", System.String text5 = "-", System.String text6 = "-")
     {
-        Color clr2 = ToColor(clr);
+        Color color = ToColor(clr);
         if (lbl01 != null)
         {
-            lbl01.color = clr2;
-            lbl01.text = _1;
+            lbl01.color = color;
+            lbl01.text = text1;
         }
 
         if (lbl02 != null)
         {
-            lbl02.color = clr2;
-            lbl02.text = _2;
+            lbl02.color = color;
+            lbl02.text = text2;
         }
 
         if (lbl03 != null)
         {
-            lbl03.color = clr2;
-            lbl03.text = _3;
+            lbl03.color = color;
+            lbl03.text = text3;
         }
 
         if (lbl04 != null)
         {
-            lbl04.color = clr2;
-            lbl04.text = _4;
+            lbl04.color = color;
+            lbl04.text = text4;
         }
 
         if (lbl05 != null)
         {
-            lbl05.color = clr2;
-            lbl05.text = _5;
+            lbl05.color = color;
+            lbl05.text = text5;
         }
 
         if (lbl06 != null)
         {
-            lbl06.color = clr2;
-            lbl06.text = _6;
+            lbl06.color = color;
+            lbl06.text = text6;
         }
     }
 
