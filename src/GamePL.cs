@@ -3,7 +3,6 @@ using System;
 using System.IO;
 using LitJson;
 using MsgPacket;
-using scg = global::System.Collections.Generic;
 
 /// <summary>
 /// Static bridge between game code and the Android host platform. Every call guards on a null
@@ -335,8 +334,7 @@ static class GamePL
         try
         {
             AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-            AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");
-            return jo;
+            return jc.GetStatic<AndroidJavaObject>("currentActivity");
         }
         catch (Exception e)
         {
@@ -349,8 +347,7 @@ static class GamePL
     {
         try
         {
-            AndroidJavaClass jc = new AndroidJavaClass(className);
-            return jc;
+            return new AndroidJavaClass(className);
 
         }
         catch (Exception e)
@@ -375,7 +372,7 @@ static class GamePL
         string imei = string.Empty;
 
         AndroidJavaObject jo = GetJavaObject();
-        AndroidJavaObject manager = (AndroidJavaObject)jo.Call<AndroidJavaObject>("getSystemService", "phone");
+        AndroidJavaObject manager = jo.Call<AndroidJavaObject>("getSystemService", "phone");
         imei = manager.Call<string>("getDeviceId");
 
         if (string.IsNullOrEmpty(imei))
@@ -398,7 +395,7 @@ static class GamePL
         try
         {
             AndroidJavaObject jo = GetJavaObject();
-            AndroidJavaObject manager = (AndroidJavaObject)jo.Call<AndroidJavaObject>("getSystemService", "phone");
+            AndroidJavaObject manager = jo.Call<AndroidJavaObject>("getSystemService", "phone");
             return manager.Call<String>("getSubscriberId");
         }
         catch (Exception e)
@@ -417,7 +414,7 @@ static class GamePL
         try
         {
             AndroidJavaObject jo = GetJavaObject();
-            AndroidJavaObject manager = (AndroidJavaObject)jo.Call<AndroidJavaObject>("getSystemService", "phone");
+            AndroidJavaObject manager = jo.Call<AndroidJavaObject>("getSystemService", "phone");
             string imsi = manager.Call<String>("getSubscriberId");
             if (imsi.StartsWith("46000") || imsi.StartsWith("46002") || imsi.StartsWith("46007"))
             {
@@ -455,7 +452,7 @@ static class GamePL
         try
         {
             AndroidJavaObject jo = GetJavaObject();
-            AndroidJavaObject manager = (AndroidJavaObject)jo.Call<AndroidJavaObject>("getSystemService", "connectivity");
+            AndroidJavaObject manager = jo.Call<AndroidJavaObject>("getSystemService", "connectivity");
             AndroidJavaObject networkInfo = manager.Call<AndroidJavaObject>("getActiveNetworkInfo");
 
             if (networkInfo != null)
@@ -519,7 +516,7 @@ static class GamePL
     public static bool IsFastMobileNetwork()
     {
         AndroidJavaObject jo = GetJavaObject();
-        AndroidJavaObject manager = (AndroidJavaObject)jo.Call<AndroidJavaObject>("getSystemService", "phone");
+        AndroidJavaObject manager = jo.Call<AndroidJavaObject>("getSystemService", "phone");
         int networkType = manager.Call<int>("getNetworkType");
         switch (networkType)
         {
