@@ -44,16 +44,16 @@ public class ItemReference
 		EQUIPMENT = ItemKind1.EQUIP,
 	}
 
-	// 宠物技能书 (ItemKind3.ITEM_CANUSE_TOY_SKILL_BOOK)
+	// 宠物技能书
 	public bool isToySkillBook
 	{
-		get { return IK3 == 35; }
+		get { return IK3 == ItemKind3.ITEM_CANUSE_TOY_SKILL_BOOK; }
 	}
 
-	// 丹药 (ItemKind3.ITEM_MISC_PRECIOUSMEDICINES)
+	// 丹药
 	public bool isSpiritualMedecine
 	{
-		get { return IK3 == 75; }
+		get { return IK3 == ItemKind3.ITEM_MISC_PRECIOUSMEDICINES; }
 	}
 
 	/// <summary>

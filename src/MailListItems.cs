@@ -145,9 +145,9 @@ public class MailListItems : MonoBehaviour
 		set
 		{
 			times_ = value;
-			// The value is compared against the server tick in seconds. 8*24*3600 = 691200, so
-			// mail older than eight days gets a highlighted date colour.
-			if((long)XYTime.ServerTick - times_ > 8*24*3600)
+			// The value is compared against the server tick in seconds, so mail older than
+			// PAST_DAY days gets a highlighted date colour.
+			if((long)XYTime.ServerTick - times_ > PAST_DAY*24*3600)
 			{
 				dateLabel.color = new Color(255f,0f,0f);
 			}
