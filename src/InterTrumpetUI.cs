@@ -84,7 +84,7 @@ public class InterTrumpetUI : MonoBehaviour
 		byte[] s = ascii.GetBytes(str);
 		for (int i = 0; i < s.Length; i++)
 		{
-			if ((int)s[i] == 63)
+			if (s[i] == 63)
 			{
 				tempLen += 2;
 			}

@@ -81,7 +81,7 @@ public class ItemTipUI : MonoBehaviour {
 		PriceContainerPos.z = PriceContainer.transform.localPosition.z;
 		// The price block sits below the description. It starts at -161 and moves down 20 units
 		// for each unit of the description's relative height, so a height of 3 puts it at -221.
-		PriceContainerPos.y = -161.0f-((float)Func.relativeSize.y*20);
+		PriceContainerPos.y = -161.0f-(Func.relativeSize.y*20);
 		PriceContainer.transform.localPosition = PriceContainerPos;
 		
 		// Each time the popup is filled, the scroll view goes back to its top and its clip range
@@ -138,7 +138,7 @@ public class ItemTipUI : MonoBehaviour {
 		PriceContainerPos = new Vector3();
 		PriceContainerPos.x = PriceContainer.transform.localPosition.x;
 		PriceContainerPos.z = PriceContainer.transform.localPosition.z;
-		PriceContainerPos.y = -161.0f-((float)Func.relativeSize.y*20);
+		PriceContainerPos.y = -161.0f-(Func.relativeSize.y*20);
 		PriceContainer.transform.localPosition = PriceContainerPos;
 		
 		if(dragPanel.panel)
@@ -169,7 +169,7 @@ public class ItemTipUI : MonoBehaviour {
 		// failed.
 		int errorCode = MainPlayer.Instance.BagUseItem(CurItemIndex_);
 		GameMessgeUI.ShowItemUseFailPrompt(errorCode,clientItem_);
- 		if(clientItem_.reference.IK3 == (int)ItemKind3.RenameCard)      // 改名卡
+ 		if(clientItem_.reference.IK3 == ItemKind3.RenameCard)      // 改名卡
 		{	
 			PlayerRenameCardView.OpenMainPlayerRenameCardView();
 			if (PlayerRenameCardView.instance != null )
@@ -178,7 +178,7 @@ public class ItemTipUI : MonoBehaviour {
 			}
 			return;
 		}
-		else if(clientItem_.reference.IK3 == (int)ItemKind3.GroupRenameCard)    //公会改名卡
+		else if(clientItem_.reference.IK3 == ItemKind3.GroupRenameCard)    //公会改名卡
 		{
 			GroupRenameCardView.OpenGroupRenameCardView();
 			if (GroupRenameCardView.instance != null )
@@ -222,7 +222,7 @@ public class ItemTipUI : MonoBehaviour {
 		{
 			if(!FuncBtns.activeSelf)
 				FuncBtns.SetActive(true);
-			if(clientItem_.reference.IK2 == (int)ItemKind2.Material)  // 材料
+			if(clientItem_.reference.IK2 == ItemKind2.Material)  // 材料
 			{
 				if(MainPlayer.Instance.CanCompound(clientItem_))
 				{
@@ -243,14 +243,14 @@ public class ItemTipUI : MonoBehaviour {
 				}
 			}
 			
-			if(clientItem_.reference.IK3 == (int)ItemKind3.EQUIP_COMPOSE)
+			if(clientItem_.reference.IK3 == ItemKind3.EQUIP_COMPOSE)
 			{
 				BagCompoundBtnLabel.text = ErrorCodes.GetText(ErrorCodes.COMPOUND_COMPOUND_LABEL_TEXT);
 				BagComoundBtn.SetActive(true);
 				UseBtn.SetActive(false);
 			}
 			
-			if(clientItem_.reference.IK3 == (int)ItemKind3.SOUL)
+			if(clientItem_.reference.IK3 == ItemKind3.SOUL)
 			{
 				BagExchangeBtn.SetActive (true );
 				// Soul items only show the exchange button.
@@ -303,12 +303,12 @@ public class ItemTipUI : MonoBehaviour {
 	{
 		OnCloseBtnClick();
 	
-		if(clientItem_.reference.IK2 == (int)ItemKind2.Material)
+		if(clientItem_.reference.IK2 == ItemKind2.Material)
 		{
 			CompoundUI.OpenWnd();
 		}
 		
-		if(clientItem_.reference.IK3 == (int)ItemKind3.EQUIP_COMPOSE)
+		if(clientItem_.reference.IK3 == ItemKind3.EQUIP_COMPOSE)
 		{
 			EquipComposeUI.OpenEquipComposeUI();
 		}

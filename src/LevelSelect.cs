@@ -139,7 +139,7 @@ public class LevelSelect : MonoBehaviour
     void HttpProgressChanged(object sender, EventArgs e)
     {
         HttpFileDownloader hhtp = (HttpFileDownloader)sender;
-        httpProgressValue = (int)(hhtp.CurrentFilePercentage(0));
+        httpProgressValue = hhtp.CurrentFilePercentage(0);
     }
     void HttpCompleted(object sender, EventArgs e)
     {

@@ -147,7 +147,7 @@ public class MailListItems : MonoBehaviour
 			times_ = value;
 			// The value is compared against the server tick in seconds, so mail older than
 			// PAST_DAY days gets a highlighted date colour.
-			if((long)XYTime.ServerTick - times_ > PAST_DAY*24*3600)
+			if(XYTime.ServerTick - times_ > PAST_DAY*24*3600)
 			{
 				dateLabel.color = new Color(255f,0f,0f);
 			}
