@@ -125,8 +125,7 @@ public class InterTrumpetUI : MonoBehaviour
 				return;
 			}
 			
-			string s =string.Empty;
-			s=input_.text;
+			string s =input_.text;
 			if(Global.chatBadWord_.Match(s))
 			{
 				s=Global.chatBadWord_.Replace(s); 

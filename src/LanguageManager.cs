@@ -103,10 +103,8 @@ public class LanguageManager
 	{
 		get
 		{
-			bool result = false;
 			// The external language pack is always treated as defined.
-			result = true;
-			return result;
+			return true;
 		}
 	}
     public static string StrDefLangPath
@@ -810,7 +808,6 @@ public class LanguageManager
                             continue;
                         }
                         System.Type type2 = typeof(EnumDescribe<>).MakeGenericType(member);
-                        System.Reflection.MethodInfo method = type2.GetMethod("Foo", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public);
                         System.Reflection.MethodInfo member2 = type2.GetMethod("SetName", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public);
                         if (member2 != null)
                         {

@@ -185,8 +185,7 @@ class MysteryShopUI : MonoBehaviour
         }
 		shopList.GetComponent<PropGrid>().repositionNow = true;
         // Nine items per page. Example: 10 items make 2 pages, and 0 items make 0 pages.
-        int shenmishangdianPages = Mathf.CeilToInt(_propCount / 9f);
-		pageScrollPanel.PageCount = shenmishangdianPages;
+		pageScrollPanel.PageCount = Mathf.CeilToInt(_propCount / 9f);
         pageScrollPanel.ReSet();
         hideArrow();
     }

@@ -9,8 +9,6 @@ internal class NewGamePadHandle
     //左操纵杆
     public static void OnLeftStick(float x, float y)
     {
-        float stickX = float.Parse(x.ToString("f8"));
-        float stickY = float.Parse(x.ToString("f8"));
         // Both sticks feed the same movement joystick, so either stick moves the player.
         MainPlayControl.Instance.UpdateJoyStick(x,y);
     }
@@ -18,8 +16,6 @@ internal class NewGamePadHandle
     //右操纵杆
     public static void OnRightStick(float x, float y)
     {
-        float stickX = float.Parse(x.ToString("f8"));
-        float stickY = float.Parse(x.ToString("f8"));
         MainPlayControl.Instance.UpdateJoyStick(x,y);
     }
 
