@@ -792,26 +792,26 @@ public class LanguageManager
                     if (index == -1) { continue; }
                     string typeName = tmp[0].Substring(0, index);
                     string fieldName = tmp[0].Substring(index + 1);
-                    System.Type member = System.Type.GetType(typeName);
-                    if (member == null) { continue; }
+                    System.Type ownerType = System.Type.GetType(typeName);
+                    if (ownerType == null) { continue; }
                     // Real enums are renamed through EnumDescribe<T>. Classes of int constants go
                     // through EditorEnumDescribe<T> below.
-                    if (member.IsEnum)
+                    if (ownerType.IsEnum)
                     {
                         object enumValue = null;
                         try
                         {
-                            enumValue = System.Enum.Parse(member, fieldName);
+                            enumValue = System.Enum.Parse(ownerType, fieldName);
                         }
                         catch (System.Exception)
                         {
                             continue;
                         }
-                        System.Type type2 = typeof(EnumDescribe<>).MakeGenericType(member);
-                        System.Reflection.MethodInfo member2 = type2.GetMethod("SetName", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public);
-                        if (member2 != null)
+                        System.Type describeType = typeof(EnumDescribe<>).MakeGenericType(ownerType);
+                        System.Reflection.MethodInfo setName = describeType.GetMethod("SetName", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public);
+                        if (setName != null)
                         {
-                            member2.Invoke(null, new object[] { enumValue, tmp[1] });
+                            setName.Invoke(null, new object[] { enumValue, tmp[1] });
                         }
                     }
                     else
@@ -819,31 +819,31 @@ public class LanguageManager
                         // A dot after the field name picks the setter method to call.
                         // "Type_Field.SetDisplay", written by ExportOther, calls
                         // EditorEnumDescribe<Type>.SetDisplay instead of SetName.
-                        int index2 = fieldName.IndexOf(".");
-                        if (index2 == -1)
+                        int dot = fieldName.IndexOf(".");
+                        if (dot == -1)
                         {
-                            field = member.GetField(fieldName);
+                            field = ownerType.GetField(fieldName);
                             if (field == null) { continue; }
-                            int enumValue2 = (int)field.GetValue(null);
-                            System.Type type3 = typeof(EditorEnumDescribe<>).MakeGenericType(member);
-                            System.Reflection.MethodInfo member3 = type3.GetMethod("SetName", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public);
-                            if (member3 != null)
+                            int constValue = (int)field.GetValue(null);
+                            System.Type describeType = typeof(EditorEnumDescribe<>).MakeGenericType(ownerType);
+                            System.Reflection.MethodInfo setName = describeType.GetMethod("SetName", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public);
+                            if (setName != null)
                             {
-                                member3.Invoke(null, new object[] { enumValue2, tmp[1] });
+                                setName.Invoke(null, new object[] { constValue, tmp[1] });
                             }
                         }
                         else
                         {
-                            string firstFieldName = fieldName.Substring(0, index2);
-                            string secondFieldName = fieldName.Substring(index2 + 1);
-                            field = member.GetField(firstFieldName);
+                            string firstFieldName = fieldName.Substring(0, dot);
+                            string secondFieldName = fieldName.Substring(dot + 1);
+                            field = ownerType.GetField(firstFieldName);
                             if (field == null) { continue; }
-                            int enumValue3 = (int)field.GetValue(null);
-                            System.Type type4 = typeof(EditorEnumDescribe<>).MakeGenericType(member);
-                            System.Reflection.MethodInfo member4 = type4.GetMethod(secondFieldName, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public);
-                            if (member4 != null)
+                            int constValue = (int)field.GetValue(null);
+                            System.Type describeType = typeof(EditorEnumDescribe<>).MakeGenericType(ownerType);
+                            System.Reflection.MethodInfo setter = describeType.GetMethod(secondFieldName, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public);
+                            if (setter != null)
                             {
-                                member4.Invoke(null, new object[] { enumValue3, tmp[1] });
+                                setter.Invoke(null, new object[] { constValue, tmp[1] });
                             }
                         }
                     }
@@ -880,11 +880,11 @@ public class LanguageManager
                 System.Reflection.FieldInfo field = type.GetField(key);
                 if (field != null)
                 {
-                    System.Type type2 = typeof(EditorEnumDescribe<>).MakeGenericType(type);
-                    System.Reflection.MethodInfo member2 = type2.GetMethod("SetName", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public);
-                    if (member2 != null)
+                    System.Type describeType = typeof(EditorEnumDescribe<>).MakeGenericType(type);
+                    System.Reflection.MethodInfo setName = describeType.GetMethod("SetName", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public);
+                    if (setName != null)
                     {
-                        member2.Invoke(null, new object[] { (int)field.GetValue(null), value });
+                        setName.Invoke(null, new object[] { (int)field.GetValue(null), value });
                     }
                 }
             }
@@ -939,18 +939,18 @@ public class LanguageManager
         if (index == -1) { return string.Format("Undefined #{0}", errorCodeName); }
         string typeName = errorCodeName.Substring(0, index);
         string fieldName = errorCodeName.Substring(index + 1);
-        System.Type member = System.Type.GetType(typeName);
-        if (member == null) { return string.Format("Undefined #{0}", errorCodeName); }
-        System.Reflection.FieldInfo field = member.GetField(fieldName);
+        System.Type ownerType = System.Type.GetType(typeName);
+        if (ownerType == null) { return string.Format("Undefined #{0}", errorCodeName); }
+        System.Reflection.FieldInfo field = ownerType.GetField(fieldName);
         if (field == null) { return string.Format("Undefined #{0}", errorCodeName); }
         // The field is read as an int constant, and its text comes from
         // EditorEnumDescribe<T>.GetName for that value.
         int enumValue = (int)field.GetValue(null);
-        System.Type type2 = typeof(EditorEnumDescribe<>).MakeGenericType(member);
-        if (type2 == null) { return string.Format("Undefined #{0}", errorCodeName); }
-        System.Reflection.MethodInfo member2 = type2.GetMethod("GetName", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public);
+        System.Type describeType = typeof(EditorEnumDescribe<>).MakeGenericType(ownerType);
+        if (describeType == null) { return string.Format("Undefined #{0}", errorCodeName); }
+        System.Reflection.MethodInfo getName = describeType.GetMethod("GetName", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public);
         
-        if (member2 == null) { return string.Format("Undefined #{0}", errorCodeName); }
-        return member2.Invoke(null, new object[] { enumValue }) as string;
+        if (getName == null) { return string.Format("Undefined #{0}", errorCodeName); }
+        return getName.Invoke(null, new object[] { enumValue }) as string;
     }
 }

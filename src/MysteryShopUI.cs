@@ -138,9 +138,9 @@ class MysteryShopUI : MonoBehaviour
         // new item.
         newShopItem.transform.localScale = new Vector3(1, 1, 1);
 
-        ShopItem itemInfo1 = newShopItem.GetComponent<ShopItem>();
-        shopItems.Add(itemInfo1);
-        return itemInfo1;
+        ShopItem itemInfo = newShopItem.GetComponent<ShopItem>();
+        shopItems.Add(itemInfo);
+        return itemInfo;
     }
 
     private void UpdateList()
