@@ -1261,10 +1261,10 @@ public class MainPlayer
 		QuestionAnswerId = (int)QuestionMsgConst.INIT_ANSWER_IDX;
 	}
 
-	// 精英副本的完成情况 (EliteDungeon.finished): no given screen reads it.
+	// 精英副本的完成情况 (EliteDungeon.finished): no screen reads it.
 	public void SyncEliteChallege(IntPtr finished) { }
 
-	// The records of these parts carry nothing that a given screen reads (they are empty in the schema).
+	// The records of these parts carry nothing that a screen reads (their messages are empty).
 	public void OnHandleConstAmount(IntPtr ptr) { LOG.Trace("[MainPlayer] 消费VIP"); }
 	public void OnHandleSoulTemple(IntPtr ptr) { LOG.Trace("[MainPlayer] 王宫祈福"); }
 	public void OnRcvVipTLAwardFlag(IntPtr ptr) { LOG.Trace("[MainPlayer] VIP返利"); }
