@@ -172,11 +172,11 @@ class HolidayActivityPanelUI : MonoBehaviour, IUIEntry
 		// it was.
 		switch(MainPlayer.Instance.holidayActivityPanelData[pageIndex].ActivityType)
 		{
-		case 0:
+		case HolidayActivityPanelType.Instructions:
 			if(ActionBtns.activeSelf)
 				ActionBtns.SetActive(false);
 			break;
-		case 1:
+		case HolidayActivityPanelType.TimeLimitExchangeItem:
 			if(!ActionBtns.activeSelf)
 				ActionBtns.SetActive(true);
 			break;
@@ -218,9 +218,9 @@ class HolidayActivityPanelUI : MonoBehaviour, IUIEntry
 			return;
 		switch(MainPlayer.Instance.holidayActivityPanelData[pageIndex].ActivityType)
 		{
-		case 0:
+		case HolidayActivityPanelType.Instructions:
 			break;
-		case 1:
+		case HolidayActivityPanelType.TimeLimitExchangeItem:
 			ActivityReference reference = Global.activity_mgr.GetReference(62);
 			if(reference != null && reference.CheckOpen())
 				LimitTimeExchangeItem.OpenLimitTimeExchangeItem();
