@@ -138,9 +138,9 @@ class MysteryShopUI : MonoBehaviour
         // new item.
         newShopItem.transform.localScale = new Vector3(1, 1, 1);
 
-        ShopItem itemInfo1 = newShopItem.GetComponent<ShopItem>();
-        shopItems.Add(itemInfo1);
-        return itemInfo1;
+        ShopItem itemInfo = newShopItem.GetComponent<ShopItem>();
+        shopItems.Add(itemInfo);
+        return itemInfo;
     }
 
     private void UpdateList()
@@ -185,8 +185,7 @@ class MysteryShopUI : MonoBehaviour
         }
 		shopList.GetComponent<PropGrid>().repositionNow = true;
         // Nine items per page. Example: 10 items make 2 pages, and 0 items make 0 pages.
-        int shenmishangdianPages = Mathf.CeilToInt(_propCount / 9f);
-		pageScrollPanel.PageCount = shenmishangdianPages;
+		pageScrollPanel.PageCount = Mathf.CeilToInt(_propCount / 9f);
         pageScrollPanel.ReSet();
         hideArrow();
     }
