@@ -186,7 +186,7 @@ public class QualityLevelUpUI : MonoBehaviour
         }
         if(NoviceGuideUI.IsDoNoviceGuideAction((int)NoviceGuideAction.EquipQuality))
         {
-            NoviceGuideUI.SetNoviceAction(-1);
+            NoviceGuideUI.SetNoviceAction(NoviceGuideUI.Novice_Action_None);
         }
         qualityEffect.SetQuality(0);
     }
@@ -228,7 +228,7 @@ public class QualityLevelUpUI : MonoBehaviour
 
         QualityLevelUpTip.text = ErrorCodes.GetTextFormat(ErrorCodes.COMMON_QUALITY_LABEL1, ItemReference.GetColorStrByQulity(quality) + ItemReference.GetColorDisplayByQuality(quality) + "[-]");
         // 提升后
-        if (quality < 5)
+        if (quality < ItemQuality.PERFECT_YELLOW)
         {
             QualityLevelUpTip.text += " [00FF00]↑" + "[-]" + ItemReference.GetColorStrByQulity(quality + 1) + ItemReference.GetColorDisplayByQuality(quality + 1) + "[-]";
         }
@@ -238,7 +238,7 @@ public class QualityLevelUpUI : MonoBehaviour
         // Only the first HoldEffect entry is shown. The arrow shows the gain to the next quality,
         // e.g. values 40 and 55 give "40 ↑15".
         int oldvalue = ClientItem.GetHoldValue(cur_item.quality, cur_item.reference.HoldEffect[0].p1);
-        if (cur_item.quality < 5)
+        if (cur_item.quality < ItemQuality.PERFECT_YELLOW)
         {
             int increase = ClientItem.GetHoldValue(cur_item.quality + 1, cur_item.reference.HoldEffect[0].p1) - oldvalue;
             holdProperty.text += oldvalue.ToString() + " [00FF00]↑" + increase;
@@ -287,7 +287,7 @@ public class QualityLevelUpUI : MonoBehaviour
             costContainer.SetActive(false);
             limitLabel.gameObject.SetActive(true);
             var costs = item.reference.EquipConvertCost;
-            if (costs == null || item.quality >= 5)
+            if (costs == null || item.quality >= ItemQuality.PERFECT_YELLOW)
             {
                 limitLabel.text = ErrorCodes.GetText(ErrorCodes.EQUIP_QUALITY_MAX_LEVEL);
             }
