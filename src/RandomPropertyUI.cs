@@ -464,8 +464,8 @@ public class RandomPropertyUI : MonoBehaviour
         {
             // Returns false when the bag cannot supply the required count. When the count is zero,
             // an empty array is sent instead.
-            bool lackItem = MainPlayer.Instance.BagGetIndexsByRefid(cfg.ItemCostID, cfg.ItemCostCount, out costIndexs);
-            if (!lackItem)
+            bool enoughItems = MainPlayer.Instance.BagGetIndexsByRefid(cfg.ItemCostID, cfg.ItemCostCount, out costIndexs);
+            if (!enoughItems)
             {
                 ItemReference itemRef = Global.item_mgr.GetReference(cfg.ItemCostID);
                 if (itemRef != null)
@@ -835,16 +835,16 @@ public class RandomPropertyUI : MonoBehaviour
         {
             return true;
         }
-        bool containsOne = true;
+        bool containsNone = true;
         foreach (UIToggleButon button in mainUI.randomPropertySelectUI.SelectedButtons)
         {
             if (cur_propertyType.Contains(button.id))
             {
-                containsOne = false;
+                containsNone = false;
                 break;
             }
         }
-        return containsOne;
+        return containsNone;
     }
 
     /// <summary>
@@ -857,16 +857,16 @@ public class RandomPropertyUI : MonoBehaviour
         {
             return false;
         }
-        bool containsOne = true;
+        bool containsAll = true;
         foreach (UIToggleButon button in mainUI.randomPropertySelectUI.SelectedButtons)
         {
             if (!cur_propertyType.Contains(button.id))
             {
-                containsOne = false;
+                containsAll = false;
                 break;
             }
         }
-        return containsOne;
+        return containsAll;
     }
 
     void OnShouldReplaceNewProperty(CommonMsgBoxUI.CommonMsg om)
@@ -899,8 +899,8 @@ public class RandomPropertyUI : MonoBehaviour
         {
             // Fills the itemIndexs field with the bag slots to spend. A false return means there
             // are not enough of the cost item.
-            bool lackItem = MainPlayer.Instance.BagGetIndexsByRefid(cfg.ItemCostID, cfg.ItemCostCount, out itemIndexs);
-            if (!lackItem)
+            bool enoughItems = MainPlayer.Instance.BagGetIndexsByRefid(cfg.ItemCostID, cfg.ItemCostCount, out itemIndexs);
+            if (!enoughItems)
             {
                 ItemReference itemRef = Global.item_mgr.GetReference(cfg.ItemCostID);
                 if (itemRef != null)
