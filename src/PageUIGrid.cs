@@ -111,8 +111,8 @@ public class PageUIGrid : MonoBehaviour
                 {
                     // Horizontal example with 4×4 cells of 200: the item at itemIndex 5 on page 0
                     // goes to x=200, y=200.
-                    x = (float)(pageStartX + ((float)itemIndex % maxPerRow) * cellWidth);
-                    y = (float)((itemIndex % _countPerPage) / maxPerRow) * cellHeight;
+                    x = pageStartX + ((float)itemIndex % maxPerRow) * cellWidth;
+                    y = ((itemIndex % _countPerPage) / maxPerRow) * cellHeight;
                 }
                 else
                 {
@@ -140,7 +140,7 @@ public class PageUIGrid : MonoBehaviour
             _totalHeight = _pageHeight * _totalPage;
         }
 
-        if ((bool)backGroundBoxCollider)
+        if (backGroundBoxCollider)
         {
             Vector3 size = backGroundBoxCollider.size;
             Vector3 center = backGroundBoxCollider.center;

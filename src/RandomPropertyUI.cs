@@ -241,7 +241,7 @@ public class RandomPropertyUI : MonoBehaviour
         }
         EquipName.color = ItemReference.GetColorByQuality(item.quality);
         IconFrame.color = ItemReference.GetColorByQuality(item.quality);
-        EquipType.text = GlobalFun.getQualityLevelZh((int)(item.reference.ItemLevel)) + ItemKindDisplay.GetItemKind3Name(item.reference.IK3);
+        EquipType.text = GlobalFun.getQualityLevelZh(item.reference.ItemLevel) + ItemKindDisplay.GetItemKind3Name(item.reference.IK3);
         int quality = item.quality;
         qualityEffect.SetQuality(quality);
 
