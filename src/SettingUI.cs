@@ -69,7 +69,7 @@ public class SettingUI : MonoBehaviour
     /// Runs on the confirm dialog's first button only; ReturnToLogin is called only when
     /// GamePL.OnLogOut returns false.
     /// </summary>
-    static CommonMsgBoxUI.AsyncLoadCallBack DelTheUserRoleByLevelOnConfirm = delegate (CommonMsgBoxUI.CommonMsg om) {
+    static CommonMsgBoxUI.AsyncLoadCallBack ReturnToLoginOnConfirm = delegate (CommonMsgBoxUI.CommonMsg om) {
         if (om.ct_ == CommonMsgBoxUI.ClickType.First) {
             if (!GamePL.OnLogOut()) {
                 GameManager.Instance.ReturnToLogin();
@@ -80,7 +80,7 @@ public class SettingUI : MonoBehaviour
     /// On the first button, shows the loading overlay before starting the return to character
     /// select.
     /// </summary>
-    static CommonMsgBoxUI.AsyncLoadCallBack DelTheUserRoleByLevelToReturnRoleOnConfirm = delegate (CommonMsgBoxUI.CommonMsg om) {
+    static CommonMsgBoxUI.AsyncLoadCallBack ReturnToRoleSelectOnConfirm = delegate (CommonMsgBoxUI.CommonMsg om) {
         if (om.ct_ == CommonMsgBoxUI.ClickType.First) {
             GameMessgeUI.DoLoading(true, false, 0);
             GameLogin.ReturnToRoleSelect();
@@ -349,7 +349,7 @@ public class SettingUI : MonoBehaviour
 
     void GotoLogin()
     {
-        CommonMsgBoxUI.CreateCommonMsgBox(DelTheUserRoleByLevelOnConfirm, ErrorCodes.GetText(ErrorCodes.GAME_SETTING), ErrorCodes.GetText(ErrorCodes.SIGN_IS_RETURN_LOGIN), ErrorCodes.GetText(ErrorCodes.COMMON_OK), ErrorCodes.GetText(ErrorCodes.COMMON_CANCEL), 0, UIWidget.Pivot.Center);
+        CommonMsgBoxUI.CreateCommonMsgBox(ReturnToLoginOnConfirm, ErrorCodes.GetText(ErrorCodes.GAME_SETTING), ErrorCodes.GetText(ErrorCodes.SIGN_IS_RETURN_LOGIN), ErrorCodes.GetText(ErrorCodes.COMMON_OK), ErrorCodes.GetText(ErrorCodes.COMMON_CANCEL), 0, UIWidget.Pivot.Center);
     }
 
     void GotoRoleSence()
@@ -360,7 +360,7 @@ public class SettingUI : MonoBehaviour
             GameMessgeUI.ShowPrompt(ErrorCodes.COMMON_CROSS_OPERATE_DENY);
             return;
         }
-        CommonMsgBoxUI.CreateCommonMsgBox(DelTheUserRoleByLevelToReturnRoleOnConfirm, ErrorCodes.GetText(ErrorCodes.GAME_SETTING), ErrorCodes.GetText(ErrorCodes.SIGN_IS_RETURN_ROLE), ErrorCodes.GetText(ErrorCodes.COMMON_OK), ErrorCodes.GetText(ErrorCodes.COMMON_CANCEL), 0, UIWidget.Pivot.Center);
+        CommonMsgBoxUI.CreateCommonMsgBox(ReturnToRoleSelectOnConfirm, ErrorCodes.GetText(ErrorCodes.GAME_SETTING), ErrorCodes.GetText(ErrorCodes.SIGN_IS_RETURN_ROLE), ErrorCodes.GetText(ErrorCodes.COMMON_OK), ErrorCodes.GetText(ErrorCodes.COMMON_CANCEL), 0, UIWidget.Pivot.Center);
     }
 
     void Close()
