@@ -101,9 +101,8 @@ public class QualityLevelUpUI : MonoBehaviour
         ClientItem item;
         int type;
         EquipEnchanceMainUI ui = MainWnd.GetComponent<EquipEnchanceMainUI>();
-        bool ret = ui.GetEquipSelect(out item, out type, out index);
 
-        if (!ret)
+        if (!ui.GetEquipSelect(out item, out type, out index))
         {
             if (!NoEquipTip.gameObject.activeInHierarchy)
             {

@@ -24,36 +24,17 @@ public class RandomPropertySelectUI : MonoBehaviour
     {
         // Button order here is the display order in the grid, and each button's id is its
         // HoldEffectFuncId.
-        UIToggleButon attribute_phy = CreatePropertyButton((int)HoldEffectFuncId.CorePhysics);
-        PropertyButtons.Add(attribute_phy);
-
-        UIToggleButon attribute_str = CreatePropertyButton((int)HoldEffectFuncId.CoreStrength);
-        PropertyButtons.Add(attribute_str);
-
-        UIToggleButon attribute_hei = CreatePropertyButton((int)HoldEffectFuncId.CoreAgility);
-        PropertyButtons.Add(attribute_hei);
-
-        UIToggleButon attribute_magic = CreatePropertyButton((int)HoldEffectFuncId.CoreSpell);
-        PropertyButtons.Add(attribute_magic);
-
-        UIToggleButon attribute_fire = CreatePropertyButton((int)HoldEffectFuncId.CoreFire);
-        PropertyButtons.Add(attribute_fire);
-
-        UIToggleButon attribute_thunder = CreatePropertyButton((int)HoldEffectFuncId.CoreLight);
-        PropertyButtons.Add(attribute_thunder);
-
-        UIToggleButon attribute_ice = CreatePropertyButton((int)HoldEffectFuncId.CoreIce);
-        PropertyButtons.Add(attribute_ice);
-
-        UIToggleButon attribute_posion = CreatePropertyButton((int)HoldEffectFuncId.CorePoison);
-        PropertyButtons.Add(attribute_posion);
-        UIToggleButon attribute_holy = CreatePropertyButton((int)HoldEffectFuncId.CoreHoly);
-        PropertyButtons.Add(attribute_holy);
-        UIToggleButon attribute_MagicResistance = CreatePropertyButton((int)HoldEffectFuncId.CoreEner);
-        PropertyButtons.Add(attribute_MagicResistance);
-
-        UIToggleButon attribute_PhysicalResistance = CreatePropertyButton((int)HoldEffectFuncId.CorePR);
-        PropertyButtons.Add(attribute_PhysicalResistance);
+        PropertyButtons.Add(CreatePropertyButton((int)HoldEffectFuncId.CorePhysics));
+        PropertyButtons.Add(CreatePropertyButton((int)HoldEffectFuncId.CoreStrength));
+        PropertyButtons.Add(CreatePropertyButton((int)HoldEffectFuncId.CoreAgility));
+        PropertyButtons.Add(CreatePropertyButton((int)HoldEffectFuncId.CoreSpell));
+        PropertyButtons.Add(CreatePropertyButton((int)HoldEffectFuncId.CoreFire));
+        PropertyButtons.Add(CreatePropertyButton((int)HoldEffectFuncId.CoreLight));
+        PropertyButtons.Add(CreatePropertyButton((int)HoldEffectFuncId.CoreIce));
+        PropertyButtons.Add(CreatePropertyButton((int)HoldEffectFuncId.CorePoison));
+        PropertyButtons.Add(CreatePropertyButton((int)HoldEffectFuncId.CoreHoly));
+        PropertyButtons.Add(CreatePropertyButton((int)HoldEffectFuncId.CoreEner));
+        PropertyButtons.Add(CreatePropertyButton((int)HoldEffectFuncId.CorePR));
        
         // Reposition runs once, after all buttons are parented to the grid.
         propertyGrid.Reposition();

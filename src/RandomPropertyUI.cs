@@ -115,8 +115,7 @@ public class RandomPropertyUI : MonoBehaviour
         ClientItem clientItem = null;
         // With no selected equipment the tip is shown and the panel disables itself, which also
         // runs OnDisable.
-        bool bRet = script.GetEquipSelect(out clientItem, out bagType, out index);
-        if (!bRet)
+        if (!script.GetEquipSelect(out clientItem, out bagType, out index))
         {
             if (!NoEquipTip.gameObject.activeInHierarchy)
             {
