@@ -989,7 +989,7 @@ class SpiritualPulseView : MonoBehaviour, IUIEntry
 			TakeItem[i].UnSelect();
 		}
 
-        MainPlayer.Instance.RegBasePropertyHandler(OnRolePropertyChanged, 4);
+        MainPlayer.Instance.RegBasePropertyHandler(OnRolePropertyChanged, (int)enumProperty.money);
     }
 
 	void OnDisable()
@@ -1004,7 +1004,7 @@ class SpiritualPulseView : MonoBehaviour, IUIEntry
 			TakeItem[i].OnItemClick -= OnItemPress;
 		}
 
-        MainPlayer.Instance.UnregBasePropertyHandler(OnRolePropertyChanged, 4);
+        MainPlayer.Instance.UnregBasePropertyHandler(OnRolePropertyChanged, (int)enumProperty.money);
 	}
 
 	/// <summary>

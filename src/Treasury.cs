@@ -213,7 +213,7 @@ public class Treasury
 		{
 			for(int i = 0; i < useConditionOrConfigs.Length; ++i)
 			{
-				if(ci.reference.IK3 == 22)	//藏宝图
+				if(ci.reference.IK3 == ItemKind3.ITEM_CANUSE_TREASURY)	//藏宝图
 				{
 					_useTreasuryItem = ci;
 					// 不同地图，不可使用
