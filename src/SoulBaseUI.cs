@@ -120,7 +120,7 @@ public class SoulBaseUI : MonoBehaviour
         // Stars up to the companion's star count are lit and the rest are gray; for example Star 3
         // lights stars 0 to 2.
         for (int i = 0; i < soulstars.Length; i++)
-            soulstars[i].color = (Color)(i < Dragitem.Current.GetSoul().Prop.Star ? UIManager.color_1 : (Color32)Color.gray);
+            soulstars[i].color = i < Dragitem.Current.GetSoul().Prop.Star ? UIManager.color_1 : (Color32)Color.gray;
 
         // 九星人物
         if (Dragitem.Current.GetSoul().Prop.Star == 9)

@@ -20,7 +20,7 @@ public class SwitchCampUI : MonoBehaviour
 
     public static void OpenSelectCampUI()
     {
-        WindowControl.ShowWindowWithCheckCoExist((int)CoType.COTYPE_SELECTCAMP, true, true, true);
+        WindowControl.ShowWindowWithCheckCoExist(CoType.COTYPE_SELECTCAMP, true, true, true);
     }
 
     void close()

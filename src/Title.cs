@@ -28,7 +28,7 @@ public class Title
 				return -1;
 			// Remaining ticks, which are zero or negative once expired. A permanent title gives
 			// -1.
-			return (int)((expire_time) - Global.TimeTick);
+			return (int)(expire_time - Global.TimeTick);
 		}
 	}
 }

@@ -302,7 +302,7 @@ public class ToyTacticalMain : MonoBehaviour
         spiritRate.text = string.Format("{0}/{1}", toyDeploy.spirit_value, toyDeploy.Prop.NextLevelSpirit);
         Vector3 vecBar = spirit_bar.localScale;
         // Progress ratio: 30 of 120 spirit gives a bar 0.25 of its full length.
-        float rate = (float)toyDeploy.spirit_value / (float)toyDeploy.Prop.NextLevelSpirit;
+        float rate = (float)toyDeploy.spirit_value / toyDeploy.Prop.NextLevelSpirit;
         vecBar.x = barlength * rate;
         if (vecBar.x == 0)
         {

@@ -293,7 +293,7 @@ public class ToyUI : MonoBehaviour
             GameMessgeUI.ShowPrompt(string.Format(ErrorCodes.GetText(ErrorCodes.SYSTEM_OPEN_BY_LEVEL), 65, ErrorCodes.GetText(ErrorCodes.TOY)));
             return false;
         }
-        WindowControl.ShowWindowWithCheckCoExist((int)WINDOW_UI_ID.TOY_WINDOW);
+        WindowControl.ShowWindowWithCheckCoExist(WINDOW_UI_ID.TOY_WINDOW);
         return true;
     }
 
