@@ -603,7 +603,6 @@ class SpiritualPulseView : MonoBehaviour, IUIEntry
         if (MainPlayer.Instance == null)
             return;
 		ClientItem[] bag = MainPlayer.Instance.Bag;
-		int bagSize = MainPlayer.Instance.bagSize;
 
 		List<int> selectedIndex = new List<int>();
 		for(int i = 0; i < bag.Length; i++)
@@ -620,13 +619,11 @@ class SpiritualPulseView : MonoBehaviour, IUIEntry
 			}
 		}
 
-		ClientItem clientItem;
 		for(int i = 0; i < TakeItem.Length; i++)
 		{
 			if(i < selectedIndex.Count)
 			{
-				clientItem = bag[selectedIndex[i]];
-				TakeItem[i].SetItemInfo(i, false, clientItem, selectedIndex[i]);
+				TakeItem[i].SetItemInfo(i, false, bag[selectedIndex[i]], selectedIndex[i]);
 			}
 			else
 			{

@@ -149,8 +149,7 @@ public class ToyLevelUpView : MonoBehaviour
         createObject(toy.CurretnLeveApprid());
 
         // One flag enables both feed buttons.
-        bool isenabal = toy.CanFeed();
-        ButtonAmountFeed.isEnabled = ButtonFeed.isEnabled = isenabal;
+        ButtonAmountFeed.isEnabled = ButtonFeed.isEnabled = toy.CanFeed();
     }
     void setButton()
     {

@@ -159,7 +159,6 @@ public class ToySkillView : MonoBehaviour {
         }
         bool has = false;
         ClientItem[] bags = MainPlayer.Instance.Bag;
-        int bagsize = MainPlayer.Instance.bagSize;
         // The whole Bag array is scanned, not bagSize; empty entries are null and skipped.
         for (int i = 0; i < bags.Length; i++)
         {
@@ -266,8 +265,8 @@ public class ToySkillView : MonoBehaviour {
             InfoTarget.text = ErrorCodes.GetText(ErrorCodes.COMMON_SKILL_ENEMY);
         // CD is divided as an integer, so 2500 shows as 2 seconds.
         InfoCD.text = (skill.CD / 1000) + ErrorCodes.GetText(ErrorCodes.COMMON_SECOND);
-        string s = skill.reference.EffectDesc; SkillLevelConfig slc = skill.curLevelEffect_;
-        Tips.FixedDescript(ref s, slc);
+        string s = skill.reference.EffectDesc;
+        Tips.FixedDescript(ref s, skill.curLevelEffect_);
         InfoDesc.text = s;
 
         // A skill can be levelled only while its level is below the pet's level.

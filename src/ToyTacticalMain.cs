@@ -399,8 +399,6 @@ public class ToyTacticalMain : MonoBehaviour
 
     public void OnAutoAddDeployClick()
     {
-        int allcount = MainPlayer.Instance.DisplayToysCount;
-
         List<ToyDeploy> deploys = MainPlayer.Instance.GetSubToyDeploy();
         List<Toy> toys = MainPlayer.Instance.GetSubToy();
         // The no-sub-pet prompt appears only when the screen is visible; otherwise the loop below
