@@ -88,7 +88,7 @@ public class SoulControlUI : MonoBehaviour
         }
     }
 
-    void OnSoulPropertyChange(int index, int index2)
+    void OnSoulPropertyChange(int oldIndex, int newIndex)
     {
         OnDetailUIAfterLoadLevel();
     }

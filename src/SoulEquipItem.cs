@@ -27,15 +27,15 @@ public class SoulEquipItem : MonoBehaviour
 		Levellabel.text = "Lv " + ItemInfo.CurItemInfo_.stars;
 		// An answer of -1 means any companion can wear the item; otherwise it names the only
 		// companion that can.
-		int i = SoulEquipProxy.GetEquipToSoul(item.refid);
-		if (i == -1)
+		int soulId = SoulEquipProxy.GetEquipToSoul(item.refid);
+		if (soulId == -1)
         {
 			TypeLabel.color = Color.blue;
 			TypeLabel.text = ErrorCodes.GetText(ErrorCodes.SOUL_EQUIP_ALL);	
 		}
         else
         {
-			SoulReference sr = Global.soul_mgr.GetReference(i);		
+			SoulReference sr = Global.soul_mgr.GetReference(soulId);		
 			// If that companion has no reference, the type and action labels keep their old text.
 			if (sr == null) return;	
 			TypeLabel.color = new Color(0, 0.92941177f, 0.91764706f);

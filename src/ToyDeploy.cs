@@ -23,29 +23,29 @@ public class ToyDeploy:IComparable<ToyDeploy>
 	/// </summary>
 	public static ToyDeploy Create (int pos, int level)
 	{
-		ToyDeploy pro = new ToyDeploy ();
-		pro.Prop = Global.toy_deploy_property [pos, level];
-		if (pro.Prop == null) {
+		ToyDeploy deploy = new ToyDeploy ();
+		deploy.Prop = Global.toy_deploy_property [pos, level];
+		if (deploy.Prop == null) {
 			return null;
 		}
-		pro.pos = pos;
+		deploy.pos = pos;
 
-		pro.level = level;
-		pro.spirit_value = 0;
-		return pro;
+		deploy.level = level;
+		deploy.spirit_value = 0;
+		return deploy;
 	}
 	public static ToyDeploy ReadFromProto (System.IntPtr obj)
 	{
-		ToyDeploy pro = new ToyDeploy ();
-		pro.pos = Proto.ToyDeploy.get_pos (obj);
-		pro.level = Proto.ToyDeploy.get_level (obj);
-		pro.spirit_value = Proto.ToyDeploy.get_spirit (obj);
-		pro.Prop = Global.toy_deploy_property [pro.pos, pro.level];
-		if (pro.Prop == null) {
-			MyDebug.Log("toyDeployReference error，pos：" + pro.pos + "level" + pro.level);
+		ToyDeploy deploy = new ToyDeploy ();
+		deploy.pos = Proto.ToyDeploy.get_pos (obj);
+		deploy.level = Proto.ToyDeploy.get_level (obj);
+		deploy.spirit_value = Proto.ToyDeploy.get_spirit (obj);
+		deploy.Prop = Global.toy_deploy_property [deploy.pos, deploy.level];
+		if (deploy.Prop == null) {
+			MyDebug.Log("toyDeployReference error，pos：" + deploy.pos + "level" + deploy.level);
 			return null;
 		}
-		return pro;
+		return deploy;
 	}
 	
 	/// <summary>
