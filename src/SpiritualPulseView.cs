@@ -699,7 +699,7 @@ class SpiritualPulseView : MonoBehaviour, IUIEntry
         }
         TakeButton.isEnabled = TakeQuickButton.isEnabled = (itemCfg != null);
         // Change-back is offered only for elixirs with Quality below 4.
-        TakeChangeBackButton.isEnabled = itemCfg != null && itemCfg.Quality < 4;
+        TakeChangeBackButton.isEnabled = itemCfg != null && itemCfg.Quality < ItemQuality.YELLOW;
 	}
 
 	/// <summary>

@@ -38,7 +38,7 @@ public class ThingItem : MonoBehaviour
 	{
 		itemRef_ = null;
 		icon.gameObject.SetActive(false);
-		frame.color = ItemReference.GetColorByQuality(0);
+		frame.color = ItemReference.GetColorByQuality(ItemQuality.WHITE);
 		countLabel.text = string.Empty;
 	}
 
