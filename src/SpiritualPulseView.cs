@@ -603,7 +603,6 @@ class SpiritualPulseView : MonoBehaviour, IUIEntry
         if (MainPlayer.Instance == null)
             return;
 		ClientItem[] bag = MainPlayer.Instance.Bag;
-		int bagSize = MainPlayer.Instance.bagSize;
 
 		List<int> selectedIndex = new List<int>();
 		for(int i = 0; i < bag.Length; i++)
@@ -620,13 +619,11 @@ class SpiritualPulseView : MonoBehaviour, IUIEntry
 			}
 		}
 
-		ClientItem clientItem;
 		for(int i = 0; i < TakeItem.Length; i++)
 		{
 			if(i < selectedIndex.Count)
 			{
-				clientItem = bag[selectedIndex[i]];
-				TakeItem[i].SetItemInfo(i, false, clientItem, selectedIndex[i]);
+				TakeItem[i].SetItemInfo(i, false, bag[selectedIndex[i]], selectedIndex[i]);
 			}
 			else
 			{
@@ -702,7 +699,7 @@ class SpiritualPulseView : MonoBehaviour, IUIEntry
         }
         TakeButton.isEnabled = TakeQuickButton.isEnabled = (itemCfg != null);
         // Change-back is offered only for elixirs with Quality below 4.
-        TakeChangeBackButton.isEnabled = itemCfg != null && itemCfg.Quality < 4;
+        TakeChangeBackButton.isEnabled = itemCfg != null && itemCfg.Quality < ItemQuality.YELLOW;
 	}
 
 	/// <summary>
@@ -989,7 +986,7 @@ class SpiritualPulseView : MonoBehaviour, IUIEntry
 			TakeItem[i].UnSelect();
 		}
 
-        MainPlayer.Instance.RegBasePropertyHandler(OnRolePropertyChanged, 4);
+        MainPlayer.Instance.RegBasePropertyHandler(OnRolePropertyChanged, (int)enumProperty.money);
     }
 
 	void OnDisable()
@@ -1004,7 +1001,7 @@ class SpiritualPulseView : MonoBehaviour, IUIEntry
 			TakeItem[i].OnItemClick -= OnItemPress;
 		}
 
-        MainPlayer.Instance.UnregBasePropertyHandler(OnRolePropertyChanged, 4);
+        MainPlayer.Instance.UnregBasePropertyHandler(OnRolePropertyChanged, (int)enumProperty.money);
 	}
 
 	/// <summary>
