@@ -12,7 +12,7 @@ STR(RandomKey, key)
 
 // Msg: a handle of these is the record's Message* (its primary base, at the same address), so the
 // record's own entry points take it too. create_ gives null for an id the schema lacks or whose
-// record it doesn't hold yet.
+// record it doesn't hold.
 
 EXPORT void *create_Proto_Msg(int id)
 {

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using Xunit;
 
-// libproto through the given Proto bindings: records built with set_/add_, sent as bytes, read back.
+// libproto through the game's Proto bindings: records built with set_/add_, sent as bytes, read back.
 public class ProtoTests
 {
 	// Serializes from into an unmanaged buffer and parses those bytes into a new record.
