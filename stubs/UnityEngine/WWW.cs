@@ -28,8 +28,7 @@ namespace UnityEngine
 			{
 				if (!task.IsFaulted)
 					return null;
-				Exception e = task.Exception.GetBaseException();
-				return e.Message;
+				return task.Exception.GetBaseException().Message;
 			}
 		}
 		public byte[] bytes { get { task.Wait(); return task.Result; } }
