@@ -21,9 +21,9 @@ sealed class TempLanguage : IDisposable
 		Application.isPlaying = playing;
 	}
 
-	public string Path_(string file) { return Dir + "/res/language/" + file; }
-	public void Write(string file, string text) { File.WriteAllText(Path_(file), text); }
-	public string[] Lines(string file) { return File.ReadAllLines(Path_(file)); }
+	public string FilePath(string file) { return Dir + "/res/language/" + file; }
+	public void Write(string file, string text) { File.WriteAllText(FilePath(file), text); }
+	public string[] Lines(string file) { return File.ReadAllLines(FilePath(file)); }
 
 	public void Dispose()
 	{
@@ -36,7 +36,7 @@ sealed class TempLanguage : IDisposable
 
 public class LanguageTests : SceneTest
 {
-		[Fact]
+	[Fact]
 	public void ErrorCodesGiveTheirTextsAndUndefinedOtherwise()
 	{
 		Assert.Equal("帮众", ErrorCodes.GetText(ErrorCodes.GROUP_MEMBER));
