@@ -172,7 +172,7 @@ public abstract class LoopbackTest : SceneTest, IDisposable
 /// ("order amount yuanbao server [tokens]"); it has no login strategy of its own.</summary>
 class TestPlatform : GamePlatform
 {
-	public readonly System.Collections.Generic.List<string> pays = new System.Collections.Generic.List<string>();
+	public readonly List<string> pays = new List<string>();
 	public override AccountType GetAccountType() { return AccountType.zw; }
 	public override string GetAppKey() { return "key"; }
 	public override void Setup() { }

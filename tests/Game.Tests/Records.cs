@@ -594,10 +594,10 @@ public static class Records
 	{
 		public static class Details
 		{
-			[System.Runtime.InteropServices.DllImport("libproto", EntryPoint = "Proto_TreasuryMessage_Details_set_name", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-			public static extern void set_name(System.IntPtr obj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string str);
-			[System.Runtime.InteropServices.DllImport("libproto", EntryPoint = "Proto_TreasuryMessage_Details_set_map_id", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-			public static extern void set_map_id(System.IntPtr obj, int val);
+			[DllImport("libproto", EntryPoint = "Proto_TreasuryMessage_Details_set_name", CallingConvention = CallingConvention.Cdecl)]
+			public static extern void set_name(IntPtr obj, [MarshalAs(UnmanagedType.LPWStr)] string str);
+			[DllImport("libproto", EntryPoint = "Proto_TreasuryMessage_Details_set_map_id", CallingConvention = CallingConvention.Cdecl)]
+			public static extern void set_map_id(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_TreasuryMessage_Details_set_monster_id", CallingConvention = CallingConvention.Cdecl)] public static extern void set_monster_id(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_TreasuryMessage_Details_set_func_id", CallingConvention = CallingConvention.Cdecl)] public static extern void set_func_id(IntPtr obj, int val);
 			[DllImport("libproto", EntryPoint = "Proto_TreasuryMessage_Details_set_func_param", CallingConvention = CallingConvention.Cdecl)] public static extern void set_func_param(IntPtr obj, int val);
