@@ -150,7 +150,7 @@ public class ActivityScreenTests : LoopbackTest
 		BeheadedCamptureUI.OpenUI();
 		var ui = GameObject.Find("BeheadedCamptureUI").GetComponent<BeheadedCamptureUI>();
 		var sent = Sent().Single();
-		Assert.Equal(12, A.BeheadedCaptureFlag.get_subid(A.get_beheaded_captureflag(sent.r)));
+		Assert.Equal((int)SubBeheadedCamuflag.WEEK_REQ, A.BeheadedCaptureFlag.get_subid(A.get_beheaded_captureflag(sent.r)));
 		Assert.Equal(string.Format(Text(ErrorCodes.BEHEADED_CAMPTURE_LEVEL), 40), ui.lblLevel.text);
 		Assert.Equal(("zhanqi", "", "tongqiandai"), (ui.awards[0].icon.spriteName, ui.awards[0].countLabel.text, ui.awards[1].icon.spriteName));
 		Assert.False(ui.awards[2].icon.gameObject.activeSelf);
@@ -168,7 +168,7 @@ public class ActivityScreenTests : LoopbackTest
 		Assert.True(ui.winnerObj.activeSelf);
 		Assert.Equal(new[] { "马超(" + Text(ErrorCodes.WARRIOR) + ")", "黄忠(" + Text(ErrorCodes.WUJI) + ")", "" }, ui.lblWinner.Take(3).Select(l => l.text));
 		ui.SendMessage("OnEnter");
-		Assert.Equal(2, A.BeheadedCaptureFlag.get_subid(A.get_beheaded_captureflag(Sent().Single().r)));
+		Assert.Equal((int)SubBeheadedCamuflag.ENTER, A.BeheadedCaptureFlag.get_subid(A.get_beheaded_captureflag(Sent().Single().r)));
 	}
 
 	[Fact]
@@ -300,7 +300,7 @@ public class ActivityScreenTests : LoopbackTest
 		Assert.Equal(new[] { true, true, false, false, false }, ui.PageBtns.Select(b => b.activeSelf));
 		Assert.Equal(("春节", "春节的内容", "兑换"), (ui.NameLabel.text, ui.ContentLabel.text, ui.PageLabels[1].text));
 		Assert.Equal(("zhanqi", "3", "tongqiandai", ""), (ui.ItemIcon[0].spriteName, ui.ItemCountLabel[0].text, ui.ItemIcon[1].spriteName, ui.ItemCountLabel[1].text));
-		Assert.Equal(ItemReference.GetColorByQuality(4), ui.ItemFrameIcon[0].color);
+		Assert.Equal(ItemReference.GetColorByQuality(ItemQuality.YELLOW), ui.ItemFrameIcon[0].color);
 		Assert.Equal(new[] { true, true, false, false }, ui.ItemObj.Select(o => o.activeSelf));
 		Assert.False(ui.ItemIcon[2].gameObject.activeInHierarchy || ui.ItemCountLabel[2].gameObject.activeInHierarchy);
 		Assert.False(ui.ActionBtns.activeSelf);

@@ -118,7 +118,7 @@ public class FriendsTests : LoopbackTest
 		Send(Proto.Msg.Id.FindPlayerResult, r => { Records.FindPlayerResult.set_found(r, true); Mem(Proto.FindPlayerResult.get_mem(r), 2, "乙", 30, true); });
 		TickUntil(() => dlg.ShowFindPlayer.activeSelf);
 		Assert.False(dlg.ShowNotFindPlayer.gameObject.activeSelf);
-		Assert.Equal(new[] { "乙", "魏国", RoleOccupation.ToString(1), "30" + ErrorCodes.GetText(ErrorCodes.COMMON_LEVEL), ErrorCodes.GetText(ErrorCodes.RELATION_ONLINE) },
+		Assert.Equal(new[] { "乙", "魏国", RoleOccupation.ToString(RoleOccupation.MAGE), "30" + ErrorCodes.GetText(ErrorCodes.COMMON_LEVEL), ErrorCodes.GetText(ErrorCodes.RELATION_ONLINE) },
 			new[] { dlg.Name.text, dlg.Camp.text, dlg.Occupation.text, dlg.Level.text, dlg.OnLine.text });
 		dlg.SendMessage("OnAddFriend");
 		Received(Proto.Msg.Id.AddRelation, r => { Proto.AddRelation.set_sn(r, 2); Proto.AddRelation.set_name(r, "乙"); Proto.AddRelation.set_relation(r, 1); });

@@ -14,7 +14,7 @@ public class NetTests : ServerTest
 	{
 		public ArrowRequest(int subid) : base(Proto.Msg.Id.C2SActivity)
 		{
-			Proto.C2SActivity.set_subid(record, 14);
+			Proto.C2SActivity.set_subid(record, (int)SubActivity.BORROW_ARROW);
 			Proto.C2SActivity.BoatArrow.set_subid(Proto.C2SActivity.get_boat_arrow(record), subid);
 		}
 	}

@@ -205,7 +205,7 @@ public class SoulTests : LoopbackTest
 		window.Open(2);
 		Engine.Run(0.2f);
 		Assert.Equal(new[] { "龙胆赵云", "武圣关羽", "燕人张飞" }, Array.ConvertAll(window.Items, i => i.soulEvolutionSoulName.text));
-		Assert.Equal(ItemReference.GetColorByQuality(5), window.Items[0].soulEvolutionSoulName.color);
+		Assert.Equal(ItemReference.GetColorByQuality(ItemQuality.PERFECT_YELLOW), window.Items[0].soulEvolutionSoulName.color);
 		// the quality-5 glow, named after its quality, 10 units in front of the model
 		Assert.Equal(-10f, window.Items[0].model.Find("5").localPosition.z);
 
