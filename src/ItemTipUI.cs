@@ -203,7 +203,7 @@ public class ItemTipUI : MonoBehaviour {
 			TipControl tip = gameObject.GetComponent<TipControl>();
 			tip.Close();
 			
-			NoviceGuideUI.SetNoviceAction(-1);
+			NoviceGuideUI.SetNoviceAction(NoviceGuideUI.Novice_Action_None);
 		}
 	}
 	

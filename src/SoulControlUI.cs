@@ -116,7 +116,7 @@ public class SoulControlUI : MonoBehaviour
         if (NoviceGuideUI.IsDoNoviceGuideAction((int)NoveGuideActionIndex.NOVICE_GUIDE_SOULCONTROL_SWITCH))
         {
             // Any press clears the hint, even one refused below.
-            NoviceGuideUI.SetNoviceAction(-1);
+            NoviceGuideUI.SetNoviceAction(NoviceGuideUI.Novice_Action_None);
         }
 
         // While the companion is out or cooling down, the press only shows a prompt.
